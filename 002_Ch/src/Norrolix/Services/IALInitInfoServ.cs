@@ -1,0 +1,12 @@
+namespace Ch.Norrolix.Services
+{
+	/// <summary>
+	/// Concrete class with no members of its own.
+	/// </summary>
+	public class IALInitInfoServ : IALInitInfoServBase
+	{
+		public IALInitInfoServ() : base()
+		{
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using Ch.QuaroRa;
+using Ch.Norrolix.Windows.Common;
+using Ch.Norrolix.Windows.Controls.ucForms;
+using DataInterface = Ch.Norrolix.Windows.Controls.ucForms.DataInterface;
+
+// ReSharper disable InconsistentNaming
+// ReSharper disable UnusedMemberInSuper.Global
+
+namespace Ch.Norrolix.Services
+{
+    /// <summary>
+    /// Declares app services for Dokumente
+    /// nothing to do with Service.Location, only interface for QuaroRa
+    /// </summary>
+    public interface IDMServices : IServicesInterface
+    {
+        //Methode zum starten eines Use Case
+        UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, DataInterface pDataInterface);
+    }
+}

@@ -1,0 +1,16 @@
+using Ch.QuaroRa.ServiceInfoModels;
+
+namespace Ch.Norrolix.Services
+{
+	#region IIHCustomControlInfoServ
+
+	/// <summary>
+	/// Holds no members beyond the base constants.
+	/// </summary>
+	public class IIHCustomControlInfoServ : IIHCustomControlInfoServBase
+	{
+		
+	}
+	#endregion // IIHCustomControlInfoServ
+
+}

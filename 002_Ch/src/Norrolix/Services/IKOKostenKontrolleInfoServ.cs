@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+using QuaroRa.BaseFunctions;
+
+namespace Ch.Norrolix.Services
+{
+  /// <summary>
+  /// Adds nothing to its base; all keys come from the inherited constants.
+  /// </summary>
+  public class IKOKostenKontrolleInfoServ : IKOKostenKontrolleInfoServBase
+  {
+  }
+}

@@ -1,0 +1,12 @@
+using Ch.Norrolix.InfoBase;
+using Ch.Stp.Common;
+
+namespace Ch.Norrolix.Services
+{
+    /// <summary>
+    /// This class declares no members of its own.
+    /// </summary>
+    public class IPDAlimentePosInfoServ : IPDAlimentePosInfoServBase
+    {
+    }
+}

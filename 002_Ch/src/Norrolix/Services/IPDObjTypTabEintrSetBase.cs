@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using Ch.Norrolix.Util.BaseClasses;
+using Janus.Windows.GridEX;
+
+namespace Ch.Norrolix.Services
+{
+    /// <summary>
+    /// List contract for these table entries; it offers only a count and no grid columns.
+    /// </summary>
+    public interface IPDObjTypTabEintrSetBase : IServiceInfoSet
+    {
+        int PCount { get; }
+    }
+}

@@ -1,0 +1,13 @@
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.DBLayer.Entity;
+
+namespace Ch.Norrolix.Services
+{
+    /// <summary>
+    /// Set of recently used objects; it adds only a count to the shared flag columns.
+    /// </summary>
+    public interface ITSObjectRecentSetBase : IServiceInfoSet
+    {
+        int PCount { get; }
+    }
+}

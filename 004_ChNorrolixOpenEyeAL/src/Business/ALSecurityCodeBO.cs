@@ -1,0 +1,58 @@
+namespace Ch.Norrolix.OpenEyeAL.Business
+{
+	using Ch.Norrolix.DBLayer;
+	
+	/// <summary>
+	/// Business object for a security code; no validation, plain save on insert, update and delete.
+	/// </summary>
+	public class ALSecurityCodeBO : ALSecurityCodeBOBase
+	{
+		public ALSecurityCodeBO()
+		{
+		}
+		
+		#region Methoden
+		protected override void DoValidation()
+		{
+			// wird nicht benoetigt
+		}
+
+		protected override void DoDeleteValidation()
+		{
+			// wird nicht benoetigt
+		}
+
+		protected override void DoInsert()
+		{
+            // Ueberschrieben, dass wir nicht die PrimaryKey-Berechnung ausfuehren
+            this.DoUpdate();
+		}
+			
+		protected override void DoUpdate()
+		{
+			// Save decides insert or update from the entity state.
+			this.PALSecurityCode.Save(base.PHandler);
+		}
+
+		protected override void DoDelete()
+		{
+			// Delete relies on the caller having marked the entity for deletion.
+			this.PALSecurityCode.Save(base.PHandler);
+		}
+		#endregion 
+			
+
+		#region Oeffentlich		
+		public void AddSubDbObject(Entity pDbObject)
+		{
+			base.AddToSubObjectList(pDbObject);
+		}
+
+		public void AddSubBO(BOBase pSubBO)
+		{
+			base.AddToSubObjectList(pSubBO);
+		}
+		#endregion 
+
+	} // end class
+} // end namespace

@@ -1,0 +1,9 @@
+namespace Ch.Norrolix.OpenEyeAL.DbObjects
+{
+	/// <summary>
+	/// Klasse für Spaltentexte
+	/// </summary>
+	public class ALCapCol : ALCapColBase
+	{
+	}
+}

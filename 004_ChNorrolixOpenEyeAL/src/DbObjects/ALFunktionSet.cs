@@ -1,0 +1,15 @@
+namespace Ch.Norrolix.OpenEyeAL.DbObjects
+{
+    /// <summary>
+    /// Typed record set for grids, hidden from the designer toolbox; constructors forward to the
+    /// base set.
+    /// </summary>
+    [System.ComponentModel.ToolboxItem(false)]
+    public class ALFunktionSet : ALFunktionSetBase
+    {
+        public ALFunktionSet() : base() { }
+        public ALFunktionSet(string pTableName)
+            : base(pTableName)
+        { }
+    }
+}

@@ -1,0 +1,11 @@
+using Ch.Norrolix.DBLayer;
+
+namespace Ch.Norrolix.OpenEyeAL.DbObjects
+{
+    public partial class ALObjTypVarLayoutSet
+    {
+
+
+
+    }
+}
