@@ -1,0 +1,1148 @@
+// Stand-in for the Janus GridEX control (Janus.Windows.GridEX.GridEX), on Mono's WinForms: a DataGridView
+// in virtual mode shows the rows of DataSource/DataMember in RootTable's columns.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Janus.Windows.GridEX
+{
+    [ToolboxItem(true)]
+    public class GridEX : UserControl, ISupportInitialize
+    {
+        #region Fields
+        private readonly DataGridView view;
+        private object dataSource;
+        private string dataMember = string.Empty;
+        private GridEXTable rootTable;
+        private readonly List<GridEXRow> rows = new List<GridEXRow>();
+        private readonly List<GridEXRow> records = new List<GridEXRow>();
+        private readonly Dictionary<object, GridEXRow> rowByItem = new Dictionary<object, GridEXRow>();
+        private readonly List<GridEXColumn> shownColumns = new List<GridEXColumn>();
+        private readonly Dictionary<GridEXRow, GridEXFormatStyle> rowStyles = new Dictionary<GridEXRow, GridEXFormatStyle>();
+        private PropertyDescriptorCollection properties;
+        private IList list;
+        private IBindingList bindingList;
+        private int initCount;
+        private bool structureDirty;
+        private bool rebuilding;
+        private GridEXSelectedItemCollection selectedItems;
+        private GridEXLayoutCollection layouts;
+        private GridEXLayout currentLayout;
+        private bool allowEditSet;
+        #endregion
+
+        public GridEX()
+        {
+            view = new DataGridView();
+            view.Dock = DockStyle.Fill;
+            view.VirtualMode = true;
+            view.AllowUserToAddRows = false;
+            view.AllowUserToDeleteRows = false;
+            view.AllowUserToResizeRows = false;
+            view.RowHeadersWidth = 24;
+            view.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            view.MultiSelect = false;
+            view.ReadOnly = true;
+            view.AutoGenerateColumns = false;
+            view.BackgroundColor = SystemColors.Window;
+            view.CellValueNeeded += View_CellValueNeeded;
+            view.CellValuePushed += View_CellValuePushed;
+            view.CellFormatting += View_CellFormatting;
+            view.RowPrePaint += View_RowPrePaint;
+            view.SelectionChanged += (s, e) => OnSelectionChanged(EventArgs.Empty);
+            view.CurrentCellChanged += (s, e) => OnCurrentCellChanged(EventArgs.Empty);
+            view.CellDoubleClick += View_CellDoubleClick;
+            view.CellClick += View_CellClick;
+            view.CellContentClick += View_CellContentClick;
+            view.ColumnHeaderMouseClick += View_ColumnHeaderMouseClick;
+            view.ColumnWidthChanged += View_ColumnWidthChanged;
+            view.ColumnDisplayIndexChanged += View_ColumnDisplayIndexChanged;
+            view.CellBeginEdit += View_CellBeginEdit;
+            view.CurrentCellDirtyStateChanged += (s, e) => { if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            view.DataError += (s, e) => { e.ThrowException = false; };
+            view.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            view.MouseUp += (s, e) => OnMouseUp(Translate(e));
+            view.MouseMove += (s, e) => OnMouseMove(Translate(e));
+            view.MouseClick += (s, e) => OnMouseClick(Translate(e));
+            view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
+            view.Click += (s, e) => OnClick(e);
+            view.DoubleClick += (s, e) => OnDoubleClick(e);
+            view.KeyDown += (s, e) => OnKeyDown(e);
+            view.KeyUp += (s, e) => OnKeyUp(e);
+            view.KeyPress += (s, e) => OnKeyPress(e);
+            view.Enter += (s, e) => OnEnter(e);
+            view.Leave += (s, e) => OnLeave(e);
+            view.GotFocus += (s, e) => OnGotFocus(e);
+            view.MouseEnter += (s, e) => OnMouseEnter(e);
+            view.MouseLeave += (s, e) => OnMouseLeave(e);
+            Controls.Add(view);
+            RootTable = new GridEXTable();
+            selectedItems = new GridEXSelectedItemCollection(this);
+            layouts = new GridEXLayoutCollection(this);
+            AllowEdit = InheritableBoolean.False;
+            AllowDelete = InheritableBoolean.False;
+            AllowAddNew = InheritableBoolean.False;
+            GroupByBoxVisible = true;
+            ColumnHeaders = InheritableBoolean.True;
+            SelectionMode = SelectionMode.SingleSelection;
+            RowFormatStyle = new GridEXFormatStyle();
+            SelectedFormatStyle = new GridEXFormatStyle();
+            SelectedInactiveFormatStyle = new GridEXFormatStyle();
+            AlternatingRowFormatStyle = new GridEXFormatStyle();
+            HeaderFormatStyle = new GridEXFormatStyle();
+            GroupRowFormatStyle = new GridEXFormatStyle();
+            FocusCellFormatStyle = new GridEXFormatStyle();
+            CardCaptionFormatStyle = new GridEXFormatStyle();
+            FilterRowFormatStyle = new GridEXFormatStyle();
+            GroupByBoxFormatStyle = new GridEXFormatStyle();
+            GroupByBoxInfoFormatStyle = new GridEXFormatStyle();
+            PreviewRowFormatStyle = new GridEXFormatStyle();
+            TotalRowFormatStyle = new GridEXFormatStyle();
+            EditorsControlStyle = new GridEXEditorsControlStyle();
+            DefaultFormatStyles = new Dictionary<string, GridEXFormatStyle>();
+            FormatStyles = new GridEXFormatStyleCollection();
+        }
+
+        /// <summary>The grid that carries the display (for tests and extensions).</summary>
+        internal DataGridView InnerGrid { get { return view; } }
+
+        #region Binding
+        [DefaultValue(null)]
+        [AttributeProvider(typeof(IListSource))]
+        public object DataSource
+        {
+            get { return dataSource; }
+            set { SetDataBinding(value, dataMember); }
+        }
+
+        [DefaultValue("")]
+        public string DataMember
+        {
+            get { return dataMember; }
+            set { SetDataBinding(dataSource, value); }
+        }
+
+        public void SetDataBinding(object pDataSource, string pDataMember)
+        {
+            if (bindingList != null) bindingList.ListChanged -= BindingList_ListChanged;
+            dataSource = pDataSource;
+            dataMember = pDataMember ?? string.Empty;
+            list = null;
+            bindingList = null;
+            properties = null;
+            rowByItem.Clear();
+            if (dataSource != null)
+            {
+                try
+                {
+                    list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
+                    properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+                }
+                catch (Exception) { list = null; }
+                if (list == null && dataSource is IEnumerable)
+                {
+                    ArrayList copy = new ArrayList();
+                    foreach (object o in (IEnumerable)dataSource) copy.Add(o);
+                    list = copy;
+                }
+                bindingList = list as IBindingList;
+                if (bindingList != null) bindingList.ListChanged += BindingList_ListChanged;
+                if (RootTable.Columns.Count == 0 && properties != null && AutoRetrieveStructure) RetrieveStructure();
+            }
+            Rebuild();
+            OnDataSourceChanged(EventArgs.Empty);
+        }
+
+        private void BindingList_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (rebuilding) return;
+            if (e.ListChangedType == ListChangedType.ItemChanged) { view.Invalidate(); return; }
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
+                properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+            Rebuild();
+        }
+
+        public event EventHandler DataSourceChanged;
+        protected virtual void OnDataSourceChanged(EventArgs e) { DataSourceChanged?.Invoke(this, e); }
+
+        public bool AutoRetrieveStructure { get; set; } = true;
+
+        /// <summary>Creates a column for every field of the bound items.</summary>
+        public void RetrieveStructure()
+        {
+            if (properties == null && dataSource != null) properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+            BeginInit();
+            try
+            {
+                RootTable.Columns.Clear();
+                if (properties != null)
+                    foreach (PropertyDescriptor pd in properties)
+                    {
+                        if (typeof(IList).IsAssignableFrom(pd.PropertyType) && pd.PropertyType != typeof(byte[])) continue;
+                        GridEXColumn c = new GridEXColumn(pd.Name);
+                        c.DataMember = pd.Name;
+                        c.Caption = pd.DisplayName;
+                        c.Type = Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType;
+                        if (c.Type == typeof(bool)) { c.ColumnType = ColumnType.CheckBox; c.EditType = EditType.CheckBox; }
+                        RootTable.Columns.Add(c);
+                    }
+            }
+            finally { EndInit(); }
+        }
+
+        public void RetrieveStructure(bool pRetrieveChildTables) { RetrieveStructure(); }
+
+        public void ClearStructure() { RootTable.Columns.Clear(); RootTable.SortKeys.Clear(); RootTable.Groups.Clear(); }
+
+        /// <summary>Reads the bound list again and redraws.</summary>
+        public void Refetch() { Rebuild(); }
+
+        public override void Refresh() { if (structureDirty) BuildColumns(); view.Invalidate(); base.Refresh(); }
+
+        internal PropertyDescriptor GetProperty(string pName, object pItem)
+        {
+            if (string.IsNullOrEmpty(pName)) return null;
+            PropertyDescriptor pd = properties != null ? properties.Find(pName, true) : null;
+            if (pd != null && (pd.ComponentType == null || pd.ComponentType.IsInstanceOfType(pItem) || pItem is ICustomTypeDescriptor)) return pd;
+            return TypeDescriptor.GetProperties(pItem).Find(pName, true);
+        }
+
+        internal int IndexOfDataItem(object pItem) { return list == null ? -1 : list.IndexOf(pItem); }
+        #endregion
+
+        #region Rows
+        private void Rebuild()
+        {
+            if (initCount > 0) { structureDirty = true; return; }
+            rebuilding = true;
+            try
+            {
+                object currentItem = CurrentRow != null ? CurrentRow.DataRow : null;
+                records.Clear();
+                Dictionary<object, GridEXRow> old = new Dictionary<object, GridEXRow>(rowByItem);
+                rowByItem.Clear();
+                if (list != null)
+                {
+                    foreach (object item in list)
+                    {
+                        if (item == null) continue;
+                        GridEXRow r;
+                        if (!old.TryGetValue(item, out r)) r = new GridEXRow(this, item, RowType.Record);
+                        if (!rowByItem.ContainsKey(item)) rowByItem[item] = r;
+                        records.Add(r);
+                    }
+                }
+                BuildColumns();
+                BuildDisplay();
+                foreach (GridEXRow r in records) OnLoadingRow(new RowLoadEventArgs(r));
+                if (currentItem != null && rowByItem.ContainsKey(currentItem)) MoveTo(rowByItem[currentItem]);
+            }
+            finally { rebuilding = false; }
+            view.Invalidate();
+        }
+
+        /// <summary>Filters, groups and sorts the records into the rows shown.</summary>
+        private void BuildDisplay()
+        {
+            rows.Clear();
+            rowStyles.Clear();
+            List<GridEXRow> shown = new List<GridEXRow>();
+            GridEXFilterCondition filter = RootTable.FilterCondition;
+            foreach (GridEXRow r in records)
+                if (filter == null || filter.Evaluate(r)) shown.Add(r);
+            List<KeyValuePair<GridEXColumn, SortOrder>> order = new List<KeyValuePair<GridEXColumn, SortOrder>>();
+            foreach (GridEXGroup g in RootTable.Groups) if (g.Column != null) order.Add(new KeyValuePair<GridEXColumn, SortOrder>(g.Column, g.SortOrder));
+            foreach (GridEXSortKey k in RootTable.SortKeys) if (k.Column != null) order.Add(new KeyValuePair<GridEXColumn, SortOrder>(k.Column, k.SortOrder));
+            if (order.Count > 0)
+            {
+                Dictionary<GridEXRow, int> index = new Dictionary<GridEXRow, int>();
+                for (int i = 0; i < shown.Count; i++) index[shown[i]] = i;
+                shown.Sort((a, b) =>
+                {
+                    foreach (KeyValuePair<GridEXColumn, SortOrder> o in order)
+                    {
+                        int c = o.Key.CompareTarget == ColumnCompareTarget.Text
+                            ? string.Compare(a.GetText(o.Key), b.GetText(o.Key), StringComparison.CurrentCultureIgnoreCase)
+                            : GridEXFilterCondition.Compare(a.GetValue(o.Key), b.GetValue(o.Key));
+                        if (c != 0) return o.Value == SortOrder.Descending ? -c : c;
+                    }
+                    return index[a].CompareTo(index[b]);
+                });
+            }
+            if (RootTable.Groups.Count > 0)
+            {
+                GridEXGroup g = RootTable.Groups[0];
+                GridEXRow header = null;
+                foreach (GridEXRow r in shown)
+                {
+                    object v = r.GetValue(g.Column);
+                    if (header == null || GridEXFilterCondition.Compare(header.GroupValue, v) != 0)
+                    {
+                        header = new GridEXRow(this, null, RowType.GroupHeader);
+                        header.GroupValue = v;
+                        header.GroupCaption = (g.HeaderCaption ?? g.Column.Caption) + ": " + FormatValue(g.Column, v);
+                        header.children = new List<GridEXRow>();
+                        rows.Add(header);
+                    }
+                    r.Parent = header;
+                    header.children.Add(r);
+                    rows.Add(r);
+                }
+            }
+            else
+            {
+                foreach (GridEXRow r in shown) { r.Parent = null; rows.Add(r); }
+            }
+            int count = rows.Count;
+            if (view.RowCount != count)
+            {
+                if (count == 0) view.Rows.Clear();
+                else view.RowCount = count;
+            }
+            view.Invalidate();
+        }
+
+        internal void ApplyFilterInternal()
+        {
+            if (initCount > 0) { structureDirty = true; return; }
+            CancelEventArgs e = new CancelEventArgs();
+            OnApplyingFilter(e);
+            if (e.Cancel) return;
+            BuildDisplay();
+            OnFilterApplied(EventArgs.Empty);
+        }
+
+        internal int IndexOfRow(GridEXRow pRow) { return rows.IndexOf(pRow); }
+
+        internal void InvalidateRow(GridEXRow pRow)
+        {
+            rowStyles.Remove(pRow);
+            int i = rows.IndexOf(pRow);
+            if (i >= 0 && i < view.RowCount) view.InvalidateRow(i);
+        }
+
+        internal void DeleteRow(GridEXRow pRow)
+        {
+            if (pRow.DataRow == null || list == null) return;
+            RowActionCancelEventArgs e = new RowActionCancelEventArgs(pRow);
+            OnDeletingRecord(e);
+            if (e.Cancel) return;
+            if (pRow.DataRow is DataRowView) ((DataRowView)pRow.DataRow).Delete();
+            else if (!list.IsReadOnly && !list.IsFixedSize) list.Remove(pRow.DataRow);
+            if (bindingList == null) Rebuild();
+            OnRecordsDeleted(EventArgs.Empty);
+        }
+
+        /// <summary>Number of rows shown (group headers included).</summary>
+        [Browsable(false)]
+        public int RowCount { get { return rows.Count; } }
+
+        /// <summary>Number of bound records, before the filter.</summary>
+        [Browsable(false)]
+        public int RecordCount { get { return records.Count; } }
+
+        public int GetTotalRowCount() { return rows.Count; }
+
+        public GridEXRow GetRow() { return CurrentRow; }
+
+        public GridEXRow GetRow(int position) { return position >= 0 && position < rows.Count ? rows[position] : null; }
+
+        /// <summary>The top-level rows: group headers when grouped, else the records shown.</summary>
+        public GridEXRow[] GetRows()
+        {
+            List<GridEXRow> result = new List<GridEXRow>();
+            foreach (GridEXRow r in rows) if (r.Parent == null) result.Add(r);
+            return result.ToArray();
+        }
+
+        /// <summary>All records shown, without group headers.</summary>
+        public GridEXRow[] GetDataRows()
+        {
+            List<GridEXRow> result = new List<GridEXRow>();
+            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record) result.Add(r);
+            return result.ToArray();
+        }
+
+        internal GridEXRow[] GetRowsForExport(ExportMode pMode)
+        {
+            if (pMode == ExportMode.SelectedRows) return GetSelectedRows().ToArray();
+            return rows.ToArray();
+        }
+
+        public GridEXRow[] GetCheckedRows()
+        {
+            List<GridEXRow> result = new List<GridEXRow>();
+            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record && r.IsChecked) result.Add(r);
+            return result.ToArray();
+        }
+
+        public void CheckAllRecords() { SetAllChecked(true); }
+        public void UnCheckAllRecords() { SetAllChecked(false); }
+        private void SetAllChecked(bool pValue)
+        {
+            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record) r.IsChecked = pValue;
+            view.Invalidate();
+        }
+
+        public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(pItem, out r) ? r : null; }
+
+        [Browsable(false)]
+        public GridEXRow CurrentRow
+        {
+            get
+            {
+                DataGridViewCell c = view.CurrentCell;
+                if (c != null) return GetRow(c.RowIndex);
+                return null;
+            }
+        }
+
+        [Browsable(false)]
+        public GridEXColumn CurrentColumn
+        {
+            get
+            {
+                DataGridViewCell c = view.CurrentCell;
+                return c != null && c.ColumnIndex >= 0 && c.ColumnIndex < shownColumns.Count ? shownColumns[c.ColumnIndex] : null;
+            }
+            set
+            {
+                int ci = value == null ? -1 : shownColumns.IndexOf(value);
+                int ri = view.CurrentCell != null ? view.CurrentCell.RowIndex : (rows.Count > 0 ? 0 : -1);
+                if (ci >= 0 && ri >= 0) try { view.CurrentCell = view[ci, ri]; } catch (InvalidOperationException) { }
+            }
+        }
+
+        /// <summary>The position of the current row; set moves to that row.</summary>
+        [Browsable(false)]
+        public int Row
+        {
+            get { DataGridViewCell c = view.CurrentCell; return c != null ? c.RowIndex : -1; }
+            set { MoveToPosition(value); }
+        }
+
+        [Browsable(false)]
+        public int Col
+        {
+            get { DataGridViewCell c = view.CurrentCell; return c != null ? c.ColumnIndex : -1; }
+            set { CurrentColumn = value >= 0 && value < shownColumns.Count ? shownColumns[value] : null; }
+        }
+
+        private bool MoveToPosition(int pPosition)
+        {
+            if (pPosition < 0 || pPosition >= rows.Count || view.ColumnCount == 0) return false;
+            int ci = view.CurrentCell != null ? view.CurrentCell.ColumnIndex : FirstVisibleColumnIndex();
+            if (ci < 0) return false;
+            GridEXRow target = rows[pPosition];
+            GridEXRow current = CurrentRow;
+            if (current != target)
+            {
+                CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs(target, ci < shownColumns.Count ? shownColumns[ci] : null);
+                OnCurrentCellChanging(e);
+                if (e.Cancel) return false;
+            }
+            try
+            {
+                view.CurrentCell = view[ci, pPosition];
+                if (view.SelectionMode == DataGridViewSelectionMode.FullRowSelect && !view.Rows[pPosition].Selected)
+                {
+                    if (!view.MultiSelect) view.ClearSelection();
+                    view.Rows[pPosition].Selected = true;
+                }
+            }
+            catch (InvalidOperationException) { return false; }
+            return true;
+        }
+
+        private int FirstVisibleColumnIndex()
+        {
+            for (int i = 0; i < view.ColumnCount; i++) if (view.Columns[i].Visible) return i;
+            return -1;
+        }
+
+        public bool MoveTo(GridEXRow pRow) { return pRow != null && MoveToPosition(rows.IndexOf(pRow)); }
+        public bool MoveTo(object pDataItem) { GridEXRow r = pDataItem as GridEXRow ?? GetRowByDataItem(pDataItem); return MoveTo(r); }
+        public bool MoveToRowIndex(int pRowIndex) { return MoveToPosition(pRowIndex); }
+        public bool MoveFirst() { return MoveToPosition(0); }
+        public bool MoveLast() { return MoveToPosition(rows.Count - 1); }
+        public bool MoveNext() { return MoveToPosition(Row + 1); }
+        public bool MovePrevious() { return MoveToPosition(Row - 1); }
+        public bool MoveToNewRecord() { return false; }
+        public void EnsureVisible() { EnsureVisible(Row); }
+        public void EnsureVisible(int pPosition) { if (pPosition >= 0 && pPosition < view.RowCount) try { view.FirstDisplayedScrollingRowIndex = pPosition; } catch (InvalidOperationException) { } }
+
+        /// <summary>Moves to the first row whose column value meets the condition, starting after the start row.</summary>
+        public bool Find(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1, object pValue2, int pStartRow, int pDirection)
+        {
+            GridEXFilterCondition cond = new GridEXFilterCondition(pColumn, pOperator, pValue1, pValue2);
+            int step = pDirection < 0 ? -1 : 1;
+            for (int i = pStartRow < 0 ? 0 : pStartRow; i >= 0 && i < rows.Count; i += step)
+                if (rows[i].RowType == RowType.Record && cond.Evaluate(rows[i])) return MoveToPosition(i);
+            return false;
+        }
+
+        public bool Find(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1, int pStartRow, int pDirection)
+        { return Find(pColumn, pOperator, pValue1, null, pStartRow, pDirection); }
+
+        public int FindAll(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1)
+        {
+            GridEXFilterCondition cond = new GridEXFilterCondition(pColumn, pOperator, pValue1);
+            int n = 0;
+            view.ClearSelection();
+            for (int i = 0; i < rows.Count; i++)
+                if (rows[i].RowType == RowType.Record && cond.Evaluate(rows[i])) { view.Rows[i].Selected = true; n++; }
+            return n;
+        }
+
+        public void ExpandGroups() { foreach (GridEXRow r in rows) r.Expanded = true; view.Invalidate(); }
+        public void CollapseGroups() { foreach (GridEXRow r in rows) if (r.RowType == RowType.GroupHeader) r.Expanded = false; view.Invalidate(); }
+        public void ExpandRecords() { ExpandGroups(); }
+        public void CollapseRecords() { }
+
+        public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
+        public void CancelCurrentEdit() { if (view.IsCurrentCellInEditMode) view.CancelEdit(); }
+        public bool EditMode { get { return view.IsCurrentCellInEditMode; } }
+        public void AddItem() { }
+        public void Delete() { foreach (GridEXRow r in new List<GridEXRow>(GetSelectedRows())) r.Delete(); }
+        #endregion
+
+        #region Selection
+        [Browsable(false)]
+        public GridEXSelectedItemCollection SelectedItems { get { return selectedItems; } }
+
+        internal List<GridEXRow> GetSelectedRows()
+        {
+            SortedDictionary<int, GridEXRow> sel = new SortedDictionary<int, GridEXRow>();
+            foreach (DataGridViewRow r in view.SelectedRows) if (r.Index >= 0 && r.Index < rows.Count) sel[r.Index] = rows[r.Index];
+            foreach (DataGridViewCell c in view.SelectedCells) if (c.RowIndex >= 0 && c.RowIndex < rows.Count) sel[c.RowIndex] = rows[c.RowIndex];
+            return new List<GridEXRow>(sel.Values);
+        }
+
+        internal bool IsRowSelected(GridEXRow pRow)
+        {
+            int i = rows.IndexOf(pRow);
+            return i >= 0 && i < view.RowCount && view.Rows[i].Selected;
+        }
+
+        internal void SetRowSelected(GridEXRow pRow, bool pValue)
+        {
+            int i = rows.IndexOf(pRow);
+            if (i < 0 || i >= view.RowCount) return;
+            if (pValue && !view.MultiSelect) view.ClearSelection();
+            view.Rows[i].Selected = pValue;
+        }
+
+        internal void ClearSelection() { view.ClearSelection(); }
+        internal void SelectAllRows() { if (view.MultiSelect) view.SelectAll(); }
+        public void SelectAll() { SelectAllRows(); }
+        #endregion
+
+        #region Columns
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public GridEXTable RootTable
+        {
+            get { return rootTable; }
+            set
+            {
+                if (rootTable != null) rootTable.grid = null;
+                rootTable = value ?? new GridEXTable();
+                rootTable.grid = this;
+                Rebuild();
+            }
+        }
+
+        public GridEXTableCollection Tables
+        {
+            get { GridEXTableCollection t = new GridEXTableCollection(); t.Add(RootTable); foreach (GridEXTable c in RootTable.ChildTables) t.Add(c); return t; }
+        }
+
+        internal void OnTableStructureChanged(GridEXTable pTable)
+        {
+            if (pTable != rootTable) return;
+            if (initCount > 0 || rebuilding) { structureDirty = true; return; }
+            BuildColumns();
+            view.Invalidate();
+        }
+
+        internal void OnTableSortChanged(GridEXTable pTable)
+        {
+            if (pTable != rootTable) return;
+            if (initCount > 0 || rebuilding) { structureDirty = true; return; }
+            BuildDisplay();
+            OnSortKeysChanged(EventArgs.Empty);
+        }
+
+        internal void RaiseColumnVisibleChanged(GridEXColumn pColumn)
+        {
+            if (initCount == 0 && !rebuilding) OnColumnVisibleChanged(new ColumnActionEventArgs(pColumn));
+        }
+
+        private bool buildingColumns;
+
+        /// <summary>One grid column per visible column, in Position order.</summary>
+        private void BuildColumns()
+        {
+            if (buildingColumns) return;
+            buildingColumns = true;
+            try
+            {
+                structureDirty = false;
+                shownColumns.Clear();
+                foreach (GridEXColumn c in RootTable.Columns.GetColumnsByPosition())
+                    if (c.Visible) shownColumns.Add(c);
+                view.Columns.Clear();
+                foreach (GridEXColumn c in shownColumns)
+                {
+                    DataGridViewColumn dc;
+                    if (c.ColumnType == ColumnType.CheckBox || c.EditType == EditType.CheckBox) dc = new DataGridViewCheckBoxColumn();
+                    else if (c.ColumnType == ColumnType.Image || c.ColumnType == ColumnType.Icon) dc = new DataGridViewImageColumn();
+                    else if (c.ColumnType == ColumnType.Link) dc = new DataGridViewLinkColumn();
+                    else dc = new DataGridViewTextBoxColumn();
+                    dc.Name = c.Key;
+                    dc.HeaderText = c.Caption;
+                    dc.Width = Math.Max(c.Width, 5);
+                    dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                    dc.ReadOnly = c.EditType == EditType.NoEdit || c.Locked;
+                    dc.ToolTipText = c.HeaderToolTip;
+                    if (c.TextAlignment == TextAlignment.Far) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                    else if (c.TextAlignment == TextAlignment.Center) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    if (dc is DataGridViewTextBoxColumn && c.MaxLength > 0) ((DataGridViewTextBoxColumn)dc).MaxInputLength = c.MaxLength;
+                    view.Columns.Add(dc);
+                }
+                foreach (GridEXSortKey k in RootTable.SortKeys)
+                {
+                    int i = shownColumns.IndexOf(k.Column);
+                    if (i >= 0) view.Columns[i].HeaderCell.SortGlyphDirection = k.SortOrder == SortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.Ascending;
+                }
+                ApplyEditSettings();
+            }
+            finally { buildingColumns = false; }
+        }
+
+        private void ApplyEditSettings()
+        {
+            view.ReadOnly = AllowEdit != InheritableBoolean.True && RootTable.AllowEdit != InheritableBoolean.True;
+            bool multi = SelectionMode != SelectionMode.SingleSelection;
+            if (view.MultiSelect != multi) view.MultiSelect = multi;
+            view.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False;
+            view.RowHeadersVisible = RecordNavigator || ShowRowHeaders;
+        }
+
+        internal void AutoSizeColumn(GridEXColumn pColumn)
+        {
+            int i = shownColumns.IndexOf(pColumn);
+            if (i < 0) return;
+            using (Graphics g = CreateGraphics())
+            {
+                Font f = Font;
+                int w = (int)g.MeasureString(pColumn.Caption ?? string.Empty, f).Width + 24;
+                foreach (GridEXRow r in rows)
+                    if (r.RowType == RowType.Record) w = Math.Max(w, (int)g.MeasureString(r.GetText(pColumn) ?? string.Empty, f).Width + 10);
+                pColumn.Width = w;
+            }
+            OnColumnAutoSize(new ColumnActionEventArgs(pColumn));
+        }
+
+        public void AutoSizeColumns() { foreach (GridEXColumn c in shownColumns.ToArray()) AutoSizeColumn(c); }
+
+        /// <summary>Text of a value in a column: value list, empty-string value, format string.</summary>
+        internal static string FormatValue(GridEXColumn pColumn, object pValue)
+        {
+            if (pColumn.HasValueList)
+            {
+                GridEXValueListItem item = pColumn.ValueList.GetItem(pValue);
+                if (item != null) return item.Text;
+            }
+            if (pColumn.DropDown != null)
+            {
+                string text = pColumn.DropDown.GetDisplayText(pValue);
+                if (text != null) return text;
+            }
+            if (pValue == null || pValue == DBNull.Value) return pColumn.EmptyStringValue ?? string.Empty;
+            IFormattable f = pValue as IFormattable;
+            if (f != null && !string.IsNullOrEmpty(pColumn.FormatString))
+            {
+                try { return f.ToString(pColumn.FormatString, CultureInfo.CurrentCulture); } catch (FormatException) { }
+            }
+            string s = Convert.ToString(pValue, CultureInfo.CurrentCulture);
+            if (s.Length == 0 && pColumn.EmptyStringValue != null) return pColumn.EmptyStringValue;
+            return s;
+        }
+        #endregion
+
+        #region View events
+        private void View_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            GridEXColumn c = shownColumns[e.ColumnIndex];
+            if (r.RowType == RowType.GroupHeader)
+            {
+                e.Value = e.ColumnIndex == 0 ? r.GroupCaption : null;
+                if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn || view.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = null;
+                return;
+            }
+            object value = r.GetValue(c);
+            DataGridViewColumn dc = view.Columns[e.ColumnIndex];
+            if (dc is DataGridViewCheckBoxColumn)
+                e.Value = IsTrue(c, value);
+            else if (dc is DataGridViewImageColumn)
+                e.Value = value as Image ?? (r.Cells[c].Image);
+            else
+                e.Value = FormatValue(c, value);
+        }
+
+        private static bool IsTrue(GridEXColumn c, object value)
+        {
+            if (value == null || value == DBNull.Value) return false;
+            if (value is bool) return (bool)value;
+            if (c.CheckBoxTrueValue != null && GridEXFilterCondition.Compare(value, c.CheckBoxTrueValue) == 0) return true;
+            try { return Convert.ToBoolean(value, CultureInfo.InvariantCulture); } catch { return false; }
+        }
+
+        private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            GridEXColumn c = shownColumns[e.ColumnIndex];
+            if (r.RowType != RowType.Record) return;
+            object initial = r.GetValue(c);
+            object value = e.Value;
+            if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            {
+                bool b = value is bool && (bool)value;
+                object tv = c.CheckBoxTrueValue, fv = c.CheckBoxFalseValue;
+                value = b ? (tv ?? true) : (fv ?? false);
+            }
+            else if (c.HasValueList)
+            {
+                foreach (GridEXValueListItem i in c.ValueList) if (string.Equals(i.Text, Convert.ToString(value), StringComparison.CurrentCultureIgnoreCase)) { value = i.Value; break; }
+            }
+            else if (c.DropDown != null && value is string)
+            {
+                object v;
+                if (c.DropDown.TryGetValue((string)value, out v)) value = v;
+            }
+            else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
+            {
+                Type t = initial.GetType();
+                try
+                {
+                    if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
+                    else value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+                }
+                catch (FormatException) { }
+            }
+            UpdatingCellEventArgs u = new UpdatingCellEventArgs(c, initial, value);
+            OnUpdatingCell(u);
+            if (u.Cancel) return;
+            try { r.SetValue(c, u.Value); }
+            catch (Exception ex) { OnCellEditError(ex); return; }
+            rowStyles.Remove(r);
+            OnCellUpdated(new ColumnActionEventArgs(c));
+            OnCellValueChanged(new ColumnActionEventArgs(c));
+        }
+
+        protected virtual void OnCellEditError(Exception ex) { MessageBox.Show(this, ex.Message); }
+
+        private void View_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            if (rowStyles.ContainsKey(r)) return;
+            GridEXFormatStyle style = new GridEXFormatStyle();
+            if (r.RowType == RowType.Record)
+            {
+                foreach (GridEXFormatCondition fc in RootTable.FormatConditions)
+                {
+                    if (!fc.Enabled) continue;
+                    bool ok = fc.FilterCondition != null ? fc.FilterCondition.Evaluate(r) : fc.Evaluate(r);
+                    if (ok && fc.TargetColumn == null) Merge(style, fc.FormatStyle);
+                }
+                OnFormattingRow(new RowLoadEventArgs(r));
+                if (r.HasRowStyle) Merge(style, r.RowStyle);
+            }
+            else Merge(style, GroupRowFormatStyle);
+            rowStyles[r] = style;
+        }
+
+        private static void Merge(GridEXFormatStyle pTarget, GridEXFormatStyle pSource)
+        {
+            if (pSource == null) return;
+            if (!pSource.ForeColor.IsEmpty) pTarget.ForeColor = pSource.ForeColor;
+            if (!pSource.BackColor.IsEmpty) pTarget.BackColor = pSource.BackColor;
+            if (pSource.Font != null) pTarget.Font = pSource.Font;
+            if (pSource.FontBold != TriState.Default) pTarget.FontBold = pSource.FontBold;
+            if (pSource.FontItalic != TriState.Default) pTarget.FontItalic = pSource.FontItalic;
+            if (pSource.FontStrikeout != TriState.Default) pTarget.FontStrikeout = pSource.FontStrikeout;
+            if (pSource.FontUnderline != TriState.Default) pTarget.FontUnderline = pSource.FontUnderline;
+        }
+
+        private void View_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            GridEXColumn c = shownColumns[e.ColumnIndex];
+            GridEXFormatStyle style;
+            if (!rowStyles.TryGetValue(r, out style)) style = null;
+            GridEXFormatStyle cellStyle = null;
+            if (r.RowType == RowType.Record)
+            {
+                foreach (GridEXFormatCondition fc in RootTable.FormatConditions)
+                    if (fc.Enabled && fc.TargetColumn == c && (fc.FilterCondition != null ? fc.FilterCondition.Evaluate(r) : fc.Evaluate(r)))
+                    { cellStyle = cellStyle ?? new GridEXFormatStyle(); Merge(cellStyle, fc.FormatStyle); }
+                if (r.Cells[c].HasFormatStyle) { cellStyle = cellStyle ?? new GridEXFormatStyle(); Merge(cellStyle, r.Cells[c].FormatStyle); }
+            }
+            ApplyStyle(e.CellStyle, style);
+            ApplyStyle(e.CellStyle, cellStyle);
+            if (r.RowType == RowType.Record && !string.IsNullOrEmpty(r.Cells[c].ToolTipText))
+                view[e.ColumnIndex, e.RowIndex].ToolTipText = r.Cells[c].ToolTipText;
+        }
+
+        private void ApplyStyle(DataGridViewCellStyle pTarget, GridEXFormatStyle pStyle)
+        {
+            if (pStyle == null) return;
+            if (!pStyle.ForeColor.IsEmpty) pTarget.ForeColor = pStyle.ForeColor;
+            if (!pStyle.BackColor.IsEmpty) pTarget.BackColor = pStyle.BackColor;
+            Font f = pStyle.Font ?? pTarget.Font ?? Font;
+            FontStyle fs = f.Style;
+            if (pStyle.FontBold == TriState.True) fs |= FontStyle.Bold; else if (pStyle.FontBold == TriState.False) fs &= ~FontStyle.Bold;
+            if (pStyle.FontItalic == TriState.True) fs |= FontStyle.Italic; else if (pStyle.FontItalic == TriState.False) fs &= ~FontStyle.Italic;
+            if (pStyle.FontStrikeout == TriState.True) fs |= FontStyle.Strikeout;
+            if (pStyle.FontUnderline == TriState.True) fs |= FontStyle.Underline;
+            if (fs != f.Style || pStyle.Font != null) pTarget.Font = new Font(f, fs);
+        }
+
+        private void View_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.RowIndex < rows.Count) OnRowDoubleClick(new RowActionEventArgs(rows[e.RowIndex]));
+        }
+
+        private void View_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            if (r.RowType == RowType.GroupHeader) return;
+            if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
+            {
+                GridEXColumn c = shownColumns[e.ColumnIndex];
+                if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
+                if (c.ActAsSelector || c.UseHeaderSelector)
+                {
+                    r.IsChecked = !r.IsChecked;
+                    OnRowCheckStateChanged(new RowCheckStateChangeEventArgs(r, r.CheckState));
+                    view.InvalidateRow(e.RowIndex);
+                }
+            }
+            OnClickRow(new RowActionEventArgs(r));
+        }
+
+        private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+            if (view.Columns[e.ColumnIndex] is DataGridViewLinkColumn) OnLinkClicked(new ColumnActionEventArgs(shownColumns[e.ColumnIndex]));
+        }
+
+        private void View_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count || e.Button != MouseButtons.Left) return;
+            GridEXColumn c = shownColumns[e.ColumnIndex];
+            OnColumnHeaderClick(new ColumnActionEventArgs(c));
+            if (!AllowSort || !c.AllowSort || ColumnAutoSortDisabled) return;
+            GridEXSortKey k = RootTable.SortKeys[c.Key];
+            SortOrder order = k != null && k.SortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+            RootTable.SortKeys.Changed = null;
+            RootTable.SortKeys.Clear();
+            RootTable.SortKeys.Add(new GridEXSortKey(c, order));
+            RootTable.SortKeys.Changed = RootTable.OnSortChanged;
+            BuildColumns();
+            RootTable.OnSortChanged();
+        }
+
+        private bool ColumnAutoSortDisabled { get { return !AutomaticSort; } }
+
+        private void View_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (buildingColumns) return;
+            int i = e.Column.Index;
+            if (i < 0 || i >= shownColumns.Count) return;
+            GridEXColumn c = shownColumns[i];
+            SizingColumnEventArgs s = new SizingColumnEventArgs(c, e.Column.Width);
+            OnSizingColumn(s);
+            buildingColumns = true;
+            try { if (s.Cancel) e.Column.Width = c.Width; else c.Width = e.Column.Width; }
+            finally { buildingColumns = false; }
+            OnColumnResized(new ColumnActionEventArgs(c));
+        }
+
+        private void View_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (buildingColumns) return;
+            int i = e.Column.Index;
+            if (i < 0 || i >= shownColumns.Count) return;
+            buildingColumns = true;
+            try { foreach (DataGridViewColumn dc in view.Columns) if (dc.Index < shownColumns.Count) shownColumns[dc.Index].Position = dc.DisplayIndex; }
+            finally { buildingColumns = false; }
+            OnColumnMoved(new ColumnActionEventArgs(shownColumns[i]));
+        }
+
+        private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            GridEXColumn c = shownColumns[e.ColumnIndex];
+            if (r.RowType != RowType.Record) { e.Cancel = true; return; }
+            EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
+            OnEditingCell(ea);
+            e.Cancel = ea.Cancel;
+        }
+
+        private MouseEventArgs Translate(MouseEventArgs e)
+        {
+            Point p = PointToClient(view.PointToScreen(e.Location));
+            return new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+        }
+
+        /// <summary>What lies at a point of the grid (client coordinates).</summary>
+        public GridArea HitTest(int x, int y)
+        {
+            Point p = view.PointToClient(PointToScreen(new Point(x, y)));
+            DataGridView.HitTestInfo hit = view.HitTest(p.X, p.Y);
+            switch (hit.Type)
+            {
+                case DataGridViewHitTestType.Cell:
+                    return hit.RowIndex >= 0 && hit.RowIndex < rows.Count && rows[hit.RowIndex].RowType == RowType.GroupHeader ? GridArea.GroupRow : GridArea.Cell;
+                case DataGridViewHitTestType.ColumnHeader: return GridArea.ColumnHeader;
+                case DataGridViewHitTestType.RowHeader: return GridArea.RowHeader;
+                case DataGridViewHitTestType.None: return GridArea.Background;
+            }
+            return GridArea.Nothing;
+        }
+
+        public GridArea HitTest(Point p) { return HitTest(p.X, p.Y); }
+        public GridArea HitTest() { Point p = PointToClient(Cursor.Position); return HitTest(p.X, p.Y); }
+
+        public int RowPositionFromPoint(int x, int y)
+        {
+            Point p = view.PointToClient(PointToScreen(new Point(x, y)));
+            DataGridView.HitTestInfo hit = view.HitTest(p.X, p.Y);
+            return hit.RowIndex;
+        }
+
+        public int RowPositionFromPoint() { Point p = PointToClient(Cursor.Position); return RowPositionFromPoint(p.X, p.Y); }
+
+        public GridEXColumn ColumnFromPoint(int x, int y)
+        {
+            Point p = view.PointToClient(PointToScreen(new Point(x, y)));
+            DataGridView.HitTestInfo hit = view.HitTest(p.X, p.Y);
+            return hit.ColumnIndex >= 0 && hit.ColumnIndex < shownColumns.Count ? shownColumns[hit.ColumnIndex] : null;
+        }
+
+        public GridEXColumn ColumnFromPoint() { Point p = PointToClient(Cursor.Position); return ColumnFromPoint(p.X, p.Y); }
+        #endregion
+
+        #region Events
+        public event EventHandler SelectionChanged;
+        public event EventHandler CurrentCellChanged;
+        public event CurrentCellChangingEventHandler CurrentCellChanging;
+        public event RowActionEventHandler RowDoubleClick;
+        public event RowActionEventHandler ClickRow;
+        public event ColumnActionEventHandler ColumnButtonClick;
+        public event ColumnActionEventHandler CellValueChanged;
+        public event ColumnActionEventHandler CellUpdated;
+        public event UpdatingCellEventHandler UpdatingCell;
+        public event EditingCellEventHandler EditingCell;
+        public event RowLoadEventHandler LoadingRow;
+        public event RowLoadEventHandler FormattingRow;
+        public event ColumnActionEventHandler ColumnHeaderClick;
+        public event ColumnActionEventHandler ColumnMoved;
+        public event ColumnActionEventHandler ColumnVisibleChanged;
+        public event ColumnActionEventHandler ColumnAutoSize;
+        public event ColumnActionEventHandler ColumnResized;
+        public event ColumnActionEventHandler LinkClicked;
+        public event ColumnActionEventHandler DropDown;
+        public event SizingColumnEventHandler SizingColumn;
+        public event EventHandler SortKeysChanged;
+        public event GroupsChangedEventHandler GroupsChanged;
+        public event EventHandler FilterApplied;
+        public event CancelEventHandler ApplyingFilter;
+        public event RowActionEventHandler RowExpanded;
+        public event RowActionEventHandler RowCollapsed;
+        public event RowCheckStateChangeEventHandler RowCheckStateChanged;
+        public event RowActionCancelEventHandler DeletingRecord;
+        public event EventHandler RecordsDeleted;
+        public event EventHandler RecordAdded;
+        public event RowDragEventHandler RowDrag;
+        public event InitCustomEditEventHandler InitCustomEdit;
+        public event EndCustomEditEventHandler EndCustomEdit;
+
+        protected virtual void OnSelectionChanged(EventArgs e) { SelectionChanged?.Invoke(this, e); }
+        protected virtual void OnCurrentCellChanged(EventArgs e) { CurrentCellChanged?.Invoke(this, e); }
+        protected virtual void OnCurrentCellChanging(CurrentCellChangingEventArgs e) { CurrentCellChanging?.Invoke(this, e); }
+        protected virtual void OnRowDoubleClick(RowActionEventArgs e) { RowDoubleClick?.Invoke(this, e); }
+        protected virtual void OnClickRow(RowActionEventArgs e) { ClickRow?.Invoke(this, e); }
+        protected virtual void OnColumnButtonClick(ColumnActionEventArgs e) { ColumnButtonClick?.Invoke(this, e); }
+        protected virtual void OnCellValueChanged(ColumnActionEventArgs e) { CellValueChanged?.Invoke(this, e); }
+        protected virtual void OnCellUpdated(ColumnActionEventArgs e) { CellUpdated?.Invoke(this, e); }
+        protected virtual void OnUpdatingCell(UpdatingCellEventArgs e) { UpdatingCell?.Invoke(this, e); }
+        protected virtual void OnEditingCell(EditingCellEventArgs e) { EditingCell?.Invoke(this, e); }
+        protected virtual void OnLoadingRow(RowLoadEventArgs e) { LoadingRow?.Invoke(this, e); }
+        protected virtual void OnFormattingRow(RowLoadEventArgs e) { FormattingRow?.Invoke(this, e); }
+        protected virtual void OnColumnHeaderClick(ColumnActionEventArgs e) { ColumnHeaderClick?.Invoke(this, e); }
+        protected virtual void OnColumnMoved(ColumnActionEventArgs e) { ColumnMoved?.Invoke(this, e); }
+        protected virtual void OnColumnVisibleChanged(ColumnActionEventArgs e) { ColumnVisibleChanged?.Invoke(this, e); }
+        protected virtual void OnColumnAutoSize(ColumnActionEventArgs e) { ColumnAutoSize?.Invoke(this, e); }
+        protected virtual void OnColumnResized(ColumnActionEventArgs e) { ColumnResized?.Invoke(this, e); }
+        protected virtual void OnLinkClicked(ColumnActionEventArgs e) { LinkClicked?.Invoke(this, e); }
+        protected virtual void OnDropDown(ColumnActionEventArgs e) { DropDown?.Invoke(this, e); }
+        protected virtual void OnSizingColumn(SizingColumnEventArgs e) { SizingColumn?.Invoke(this, e); }
+        protected virtual void OnSortKeysChanged(EventArgs e) { SortKeysChanged?.Invoke(this, e); }
+        protected virtual void OnGroupsChanged(GroupsChangedEventArgs e) { GroupsChanged?.Invoke(this, e); }
+        protected virtual void OnFilterApplied(EventArgs e) { FilterApplied?.Invoke(this, e); }
+        protected virtual void OnApplyingFilter(CancelEventArgs e) { ApplyingFilter?.Invoke(this, e); }
+        protected virtual void OnRowExpanded(RowActionEventArgs e) { RowExpanded?.Invoke(this, e); }
+        protected virtual void OnRowCollapsed(RowActionEventArgs e) { RowCollapsed?.Invoke(this, e); }
+        protected virtual void OnRowCheckStateChanged(RowCheckStateChangeEventArgs e) { RowCheckStateChanged?.Invoke(this, e); }
+        protected virtual void OnDeletingRecord(RowActionCancelEventArgs e) { DeletingRecord?.Invoke(this, e); }
+        protected virtual void OnRecordsDeleted(EventArgs e) { RecordsDeleted?.Invoke(this, e); }
+        protected virtual void OnRecordAdded(EventArgs e) { RecordAdded?.Invoke(this, e); }
+        protected virtual void OnRowDrag(RowDragEventArgs e) { RowDrag?.Invoke(this, e); }
+        protected virtual void OnInitCustomEdit(InitCustomEditEventArgs e) { InitCustomEdit?.Invoke(this, e); }
+        protected virtual void OnEndCustomEdit(EndCustomEditEventArgs e) { EndCustomEdit?.Invoke(this, e); }
+        #endregion
+
+        #region ISupportInitialize
+        public void BeginInit() { initCount++; }
+
+        public void EndInit()
+        {
+            if (initCount > 0) initCount--;
+            if (initCount == 0 && structureDirty) Rebuild();
+        }
+        #endregion
+
+        #region Layouts
+        public GridEXLayoutCollection Layouts { get { return layouts; } }
+
+        [Browsable(false)]
+        public GridEXLayout CurrentLayout
+        {
+            get { return currentLayout; }
+            set { currentLayout = value; if (value != null) value.Apply(this); OnCurrentLayoutChanged(EventArgs.Empty); }
+        }
+
+        public event EventHandler CurrentLayoutChanged;
+        protected virtual void OnCurrentLayoutChanged(EventArgs e) { CurrentLayoutChanged?.Invoke(this, e); }
+
+        public GridEXLayout DesignTimeLayout
+        {
+            get { return GridEXLayout.FromGrid(this); }
+            set { if (value != null) value.Apply(this); }
+        }
+
+        public void SaveLayoutFile(Stream pStream) { GridEXLayout.FromGrid(this).Save(pStream); }
+        public void LoadLayoutFile(Stream pStream) { GridEXLayout l = new GridEXLayout(); l.Load(pStream); l.Apply(this); }
+        public GridEXLayout GetLayout() { return GridEXLayout.FromGrid(this); }
+        #endregion
+
+        #region Properties
+        private InheritableBoolean allowEdit;
+        public InheritableBoolean AllowEdit { get { return allowEdit; } set { allowEdit = value; if (view != null && !buildingColumns) ApplyEditSettings(); } }
+        public InheritableBoolean AllowDelete { get; set; }
+        public InheritableBoolean AllowAddNew { get; set; }
+        public InheritableBoolean AllowColumnDrag { get { return view.AllowUserToOrderColumns ? InheritableBoolean.True : InheritableBoolean.False; } set { view.AllowUserToOrderColumns = value != InheritableBoolean.False; } }
+        public InheritableBoolean AllowRemoveColumns { get; set; }
+        public InheritableBoolean AllowCardSizing { get; set; }
+        public InheritableBoolean ColumnHeaders { get; set; }
+        public InheritableBoolean ColumnAutoResize { get; set; }
+        public InheritableBoolean HideColumnsWhenGrouped { get; set; }
+        public InheritableBoolean RowHeaders { get { return ShowRowHeaders ? InheritableBoolean.True : InheritableBoolean.False; } set { ShowRowHeaders = value == InheritableBoolean.True; if (view != null) ApplyEditSettings(); } }
+        public bool ShowRowHeaders { get; set; }
+        public bool RecordNavigator { get; set; }
+        public bool AutomaticSort { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool GroupByBoxVisible { get; set; }
+        public string GroupByBoxInfoText { get; set; }
+        public bool AlternatingColors { get; set; }
+        public bool AutoEdit { get; set; }
+        public bool ColumnAutoSizeMode { get; set; }
+        public bool ExpandableCards { get; set; }
+        public bool FocusCellDisplayMode { get; set; }
+        public bool RepeatHeaders { get; set; }
+        public bool HideSelectionOnLostFocus { get; set; }
+        public bool TotalRow { get; set; }
+        public bool ContinuousScroll { get; set; }
+        public bool DynamicFiltering { get; set; }
+        public bool ThemedAreas { get; set; }
+        public bool WordWrap { get; set; }
+        public bool ExpandableGroups { get; set; }
+        private SelectionMode selectionMode;
+        public SelectionMode SelectionMode { get { return selectionMode; } set { selectionMode = value; if (view != null) ApplyEditSettings(); } }
+        public View View { get; set; }
+        public GridLines GridLines { get; set; }
+        public Color GridLineColor { get { return view.GridColor; } set { view.GridColor = value; } }
+        public new BorderStyle BorderStyle { get; set; }
+        public VisualStyle VisualStyle { get; set; }
+        public Janus.Windows.Common.JanusColorScheme ColorScheme { get; set; }
+        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
+        public Color Office2007CustomColor { get; set; }
+        public HideSelection HideSelection { get; set; }
+        public CellToolTip CellToolTip { get; set; }
+        public FilterMode FilterMode { get; set; }
+        public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
+        public EnterKeyBehavior EnterKeyBehavior { get; set; }
+        public GroupByBoxVisibility GroupByBoxVisibility { get; set; }
+        public SelectableCells SelectableCells { get; set; }
+        public int DefaultColumnWidth { get; set; } = 100;
+        public int RowHeight { get { return view.RowTemplate.Height; } set { if (value > 0) view.RowTemplate.Height = value; } }
+        public int FrozenColumns { get; set; }
+        public int ImageSize { get; set; }
+        public int CardWidth { get; set; }
+        public int CardSpacing { get; set; }
+        public int Indent { get; set; }
+        public ImageList ImageList { get; set; }
+        public BackgroundImageDrawMode BackgroundImageDrawMode { get; set; }
+        public Color BackColorRowGroup { get; set; }
+        public Color BlendColor { get; set; }
+        public ContextMenu HeaderContextMenu { get; set; }
+        public GridEXFormatStyle RowFormatStyle { get; set; }
+        public GridEXFormatStyle SelectedFormatStyle { get; set; }
+        public GridEXFormatStyle SelectedInactiveFormatStyle { get; set; }
+        public GridEXFormatStyle AlternatingRowFormatStyle { get; set; }
+        public GridEXFormatStyle HeaderFormatStyle { get; set; }
+        public GridEXFormatStyle GroupRowFormatStyle { get; set; }
+        public GridEXFormatStyle FocusCellFormatStyle { get; set; }
+        public GridEXFormatStyle CardCaptionFormatStyle { get; set; }
+        public GridEXFormatStyle FilterRowFormatStyle { get; set; }
+        public GridEXFormatStyle GroupByBoxFormatStyle { get; set; }
+        public GridEXFormatStyle GroupByBoxInfoFormatStyle { get; set; }
+        public GridEXFormatStyle PreviewRowFormatStyle { get; set; }
+        public GridEXFormatStyle TotalRowFormatStyle { get; set; }
+        public GridEXFormatStyleCollection FormatStyles { get; private set; }
+        public GridEXDropDownCollection DropDowns { get { return dropDowns ?? (dropDowns = new GridEXDropDownCollection()); } }
+        private GridEXDropDownCollection dropDowns;
+        public Dictionary<string, GridEXFormatStyle> DefaultFormatStyles { get; private set; }
+        public GridEXEditorsControlStyle EditorsControlStyle { get; set; }
+        public GridEXFilterCondition FilterRow { get; set; }
+        #endregion
+    }
+
+    public class GridEXFormatStyleCollection : GridEXKeyedCollection<GridEXFormatStyle>
+    {
+        protected override string KeyOf(GridEXFormatStyle item) { return item.Key; }
+    }
+
+    /// <summary>Look of the edit controls inside the grid (designer only).</summary>
+    public class GridEXEditorsControlStyle
+    {
+        public ButtonAppearance ButtonAppearance { get; set; }
+        public ButtonAppearance DropDownButtonAppearance { get; set; }
+    }
+}

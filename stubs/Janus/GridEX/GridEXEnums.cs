@@ -1,0 +1,44 @@
+// Stand-in for the Janus GridEX control library (Janus.Windows.GridEX): the enums the project sets.
+namespace Janus.Windows.GridEX
+{
+    public enum ColumnType { Text, CheckBox, Image, Icon, Link, ImageAndText }
+    public enum EditType { NoEdit, TextBox, CheckBox, Combo, DropDownList, CalendarCombo, CalendarDropDown, MultiColumnCombo, MultiColumnDropDown, Custom, Spin, NumericEdit }
+    public enum ButtonAppearance { Regular, Flat, FlatBorderless, PopUp, Office2007, Spinner, Uneditable }
+    public enum InheritableBoolean { Default, True, False }
+    public enum TriState { Default, True, False }
+    public enum BorderStyle { None, Flat, FixedSingle, Solid, SunkenLight3D, Sunken3D, Raised3D, RaisedLight3D }
+    public enum NewRowEnterKeyBehavior { AddRowAndStayInCurrentCell, AddRowAndMoveToAddedRow, AddOnNextRow, AddOnNewRow, AddOnLastCol, FirstColumn, LastCellAndEnterkey, NewCellColToRealCell }
+    public enum EnterKeyBehavior { None, NextCell, NextCellOrNewRow, MoveToNewRecord }
+    public enum CellToolTip { Default, NoToolTip, TruncatedText, ActiveCell, AnyCell, ColumnHeader, Combine, EnabledModeCurrent, ShowForNonSelectedRowsAndEmptyCells, UseCellToolTipText }
+    public enum VisualStyle { Standard, Office2003, Office2007, Office2010, VS2005 }
+    public enum TextAlignment { Empty, Near, Center, Far }
+    public enum SortOrder { None, Ascending, Descending }
+    public enum View { Table, TableView = Table, CardView, SingleCard }
+    public enum GridArea { Nothing, Cell, ColumnHeader, Row, RowHeader, GroupByBox, GroupRow, NewRow, FilterRow, Background }
+    public enum FilterMode { None, Automatic, Manual, Advanced }
+    public enum HideSelection { Highlight, HighlightInactive, WhenNotFocused }
+    public enum SelectionMode { SingleSelection, MultipleSelection, MultipleSelectionSameTable }
+    public enum NumericEditMode { Value, Text }
+    public enum NumericEditFormatMask { General, Numeric, Currency, Percent, Custom }
+    public enum ComboStyle { Combo, DropDownList }
+    public enum ColumnBoundMode { Bound, Unbound, UnboundFetch }
+    public enum ButtonStyle { NoButton, ButtonCell, Ellipsis, EllipsisButton, ComboButton }
+    public enum ButtonDisplayMode { Always, OnFocus, OnSelectedRows }
+    public enum BackgroundImageDrawMode { Tile, Stretch, Center, TopLeft }
+    public enum RowType { Record, GroupHeader, GroupFooter, NewRecord, FilterRow, TotalRow, Empty }
+    public enum ColumnCompareTarget { Value, Text, SortValue }
+    public enum ConditionOperator { Equal, NotEqual, GreaterThan, GreaterThanOrEqualTo, LessThan, LessThanOrEqualTo, Contains, NotContains, StartsWith, EndsWith, Like, NotLike, Between, NotBetween, IsNull, NotIsNull, IsEmpty, NotIsEmpty, In, NotIn }
+    public enum LogicalOperator { And, Or }
+    public enum ExportMode { AllRows, SelectedRows }
+    public enum SelectableCells { All, None, Nothing = None, Row, CurrentColumn, SingleColumn, FilterRowCells }
+    public enum GridLines { Both, Horizontal, Vertical, None, Default = Both }
+    public enum FormatStyleProperty { BackColor, ForeColor, Font, FontBold, FontItalic, Blend }
+    public enum ColumnButtonStyle { NoButton, ButtonCell, Ellipsis }
+    public enum GroupByBoxVisibility { Default, Visible, Hidden }
+    public enum RowCheckState { Unchecked, Checked, Indeterminate }
+    public enum CharacterCasing { Normal, Upper, Lower }
+    public enum AggregateFunction { None, Count, Sum, Average, Min, Max, ValueCount }
+    public enum TotalRowPosition { None, Bottom, Top }
+    public enum RowPosition { First, Last }
+    public enum ImageHorizontalAlignment { Empty, Near, Center, Far }
+}
