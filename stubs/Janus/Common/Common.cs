@@ -8,18 +8,14 @@ using System.Drawing;
 
 namespace Janus.Windows.Common
 {
-    public enum VisualStyle { Standard, Office2003, Office2007, Office2010, VS2005, Windows7 }
     public enum Office2007ColorScheme { Default, Black, Blue, Silver, Custom }
-    public enum TriState { Default, True, False }
-    public enum InheritableBoolean { Default, True, False }
 
     /// <summary>A named set of visual settings the Janus controls of a form share.</summary>
     public class JanusColorScheme
     {
         public JanusColorScheme() { }
-        public JanusColorScheme(string key) { Key = key; }
-        public string Key { get; set; }
-        public VisualStyle VisualStyle { get; set; }
+        public JanusColorScheme(string name) { Name = name; }
+        public string Name { get; set; }
         public Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
         public Color ControlColor { get; set; }
@@ -34,7 +30,7 @@ namespace Janus.Windows.Common
     public class JanusColorSchemeCollection : CollectionBase, IEnumerable<JanusColorScheme>
     {
         public JanusColorScheme this[int index] { get { return (JanusColorScheme)List[index]; } }
-        public JanusColorScheme this[string key] { get { foreach (JanusColorScheme s in List) if (s.Key == key) return s; return null; } }
+        public JanusColorScheme this[string key] { get { foreach (JanusColorScheme s in List) if (s.Name == key) return s; return null; } }
         public int Add(JanusColorScheme scheme) { return List.Add(scheme); }
         public void AddRange(JanusColorScheme[] schemes) { foreach (JanusColorScheme s in schemes) List.Add(s); }
         IEnumerator<JanusColorScheme> IEnumerable<JanusColorScheme>.GetEnumerator() { foreach (JanusColorScheme s in List) yield return s; }

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using TriState = Janus.Windows.ExplorerBar.TriState;
 
 namespace Janus.Windows.GridEX
 {
@@ -73,7 +74,8 @@ namespace Janus.Windows.GridEX
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
-            view.KeyDown += (s, e) => OnKeyDown(e);
+            view.KeyDown += View_KeyDown;
+            view.CellToolTipTextNeeded += View_CellToolTipTextNeeded;
             view.KeyUp += (s, e) => OnKeyUp(e);
             view.KeyPress += (s, e) => OnKeyPress(e);
             view.Enter += (s, e) => OnEnter(e);
@@ -352,6 +354,22 @@ namespace Janus.Windows.GridEX
         public GridEXRow GetRow() { return CurrentRow; }
 
         public GridEXRow GetRow(int position) { return position >= 0 && position < rows.Count ? rows[position] : null; }
+
+        /// <summary>The row showing the bound item (a DataRow finds its DataRowView's row).</summary>
+        public GridEXRow GetRow(object pDataItem)
+        {
+            if (pDataItem is int) return GetRow((int)pDataItem);
+            GridEXRow r = GetRowByDataItem(pDataItem);
+            if (r != null || !(pDataItem is DataRow)) return r;
+            foreach (GridEXRow x in records) if (x.DataRow is DataRowView && ((DataRowView)x.DataRow).Row == pDataItem) return x;
+            return null;
+        }
+
+        /// <summary>The total row (none is shown by this grid).</summary>
+        public GridEXRow GetTotalRow() { return null; }
+
+        /// <summary>Removes the filter of the root table.</summary>
+        public void RemoveFilters() { RootTable.FilterCondition = null; }
 
         /// <summary>The top-level rows: group headers when grouped, else the records shown.</summary>
         public GridEXRow[] GetRows()
@@ -650,6 +668,33 @@ namespace Janus.Windows.GridEX
             OnColumnAutoSize(new ColumnActionEventArgs(pColumn));
         }
 
+        private Form fieldChooser;
+
+        /// <summary>Shows a window with a check box per column of the table that sets the column's Visible.</summary>
+        public void ShowFieldChooser(Form pOwner, string pCaption, GridEXTable pTable, bool pOnlyShowInFieldChooser)
+        {
+            HideFieldChooser();
+            GridEXTable table = pTable ?? RootTable;
+            CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+            List<GridEXColumn> cols = new List<GridEXColumn>();
+            foreach (GridEXColumn c in table.Columns)
+            {
+                if (pOnlyShowInFieldChooser && !c.ShowInFieldChooser) continue;
+                cols.Add(c);
+                list.Items.Add(c.Caption ?? c.Key, c.Visible);
+            }
+            list.ItemCheck += (s, e) => { cols[e.Index].Visible = e.NewValue == CheckState.Checked; };
+            fieldChooser = new Form { Text = pCaption, FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Size = new Size(220, 300), StartPosition = FormStartPosition.CenterParent };
+            fieldChooser.Controls.Add(list);
+            fieldChooser.FormClosed += (s, e) => fieldChooser = null;
+            fieldChooser.Show(pOwner);
+        }
+
+        public void ShowFieldChooser(Form pOwner, string pCaption) { ShowFieldChooser(pOwner, pCaption, RootTable, true); }
+        public void ShowFieldChooser(Form pOwner) { ShowFieldChooser(pOwner, null, RootTable, true); }
+
+        public void HideFieldChooser() { if (fieldChooser != null) { fieldChooser.Close(); fieldChooser = null; } }
+
         public void AutoSizeColumns() { foreach (GridEXColumn c in shownColumns.ToArray()) AutoSizeColumn(c); }
 
         /// <summary>Text of a value in a column: value list, empty-string value, format string.</summary>
@@ -904,6 +949,29 @@ namespace Janus.Windows.GridEX
             e.Cancel = ea.Cancel;
         }
 
+        private void View_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(e);
+            if (e.Handled || e.KeyCode != Keys.Delete || view.IsCurrentCellInEditMode) return;
+            if (AllowDelete != InheritableBoolean.True && RootTable.AllowDelete != InheritableBoolean.True) return;
+            CancelEventArgs c = new CancelEventArgs();
+            OnDeletingRecords(c);
+            if (c.Cancel) return;
+            Delete();
+            e.Handled = true;
+        }
+
+        private void View_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            GridEXColumn c = shownColumns[e.ColumnIndex];
+            string text = r.RowType == RowType.Record ? (r.Cells[c].ToolTipText ?? c.CellToolTipText) : r.GroupCaption;
+            FetchCellToolTipTextEventArgs a = new FetchCellToolTipTextEventArgs(r, c, text);
+            OnFetchCellToolTipText(a);
+            if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
+        }
+
         private MouseEventArgs Translate(MouseEventArgs e)
         {
             Point p = PointToClient(view.PointToScreen(e.Location));
@@ -981,6 +1049,9 @@ namespace Janus.Windows.GridEX
         public event EventHandler RecordAdded;
         public event RowDragEventHandler RowDrag;
         public event InitCustomEditEventHandler InitCustomEdit;
+        public event CancelEventHandler DeletingRecords;
+        public event CancelEventHandler AddingRecord;
+        public event FetchCellToolTipTextEventHandler FetchCellToolTipText;
         public event EndCustomEditEventHandler EndCustomEdit;
 
         protected virtual void OnSelectionChanged(EventArgs e) { SelectionChanged?.Invoke(this, e); }
@@ -1015,6 +1086,9 @@ namespace Janus.Windows.GridEX
         protected virtual void OnRecordAdded(EventArgs e) { RecordAdded?.Invoke(this, e); }
         protected virtual void OnRowDrag(RowDragEventArgs e) { RowDrag?.Invoke(this, e); }
         protected virtual void OnInitCustomEdit(InitCustomEditEventArgs e) { InitCustomEdit?.Invoke(this, e); }
+        protected virtual void OnDeletingRecords(CancelEventArgs e) { DeletingRecords?.Invoke(this, e); }
+        protected virtual void OnAddingRecord(CancelEventArgs e) { AddingRecord?.Invoke(this, e); }
+        protected virtual void OnFetchCellToolTipText(FetchCellToolTipTextEventArgs e) { FetchCellToolTipText?.Invoke(this, e); }
         protected virtual void OnEndCustomEdit(EndCustomEditEventArgs e) { EndCustomEdit?.Invoke(this, e); }
         #endregion
 
@@ -1047,6 +1121,17 @@ namespace Janus.Windows.GridEX
             set { if (value != null) value.Apply(this); }
         }
 
+        public void LoadLayout(GridEXLayout pLayout) { if (pLayout != null) pLayout.Apply(this); }
+        public void LoadLayout(string pLayoutString, bool pLoadDataBinding) { new GridEXLayout(pLayoutString).Apply(this); }
+
+        /// <summary>The value of the column in the current row.</summary>
+        public object GetValue(string pColumnKey) { GridEXRow r = CurrentRow; return r == null ? null : r.GetValue(RootTable.Columns[pColumnKey]); }
+        public object GetValue(GridEXColumn pColumn) { GridEXRow r = CurrentRow; return r == null ? null : r.GetValue(pColumn); }
+        public void SetValue(string pColumnKey, object pValue) { GridEXRow r = CurrentRow; if (r != null) r.Cells[pColumnKey].Value = pValue; }
+
+        public void ExpandCards() { }
+        public void CollapseCards() { }
+
         public void SaveLayoutFile(Stream pStream) { GridEXLayout.FromGrid(this).Save(pStream); }
         public void LoadLayoutFile(Stream pStream) { GridEXLayout l = new GridEXLayout(); l.Load(pStream); l.Apply(this); }
         public GridEXLayout GetLayout() { return GridEXLayout.FromGrid(this); }
@@ -1057,11 +1142,20 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowEdit { get { return allowEdit; } set { allowEdit = value; if (view != null && !buildingColumns) ApplyEditSettings(); } }
         public InheritableBoolean AllowDelete { get; set; }
         public InheritableBoolean AllowAddNew { get; set; }
-        public InheritableBoolean AllowColumnDrag { get { return view.AllowUserToOrderColumns ? InheritableBoolean.True : InheritableBoolean.False; } set { view.AllowUserToOrderColumns = value != InheritableBoolean.False; } }
+        public bool AllowColumnDrag { get { return view.AllowUserToOrderColumns; } set { view.AllowUserToOrderColumns = value; } }
         public InheritableBoolean AllowRemoveColumns { get; set; }
-        public InheritableBoolean AllowCardSizing { get; set; }
+        public bool AllowCardSizing { get; set; }
+        public bool CardBorders { get; set; }
+        public bool CardHeaders { get; set; }
+        public string CardCaptionPrefix { get; set; }
+        public InheritableBoolean ColumnSetHeaders { get; set; }
+        public NewRowPosition NewRowPosition { get; set; }
+        public OfficeScrollBarStyle OfficeScrollBarStyle { get; set; }
+        public GroupTotals GroupTotals { get; set; }
+        public string BuiltInTextsData { get; set; }
+        public GridEXTable CurrentTable { get { return RootTable; } }
         public InheritableBoolean ColumnHeaders { get; set; }
-        public InheritableBoolean ColumnAutoResize { get; set; }
+        public bool ColumnAutoResize { get { return view.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; } set { view.AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; } }
         public InheritableBoolean HideColumnsWhenGrouped { get; set; }
         public InheritableBoolean RowHeaders { get { return ShowRowHeaders ? InheritableBoolean.True : InheritableBoolean.False; } set { ShowRowHeaders = value == InheritableBoolean.True; if (view != null) ApplyEditSettings(); } }
         public bool ShowRowHeaders { get; set; }
@@ -1072,7 +1166,7 @@ namespace Janus.Windows.GridEX
         public string GroupByBoxInfoText { get; set; }
         public bool AlternatingColors { get; set; }
         public bool AutoEdit { get; set; }
-        public bool ColumnAutoSizeMode { get; set; }
+        public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
         public bool ExpandableCards { get; set; }
         public bool FocusCellDisplayMode { get; set; }
         public bool RepeatHeaders { get; set; }
@@ -1080,7 +1174,6 @@ namespace Janus.Windows.GridEX
         public bool TotalRow { get; set; }
         public bool ContinuousScroll { get; set; }
         public bool DynamicFiltering { get; set; }
-        public bool ThemedAreas { get; set; }
         public bool WordWrap { get; set; }
         public bool ExpandableGroups { get; set; }
         private SelectionMode selectionMode;
@@ -1130,7 +1223,17 @@ namespace Janus.Windows.GridEX
         private GridEXDropDownCollection dropDowns;
         public Dictionary<string, GridEXFormatStyle> DefaultFormatStyles { get; private set; }
         public GridEXEditorsControlStyle EditorsControlStyle { get; set; }
-        public GridEXFilterCondition FilterRow { get; set; }
+        public GridLineStyle GridLineStyle { get; set; }
+        public ThemedArea ThemedAreas { get; set; }
+        public bool Hierarchical { get; set; }
+        public bool UpdateOnLeave { get; set; } = true;
+        public int VisibleRows { get; set; }
+        public Dictionary<GridEXBuiltInText, string> BuiltInTexts { get { return builtInTexts; } }
+        private readonly Dictionary<GridEXBuiltInText, string> builtInTexts = new Dictionary<GridEXBuiltInText, string>();
+
+        /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
+        public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
+        private GridEXRow filterRow;
         #endregion
     }
 

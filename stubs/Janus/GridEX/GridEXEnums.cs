@@ -5,7 +5,6 @@ namespace Janus.Windows.GridEX
     public enum EditType { NoEdit, TextBox, CheckBox, Combo, DropDownList, CalendarCombo, CalendarDropDown, MultiColumnCombo, MultiColumnDropDown, Custom, Spin, NumericEdit }
     public enum ButtonAppearance { Regular, Flat, FlatBorderless, PopUp, Office2007, Spinner, Uneditable }
     public enum InheritableBoolean { Default, True, False }
-    public enum TriState { Default, True, False }
     public enum BorderStyle { None, Flat, FixedSingle, Solid, SunkenLight3D, Sunken3D, Raised3D, RaisedLight3D }
     public enum NewRowEnterKeyBehavior { AddRowAndStayInCurrentCell, AddRowAndMoveToAddedRow, AddOnNextRow, AddOnNewRow, AddOnLastCol, FirstColumn, LastCellAndEnterkey, NewCellColToRealCell }
     public enum EnterKeyBehavior { None, NextCell, NextCellOrNewRow, MoveToNewRecord }
@@ -40,5 +39,13 @@ namespace Janus.Windows.GridEX
     public enum AggregateFunction { None, Count, Sum, Average, Min, Max, ValueCount }
     public enum TotalRowPosition { None, Bottom, Top }
     public enum RowPosition { First, Last }
+    public enum GridLineStyle { Solid, Dots, Dashes }
+    [System.Flags] public enum ThemedArea { None = 0, ScrollBars = 1, EditControls = 2, Headers = 4, GroupByBox = 8, GroupRows = 16, ControlBorder = 32, Cards = 64, TreeGliphs = 128, Default = ScrollBars | EditControls | Headers | GroupByBox | ControlBorder }
+    public enum GridEXBuiltInText { GroupByBoxInfoText, TotalRowText, FilterBarText, FilterRowInfoText, EmptyGridText, NewRowInfoText, RecordNavigatorText, GroupByNone, Today }
+    public enum ColumnAutoSizeMode { Default, None, AllCells, AllCellsAndHeader, DisplayedCells, DisplayedCellsAndHeader, ColumnHeader }
+    public enum GroupTotals { Default, Never, Always, ExpandedGroup, CollapsedGroup }
+    public enum GroupInterval { Default, Value, Text, Date, Month, Quarter, Year, Alphabetical, Prefix }
+    public enum NewRowPosition { TopRow, BottomRow }
+    public enum OfficeScrollBarStyle { Default, Always, Never }
     public enum ImageHorizontalAlignment { Empty, Near, Center, Far }
 }

@@ -17,6 +17,7 @@ namespace Janus.Windows.GridEX
     public delegate void UpdatingCellEventHandler(object sender, UpdatingCellEventArgs e);
     public delegate void SizingColumnEventHandler(object sender, SizingColumnEventArgs e);
     public delegate void GroupsChangedEventHandler(object sender, GroupsChangedEventArgs e);
+    public delegate void FetchCellToolTipTextEventHandler(object sender, FetchCellToolTipTextEventArgs e);
     public delegate void InitCustomEditEventHandler(object sender, InitCustomEditEventArgs e);
     public delegate void EndCustomEditEventHandler(object sender, EndCustomEditEventArgs e);
 
@@ -100,6 +101,14 @@ namespace Janus.Windows.GridEX
         public GroupsChangedEventArgs(GridEXGroup group) { Group = group; }
         public GridEXGroup Group { get; private set; }
         public GridEXTable Table { get { return Group != null && Group.Column != null ? Group.Column.Table : null; } }
+    }
+
+    public class FetchCellToolTipTextEventArgs : EventArgs
+    {
+        public FetchCellToolTipTextEventArgs(GridEXRow row, GridEXColumn column, string toolTipText) { Row = row; Column = column; ToolTipText = toolTipText; }
+        public GridEXRow Row { get; private set; }
+        public GridEXColumn Column { get; private set; }
+        public string ToolTipText { get; set; }
     }
 
     public class InitCustomEditEventArgs : EventArgs

@@ -42,6 +42,8 @@ namespace Janus.Windows.GridEX
         public string GroupCaption { get; internal set; }
         public object GroupValue { get; internal set; }
         public int ChildRowCount { get { return children == null ? 0 : children.Count; } }
+        public int Children { get { return ChildRowCount; } }
+        public string CardCaptionText { get; set; }
         public GridEXFormatStyle RowStyle { get { return rowStyle ?? (rowStyle = new GridEXFormatStyle()); } set { rowStyle = value; } }
         internal bool HasRowStyle { get { return rowStyle != null && !rowStyle.IsEmpty; } }
 
@@ -118,7 +120,7 @@ namespace Janus.Windows.GridEX
         public override string ToString() { return Text; }
     }
 
-    public class GridEXCellCollection : IEnumerable
+    public class GridEXCellCollection : ICollection
     {
         private readonly GridEXRow row;
         private readonly Dictionary<GridEXColumn, GridEXCell> cells = new Dictionary<GridEXColumn, GridEXCell>();
@@ -138,6 +140,9 @@ namespace Janus.Windows.GridEX
         public GridEXCell this[int index] { get { return this[row.Table.Columns[index]]; } }
         public int Count { get { return row.Table.Columns.Count; } }
         public IEnumerator GetEnumerator() { foreach (GridEXColumn c in row.Table.Columns) yield return this[c]; }
+        public void CopyTo(Array array, int index) { foreach (object c in this) array.SetValue(c, index++); }
+        public bool IsSynchronized { get { return false; } }
+        public object SyncRoot { get { return this; } }
     }
 
     public class GridEXSelectedItem

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using TriState = Janus.Windows.ExplorerBar.TriState;
 
 namespace Janus.Windows.GridEX
 {
@@ -64,7 +65,7 @@ namespace Janus.Windows.GridEX
         {
             columns = new GridEXColumnCollection(this);
             sortKeys = new GridEXSortKeyCollection(this);
-            groups = new GridEXGroupCollection();
+            groups = new GridEXGroupCollection(this);
             formatConditions = new GridEXFormatConditionCollection();
             childTables = new GridEXTableCollection();
             columns.Changed = OnStructureChanged;
@@ -219,7 +220,8 @@ namespace Janus.Windows.GridEX
         public bool WordWrap { get; set; }
         public int MaxLines { get; set; }
         public int MinWidth { get; set; }
-        public bool AutoSizeMode { get; set; }
+        public ColumnAutoSizeMode AutoSizeMode { get; set; }
+        public GroupInterval GroupInterval { get; set; }
         public bool Locked { get; set; }
         public bool Frozen { get; set; }
         public int ImageIndex { get; set; }
@@ -237,6 +239,11 @@ namespace Janus.Windows.GridEX
         public AggregateFunction AggregateFunction { get; set; }
         public string TotalFormatString { get; set; }
         public object Tag { get; set; }
+        public SelectableCells SelectableCells { get; set; }
+        public CellToolTip CellToolTip { get; set; }
+        public string CellToolTipText { get; set; }
+        public Image Image { get; set; }
+        public bool CardIcon { get; set; }
         public string InputMask { get; set; }
         public GridEXFormatStyle HeaderStyle { get; set; }
         public GridEXFormatStyle CellStyle { get { return cellStyle ?? (cellStyle = new GridEXFormatStyle()); } set { cellStyle = value; } }
@@ -301,6 +308,7 @@ namespace Janus.Windows.GridEX
         protected override string KeyOf(GridEXSortKey item) { return item.Key; }
         public GridEXSortKey Add(GridEXColumn column, SortOrder sortOrder) { GridEXSortKey k = new GridEXSortKey(column, sortOrder); Add(k); return k; }
         public GridEXSortKey Add(string columnKey, SortOrder sortOrder) { return Add(table.Columns[columnKey], sortOrder); }
+        public GridEXSortKey Add(string columnKey) { return Add(table.Columns[columnKey], SortOrder.Ascending); }
     }
 
     public class GridEXGroup
@@ -317,7 +325,11 @@ namespace Janus.Windows.GridEX
 
     public class GridEXGroupCollection : GridEXKeyedCollection<GridEXGroup>
     {
+        private readonly GridEXTable table;
+        internal GridEXGroupCollection(GridEXTable pTable) { table = pTable; }
         protected override string KeyOf(GridEXGroup item) { return item.Key; }
+        public GridEXGroup Add(string columnKey) { return Add(table.Columns[columnKey]); }
+        public GridEXGroup Add(string columnKey, SortOrder sortOrder) { return Add(table.Columns[columnKey], sortOrder); }
         public GridEXGroup Add(GridEXColumn column) { GridEXGroup g = new GridEXGroup(column); Add(g); return g; }
         public GridEXGroup Add(GridEXColumn column, SortOrder sortOrder) { GridEXGroup g = new GridEXGroup(column, sortOrder); Add(g); return g; }
     }
@@ -348,6 +360,9 @@ namespace Janus.Windows.GridEX
         public Color ForeColorDisabled { get; set; }
         public int Blend { get; set; }
 
+        /// <summary>Back to the empty style (inherits everything).</summary>
+        public void Reset() { CopyFrom(new GridEXFormatStyle()); }
+
         public void CopyFrom(GridEXFormatStyle pSource)
         {
             ForeColor = pSource.ForeColor; BackColor = pSource.BackColor; BackColorGradient = pSource.BackColorGradient;
@@ -365,9 +380,9 @@ namespace Janus.Windows.GridEX
     }
 
     /// <summary>A condition on a column's value.</summary>
-    public class GridEXFilterCondition
+    public class GridEXFilterCondition : Janus.Data.Interfaces.IFilterCondition, ICloneable
     {
-        private readonly List<GridEXFilterCondition> conditions = new List<GridEXFilterCondition>();
+        private GridEXFilterConditionCollection conditions = new GridEXFilterConditionCollection();
 
         public GridEXFilterCondition() { }
         public GridEXFilterCondition(GridEXColumn column, ConditionOperator conditionOperator, object value1)
@@ -381,9 +396,30 @@ namespace Janus.Windows.GridEX
         public object Value2 { get; set; }
         public LogicalOperator LogicalOperator { get; set; }
         public bool Enabled { get; set; } = true;
-        public IList<GridEXFilterCondition> Conditions { get { return conditions; } }
+        public GridEXFilterConditionCollection Conditions { get { return conditions; } }
+
+        /// <summary>This condition itself, as the grid's filter condition.</summary>
+        public GridEXFilterCondition FilterCondition { get { return this; } }
 
         public void AddCondition(GridEXFilterCondition pCondition) { conditions.Add(pCondition); }
+        public void RemoveCondition(GridEXFilterCondition pCondition) { conditions.Remove(pCondition); }
+        public void Clear() { conditions.Clear(); Column = null; Value1 = null; Value2 = null; }
+
+        /// <summary>A copy of this condition and of its nested conditions.</summary>
+        public GridEXFilterCondition Clone()
+        {
+            GridEXFilterCondition c = (GridEXFilterCondition)MemberwiseClone();
+            c.SetConditions(this);
+            return c;
+        }
+
+        object ICloneable.Clone() { return Clone(); }
+
+        private void SetConditions(GridEXFilterCondition pSource)
+        {
+            conditions = new GridEXFilterConditionCollection();
+            foreach (GridEXFilterCondition x in pSource.conditions) conditions.Add(x.Clone());
+        }
         public void AddCondition(LogicalOperator logicalOperator, GridEXFilterCondition pCondition) { pCondition.LogicalOperator = logicalOperator; conditions.Add(pCondition); }
 
         /// <summary>Whether the row meets this condition and the conditions added to it.</summary>
@@ -462,6 +498,11 @@ namespace Janus.Windows.GridEX
         }
     }
 
+    public class GridEXFilterConditionCollection : GridEXKeyedCollection<GridEXFilterCondition>
+    {
+        protected override string KeyOf(GridEXFilterCondition item) { return item.Column != null ? item.Column.Key : null; }
+    }
+
     /// <summary>A condition that gives the rows meeting it a format style.</summary>
     public class GridEXFormatCondition : GridEXFilterCondition
     {
@@ -474,6 +515,13 @@ namespace Janus.Windows.GridEX
         public string Key { get; set; }
         public GridEXFormatStyle FormatStyle { get; set; }
         public GridEXColumn TargetColumn { get; set; }
+
+        public new GridEXFormatCondition Clone()
+        {
+            GridEXFormatCondition c = (GridEXFormatCondition)base.Clone();
+            c.FormatStyle = new GridEXFormatStyle(FormatStyle);
+            return c;
+        }
         public GridEXFilterCondition FilterCondition { get; set; }
         public bool AllowMerge { get; set; }
     }

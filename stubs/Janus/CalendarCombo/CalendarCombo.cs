@@ -1,0 +1,228 @@
+// Stand-in for the Janus date picker (Janus.Windows.CalendarCombo), on Mono's WinForms: a text box with a
+// drop-down month calendar; Value/IsNullDate/BindableValue with their change events.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace Janus.Windows.CalendarCombo
+{
+    public enum VisualStyle { Standard, Office2003, Office2007, Office2010, VS2005 }
+    public enum ButtonAppearance { Regular, Flat, PopUp, Office2007 }
+    public enum DateFormat { Short, Long, Time, Custom }
+    public enum BorderStyle { None, Flat, FixedSingle, Solid, Sunken3D, SunkenLight3D }
+
+    /// <summary>Look of the buttons of the combo (designer only).</summary>
+    public class ButtonsStyle
+    {
+        public ButtonAppearance ButtonAppearance { get; set; }
+    }
+
+    /// <summary>The month calendar that drops down from the combo.</summary>
+    public class CalendarDropDown : MonthCalendar
+    {
+        public CalendarDropDown() { MaxSelectionCount = 1; }
+        public VisualStyle VisualStyle { get; set; }
+        public DateTime FirstMonth { get { return SelectionStart; } set { try { SetDate(value); } catch (ArgumentException) { } } }
+        public DateTime CurrentDate { get { return SelectionStart; } set { FirstMonth = value; } }
+        public bool ShowTodayButton { get; set; } = true;
+        public bool ShowNoneButton { get; set; }
+    }
+
+    public class CalendarCombo : UserControl, ISupportInitialize
+    {
+        private readonly TextBox textBox;
+        private readonly Button button;
+        private readonly CalendarDropDown calendar;
+        private readonly ToolStripDropDown popup;
+        private DateTime value = DateTime.Today;
+        private bool isNullDate;
+        private bool readOnly;
+        private DateFormat dateFormat = DateFormat.Short;
+        private string customFormat;
+        private DateTime minDate = new DateTime(1753, 1, 1);
+        private DateTime maxDate = new DateTime(9998, 12, 31);
+
+        public CalendarCombo()
+        {
+            textBox = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Dock = DockStyle.Fill };
+            button = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", FlatStyle = FlatStyle.Flat, TabStop = false };
+            button.FlatAppearance.BorderSize = 0;
+            calendar = new CalendarDropDown();
+            popup = new ToolStripDropDown { Padding = Padding.Empty };
+            popup.Items.Add(new ToolStripControlHost(calendar) { Padding = Padding.Empty, Margin = Padding.Empty });
+            popup.Closed += (s, e) => OnCloseUp(EventArgs.Empty);
+            calendar.DateSelected += (s, e) => { Value = e.Start.Date + value.TimeOfDay; popup.Close(); };
+            button.Click += (s, e) => ShowDropDown();
+            textBox.Leave += (s, e) => ParseText();
+            textBox.KeyDown += TextBox_KeyDown;
+            textBox.TextChanged += (s, e) => OnTextChanged(e);
+            Controls.Add(textBox);
+            Controls.Add(button);
+            Size = new Size(120, 20);
+            BackColor = SystemColors.Window;
+            ButtonsStyle = new ButtonsStyle();
+            ShowNullButton = true;
+            UpdateText();
+        }
+
+        public TextBox TextBox { get { return textBox; } }
+        public CalendarDropDown DropDownCalendar { get { return calendar; } }
+        public ButtonsStyle ButtonsStyle { get; private set; }
+        public VisualStyle VisualStyle { get; set; }
+        public BorderStyle BorderStyle { get; set; }
+        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
+        public Color Office2007CustomColor { get; set; }
+        public HorizontalAlignment TextAlignment { get { return textBox.TextAlign; } set { textBox.TextAlign = value; } }
+        public bool ShowNullButton { get; set; }
+        public string NullButtonText { get; set; }
+        public bool ShowTodayButton { get; set; } = true;
+        public bool ShowUpDown { get; set; }
+        public bool Nullable { get; set; }
+        public string NullValueText { get; set; }
+
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; textBox.ReadOnly = value; button.Enabled = !value; }
+        }
+
+        public DateFormat DateFormat { get { return dateFormat; } set { dateFormat = value; UpdateText(); } }
+        public string CustomFormat { get { return customFormat; } set { customFormat = value; UpdateText(); } }
+
+        public DateTime MinDate { get { return minDate; } set { minDate = value; calendar.MinDate = value < calendar.MaxDate ? value : calendar.MinDate; } }
+        public DateTime MaxDate { get { return maxDate; } set { maxDate = value; calendar.MaxDate = value > calendar.MinDate ? value : calendar.MaxDate; } }
+
+        /// <summary>The date shown; setting it clears IsNullDate.</summary>
+        [Bindable(true)]
+        public DateTime Value
+        {
+            get { return value; }
+            set
+            {
+                DateTime v = value < minDate ? minDate : (value > maxDate ? maxDate : value);
+                bool changed = v != this.value || isNullDate;
+                this.value = v;
+                bool wasNull = isNullDate;
+                isNullDate = false;
+                UpdateText();
+                if (changed) RaiseChanged(wasNull);
+            }
+        }
+
+        /// <summary>Whether no date is set; the text is then empty.</summary>
+        public bool IsNullDate
+        {
+            get { return isNullDate; }
+            set
+            {
+                if (isNullDate == value) return;
+                isNullDate = value;
+                UpdateText();
+                RaiseChanged(!value);
+            }
+        }
+
+        /// <summary>The date as an object for binding: null or DBNull when no date is set.</summary>
+        [Bindable(true)]
+        public object BindableValue
+        {
+            get { return isNullDate ? (object)DBNull.Value : value; }
+            set
+            {
+                if (value == null || value == DBNull.Value) IsNullDate = true;
+                else if (value is DateTime) Value = (DateTime)value;
+                else
+                {
+                    DateTime d;
+                    if (DateTime.TryParse(Convert.ToString(value, CultureInfo.CurrentCulture), CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) Value = d;
+                    else IsNullDate = true;
+                }
+            }
+        }
+
+        public override string Text { get { return textBox.Text; } set { textBox.Text = value; ParseText(); } }
+
+        public bool DroppedDown { get { return popup.Visible; } set { if (value) ShowDropDown(); else popup.Close(); } }
+
+        private void ShowDropDown()
+        {
+            if (readOnly || !Enabled) return;
+            calendar.FirstMonth = isNullDate ? DateTime.Today : value;
+            OnDropDown(EventArgs.Empty);
+            popup.Show(this, new Point(0, Height));
+        }
+
+        private void TextBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) ParseText();
+            else if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) { ShowDropDown(); e.Handled = true; }
+            else if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && textBox.SelectionLength == textBox.TextLength && (Nullable || ShowNullButton) && !readOnly)
+            { IsNullDate = true; e.Handled = true; }
+        }
+
+        private string Format
+        {
+            get
+            {
+                switch (dateFormat)
+                {
+                    case DateFormat.Long: return CultureInfo.CurrentCulture.DateTimeFormat.LongDatePattern;
+                    case DateFormat.Time: return CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+                    case DateFormat.Custom: return string.IsNullOrEmpty(customFormat) ? "d" : customFormat;
+                }
+                return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
+            }
+        }
+
+        private bool updating;
+
+        private void UpdateText()
+        {
+            updating = true;
+            try { textBox.Text = isNullDate ? (NullValueText ?? string.Empty) : value.ToString(Format, CultureInfo.CurrentCulture); }
+            finally { updating = false; }
+        }
+
+        private void ParseText()
+        {
+            if (updating) return;
+            string t = textBox.Text.Trim();
+            if (t.Length == 0) { if (!isNullDate) IsNullDate = true; return; }
+            DateTime d;
+            if (DateTime.TryParseExact(t, Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ||
+                DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
+            {
+                if (isNullDate || d != value) Value = d;
+                else UpdateText();
+            }
+            else UpdateText();
+        }
+
+        private void RaiseChanged(bool pNullChanged)
+        {
+            OnValueChanged(EventArgs.Empty);
+            if (pNullChanged) OnIsNullDateChanged(EventArgs.Empty);
+            OnBindableValueChanged(EventArgs.Empty);
+        }
+
+        public event EventHandler ValueChanged;
+        public event EventHandler BindableValueChanged;
+        public event EventHandler IsNullDateChanged;
+        public event EventHandler DropDown;
+        public event EventHandler CloseUp;
+
+        protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
+        protected virtual void OnBindableValueChanged(EventArgs e) { BindableValueChanged?.Invoke(this, e); }
+        protected virtual void OnIsNullDateChanged(EventArgs e) { IsNullDateChanged?.Invoke(this, e); }
+        protected virtual void OnDropDown(EventArgs e) { DropDown?.Invoke(this, e); }
+        protected virtual void OnCloseUp(EventArgs e) { CloseUp?.Invoke(this, e); }
+
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); textBox.Focus(); }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); textBox.Enabled = Enabled; button.Enabled = Enabled && !readOnly; }
+
+        public void BeginInit() { }
+        public void EndInit() { UpdateText(); }
+    }
+}
