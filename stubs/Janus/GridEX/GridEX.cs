@@ -141,12 +141,8 @@ namespace Janus.Windows.GridEX
             rowByItem.Clear();
             if (dataSource != null)
             {
-                try
-                {
-                    list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
-                    properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
-                }
-                catch (Exception) { list = null; }
+                list = ResolveList(dataSource, dataMember);
+                properties = ItemProperties(list);
                 if (list == null && dataSource is IEnumerable)
                 {
                     ArrayList copy = new ArrayList();
@@ -166,8 +162,32 @@ namespace Janus.Windows.GridEX
             if (rebuilding) return;
             if (e.ListChangedType == ListChangedType.ItemChanged) { view.Invalidate(); return; }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
-                properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+                properties = ItemProperties(list);
             Rebuild();
+        }
+
+        /// <summary>The list a data source and member name: a DataTable's view, a DataSet's table, a list property.</summary>
+        internal static IList ResolveList(object pDataSource, string pDataMember)
+        {
+            object o = pDataSource;
+            DataSet ds = o as DataSet;
+            if (ds != null && !string.IsNullOrEmpty(pDataMember) && ds.Tables.Contains(pDataMember)) return ds.Tables[pDataMember].DefaultView;
+            try { o = ListBindingHelper.GetList(pDataSource, pDataMember); }
+            catch (Exception) { o = pDataSource is IListSource ? ((IListSource)pDataSource).GetList() : pDataSource; }
+            return o as IList;
+        }
+
+        /// <summary>The properties of the items of a list: typed-list properties, else those of its item type or first item.</summary>
+        internal static PropertyDescriptorCollection ItemProperties(IList pList)
+        {
+            if (pList == null) return null;
+            ITypedList typed = pList as ITypedList;
+            if (typed != null) return typed.GetItemProperties(null);
+            foreach (Type i in pList.GetType().GetInterfaces())
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>) && i.GetGenericArguments()[0] != typeof(object))
+                    return TypeDescriptor.GetProperties(i.GetGenericArguments()[0]);
+            if (pList.Count > 0 && pList[0] != null) return TypeDescriptor.GetProperties(pList[0]);
+            return null;
         }
 
         public event EventHandler DataSourceChanged;
@@ -178,7 +198,7 @@ namespace Janus.Windows.GridEX
         /// <summary>Creates a column for every field of the bound items.</summary>
         public void RetrieveStructure()
         {
-            if (properties == null && dataSource != null) properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+            if (properties == null && list != null) properties = ItemProperties(list);
             BeginInit();
             try
             {
@@ -225,7 +245,8 @@ namespace Janus.Windows.GridEX
             rebuilding = true;
             try
             {
-                object currentItem = CurrentRow != null ? CurrentRow.DataRow : null;
+                GridEXRow currentRow = rows.Count > 0 ? CurrentRow : null;
+                object currentItem = currentRow != null && currentRow.DataRow != null ? ItemKey(currentRow.DataRow) : null;
                 records.Clear();
                 Dictionary<object, GridEXRow> old = new Dictionary<object, GridEXRow>(rowByItem);
                 rowByItem.Clear();
@@ -235,15 +256,22 @@ namespace Janus.Windows.GridEX
                     {
                         if (item == null) continue;
                         GridEXRow r;
-                        if (!old.TryGetValue(item, out r)) r = new GridEXRow(this, item, RowType.Record);
-                        if (!rowByItem.ContainsKey(item)) rowByItem[item] = r;
+                        object key = ItemKey(item);
+                        if (!old.TryGetValue(key, out r)) r = new GridEXRow(this, item, RowType.Record);
+                        if (!rowByItem.ContainsKey(key)) rowByItem[key] = r;
                         records.Add(r);
                     }
                 }
+                if (properties != null)
+                    foreach (GridEXColumn c in RootTable.Columns)
+                    {
+                        PropertyDescriptor pd = string.IsNullOrEmpty(c.FieldName) ? null : properties.Find(c.FieldName, true);
+                        if (pd != null) c.SetBoundType(Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType);
+                    }
                 BuildColumns();
                 BuildDisplay();
                 foreach (GridEXRow r in records) OnLoadingRow(new RowLoadEventArgs(r));
-                if (currentItem != null && rowByItem.ContainsKey(currentItem)) MoveTo(rowByItem[currentItem]);
+                if (currentItem != null && rowByItem.ContainsKey(currentItem) && CurrentRow != rowByItem[currentItem]) MoveTo(rowByItem[currentItem]);
             }
             finally { rebuilding = false; }
             view.Invalidate();
@@ -252,6 +280,7 @@ namespace Janus.Windows.GridEX
         /// <summary>Filters, groups and sorts the records into the rows shown.</summary>
         private void BuildDisplay()
         {
+            GridEXRow current = rows.Count > 0 ? CurrentRow : null;
             rows.Clear();
             rowStyles.Clear();
             List<GridEXRow> shown = new List<GridEXRow>();
@@ -307,6 +336,7 @@ namespace Janus.Windows.GridEX
                 if (count == 0) view.Rows.Clear();
                 else view.RowCount = count;
             }
+            if (current != null && rows.Contains(current) && CurrentRow != current) MoveTo(current);
             view.Invalidate();
         }
 
@@ -359,10 +389,7 @@ namespace Janus.Windows.GridEX
         public GridEXRow GetRow(object pDataItem)
         {
             if (pDataItem is int) return GetRow((int)pDataItem);
-            GridEXRow r = GetRowByDataItem(pDataItem);
-            if (r != null || !(pDataItem is DataRow)) return r;
-            foreach (GridEXRow x in records) if (x.DataRow is DataRowView && ((DataRowView)x.DataRow).Row == pDataItem) return x;
-            return null;
+            return GetRowByDataItem(pDataItem);
         }
 
         /// <summary>The total row (none is shown by this grid).</summary>
@@ -408,7 +435,10 @@ namespace Janus.Windows.GridEX
             view.Invalidate();
         }
 
-        public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(pItem, out r) ? r : null; }
+        public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
+
+        /// <summary>What identifies a bound item across list changes: the DataRow behind a DataRowView, else the item.</summary>
+        private static object ItemKey(object pItem) { DataRowView v = pItem as DataRowView; return v != null ? (object)v.Row : pItem; }
 
         [Browsable(false)]
         public GridEXRow CurrentRow
@@ -589,6 +619,12 @@ namespace Janus.Windows.GridEX
             view.Invalidate();
         }
 
+        internal void OnTableFormatChanged(GridEXTable pTable)
+        {
+            rowStyles.Clear();
+            view.Invalidate();
+        }
+
         internal void OnTableSortChanged(GridEXTable pTable)
         {
             if (pTable != rootTable) return;
@@ -612,6 +648,8 @@ namespace Janus.Windows.GridEX
             try
             {
                 structureDirty = false;
+                int currentPosition = view.CurrentCell != null ? view.CurrentCell.RowIndex : -1;
+                GridEXColumn currentColumn = CurrentColumn;
                 shownColumns.Clear();
                 foreach (GridEXColumn c in RootTable.Columns.GetColumnsByPosition())
                     if (c.Visible) shownColumns.Add(c);
@@ -640,6 +678,13 @@ namespace Janus.Windows.GridEX
                     if (i >= 0) view.Columns[i].HeaderCell.SortGlyphDirection = k.SortOrder == SortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.Ascending;
                 }
                 ApplyEditSettings();
+                if (currentPosition >= 0 && currentPosition < view.RowCount && view.ColumnCount > 0)
+                {
+                    int ci = currentColumn != null ? shownColumns.IndexOf(currentColumn) : -1;
+                    if (ci < 0) ci = FirstVisibleColumnIndex();
+                    try { if (ci >= 0) { view.CurrentCell = view[ci, currentPosition]; view.Rows[currentPosition].Selected = true; } }
+                    catch (InvalidOperationException) { }
+                }
             }
             finally { buildingColumns = false; }
         }

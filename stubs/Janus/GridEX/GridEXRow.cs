@@ -85,6 +85,8 @@ namespace Janus.Windows.GridEX
                 v = Convert.ChangeType(v, t);
             if (v == DBNull.Value && !(dataRow is DataRowView) && !t.IsValueType) v = null;
             pd.SetValue(dataRow, v);
+            DataRowView view = dataRow as DataRowView;
+            if (view != null && view.IsEdit) view.EndEdit();
         }
 
         /// <summary>The text the column shows for this row: value list, format string, empty-string value.</summary>

@@ -71,7 +71,7 @@ namespace Janus.Windows.GridEX
             columns.Changed = OnStructureChanged;
             sortKeys.Changed = OnSortChanged;
             groups.Changed = OnSortChanged;
-            formatConditions.Changed = OnStructureChanged;
+            formatConditions.Changed = () => GridEX?.OnTableFormatChanged(this);
             RowFormatStyle = new GridEXFormatStyle();
             HeaderFormatStyle = new GridEXFormatStyle();
             AllowEdit = InheritableBoolean.Default;
@@ -157,7 +157,6 @@ namespace Janus.Windows.GridEX
             AllowRemove = InheritableBoolean.Default;
             Selectable = true;
             ShowInFieldChooser = true;
-            Type = typeof(string);
             CompareTarget = ColumnCompareTarget.Value;
             TextAlignment = TextAlignment.Empty;
             BoundMode = ColumnBoundMode.Bound;
@@ -188,7 +187,11 @@ namespace Janus.Windows.GridEX
         public string FormatString { get { return formatString; } set { formatString = value; Changed(); } }
         public ColumnType ColumnType { get; set; }
         public EditType EditType { get; set; }
-        public Type Type { get; set; }
+        /// <summary>The type of the values; taken from the bound field unless set.</summary>
+        public Type Type { get { return type ?? typeof(string); } set { type = value; typeSet = value != null; } }
+        private Type type;
+        internal bool typeSet;
+        internal void SetBoundType(Type pType) { if (!typeSet) type = pType; }
         public int MaxLength { get; set; }
         public bool AllowSort { get; set; }
         public bool AllowGroup { get; set; }

@@ -108,7 +108,7 @@ namespace Janus.Windows.TimeLine
         public void Refetch()
         {
             boundItems.Clear();
-            IList list = dataSource == null ? null : ListBindingHelper.GetList(dataSource, DataMember) as IList;
+            IList list = dataSource == null ? null : Janus.Windows.GridEX.GridEX.ResolveList(dataSource, DataMember);
             if (list != null)
                 foreach (object o in list)
                 {
