@@ -16,4 +16,14 @@ namespace DMS
     MinorVariant      = 1,
     SubVariant        = 2
   }
+
+  /// <summary>
+  /// A document's lock as the server reports it, seen from the session's user.
+  /// </summary>
+  public enum LockStatus
+  {
+    LOCK_UNLOCKED     = 0,
+    LOCK_SELF         = 1,
+    LOCK_OTHER        = 2
+  }
 }
