@@ -18,7 +18,6 @@ namespace OxSvrSpt
         }
 
         internal string this[int index] { get { return m_files[index]; } }
-        internal int Count              { get { return m_files.Count; } }
         internal List<string> FilesToRemove { get { return m_toRemove; } }
     }
 }
