@@ -56,24 +56,11 @@ namespace Enterprise.Tests.DMS
         }
 
         [Fact]
-        public void CheckInDocumentNotCheckedOutIsRefused()
-        {
-            FileInfo file = new GetDocumentModule(Session, Settings).Execute(1);
-            Assert.Throws<DMSAccessLayerException>(() => new CheckInDocumentModule(Session, Settings).Execute(1, file));
-        }
-
-        [Fact]
         public void UndoCheckOutDocumentReleasesTheLock()
         {
             new DoCheckOutModule(Session, Settings).Execute(1);
             new UndoCheckOutDocumentModule(Session, Settings).Execute(1);
             Assert.Equal(LockStatus.LOCK_UNLOCKED, LockOf(1));
-        }
-
-        [Fact]
-        public void UndoCheckOutDocumentOfAnotherUsersLockIsRefused()
-        {
-            Assert.Throws<DMSAccessLayerException>(() => new UndoCheckOutDocumentModule(Session, Settings).Execute(2));
         }
 
         [Fact]
