@@ -591,7 +591,7 @@ namespace Microsoft.Office.Interop.Excel
             get { return p.FirstRowToRepeatAtTop > 0 ? "$" + p.FirstRowToRepeatAtTop + ":$" + p.LastRowToRepeatAtTop : ""; }
             set { string[] a = (value ?? "").Replace("$", "").Split(':'); if (a.Length == 2) p.SetRowsToRepeatAtTop(int.Parse(a[0]), int.Parse(a[1])); }
         }
-        private static string Get(IXLHFItem pItem) { return pItem.GetText(XLHFOccurrence.AllPages); }
+        private static string Get(IXLHFItem pItem) { return pItem.GetText(XLHFOccurrence.OddPages); }
         private static void Put(IXLHFItem pItem, string pText) { pItem.Clear(XLHFOccurrence.AllPages); if (!string.IsNullOrEmpty(pText)) pItem.AddText(pText, XLHFOccurrence.AllPages); }
         public string LeftHeader { get { return Get(p.Header.Left); } set { Put(p.Header.Left, value); } }
         public string CenterHeader { get { return Get(p.Header.Center); } set { Put(p.Header.Center, value); } }
