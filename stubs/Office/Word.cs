@@ -116,7 +116,6 @@ namespace Microsoft.Office.Interop.Word
         private readonly MemoryStream stream = new MemoryStream();
         internal WordprocessingDocument PPackage;
         private string fullName;
-        private string password;
 
         internal Document(Application pApp, byte[] pContent, string pFullName)
         {
@@ -208,9 +207,13 @@ namespace Microsoft.Office.Interop.Word
             PSettings.RemoveAllChildren<W.DocumentProtection>();
             W.DocumentProtectionValues e = Type == WdProtectionType.wdAllowOnlyReading ? W.DocumentProtectionValues.ReadOnly : Type == WdProtectionType.wdAllowOnlyFormFields ? W.DocumentProtectionValues.Forms
                 : Type == WdProtectionType.wdAllowOnlyComments ? W.DocumentProtectionValues.Comments : W.DocumentProtectionValues.TrackedChanges;
-            PSettings.PrependChild(new W.DocumentProtection { Edit = e, Enforcement = true });
-            password = Password as string;
-            if (System.IO.Path.IsPathRooted(fullName)) Save();
+            W.DocumentProtection dp = new W.DocumentProtection { Edit = e, Enforcement = true };
+            if (!string.IsNullOrEmpty(Password as string)) dp.Hash = Hash((string)Password);
+            PSettings.PrependChild(dp);
+        }
+        private static string Hash(string pPassword)
+        {
+            using (var sha = System.Security.Cryptography.SHA256.Create()) return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(pPassword)));
         }
         public void Protect2002(WdProtectionType Type, ref object NoReset, ref object Password)
         {
@@ -219,9 +222,10 @@ namespace Microsoft.Office.Interop.Word
         }
         public void Unprotect(ref object Password)
         {
-            if (!string.IsNullOrEmpty(password) && password != Password as string) throw new COMException("The password is incorrect.");
+            if (ProtectionType == WdProtectionType.wdNoProtection) throw new COMException("The Unprotect method or property is not available because this document is not protected.");
+            var dp = PSettings.GetFirstChild<W.DocumentProtection>();
+            if (dp.Hash != null && dp.Hash.Value != Hash(Password as string ?? "")) throw new COMException("The password is incorrect.");
             PSettings.RemoveAllChildren<W.DocumentProtection>();
-            password = null;
         }
         #endregion
 
