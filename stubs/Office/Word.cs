@@ -124,7 +124,8 @@ namespace Microsoft.Office.Interop.Word
             {
                 stream.Write(pContent, 0, pContent.Length);
                 PPackage = WordprocessingDocument.Open(stream, true);
-                if (PPackage.DocumentType != WordprocessingDocumentType.Document) PPackage.ChangeDocumentType(WordprocessingDocumentType.Document);
+                if (PPackage.DocumentType == WordprocessingDocumentType.Template) PPackage.ChangeDocumentType(WordprocessingDocumentType.Document);
+                else if (PPackage.DocumentType == WordprocessingDocumentType.MacroEnabledTemplate) PPackage.ChangeDocumentType(WordprocessingDocumentType.MacroEnabledDocument);
             }
             else
             {
