@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Services.LoginUser;
+using static Ch.Norrolix.Services.LoginUser;
 
 namespace Ch.QuaroRa
 {

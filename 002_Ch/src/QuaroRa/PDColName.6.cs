@@ -1,4 +1,3 @@
-using Ch.Norrolix.Handling.Data;
 
 namespace Ch.QuaroRa {
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using Ch.QuaroRa;
+using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Common;
 
 namespace Ch.QuaroRa

@@ -4,6 +4,7 @@ using System.Text;
 using System.Data;
 
 using Ch.QuaroRa;
+using Ch.Norrolix.Services;
 
 namespace Ch.QuaroRa
 {

@@ -1,3 +1,4 @@
+using Ch.Norrolix.Services;
 using System.Collections.Generic;
 
 namespace Ch.QuaroRa

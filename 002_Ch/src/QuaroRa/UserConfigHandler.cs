@@ -4,10 +4,6 @@ namespace Ch.QuaroRa {
     using System.IO;
     using Ch.Norrolix.Services;
 
-    using Ch.QuaroRa.Logging;
-    using Ch.QuaroRa.Output;
-    using Ch.QuaroRa.WebConfiguration;
-    using Ch.QuaroRa.Util;
 
     /// <summary>
     /// Kapselt die Filehandling eines XML Files mit DataSets

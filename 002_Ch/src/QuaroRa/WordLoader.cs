@@ -16,7 +16,7 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Validation;
 
 using Ch.QuaroRa;
-using WordWrapper;
+using static Ch.QuaroRa.WordWrapper;
 
 namespace Ch.QuaroRa
 {
@@ -51,7 +51,7 @@ namespace Ch.QuaroRa
             internal PageSetup(DocumentFormat.OpenXml.Packaging.WordprocessingDocument pDocument)
             {
                 _doc = pDocument;
-                _pageMargins = WordWrapper.WordWrapper.GetPageMargins(_doc);
+                _pageMargins = WordWrapper.GetPageMargins(_doc);
 
                 // A new PageMargin has no attributes. The margin getters read .Value directly, so
                 // each one needs its attribute set through its setter first.
@@ -104,7 +104,7 @@ namespace Ch.QuaroRa
             {
                 get {
                     // A missing or unknown orientation is reported as Portrait.
-                    switch (WordWrapper.WordWrapper.GetPageOrientation(_doc))
+                    switch (WordWrapper.GetPageOrientation(_doc))
                     {
                         case DocumentFormat.OpenXml.Wordprocessing.PageOrientationValues.Portrait:  return IGEnums.Orientation.Portrait;
                         case DocumentFormat.OpenXml.Wordprocessing.PageOrientationValues.Landscape: return IGEnums.Orientation.Landscape;
@@ -117,8 +117,8 @@ namespace Ch.QuaroRa
                     // Values other than Portrait and Landscape are ignored.
                     switch (value)
                     {
-                        case IGEnums.Orientation.Portrait:  WordWrapper.WordWrapper.SetPageOrientation(_doc, DocumentFormat.OpenXml.Wordprocessing.PageOrientationValues.Portrait); break;
-                        case IGEnums.Orientation.Landscape: WordWrapper.WordWrapper.SetPageOrientation(_doc, DocumentFormat.OpenXml.Wordprocessing.PageOrientationValues.Landscape); break;
+                        case IGEnums.Orientation.Portrait:  WordWrapper.SetPageOrientation(_doc, DocumentFormat.OpenXml.Wordprocessing.PageOrientationValues.Portrait); break;
+                        case IGEnums.Orientation.Landscape: WordWrapper.SetPageOrientation(_doc, DocumentFormat.OpenXml.Wordprocessing.PageOrientationValues.Landscape); break;
                     }
                 }
             }
@@ -130,7 +130,7 @@ namespace Ch.QuaroRa
                 {
                     // The cast from int to UInt32 needs a value of zero or more.
                     _pageMargins.Gutter = (UInt32) value;
-                    WordWrapper.WordWrapper.SetPageMargins(_doc, _pageMargins);
+                    WordWrapper.SetPageMargins(_doc, _pageMargins);
                 }
             }
 
@@ -144,7 +144,7 @@ namespace Ch.QuaroRa
                     // The cast truncates. For example, 10.1 becomes 151, which reads back as about
                     // 10.07.
                     _pageMargins.Header = (UInt32) (value * 15);
-                    WordWrapper.WordWrapper.SetPageMargins(_doc, _pageMargins);
+                    WordWrapper.SetPageMargins(_doc, _pageMargins);
                 }
             }
 
@@ -154,7 +154,7 @@ namespace Ch.QuaroRa
                 set
                 {
                     _pageMargins.Footer = (UInt32) (value * 15);
-                    WordWrapper.WordWrapper.SetPageMargins(_doc, _pageMargins);
+                    WordWrapper.SetPageMargins(_doc, _pageMargins);
                 }
             }
 
@@ -166,7 +166,7 @@ namespace Ch.QuaroRa
                 set
                 {
                     _pageMargins.Top = (int) (value * 15);
-                    WordWrapper.WordWrapper.SetPageMargins(_doc, _pageMargins);
+                    WordWrapper.SetPageMargins(_doc, _pageMargins);
                 }
             }
 
@@ -176,7 +176,7 @@ namespace Ch.QuaroRa
                 set
                 {
                     _pageMargins.Bottom = (int) (value * 15);
-                    WordWrapper.WordWrapper.SetPageMargins(_doc, _pageMargins);
+                    WordWrapper.SetPageMargins(_doc, _pageMargins);
                 }
             }
 
@@ -186,7 +186,7 @@ namespace Ch.QuaroRa
                 set
                 {
                     _pageMargins.Left = (UInt32) (value * 15);
-                    WordWrapper.WordWrapper.SetPageMargins(_doc, _pageMargins);
+                    WordWrapper.SetPageMargins(_doc, _pageMargins);
                 }
             }
 
@@ -196,14 +196,14 @@ namespace Ch.QuaroRa
                 set
                 {
                     _pageMargins.Right = (UInt32) (value * 15);
-                    WordWrapper.WordWrapper.SetPageMargins(_doc, _pageMargins);
+                    WordWrapper.SetPageMargins(_doc, _pageMargins);
                 }
             }
 
             public IGEnums.PaperSize PPaperSize
             {
                 get {
-                    if (WordWrapper.WordWrapper.IsPaperSizeA4(_doc))
+                    if (WordWrapper.IsPaperSizeA4(_doc))
                     {
                         return IGEnums.PaperSize.A4;
                     }
@@ -215,22 +215,22 @@ namespace Ch.QuaroRa
                     switch (value)
                     {
                         // Only A4 is handled. Other values write nothing.
-                        case IGEnums.PaperSize.A4: WordWrapper.WordWrapper.SetPageSize(_doc, WordWrapper.WordWrapper.PageSizePortrait); break;
+                        case IGEnums.PaperSize.A4: WordWrapper.SetPageSize(_doc, WordWrapper.PageSizePortrait); break;
                     }
                 }
             }
 
             public bool PDifferentFirstPageHeaderFooter {
-                set { WordWrapper.WordWrapper.SetDifferentFirstPageHeaderFooter(_doc, value); }
+                set { WordWrapper.SetDifferentFirstPageHeaderFooter(_doc, value); }
             }
 
             public bool POddAndEvenPagesHeaderFooter {
-                set { WordWrapper.WordWrapper.SetOddAndEvenPagesHeaderFooter(_doc, value); }
+                set { WordWrapper.SetOddAndEvenPagesHeaderFooter(_doc, value); }
             }
 
             public bool PTwoPagesOnOne {
-                get{ return WordWrapper.WordWrapper.HasTwoPagesOnOne(_doc); }
-                set { WordWrapper.WordWrapper.SetTwoPagesOnOne(_doc, value); }
+                get{ return WordWrapper.HasTwoPagesOnOne(_doc); }
+                set { WordWrapper.SetTwoPagesOnOne(_doc, value); }
             }
 
             /*-------------------------------------------------------------------
@@ -270,7 +270,7 @@ namespace Ch.QuaroRa
 
                     // The Replace also converts underscores in strings passed in directly rather
                     // than through PFontName.
-                    WordWrapper.WordWrapper.SetFontName(_doc, value.ToString().Replace("_", " "));
+                    WordWrapper.SetFontName(_doc, value.ToString().Replace("_", " "));
                 }
             }
 
@@ -278,7 +278,7 @@ namespace Ch.QuaroRa
             {
                 // The size is doubled and truncated. For example, 10.5 becomes 21 and 10.25
                 // becomes 20.
-                set { WordWrapper.WordWrapper.SetFontSize(_doc, (int) (value * 2)); }
+                set { WordWrapper.SetFontSize(_doc, (int) (value * 2)); }
             }
 
             /*Unit lines*/
@@ -286,43 +286,43 @@ namespace Ch.QuaroRa
             {
                 // All paragraph values below are scaled by 15 and truncated, like the page
                 // margins. For example, 4 becomes 60.
-                set { WordWrapper.WordWrapper.SetParaLineUnitAfter(_doc, (int) (value * 15)); }
+                set { WordWrapper.SetParaLineUnitAfter(_doc, (int) (value * 15)); }
             }
 
             public float PParaLineUnitBefore
             {
-                set { WordWrapper.WordWrapper.SetParaLineUnitBefore(_doc, (int) (value * 15)); }
+                set { WordWrapper.SetParaLineUnitBefore(_doc, (int) (value * 15)); }
             }
 
             /*Para Spacing*/
             public float PParaSpaceAfter
             {
-                set { WordWrapper.WordWrapper.SetParaSpaceAfter(_doc, (int) (value * 15)); }
+                set { WordWrapper.SetParaSpaceAfter(_doc, (int) (value * 15)); }
             }
 
             public float PParaSpaceBefore
             {
-                set { WordWrapper.WordWrapper.SetParaSpaceBefore(_doc, (int) (value * 15)); }
+                set { WordWrapper.SetParaSpaceBefore(_doc, (int) (value * 15)); }
             }
 
             public float PParaLineSpacing
             {
-                set { WordWrapper.WordWrapper.SetParaLineSpacing(_doc, (int) (value * 15)); }
+                set { WordWrapper.SetParaLineSpacing(_doc, (int) (value * 15)); }
             }
 
             /*Identing*/
             public float PParaLeftIndent
             {
-                set { WordWrapper.WordWrapper.SetParaLeftIndent(_doc, (int) (value * 15)); }
+                set { WordWrapper.SetParaLeftIndent(_doc, (int) (value * 15)); }
             }
             public void ParaLeftIndentCorrection()
             {
-                WordWrapper.WordWrapper.ParaLeftIndentCorrection(_doc);
+                WordWrapper.ParaLeftIndentCorrection(_doc);
             }
 
             public float PParaRightIndent
             {
-                set { WordWrapper.WordWrapper.SetParaRightIndent(_doc, (int) (value * 15)); }
+                set { WordWrapper.SetParaRightIndent(_doc, (int) (value * 15)); }
             }
 
             public IGEnums.LineSpacing PParaLineSpacingRule
@@ -333,8 +333,8 @@ namespace Ch.QuaroRa
                     {
                         // Single maps to the Auto rule and Multiple maps to AtLeast. Any other
                         // value sets no rule.
-                        case IGEnums.LineSpacing.Single: WordWrapper.WordWrapper.SetParaLineSpacingRule(_doc, DocumentFormat.OpenXml.Wordprocessing.LineSpacingRuleValues.Auto); break;
-                        case IGEnums.LineSpacing.Multiple: WordWrapper.WordWrapper.SetParaLineSpacingRule(_doc, DocumentFormat.OpenXml.Wordprocessing.LineSpacingRuleValues.AtLeast); break;
+                        case IGEnums.LineSpacing.Single: WordWrapper.SetParaLineSpacingRule(_doc, DocumentFormat.OpenXml.Wordprocessing.LineSpacingRuleValues.Auto); break;
+                        case IGEnums.LineSpacing.Multiple: WordWrapper.SetParaLineSpacingRule(_doc, DocumentFormat.OpenXml.Wordprocessing.LineSpacingRuleValues.AtLeast); break;
                     }
                 }
             }
@@ -534,7 +534,7 @@ namespace Ch.QuaroRa
                 AssertDocxName(filepath);
                 // The file is created on disk first and then opened through OpenDocument, so the
                 // loader holds the new package.
-                WordWrapper.WordWrapper.CreateDocument(filepath);
+                WordWrapper.CreateDocument(filepath);
                 OpenDocument(filepath);
                 return PDocument;
             }
@@ -898,7 +898,7 @@ namespace Ch.QuaroRa
             LoggerIG.StartPerformance(typeof(WordLoader), "InsertFile");
             try
             {
-                WordWrapper.WordWrapper.AddFileContent(PDocumentX, pFileName);
+                WordWrapper.AddFileContent(PDocumentX, pFileName);
             }
             catch (Exception ex)
             {
@@ -916,28 +916,28 @@ namespace Ch.QuaroRa
         }
         public void AddHeader(List<string> header)
         {
-            WordWrapper.WordWrapper.AddHeaderContent(PDocumentX, header.ToArray());
+            WordWrapper.AddHeaderContent(PDocumentX, header.ToArray());
         }
         public void AddHeader(string text, string align = "left")
         {
-            WordWrapper.WordWrapper.AddHeaderContent(PDocumentX, text, align);
+            WordWrapper.AddHeaderContent(PDocumentX, text, align);
         }
         public void AddHeader(string text, IGEnums.HAlign halign)
         {
-            WordWrapper.WordWrapper.AddHeaderContent(PDocumentX, text, halign.ToString());
+            WordWrapper.AddHeaderContent(PDocumentX, text, halign.ToString());
         }
         
         public void AddFooter(List<string> footer)
         {
-            WordWrapper.WordWrapper.AddFooterContent(PDocumentX, footer.ToArray());
+            WordWrapper.AddFooterContent(PDocumentX, footer.ToArray());
         }
         public void AddFooter(string text, string align = "left")
         {
-            WordWrapper.WordWrapper.AddFooterContent(PDocumentX, text, align);
+            WordWrapper.AddFooterContent(PDocumentX, text, align);
         }
         public void AddFooter(string text, IGEnums.HAlign halign)
         {
-            WordWrapper.WordWrapper.AddFooterContent(PDocumentX, text, halign.ToString());
+            WordWrapper.AddFooterContent(PDocumentX, text, halign.ToString());
         }
         public void AddFooter(WordWrapper.WordTable wtable)
         {
@@ -997,7 +997,7 @@ namespace Ch.QuaroRa
             // wrapper call, which fills it.
             textParams.IsRTF = IsRTFText(text);
 
-            WordWrapper.WordWrapper.AddTextContent(PDocumentX, textParams);
+            WordWrapper.AddTextContent(PDocumentX, textParams);
 
             return textParams.LineCount;
         }
@@ -1006,7 +1006,7 @@ namespace Ch.QuaroRa
         {
             // IsRTF is recomputed from Text, so a value set by the caller is ignored.
             textParams.IsRTF = IsRTFText(textParams.Text);
-            WordWrapper.WordWrapper.AddTextContent(PDocumentX, textParams);
+            WordWrapper.AddTextContent(PDocumentX, textParams);
 
             return textParams.LineCount;
         }
@@ -1015,20 +1015,20 @@ namespace Ch.QuaroRa
         {
             // The style id is "Heading" plus the number, so num 2 gives "Heading2". The line count
             // is fixed at 2.
-            WordWrapper.WordWrapper.AddTextContent(PDocumentX, new WordWrapper.TextParams { Text = text, StyleId = "Heading" + num.ToString() });
+            WordWrapper.AddTextContent(PDocumentX, new WordWrapper.TextParams { Text = text, StyleId = "Heading" + num.ToString() });
             return 2;
         }
 
         public int AddHyperlink(string link, string label, string tip, bool relativ = false)
         {
-            WordWrapper.WordWrapper.AddHyperlink(PDocumentX, link, label, tip, null, relativ);
+            WordWrapper.AddHyperlink(PDocumentX, link, label, tip, null, relativ);
 
             return 1;
         }
 
         public void AddRTFContent(string rtf)
         {
-            WordWrapper.WordWrapper.AddRTFContent(PDocumentX, rtf);
+            WordWrapper.AddRTFContent(PDocumentX, rtf);
         }
         
         public int PasteText(string text, System.Drawing.Font font = null)
@@ -1043,7 +1043,7 @@ namespace Ch.QuaroRa
         /* Add New Paragraph to Body */
         public int AddNewParagraph()
         {
-            WordWrapper.WordWrapper.AddNewParagraph(PDocumentX);
+            WordWrapper.AddNewParagraph(PDocumentX);
             return 1;
         }
 
@@ -1055,7 +1055,7 @@ namespace Ch.QuaroRa
         {
             // A count of zero or less adds nothing and returns that count unchanged.
             for(int i = 0; i<count; i++)
-                WordWrapper.WordWrapper.AddNewLine(PDocumentX, font);
+                WordWrapper.AddNewLine(PDocumentX, font);
 
             return count;
         }
@@ -1069,20 +1069,20 @@ namespace Ch.QuaroRa
          * */
         public void AddPageBreak()
         {
-            WordWrapper.WordWrapper.AddPageBreak(PDocumentX);
+            WordWrapper.AddPageBreak(PDocumentX);
         }
 
         /* Add Table to Body */
         public int AddTable(WordWrapper.TableParams tabParams)
         {
-            WordWrapper.WordWrapper.AddTable(PDocumentX, tabParams);
+            WordWrapper.AddTable(PDocumentX, tabParams);
             // One more than the row count. A table with 3 rows reports 4.
             return (tabParams.RowCount + 1);
         }
         /* Add Image to Body */
         public void AddImage (string imagepath)
         {
-            WordWrapper.WordWrapper.AddImage(PDocumentX, imagepath);
+            WordWrapper.AddImage(PDocumentX, imagepath);
         }
 
        /*------------------------------------------------------------------- 
@@ -1090,11 +1090,11 @@ namespace Ch.QuaroRa
          */
         public void AddHeaderImage(string imagepath, string align = "left")
         {
-            WordWrapper.WordWrapper.AddHeaderImage(PDocumentX, imagepath, align);
+            WordWrapper.AddHeaderImage(PDocumentX, imagepath, align);
         }
         public void AddFooterImage(string imagepath, string align = "left")
         {
-            WordWrapper.WordWrapper.AddFooterImage(PDocumentX, imagepath, align);
+            WordWrapper.AddFooterImage(PDocumentX, imagepath, align);
         }
 
 

@@ -14,7 +14,7 @@ namespace Ch.QuaroRa
         public static void SetParaRightIndent(WordprocessingDocument docx, int pValue)
         {
             //Style Normal
-            if (docx.MainDocumentPart.StyleDefinitionsPart is not null && docx.MainDocumentPart.StyleDefinitionsPart.Styles is not null)
+            if (docx.MainDocumentPart.StyleDefinitionsPart != null && docx.MainDocumentPart.StyleDefinitionsPart.Styles != null)
             {
                 foreach (Style style in docx.MainDocumentPart.StyleDefinitionsPart.Styles
                     .Descendants<Style>())
@@ -23,7 +23,7 @@ namespace Ch.QuaroRa
                     {
                         // A Normal style with no paragraph properties is left unchanged, so that
                         // style gets no indent from here.
-                        if (style.StyleParagraphProperties is not null)
+                        if (style.StyleParagraphProperties != null)
                         {
                             if (style.StyleParagraphProperties.Indentation is null)
                             {
@@ -35,15 +35,15 @@ namespace Ch.QuaroRa
                     }
                 }
 
-                DocDefaults? docdefaults = docx.MainDocumentPart.StyleDefinitionsPart.Styles.Descendants<DocDefaults>().FirstOrDefault();
-                if (docdefaults is not null)
+                DocDefaults docdefaults = docx.MainDocumentPart.StyleDefinitionsPart.Styles.Descendants<DocDefaults>().FirstOrDefault();
+                if (docdefaults != null)
                 {
-                    if (docdefaults.ParagraphPropertiesDefault is not null)
+                    if (docdefaults.ParagraphPropertiesDefault != null)
                     {
                         // Descendants finds an indentation at any depth, not just a direct child.
                         // Only the first match is updated.
-                        Indentation? indentation = docdefaults.ParagraphPropertiesDefault.Descendants<Indentation>().FirstOrDefault();
-                        if (indentation is not null)
+                        Indentation indentation = docdefaults.ParagraphPropertiesDefault.Descendants<Indentation>().FirstOrDefault();
+                        if (indentation != null)
                         {
                             indentation.Right = pValue.ToString();
                         }
@@ -62,7 +62,7 @@ namespace Ch.QuaroRa
 
 
             //Body
-            Document? document = docx.MainDocumentPart.Document;
+            Document document = docx.MainDocumentPart.Document;
             // With no document or body, the styles changes above are already saved and only the
             // paragraphs are skipped.
             if (document is null || document.Body is null)
@@ -96,7 +96,7 @@ namespace Ch.QuaroRa
         public static void SetParaLineSpacingRule(WordprocessingDocument  docx, LineSpacingRuleValues pValue)
         {
             //Style Normal
-            if (docx.MainDocumentPart.StyleDefinitionsPart is not null && docx.MainDocumentPart.StyleDefinitionsPart.Styles is not null)
+            if (docx.MainDocumentPart.StyleDefinitionsPart != null && docx.MainDocumentPart.StyleDefinitionsPart.Styles != null)
             {
                 foreach (Style style in docx.MainDocumentPart.StyleDefinitionsPart.Styles
                     .Descendants<Style>())
@@ -105,7 +105,7 @@ namespace Ch.QuaroRa
                     {
                         // As with the indent, a Normal style without paragraph properties is
                         // skipped.
-                        if (style.StyleParagraphProperties is not null)
+                        if (style.StyleParagraphProperties != null)
                         {
                             if (style.StyleParagraphProperties.SpacingBetweenLines is null)
                             {
@@ -117,15 +117,15 @@ namespace Ch.QuaroRa
                     }
                 }
 
-                DocDefaults? docdefaults = docx.MainDocumentPart.StyleDefinitionsPart.Styles.Descendants<DocDefaults>().FirstOrDefault();
-                if (docdefaults is not null)
+                DocDefaults docdefaults = docx.MainDocumentPart.StyleDefinitionsPart.Styles.Descendants<DocDefaults>().FirstOrDefault();
+                if (docdefaults != null)
                 {
-                    if (docdefaults.ParagraphPropertiesDefault is not null)
+                    if (docdefaults.ParagraphPropertiesDefault != null)
                     {
                         // Only the first spacing element found at any depth is changed. If there
                         // is none, a new one is appended with the rule alone.
-                        SpacingBetweenLines? spacingBetweenLines = docdefaults.ParagraphPropertiesDefault.Descendants<SpacingBetweenLines>().FirstOrDefault();
-                        if (spacingBetweenLines is not null)
+                        SpacingBetweenLines spacingBetweenLines = docdefaults.ParagraphPropertiesDefault.Descendants<SpacingBetweenLines>().FirstOrDefault();
+                        if (spacingBetweenLines != null)
                         {
                             spacingBetweenLines.LineRule = pValue;
                         }
@@ -140,7 +140,7 @@ namespace Ch.QuaroRa
 
 
             //Body
-            Document? document = docx.MainDocumentPart.Document;
+            Document document = docx.MainDocumentPart.Document;
             if (document is null || document.Body is null)
             {
                 return;
