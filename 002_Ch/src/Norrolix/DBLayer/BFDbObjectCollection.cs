@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using Ch.Norrolix;
 using Ch.QuaroRa;
-using Ch.Norrolix.DBServices;
 using Ch.Norrolix.Services;
 
 namespace Ch.Norrolix.DBLayer

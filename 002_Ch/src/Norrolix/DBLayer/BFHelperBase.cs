@@ -3,7 +3,6 @@ using System.Data;
 
 using Ch.Norrolix;
 using Ch.QuaroRa;
-using Ch.Norrolix.DBServices;
 using Ch.Norrolix.Services;
 using System.Collections;
 

@@ -3,9 +3,7 @@ using System;
 using Ch.Norrolix.Services;
 using System.Runtime.Serialization;
 using System.Data.SqlClient;
-using Norrolix.SharedInterfaces;
 
-using Ch.Norrolix.Windows.UserControl;
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows.Common;
 using Janus.Windows.GridEX;

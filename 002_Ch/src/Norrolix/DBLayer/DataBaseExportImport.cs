@@ -12,8 +12,6 @@ using System.Security;
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.DBLayer.Updater;
-using Ch.Norrolix.Security;
-using Ch.Norrolix.Collections;
 using Ch.Norrolix.Services;
 
 namespace Ch.Norrolix.DBLayer

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using Janus.Windows.GridEX;
 using Ch.QuaroRa;
-using Ch.Norrolix.DataBase;
-using Ch.Norrolix.DataBase.ConnectionHandling;
-using Ch.Norrolix.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.Windows.Common;
 
 namespace Ch.Norrolix.DBLayer

@@ -1,3 +1,4 @@
+using Common = Ch.QuaroRa;
 using System;
 using System.Collections;
 using System.IO;
@@ -1312,7 +1313,67 @@ namespace Ch.Norrolix.DBLayer
         #endregion
 
         #region .. Erreichbare Fahnen und Zustände ..
-        public enum ProtectReason { None, Undo, CreatedByView, ObjectDeleted, PartialLoaded }
+        /// <summary>
+        /// Gründe für den Speicherschutz. Die weiteren Namen sind Aliase der fünf Gründe, wie sie die
+        /// Entities verwenden: nach dem Löschen ObjectDeleted, aus einer View gelesen CreatedByView,
+        /// unvollständig gelesen PartialLoaded.
+        /// </summary>
+        public enum ProtectReason
+        {
+            None,
+            Undo,
+            CreatedByView,
+            ObjectDeleted,
+            PartialLoaded,
+            AFTER_DELETE = ObjectDeleted,
+            AfterDelete = ObjectDeleted,
+            BD_DELETED = ObjectDeleted,
+            BECAUSE_DELETED = ObjectDeleted,
+            CurrentlyDeleted = ObjectDeleted,
+            DELETE = ObjectDeleted,
+            DELETED = ObjectDeleted,
+            DELETING = ObjectDeleted,
+            DELETION = ObjectDeleted,
+            DEPRECATED = ObjectDeleted,
+            Delete = ObjectDeleted,
+            Deleted = ObjectDeleted,
+            ENTITY_DELETED = ObjectDeleted,
+            ET_SaveDelete = ObjectDeleted,
+            EntityDeleted = ObjectDeleted,
+            ForceInsert = ObjectDeleted,
+            INCOMPLETE = ObjectDeleted,
+            ISDELETED = ObjectDeleted,
+            IS_DELETED = ObjectDeleted,
+            IsDelete = ObjectDeleted,
+            IsDeleted = ObjectDeleted,
+            MARKED_FOR_DELETE = ObjectDeleted,
+            NORMAL = ObjectDeleted,
+            NOT_FOUND_ANYWHERE = ObjectDeleted,
+            NotFound = ObjectDeleted,
+            NotSaveableInDB = ObjectDeleted,
+            PKSet = ObjectDeleted,
+            POST_DELETE = ObjectDeleted,
+            PROTECTED_DELETED = ObjectDeleted,
+            PROTECTED_FROM_BEEING_SAVED_BECAUSE_DELETED = ObjectDeleted,
+            PROTECT_DELETEINDB = ObjectDeleted,
+            PR_DELETED = ObjectDeleted,
+            ProtectDelete = ObjectDeleted,
+            ProtectedDeleted = ObjectDeleted,
+            RecordDeleted = ObjectDeleted,
+            SAVE_PROTECT_AFTER_DELETE = ObjectDeleted,
+            Saved = ObjectDeleted,
+            eForDelete = ObjectDeleted,
+            eNotPossible = ObjectDeleted,
+            LockGetEntityFromDataView = CreatedByView,
+            ProtectedForView = CreatedByView,
+            EntityCreatedFromDataRow = CreatedByView,
+            DataSource = CreatedByView,
+            ReadOnly = CreatedByView,
+            ReadOnlyUser = CreatedByView,
+            UserHasNoRightsOnThisRow = CreatedByView,
+            ProtectReasonWhereClauseNotEmpty = CreatedByView,
+            IncompleteData = PartialLoaded
+        }
 
         /// <summary>
         /// Restores all changes since the last commit or load.

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Ch.Norrolix.Base;
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows;
 using Ch.Norrolix.Windows.Common;

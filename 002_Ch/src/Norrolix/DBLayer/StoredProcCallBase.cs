@@ -10,7 +10,6 @@ using System.Linq.Expressions;
 
 using System.DirectoryServices;
 
-using Ch.Norrolix.Base;
 using Ch.Norrolix.Windows;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;

@@ -1,3 +1,4 @@
+using Common = Ch.QuaroRa;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -36,5 +36,17 @@ namespace Ch.Norrolix.DBLayer.Updater {
 
             return new DBUpdaterStatus();
         }
+
+        //---------------------------------------------------- 
+        // Ein Constraint wird nur als abhängiges Objekt aus der DB gelesen und gedroppt; ohne
+        // Definition gibt es nichts zu erstellen oder abzugleichen.
+        //---------------------------------------------------- 
+        internal override DBUpdaterStatus Create() {
+            return new DBUpdaterStatus();
+        }
+
+        internal override DBUpdaterStatus CheckSchema() {
+            return new DBUpdaterStatus();
+        }
     }
 }

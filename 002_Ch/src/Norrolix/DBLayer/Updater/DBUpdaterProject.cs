@@ -1,5 +1,6 @@
 #region Using-Directives
 
+using Common = Ch.QuaroRa;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -191,6 +192,25 @@ namespace Ch.Norrolix.DBLayer.Updater
         }
         return schemaFiles;
       }
+    }
+
+    /// <summary>
+    /// Reihenfolge der Projekte (Sortier-Priorität), in der sie geprüft werden.
+    /// </summary>
+    internal enum Prefered
+    {
+      IC = 1,
+      AL = 2,
+      AI = 3,
+      DM = 4,
+      EC = 5
+    }
+
+    //--------------------------------------------------------------------------
+    internal void SetProjects(Prefered pSortPrio, string pName, List<DataBaseHandler> pHandlers, params string[] pProjects)
+    //--------------------------------------------------------------------------
+    {
+      SetProjects((int)pSortPrio, pName, pHandlers, pProjects);
     }
 
     //--------------------------------------------------------------------------
@@ -1050,6 +1070,13 @@ namespace Ch.Norrolix.DBLayer.Updater
       {
         if (project.dtKeysList != null) { project.dtKeysList.Clear(); }
       }
+    }
+
+    //--------------------------------------------------------------------------
+    internal bool CheckUpdateToDo(string pUpdateSchluessel, string pBeschreibung)
+    //--------------------------------------------------------------------------
+    {
+      return CheckUpdateToDo(pUpdateSchluessel, pBeschreibung, false, new List<string>());
     }
 
     //--------------------------------------------------------------------------

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Ch.QuaroRa;
-using Ch.Norrolix.Configuration;
 using Ch.Norrolix.Windows.Common;
 
 namespace Ch.Norrolix.DBLayer.Updater {

@@ -5,9 +5,8 @@ using System.Data;
 using System.IO;
 using Ch.Norrolix.DBLayer;
 using Ch.QuaroRa; 
-using Ch.QuaroRa.ALColName;
+using static Ch.QuaroRa.ALColName;
 using System.Security.Cryptography;
-using Ch.QuaroRa.DBLayer;
 
 namespace Ch.Norrolix.DBLayer.Updater
 {	 
@@ -15,7 +14,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 	/// Sample update steps; each CheckUpdateToDo block runs its step once and keeps its work inside
 	/// a transaction that is rolled back on failure and rethrown.
 	/// </summary>
-	public class DataBaseUpdater : DBUpdaterBase
+	public partial class DataBaseUpdater : DBUpdaterBase
 	{
 		/// <summary>
 		/// Beispiel wie DBUpdater aufgerufen werden kann

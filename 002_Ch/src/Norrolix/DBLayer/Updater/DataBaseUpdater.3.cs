@@ -2,9 +2,6 @@ using Ch.QuaroRa;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Ch.Norrolix.LocalAgent;
-using Ch.Norrolix.WorkFlow;
-using Ch.Norrolix.Dms;
 
 namespace Ch.Norrolix.DBLayer.Updater
 {

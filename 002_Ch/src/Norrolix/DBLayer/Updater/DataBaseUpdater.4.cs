@@ -6,13 +6,10 @@ using System.Collections.Generic;
 using Ch.Norrolix;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Classes;
-using Ch.Norrolix.Exceptions;
-using Ch.Norrolix.DBServices;
 
 namespace Ch.Norrolix.DBLayer.Updater
 {
-	public class DataBaseUpdater : DBUpdaterBase
+	public partial class DataBaseUpdater : DBUpdaterBase
 	{
 
 		/// <summary>
@@ -33,7 +30,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 					// The transaction is opened before the first schema check, so a failure in any
 					// of the four tables rolls back changes to all of them.
 					base.PECDataBaseHandler.BeginTransaction();
-					TABLE_INFO _Table = null;
+					DBUpdaterTable _Table = null;
 					
 					// The FindTable result is used without a null check. If a table is not found,
 					// the CheckSchema call throws, the catch block rolls back and the exception is
@@ -70,7 +67,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 				{
 					base.PALDataBaseHandler.BeginTransaction();
 
-					TABLE_INFO _Table = null;
+					DBUpdaterTable _Table = null;
 					// The table name comes from the column-name class instead of a literal, so a
 					// rename there is picked up here.
 					_Table = DBUpdaterBase.FindTable(base.PALDataBaseHandler, new PDColName.PDObjektTabelle()._TableName);
@@ -177,7 +174,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 				{
 					base.PALDataBaseHandler.BeginTransaction();
 					
-					TABLE_INFO _Table = DBUpdaterBase.FindTable(base.PALDataBaseHandler, new PDColName.PDPaObjBez()._TableName);
+					DBUpdaterTable _Table = DBUpdaterBase.FindTable(base.PALDataBaseHandler, new PDColName.PDPaObjBez()._TableName);
 					_Table.CheckSchema();
 					
 					base.PALDataBaseHandler.Commit();
@@ -198,7 +195,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 				{
 					base.PALDataBaseHandler.BeginTransaction();
 
-					TABLE_INFO _Table = DBUpdaterBase.FindTable(base.PALDataBaseHandler, new ALColName.ALReportDef()._TableName);
+					DBUpdaterTable _Table = DBUpdaterBase.FindTable(base.PALDataBaseHandler, new ALColName.ALReportDef()._TableName);
 					_Table.CheckSchema();
 				
 					base.PALDataBaseHandler.Commit();
@@ -218,7 +215,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 				try
 				{
 					base.PECDataBaseHandler.BeginTransaction();
-					TABLE_INFO _Table = null;
+					DBUpdaterTable _Table = null;
 					
 					// As in the first PEP step, a missing table makes CheckSchema throw and rolls
 					// back all three tables.
@@ -252,7 +249,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 					
 					// Schema checks on the directory table run inside the same transaction as the
 					// inserts, so a schema failure also prevents any entry from being added.
-					TABLE_INFO _Table_601 = DBUpdaterBase.FindTable(base.PALDataBaseHandler, new ALColName.ALTabVerzeichnis()._TableName);
+					DBUpdaterTable _Table_601 = DBUpdaterBase.FindTable(base.PALDataBaseHandler, new ALColName.ALTabVerzeichnis()._TableName);
 					_Table_601.CheckSchema();
 					// This initial list is replaced by the first query result; it only gives the
 					// variable a value.

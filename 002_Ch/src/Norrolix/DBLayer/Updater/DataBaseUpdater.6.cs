@@ -1,19 +1,12 @@
 using System;
 
-using Ch.QuaroRa.SecurityColName;
-using Ch.QuaroRa.PECColName;
-using Ch.QuaroRa.KOColName;
-using Ch.QuaroRa.ECColName;
-using Ch.QuaroRa.PDColName;
-using Ch.QuaroRa.FDColName;
-using Ch.QuaroRa.ALColName;
+using static Ch.QuaroRa.KOColName;
+using static Ch.QuaroRa.ECColName;
+using static Ch.QuaroRa.PDColName;
+using static Ch.QuaroRa.FDColName;
+using static Ch.QuaroRa.ALColName;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
-using Ch.Norrolix.DBLayer.PEC;
-using Ch.Norrolix.DBLayer.IAL;
-using Ch.Norrolix.DBLayer.BEL;
-using Ch.Norrolix.DBLayer.LVB;
-using Ch.Norrolix.UserControls;
 
 
 namespace Ch.Norrolix.DBLayer.Updater

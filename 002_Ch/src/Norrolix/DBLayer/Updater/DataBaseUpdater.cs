@@ -1,9 +1,10 @@
+using Common = Ch.QuaroRa;
 using System;
 using Ch.Norrolix.DBLayer;
 
 namespace Ch.Norrolix.DBLayer.Updater
 {
-  public class DataBaseUpdater : DBUpdaterBase
+  public partial class DataBaseUpdater : DBUpdaterBase
   {
     /// <summary><para>Fügt ggf. DB-Updates in die Status-Klasse ein.</para>
     /// </summary>
@@ -11,6 +12,34 @@ namespace Ch.Norrolix.DBLayer.Updater
 
 
     public DataBaseUpdater()
+    {
+    }
+
+    /// <summary>
+    /// Die Update-Schritte der Releases in ihrer Reihenfolge; jeder Schritt prüft mit
+    /// CheckUpdateToDo selber, ob er noch zu tun ist.
+    /// </summary>
+    protected override void DoRun()
+    {
+      Update_2012_11();
+      Update_2013_06();
+      Update_2016_06();
+      Update_2017_06();
+    }
+
+    protected override void BeforeSchemaCheck()
+    {
+    }
+
+    protected override void AfterSchemaCheck()
+    {
+    }
+
+    protected override void BeforeDataUpdates()
+    {
+    }
+
+    protected override void AlwaysRunAtEnd()
     {
     }
 

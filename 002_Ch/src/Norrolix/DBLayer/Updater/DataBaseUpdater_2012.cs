@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ch.QuaroRa;
-using Ch.QuaroRa.ECColName; 
+using static Ch.QuaroRa.ECColName; 
 using Ch.Norrolix.Services;
 
 
