@@ -78,7 +78,7 @@ namespace Ch.Norrolix.DBLayer
             {
                 cmd = new SqlCommand(pCommandText);
             }
-            AttachCommand(pHandler, cmd);
+            AttachCommand(pHandler, cmd, false);
             return cmd;
         }
 
@@ -97,12 +97,13 @@ namespace Ch.Norrolix.DBLayer
         }
 
         /// <summary>
-        /// Hängt den Command an die Connection des Handlers und, wo dieser eine hat, an dessen
-        /// Transaktion. Ein Command auf einer fremden, offenen Connection bleibt dort.
+        /// Hängt einen Command ohne Connection an die Connection des Handlers (mit pReplaceClosed
+        /// auch einen, dessen Connection zu ist) und, wo der Handler eine hat, an dessen
+        /// Transaktion. Ein Command auf einer eigenen Connection bleibt dort.
         /// </summary>
-        private static void AttachCommand(DataBaseHandler pHandler, IDbCommand pCommand)
+        private static void AttachCommand(DataBaseHandler pHandler, IDbCommand pCommand, bool pReplaceClosed)
         {
-            if (pCommand.Connection == null || pCommand.Connection.State != ConnectionState.Open)
+            if (pCommand.Connection == null || (pReplaceClosed && pCommand.Connection.State != ConnectionState.Open))
             {
                 pCommand.Connection = pHandler.PConnection;
             }
@@ -227,6 +228,11 @@ namespace Ch.Norrolix.DBLayer
         /// </summary>
         public static void TranslateCommand(DataBaseHandler pHandler, IDbCommand pCommand)
         {
+            TranslateCommand(pHandler, pCommand, false);
+        }
+
+        private static void TranslateCommand(DataBaseHandler pHandler, IDbCommand pCommand, bool pReplaceClosed)
+        {
             if (pHandler.PIsOracle)
             {
                 pCommand.CommandText = TranslateCommand(pHandler, pCommand.CommandText);
@@ -238,7 +244,7 @@ namespace Ch.Norrolix.DBLayer
                     }
                 }
             }
-            AttachCommand(pHandler, pCommand);
+            AttachCommand(pHandler, pCommand, pReplaceClosed);
         }
         #endregion
 
@@ -251,20 +257,20 @@ namespace Ch.Norrolix.DBLayer
         {
             using (DBHandlerHolder holder = new DBHandlerHolder(pHandler, pHandler))
             {
-                TranslateCommand(holder.PHandler, pCommand);
+                TranslateCommand(holder.PHandler, pCommand, true);
                 return pAction(pCommand);
             }
         }
 
         public static IDataReader GetReader(DataBaseHandler pHandler, IDbCommand pCommand)
         {
-            AttachCommand(pHandler, pCommand);
+            AttachCommand(pHandler, pCommand, false);
             if (pCommand.Connection.State != ConnectionState.Open)
             {
                 if (pCommand.Connection == pHandler.PConnection)
                 {
                     pHandler.Open();
-                    AttachCommand(pHandler, pCommand);
+                    AttachCommand(pHandler, pCommand, false);
                 }
                 else
                 {
@@ -659,7 +665,7 @@ namespace Ch.Norrolix.DBLayer
         {
             if (pHandler.PIsOracle)
             {
-                ExecuteCommand(pHandler, "ALTER VIEW " + pViewName + " COMPILE");
+                ExecuteCommand(pHandler, TranslateCommand(pHandler, "ALTER VIEW " + pViewName + " COMPILE"));
                 return;
             }
             IDbCommand cmd = CreateTextCommand(pHandler, "EXEC sp_refreshview @pViewName");

@@ -178,7 +178,7 @@ namespace Ch.Norrolix.DBLayer.Updater {
 
 
 		internal void Refresh() {
-			DataBaseFactory.RefreshView(this.PHandler, string.Format("[{0}{1}]", this.GetDBO(false), this.PName));
+			DataBaseFactory.RefreshView(this.PHandler, string.Format("{0}[{1}]", this.GetDBO(true), this.PName));
 		}
 
 
