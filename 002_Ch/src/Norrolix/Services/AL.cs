@@ -5,7 +5,6 @@ using Ch.QuaroRa;
 using Janus.Data.Implementers;
 using Janus.Windows.GridEX;
 using Janus.Windows.Schedule;
-using ClassCreator;
 using System.Data.Common;
 using System.Windows;
 using System.Windows.Forms;
@@ -23,19 +22,14 @@ using System.Security.Cryptography;
 
 using System.Net.NetworkInformation;
 using Janus.Windows.CalendarCombo;
-using SchedulerTools;
 using System.Drawing.Drawing2D;
 using mshtml;
-using IGMessageBox;
 using ContextMenu = Janus.Windows.UI.CommandBars.UIContextMenu;
 using ContextMenuItem = Janus.Windows.UI.CommandBars.UIContextMenuItem;
 using ContextMenuStrip = System.Windows.Forms.ContextMenuStrip;
 using ContextMenuItemStrip = System.Windows.Forms.ToolStripMenuItem;
-using ClassWinFormIGCommon;
-using QuaroRa.autoLesen;
 using System.Diagnostics.CodeAnalysis;
 using Ch.Norrolix.Services;
-using QuaroRa.DsXml;
 
 
 

@@ -5,7 +5,6 @@ using System.Linq;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
-using Ch.QuaroRa.Scripting;
 using Ch.Norrolix.Windows.Common;
 
 namespace Ch.Norrolix.Services

@@ -2,13 +2,10 @@ using System;
 using System.Windows.Forms;
 
 using Janus.Windows.GridEX;
-using QuaroRa;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Windows.Forms;
-using Ch.Norrolix.Windows.Forms.Tutoris;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Workflow;
 
 namespace Ch.Norrolix.Services
 {

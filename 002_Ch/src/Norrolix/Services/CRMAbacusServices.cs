@@ -9,9 +9,6 @@ using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Windows.Forms;
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.WebServices.ECase;
-using Ch.Norrolix.WebServices.ECase.Services;
-using Ch.Norrolix.WebServices.ECaseCRMAbacus.Services;
 
 namespace Ch.Norrolix.Services
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows.Common;
-using QuaroRa;
 using Janus.Windows.Common;
 using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;

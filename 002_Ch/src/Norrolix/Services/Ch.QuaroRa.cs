@@ -6,12 +6,9 @@ using System.Net.Mail;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Ch.QuaroRa;
-using Ch.QuaroRa.Messaging.Imap;
-using Ch.Norrolix.DataElements;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Windows.Forms;
-using QuaroRa;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.WebServices.DALDERIOBus;
 
 namespace Ch.Norrolix.Services
 {

@@ -1,5 +1,4 @@
 using Ch.QuaroRa;
-using Ch.Norrolix.ECase.Common;
 
 namespace Ch.Norrolix.Services
 {

@@ -1,8 +1,6 @@
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows.Forms;
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.WebServices.ECase;
-using Ch.Norrolix.WebServices.ECaseCRMAbacus.Services;
 using System.Windows.Forms;
 
 namespace Ch.Norrolix.Services

@@ -1,6 +1,5 @@
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.QuaroRa.Scripting;
 
 namespace Ch.Norrolix.Services
 {

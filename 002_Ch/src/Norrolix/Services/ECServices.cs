@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.GUI;
-using Ch.Norrolix.ECase.Lib;
-using Ch.Norrolix.ECase.Common;
-using Ch.Norrolix.EventSystem.Common;
 using System.Collections.Generic;
 
 namespace Ch.Norrolix.Services

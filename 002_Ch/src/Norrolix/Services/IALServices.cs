@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.Windows.Common.ucKeyValues;
-using Ch.Norrolix.Windows.Controls.ucForms;
-using Ch.Norrolix.Windows.Windows.MetaDataAdmin;
-using Ch.Norrolix.Windows.Windows.TerminAdmin;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable UnusedMemberInSuper.Global

@@ -1,5 +1,4 @@
 using Ch.QuaroRa;
-using Ch.QuaroRa.Interface;
 using System;
 
 namespace Ch.Norrolix.Services

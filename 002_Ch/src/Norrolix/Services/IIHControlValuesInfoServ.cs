@@ -1,4 +1,3 @@
-using Ch.QuaroRa.ServiceInfoModels;
 using System.Xml.Serialization;
 
 namespace Ch.Norrolix.Services

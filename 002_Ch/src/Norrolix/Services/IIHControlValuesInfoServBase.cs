@@ -1,4 +1,3 @@
-using Ch.QuaroRa.ServiceInfoModels;
 
 namespace Ch.Norrolix.Services
 {

@@ -1,6 +1,5 @@
 using System;
 using Ch.QuaroRa;
-using Ch.QuaroRa.Logging;
 
 namespace Ch.Norrolix.Services
 {

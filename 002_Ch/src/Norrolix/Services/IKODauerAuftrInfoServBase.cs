@@ -1,8 +1,6 @@
 using System;
 using Ch.QuaroRa;
-using Ch.QuaroRa.Logging;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.NorrolixTable;
 
 
 namespace Ch.Norrolix.Services

@@ -5,7 +5,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KOFuZtBezBase (Tabelle KO_FU_ZT_BEZ).
 	/// </summary>
-	public interface IKOFuZtBezBase : Ch.Norrolix.Services.Base.IServiceInfo
+	public interface IKOFuZtBezBase : IServiceInfo
 	{
 	
 		#region Methods
@@ -206,7 +206,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KOFuZtBezSetBase (Tabelle KO_FU_ZT_BEZ).
 	/// </summary>
-	public interface IKOFuZtBezSetBase : Ch.Norrolix.Services.Base.IServiceInfoSet
+	public interface IKOFuZtBezSetBase : IServiceInfoSet
         {
 	
 		#region Properties

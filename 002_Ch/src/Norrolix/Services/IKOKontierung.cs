@@ -8,7 +8,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KOKontierung.
 	/// </summary>
-	public interface IKOKontierung : IKOKontierungBase, Ch.Norrolix.Services.Base.IServiceInfo
+	public interface IKOKontierung : IKOKontierungBase, IServiceInfo
         {
         /// <summary>
         /// Loads the record with the given PKontNr through the supplied handler and returns it

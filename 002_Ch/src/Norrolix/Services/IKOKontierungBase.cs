@@ -7,7 +7,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KOKontierungBase (Tabelle KO_KONTIERUNG).
 	/// </summary>
-	public interface IKOKontierungBase : Ch.Norrolix.Services.Base.IServiceInfo
+	public interface IKOKontierungBase : IServiceInfo
 	{
 	
 		#region Methods
@@ -1007,7 +1007,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KOKontierungSetBase (Tabelle KO_KONTIERUNG).
 	/// </summary>
-	public interface IKOKontierungSetBase : Ch.Norrolix.Services.Base.IServiceInfoSet
+	public interface IKOKontierungSetBase : IServiceInfoSet
         {
 	
 		#region Properties

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QuaroRa.BaseFunctions;
 
 namespace Ch.Norrolix.Services
 {

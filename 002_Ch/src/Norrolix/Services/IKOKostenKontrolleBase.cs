@@ -5,7 +5,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KOKostenKontrolleBase (Tabelle KO_KOSTEN_KONTROLLE).
 	/// </summary>
-	public interface IKOKostenKontrolleBase : Ch.Norrolix.Services.Base.IServiceInfo
+	public interface IKOKostenKontrolleBase : IServiceInfo
 	{
 	
 		#region Methods
@@ -442,7 +442,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KOKostenKontrolleSetBase (Tabelle KO_KOSTEN_KONTROLLE).
 	/// </summary>
-	public interface IKOKostenKontrolleSetBase : Ch.Norrolix.Services.Base.IServiceInfoSet
+	public interface IKOKostenKontrolleSetBase : IServiceInfoSet
         {
 	
 		#region Properties

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using QuaroRa.BaseFunctions;
 
 namespace Ch.Norrolix.Services
 {

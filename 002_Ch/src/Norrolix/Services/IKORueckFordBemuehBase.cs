@@ -5,7 +5,7 @@ namespace Ch.Norrolix.Services
 	/// <summary>
 	/// Interface für Klasse KORueckFordBemuehBase (Tabelle KO_RUECK_FORD_BEMUEH).
 	/// </summary>
-	public interface IKORueckFordBemuehBase : Ch.Norrolix.Services.Base.IServiceInfo
+	public interface IKORueckFordBemuehBase : IServiceInfo
 	{
 	
 		#region Methods

@@ -1,5 +1,4 @@
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Services.Exceptions;
 
 using Janus.Data;
 

@@ -7,16 +7,12 @@ using System.IO;
 using System.Windows.Forms;
 
 using Ch.QuaroRa;
-using Ch.QuaroRa.Exceptions;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Security;
-using Ch.Norrolix.Services.Exceptions;
 
 using Janus.Data;
 
 using Janus.Windows.GridEX;
 
-using Mapping;
 
 
 namespace Ch.Norrolix.Services
@@ -30,7 +26,7 @@ namespace Ch.Norrolix.Services
   {
     #region Methods (36) 
 
-		UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, Janus.Data.DataInterface pDataInterface);
+		UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, DataInterface pDataInterface);
 
 	  /// <summary>
 	  /// Two overloads exist for both VerpflichtungExists and ForderungExists: one checks by its

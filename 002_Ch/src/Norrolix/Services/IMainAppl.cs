@@ -4,7 +4,6 @@ using Janus.Windows.UI.Dock;
 using Ch.Norrolix.Windows.Common;
 using System.Drawing;
 using Ch.Norrolix.Windows.Forms;
-using Ch.Norrolix.Windows.Properties;
 
 namespace Ch.Norrolix.Services
 {

@@ -1,5 +1,3 @@
-using Ch.Norrolix.InfoBase;
-using Ch.Stp.Common;
 
 namespace Ch.Norrolix.Services
 {

@@ -3,7 +3,7 @@ namespace Ch.Norrolix.Services {
     ///Dies ist eine um die PDAlimentePosSet generierte Schnittstelle und sollte nicht geändert werden.
     ///</summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Norrolix PD2 Sprachdateiübersetzer für C#", "11.0.0")]
-public interface IPDAlimentePosSetBase : Ch.Norrolix.GrundServ.IServiceInfoSet {
+public interface IPDAlimentePosSetBase : IServiceInfoSet {
         
         /// <summary>
         /// Number of records currently held in the set; the grid columns below describe those

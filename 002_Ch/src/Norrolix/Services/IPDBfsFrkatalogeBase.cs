@@ -1,5 +1,4 @@
 namespace Ch.Norrolix.Services {
-    using Ch.Norrolix.GrundServ;
     using System.Windows.Forms;
     
     
@@ -7,7 +6,7 @@ namespace Ch.Norrolix.Services {
     ///Dies ist eine um die PDBfsFrkataloge generierte Schnittstelle und sollte nicht geändert werden..
     ///</summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Norrolix PD2 Sprachdateiübersetzer für C#", "11.0.0")]
-public interface IPDBfsFrkatalogeBase : Ch.Norrolix.GrundServ.IServiceInfo {
+public interface IPDBfsFrkatalogeBase : IServiceInfo {
         
         /// <summary>
         /// Internal number key; it is set with FillKey together with the client and module keys.

@@ -6,7 +6,7 @@ namespace Ch.Norrolix.Services {
     ///Dies ist eine um die PDDokLayoutSet generierte Schnittstelle und sollte nicht geändert werden.
     ///</summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Norrolix PD2 Sprachdateiübersetzer für C#", "11.0.0")]
-public interface IPDDokLayoutSetBase : Ch.Norrolix.GrundServ.IServiceInfoSet {
+public interface IPDDokLayoutSetBase : IServiceInfoSet {
         
         /// <summary>
         /// Number of layout records; there is one column per base field.

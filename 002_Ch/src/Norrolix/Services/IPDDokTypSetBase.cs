@@ -6,7 +6,7 @@ namespace Ch.Norrolix.Services {
     ///Dies ist eine um die PDDokTypSet generierte Schnittstelle und sollte nicht geändert werden.
     ///</summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Norrolix PD2 Sprachdateiübersetzer für C#", "11.0.0")]
-public interface IPDDokTypSetBase : Ch.Norrolix.GrundServ.IServiceInfoSet {
+public interface IPDDokTypSetBase : IServiceInfoSet {
         
         /// <summary>
         /// Number of document type records.

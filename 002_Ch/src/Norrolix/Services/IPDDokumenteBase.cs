@@ -1,5 +1,4 @@
 namespace Ch.Norrolix.Services {
-    using Ch.Norrolix.GrundServ;
     using System.Windows.Forms;
     
     
@@ -7,7 +6,7 @@ namespace Ch.Norrolix.Services {
     ///Dies ist eine um die PDDokumente generierte Schnittstelle und sollte nicht geändert werden..
     ///</summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Norrolix PD2 Sprachdateiübersetzer für C#", "11.0.0")]
-public interface IPDDokumenteBase : Ch.Norrolix.GrundServ.IServiceInfo {
+public interface IPDDokumenteBase : IServiceInfo {
         
         /// <summary>
         /// First of the four key parts, all of which are set by FillKey.

@@ -13,7 +13,7 @@ namespace Ch.Norrolix.Services {
         /// Copies this account into the given UserInfo; the flag decides whether the user is
         /// refreshed as well.
         /// </summary>
-        void FillUserInfo(Ch.Norrolix.GUIMain.UserInfo pUserInfo, bool pWithRefreshUser);
+        void FillUserInfo(UserInfo pUserInfo, bool pWithRefreshUser);
         
         /// <summary>
         /// Role flags that can only be read.

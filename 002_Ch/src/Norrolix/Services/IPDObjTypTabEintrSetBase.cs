@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Ch.Norrolix.Util.BaseClasses;
 using Janus.Windows.GridEX;
 
 namespace Ch.Norrolix.Services

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Ch.Norrolix.Util.BaseClasses;
 using Janus.Windows.GridEX;
 
 namespace Ch.Norrolix.Services

@@ -1,4 +1,3 @@
-using Ch.Norrolix.Util.BaseClasses;
 
 namespace Ch.Norrolix.Services
 {

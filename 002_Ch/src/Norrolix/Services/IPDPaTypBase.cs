@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Ch.Norrolix.Util.BaseClasses;
 using Janus.Windows.GridEX;
 
 namespace Ch.Norrolix.Services

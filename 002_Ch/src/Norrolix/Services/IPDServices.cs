@@ -17,7 +17,7 @@ namespace Ch.Norrolix.Services
 		/// Use Case starten (Aufruf UseCaseStart)
 		/// </summary>
 		/// <param name="pDataInterface">Interface auf die UseCase spezifische Daten</param> 
-		UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, Ch.Norrolix.DataInterface.DataInterface pDataInterface);
+		UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, DataInterface pDataInterface);
 
     /// <summary>
     /// Fills partner data into the given UserInfo; the result tells whether that succeeded.

@@ -18,7 +18,7 @@ namespace Ch.Norrolix.Services
     /// Use Case starten (Aufruf UseCaseStart)
     /// </summary>
     /// <param name="pDataInterface">Interface auf die UseCase spezifische Daten</param> 
-    UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, Ch.Norrolix.DataInterface.DataInterface pDataInterface);
+    UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, DataInterface pDataInterface);
     /// <summary>
     /// Returns the links between report types and the given object type and sub object type.
     /// </summary>

@@ -1,9 +1,4 @@
 using System.Windows.Forms;
-using Ch.Norrolix.Services.SappEW;
-using Ch.Norrolix.Services.SappEWKlientNr;
-using Ch.Norrolix.Services.SappEWRef1;
-using Ch.Norrolix.Services.SappEWStatus;
-using Ch.Norrolix.Services.RTServ;
 namespace Ch.Norrolix.Services
 {
     /// <summary>

@@ -281,7 +281,7 @@ namespace Ch.Norrolix.Services
                 lNewUserInfo = pUserInfo.Clone();
                 switch (RuntimeInfoIG.PLeadingSystem)
                 {
-                    case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                    case RuntimeInfoIG.LeadingSystem.Tutoris:
                         try
                         {
                             if (lSearch && PDServices.FillMitarbeiterInfo(lNewUserInfo))
@@ -304,7 +304,7 @@ namespace Ch.Norrolix.Services
                         }
                         break;
 
-                    case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                    case RuntimeInfoIG.LeadingSystem.eCase:
                         try
                         {
                             if (lSearch && !lFound && ECServices.FillForBenutzer(lNewUserInfo))
@@ -461,9 +461,9 @@ namespace Ch.Norrolix.Services
         {
             switch (RuntimeInfoIG.PLeadingSystem)
             {
-                case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                case RuntimeInfoIG.LeadingSystem.Tutoris:
                     return PDServices.GetMitarbeiterInfos();
-                case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                case RuntimeInfoIG.LeadingSystem.eCase:
                     return ECServices.GetMitarbeiterInfos(false);
                 default:
                     return new List<UserInfo>().ToArray();
@@ -481,9 +481,9 @@ namespace Ch.Norrolix.Services
         {
             switch (RuntimeInfoIG.PLeadingSystem)
             {
-                case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                case RuntimeInfoIG.LeadingSystem.Tutoris:
                     return PDServices.GetMitarbeiterInfos(pMandant, pActivOnly);
-                case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                case RuntimeInfoIG.LeadingSystem.eCase:
                     return ECServices.GetMitarbeiterInfos(pActivOnly);
                 default:
                     return new List<UserInfo>().ToArray();
@@ -499,9 +499,9 @@ namespace Ch.Norrolix.Services
         {
             switch (RuntimeInfoIG.PLeadingSystem)
             {
-                case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                case RuntimeInfoIG.LeadingSystem.Tutoris:
                     return PDServices.GetMitarbeiterInfo(pBenutzerID);
-                case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                case RuntimeInfoIG.LeadingSystem.eCase:
                     return ECServices.GetMitarbeiterInfo(pBenutzerID);
                 default:
                     return new UserInfo();
@@ -681,9 +681,9 @@ namespace Ch.Norrolix.Services
             {
                 // Only the Tutoris system checks rights. Every other system grants all
                 // applications, use cases and actions.
-                case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                case RuntimeInfoIG.LeadingSystem.Tutoris:
                     return ALServices.GetBerechtigung(LoginUser.PUserInfo, pIGApplName).PAktiv;
-                case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                case RuntimeInfoIG.LeadingSystem.eCase:
                     return true;
                 default:
                     return true;
@@ -721,9 +721,9 @@ namespace Ch.Norrolix.Services
         {
             switch (RuntimeInfoIG.PLeadingSystem)
             {
-                case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                case RuntimeInfoIG.LeadingSystem.Tutoris:
                     return ALServices.GetBerechtigung(LoginUser.PUserInfo, pIGUseCaseName).PAktiv;
-                case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                case RuntimeInfoIG.LeadingSystem.eCase:
                     return true;
                 default:
                     return true;
@@ -893,10 +893,10 @@ namespace Ch.Norrolix.Services
                 {
                     switch (RuntimeInfoIG.PLeadingSystem)
                     {
-                        case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                        case RuntimeInfoIG.LeadingSystem.Tutoris:
                             sprachenAll = ALServices.GetSpracheInfos();
                             break;
-                        case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                        case RuntimeInfoIG.LeadingSystem.eCase:
                             sprachenAll = new List<SpracheInfo>(ECServices.GetSpracheInfos());
                             break;
                     }
@@ -963,10 +963,10 @@ namespace Ch.Norrolix.Services
                 {
                     switch (RuntimeInfoIG.PLeadingSystem)
                     {
-                        case Common.RuntimeInfoIG.LeadingSystem.Tutoris:
+                        case RuntimeInfoIG.LeadingSystem.Tutoris:
                             mandanten = new List<MandantInfo>(ALServices.GetMandantInfos());
                             break;
-                        case Common.RuntimeInfoIG.LeadingSystem.eCase:
+                        case RuntimeInfoIG.LeadingSystem.eCase:
                             mandanten = new List<MandantInfo>(ECServices.GetMandantInfos());
                             break;
                         default:

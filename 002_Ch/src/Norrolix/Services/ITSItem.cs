@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
-using Ch.Norrolix.Services.Properties;
 using Janus.Windows.Schedule;
 
 namespace Ch.Norrolix.Services

@@ -1,6 +1,5 @@
 using System;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.Services
 {

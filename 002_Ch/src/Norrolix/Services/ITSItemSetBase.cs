@@ -1,5 +1,4 @@
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
 using Janus.Windows.GridEX;
 
 namespace Ch.Norrolix.Services

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.Services
 {

@@ -1,5 +1,4 @@
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.Services
 {

@@ -1,5 +1,4 @@
 using System;
-using Ch.WelroRio;
 using System.Windows.Forms;
 using System.Security.Principal;
 

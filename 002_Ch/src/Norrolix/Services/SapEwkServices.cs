@@ -1,7 +1,6 @@
 using System;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.SapEwk;
 
 namespace Ch.Norrolix.Services
 {

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 
 using Ch.QuaroRa;
 using System.Collections.Concurrent;
-using Ch.Norrolix.Data;
 
 namespace Ch.Norrolix.Services {
     #region NeueInfos fr ClientServices - Started

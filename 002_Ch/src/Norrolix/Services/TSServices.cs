@@ -8,9 +8,8 @@ using System.Data;
 
 using Ch.Norrolix.DBLayer;
 using Ch.QuaroRa;
-using Ch.QuaroRa.TSColName;
+using static Ch.QuaroRa.TSColName;
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.Systemservice;
 using Janus.Windows.Schedule;
 
 

@@ -1,4 +1,3 @@
-using Ch.Norrolix.Tutoris;
 using Ch.Norrolix.Windows.Common;
 using System;
 using System.Collections.Generic;

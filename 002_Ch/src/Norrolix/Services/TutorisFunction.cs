@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 
-using Ch.Norrolix.Data;
 using Janus.Windows.GridEX;
 using Ch.QuaroRa;
 
