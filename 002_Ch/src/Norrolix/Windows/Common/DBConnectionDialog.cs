@@ -723,7 +723,7 @@ namespace Ch.Norrolix.Windows.Common
                 this.Visible = false;
                 if (cbFullUpdate.Checked)
                     updateHandler.SetFullUpdate();
-                UpdateResult executedUpdates = updateHandler.RunUpdate(true, true);
+                DBUpdaterStatus executedUpdates = updateHandler.RunUpdate(true, true);
                 // After a failed update the dialog stays open unless the user chooses to exit.
                 if (executedUpdates.PStatus == false)
                 {

@@ -743,20 +743,20 @@ namespace Ch.Norrolix.Windows.Forms
 					// MDI children are shown through the Windows API in normal state and then set
 					// to their max/min state. The base call only runs when Visible already matches
 					// pShow.
-					WindowsAPI.ShowWindow(this.Handle, (int)WindowsAPI.ShowMode.Normal);
+					WindowsAPI.ShowWindow(this.Handle, WindowsAPI.SW_NORMAL);
 					switch (WindowState)
 					{
 						case FormWindowState.Maximized:
-							WindowsAPI.ShowWindow(this.Handle, (int)WindowsAPI.ShowMode.Maximize);
+							WindowsAPI.ShowWindow(this.Handle, WindowsAPI.SW_MAXIMIZE);
 							break;
 						case FormWindowState.Minimized:
-							WindowsAPI.ShowWindow(this.Handle, (int)WindowsAPI.ShowMode.Minimize);
+							WindowsAPI.ShowWindow(this.Handle, WindowsAPI.SW_MINIMIZE);
 							break;
 					}
 				}
 				else
 				{
-					if (WindowsAPI.ShowWindow(this.Handle, (int)WindowsAPI.ShowMode.Hide))
+					if (WindowsAPI.ShowWindow(this.Handle, WindowsAPI.SW_HIDE))
 					{
 						//// wenn das Child der Aktive MDI-Child ist, dann den nächsten MDI-Child zum Aktiven machen. 
                         if (this == this.MdiParent.ActiveMdiChild) this.Parent.SelectNextControl(this, false, false, false, true);

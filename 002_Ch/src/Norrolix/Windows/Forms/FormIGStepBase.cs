@@ -603,7 +603,7 @@ namespace Ch.Norrolix.Windows.Forms
         }
         string GetProcessTypBtnText(Services.ProcessTyp pProcessTyp)
         {
-            Services.ProcessTypIG lProcessTypIG = Services.ISServices.GetProcessTyp(pProcessTyp);
+            QuaroRa.ProcessTypIG lProcessTypIG = Services.ISServices.GetProcessTyp(pProcessTyp);
             string lReturn = lProcessTypIG.PBtnText;
             if (!(QuaroRa.StringHandler.IsFilled(lReturn)))
             {
@@ -615,7 +615,7 @@ namespace Ch.Norrolix.Windows.Forms
         {
             // -1 is returned when no process type has the given number.
             int lReturn = -1;
-            foreach (Services.ProcessTypIG lProcessTypIG in Services.ISServices.GetProcessTypen())
+            foreach (QuaroRa.ProcessTypIG lProcessTypIG in Services.ISServices.GetProcessTypen())
             {
                 if (lProcessTypIG.PTypNr == pProcessTyp)
                 {

@@ -16,7 +16,7 @@ using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Windows.Forms;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Services.LoginUser;
+using static Ch.Norrolix.Services.LoginUser;
 
 namespace Ch.Norrolix.Windows.Forms
 {

@@ -357,13 +357,13 @@ namespace Ch.Norrolix.Windows.Forms
                         // In the tilted view rows and columns swap, so the column entry shows the
                         // row filter and the other way round; the checks are only re-synced when
                         // one of them is already checked.
-                        tsiFilterCol.Checked = filterRow != null;
-                        tsiFilterRow.Checked = filterCol != null;
+                        tsiFilterCol.Checked = this.filterRow != null;
+                        tsiFilterRow.Checked = this.filterCol != null;
                     }
                     else
                     {
-                        tsiFilterCol.Checked = filterCol != null;
-                        tsiFilterRow.Checked = filterRow != null;
+                        tsiFilterCol.Checked = this.filterCol != null;
+                        tsiFilterRow.Checked = this.filterRow != null;
                     }
                 }
 

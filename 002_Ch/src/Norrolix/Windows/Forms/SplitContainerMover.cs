@@ -721,7 +721,7 @@ namespace Ch.Norrolix.Windows.Forms
         {
             // Tooltips are set only when a user language is set, and refreshed on every hover so
             // they follow the current mode.
-            if (LoginUser.PUserInfo.PSprache > Language.NONE)
+            if (LoginUser.PUserInfo.PSprache > (int)SpracheInfo.SpracheEnum.X)
             {
                 if (this.mode == Mode.V)
                 {

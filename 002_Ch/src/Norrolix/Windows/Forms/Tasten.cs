@@ -23,7 +23,7 @@ namespace Ch.Norrolix.Windows.Forms
             // Read once at construction, so a later language change only shows on a new instance.
             switch (Services.LoginUser.PUserInfo.PSprache)
             {
-                case Language.FRA:
+                case (int)SpracheInfo.SpracheEnum.F:
                     alt = "ALT";
                     shift = "MAJ";
                     ctrl = "CTRL";
@@ -32,7 +32,7 @@ namespace Ch.Norrolix.Windows.Forms
                     entf = "SUPPR";
                     einfg = "INSER";
                     break;
-                case Language.ITA:
+                case (int)SpracheInfo.SpracheEnum.I:
                     alt = "ALT";
                     shift = "MAI";
                     ctrl = "CTRL";

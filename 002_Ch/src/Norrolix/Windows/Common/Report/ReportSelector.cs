@@ -6,7 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Services.LoginUser;
+using static Ch.Norrolix.Services.LoginUser;
 using Ch.Norrolix.Windows.Common.Report;
 using Ch.Norrolix.Windows.Forms;
 using Janus.Windows.GridEX;

@@ -2229,7 +2229,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
 
         private MainApplInfoNavi GetMainApplInfoNavi(UIPanelBase pPanel)
         {
-			if (pPanel == null || !StringHandler.IsFilled(pPanel.Tag == null))
+			if (pPanel == null || !StringHandler.IsFilled(pPanel.Tag))
 				return null;
             return (MainApplInfoNavi)pPanel.Tag;
         }
@@ -2248,7 +2248,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
 
         private MainApplInfoAction GetMainApplInfoAction(UIPanelBase pPanel)
         {
-			if (pPanel == null || !StringHandler.IsFilled(pPanel.Tag == null))
+			if (pPanel == null || !StringHandler.IsFilled(pPanel.Tag))
 				return null;
             return (MainApplInfoAction)pPanel.Tag;
         }
@@ -2533,7 +2533,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
             this.tsmCloseTab = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiCloseAllTabs = new System.Windows.Forms.ToolStripMenuItem();
             this.uiTabPage1 = new Janus.Windows.UI.Tab.UITabPage();
-            this.spcContent = new Ch.Norrolix.Windows.Forms.MainAppl.SplitContainerIG();
+            this.spcContent = new Ch.Norrolix.Windows.Forms.SplitContainerIG();
             this.uipNavigator = new Janus.Windows.UI.Dock.UIPanelGroup();
             this.uiPanel0 = new Janus.Windows.UI.Dock.UIPanel();
             this.uiPanel0Container = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
@@ -2561,7 +2561,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.tabPage8 = new System.Windows.Forms.TabPage();
             this.titleOrTextExtender1 = new Ch.Norrolix.Windows.Common.TitleOrTextExtender(this.components);
-            this.statusStripIG1 = new Ch.Norrolix.Windows.Forms.MainAppl.StatusStripIG();
+            this.statusStripIG1 = new Ch.Norrolix.Windows.Forms.StatusStripIG();
             ((System.ComponentModel.ISupportInitialize)(this.uiPanelManager1)).BeginInit();
             this.toolStripContainer1.ContentPanel.SuspendLayout();
             this.toolStripContainer1.TopToolStripPanel.SuspendLayout();
