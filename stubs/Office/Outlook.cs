@@ -270,12 +270,11 @@ namespace Microsoft.Office.Interop.Outlook
         public void Save()
         {
             if (PFolder == null) PFolder = session.DefaultFolderFor(this);
-            if (PEntryID == null) PEntryID = NewEntryID();
+            if (PEntryID == null) PEntryID = NameSpace.NewID();
             S("LastModificationTime", DateTime.Now);
             ToXml().Save(Path.Combine(PFolder.PPath, PEntryID + ".xml"));
             saved = true;
         }
-        private static string NewEntryID() { return NameSpace.NewID(); }
         public void Delete()
         {
             if (PEntryID != null && PFolder != null) File.Delete(Path.Combine(PFolder.PPath, PEntryID + ".xml"));
@@ -611,7 +610,7 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class Inspector
     {
-        public Inspector(object pItem) { CurrentItem = pItem; }
+        internal Inspector(object pItem) { CurrentItem = pItem; }
         public object CurrentItem { get; private set; }
         public CommandBars CommandBars { get; } = new CommandBars();
         public OlWindowState WindowState { get; set; }
