@@ -26,7 +26,6 @@ namespace Microsoft.Reporting.WinForms
         public string ReportPath { get; set; }
         public string DisplayName { get; set; }
         public bool EnableHyperlinks { get; set; }
-        public bool EnableExternalImages { get; set; }
         public ReportDataSourceCollection DataSources { get; private set; }
 
         public event SubreportProcessingEventHandler SubreportProcessing;
@@ -256,8 +255,6 @@ namespace Microsoft.Reporting.WinForms
             return double.TryParse((string)Element(pDevice, pName), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : pDefault;
         }
         #endregion
-
-        public void Refresh() { }
 
         public void Dispose()
         {

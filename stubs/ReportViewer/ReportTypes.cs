@@ -14,20 +14,16 @@ namespace Microsoft.Reporting.WinForms
 {
     public enum DisplayMode { Normal, PrintLayout }
 
-    public enum Severity { Warning, Error }
-
     public sealed class Warning
     {
         internal Warning(string pCode, string pMessage)
         {
             Code = pCode;
             Message = pMessage;
-            Severity = Severity.Warning;
         }
 
         public string Code { get; private set; }
         public string Message { get; private set; }
-        public Severity Severity { get; private set; }
     }
 
     public delegate Stream CreateStreamCallback(string name, string extension, Encoding encoding, string mimeType, bool willSeek);
@@ -37,8 +33,6 @@ namespace Microsoft.Reporting.WinForms
         public ReportParameter() { Values = new StringCollection(); Visible = true; }
         public ReportParameter(string pName) : this() { Name = pName; }
         public ReportParameter(string pName, string pValue) : this(pName) { Values.Add(pValue); }
-        public ReportParameter(string pName, string[] pValues) : this(pName) { Values.AddRange(pValues); }
-        public ReportParameter(string pName, string pValue, bool pVisible) : this(pName, pValue) { Visible = pVisible; }
 
         public string Name { get; set; }
         public StringCollection Values { get; private set; }
@@ -59,17 +53,11 @@ namespace Microsoft.Reporting.WinForms
         public string Prompt { get; private set; }
         public IList<string> Values { get; private set; }
         public bool Visible { get; private set; }
-        public bool PromptUser { get { return Visible && !string.IsNullOrEmpty(Prompt); } }
     }
 
     public sealed class ReportParameterInfoCollection : ReadOnlyCollection<ReportParameterInfo>
     {
         internal ReportParameterInfoCollection(IList<ReportParameterInfo> pList) : base(pList) { }
-
-        public ReportParameterInfo this[string pName]
-        {
-            get { return this.FirstOrDefault(p => string.Equals(p.Name, pName, StringComparison.OrdinalIgnoreCase)); }
-        }
     }
 
     public sealed class ReportDataSource
@@ -85,10 +73,6 @@ namespace Microsoft.Reporting.WinForms
 
     public sealed class ReportDataSourceCollection : Collection<ReportDataSource>
     {
-        public ReportDataSource this[string pName]
-        {
-            get { return this.FirstOrDefault(d => string.Equals(d.Name, pName, StringComparison.OrdinalIgnoreCase)); }
-        }
     }
 
     public sealed class ReportPageSettings

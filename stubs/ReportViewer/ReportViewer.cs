@@ -60,18 +60,6 @@ namespace Microsoft.Reporting.WinForms
             set { refreshButton.Visible = value; }
         }
 
-        public bool ShowExportButton
-        {
-            get { return exportButton.Visible; }
-            set { exportButton.Visible = value; }
-        }
-
-        public bool ShowToolBar
-        {
-            get { return toolStrip.Visible; }
-            set { toolStrip.Visible = value; }
-        }
-
         public void SetDisplayMode(DisplayMode pMode)
         {
             DisplayMode = pMode;

@@ -20,7 +20,7 @@ using SharpDocument = PdfSharp.Pdf.PdfDocument;
 
 namespace Spire.Pdf
 {
-    public class PdfDocument : IDisposable
+    public class PdfDocument
     {
         private SharpDocument document;
         private PdfPageCollection pages;
@@ -338,15 +338,5 @@ namespace Spire.Pdf
             if (index >= 0) pArray.Elements.RemoveAt(index);
         }
         #endregion
-
-        public void Close()
-        {
-            document.Close();
-        }
-
-        public void Dispose()
-        {
-            document.Dispose();
-        }
     }
 }

@@ -15,8 +15,6 @@ namespace Thought.vCards
         public string GivenName { get; set; } = string.Empty;
         public string AdditionalNames { get; set; } = string.Empty;
         public string NamePrefix { get; set; } = string.Empty;
-        public string NameSuffix { get; set; } = string.Empty;
-        public string FormattedName { get; set; } = string.Empty;
         public string Title { get; set; } = string.Empty;
         /// <summary>The BDAY value as written in the file (for example 19800131 or 1980-01-31).</summary>
         public string BirthDate { get; set; } = string.Empty;
@@ -65,13 +63,12 @@ namespace Thought.vCards
             switch (pName)
             {
                 case "UID": UniqueId = Unescape(pRaw); break;
-                case "FN": FormattedName = Unescape(pRaw); break;
                 case "TITLE": Title = Unescape(pRaw); break;
                 case "BDAY": BirthDate = pRaw.Trim(); break;
                 case "N":
                     string[] n = SplitComponents(pRaw);
                     FamilyName = Part(n, 0); GivenName = Part(n, 1); AdditionalNames = Part(n, 2);
-                    NamePrefix = Part(n, 3); NameSuffix = Part(n, 4);
+                    NamePrefix = Part(n, 3);
                     break;
                 case "GENDER":
                 case "X-GENDER":
@@ -88,7 +85,7 @@ namespace Thought.vCards
                     string[] a = SplitComponents(pRaw);
                     vCardDeliveryAddress address = new vCardDeliveryAddress
                     {
-                        Street = Part(a, 2), City = Part(a, 3), Region = Part(a, 4), PostalCode = Part(a, 5), Country = Part(a, 6)
+                        Street = Part(a, 2), PostalCode = Part(a, 5)
                     };
                     foreach (string type in Types(pParam))
                     {

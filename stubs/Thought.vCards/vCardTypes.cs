@@ -33,10 +33,7 @@ namespace Thought.vCards
     {
         public List<vCardDeliveryAddressTypes> AddressType { get; } = new List<vCardDeliveryAddressTypes>();
         public string Street { get; set; } = string.Empty;
-        public string City { get; set; } = string.Empty;
-        public string Region { get; set; } = string.Empty;
         public string PostalCode { get; set; } = string.Empty;
-        public string Country { get; set; } = string.Empty;
     }
 
     /// <summary>A PHOTO property: inline (base64 or a data: URL) or a reference to a file.</summary>

@@ -46,6 +46,5 @@ namespace Oracle.DataAccess.Client
         }
         public new OracleCommand CreateCommand() { return new OracleCommand { Connection = this }; }
         protected override DbCommand CreateDbCommand() { return CreateCommand(); }
-        protected override DbProviderFactory DbProviderFactory { get { return OracleClientFactory.Instance; } }
     }
 }

@@ -63,7 +63,5 @@ namespace Spire.Pdf.Widget
 
         /// <summary>The fields, each a PdfField of its widget type.</summary>
         public IList List { get; private set; }
-
-        public int Count { get { return List.Count; } }
     }
 }
