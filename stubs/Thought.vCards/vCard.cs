@@ -26,12 +26,23 @@ namespace Thought.vCards
 
         public vCard() { }
 
+        /// <summary>Reads the file as UTF-8 (or as its byte order mark says); a file that is not valid UTF-8 is read as Windows-1252.</summary>
         public vCard(string pPath)
         {
-            using (StreamReader reader = new StreamReader(pPath, Encoding.UTF8, true))
+            byte[] bytes = File.ReadAllBytes(pPath);
+            string text;
+            try
             {
-                Read(reader);
+                using (StreamReader reader = new StreamReader(new MemoryStream(bytes), new UTF8Encoding(false, true), true))
+                {
+                    text = reader.ReadToEnd();
+                }
             }
+            catch (DecoderFallbackException)
+            {
+                text = Encoding.GetEncoding(1252).GetString(bytes);
+            }
+            Read(new StringReader(text));
         }
 
         public vCard(TextReader pReader) { Read(pReader); }
