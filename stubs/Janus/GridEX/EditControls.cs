@@ -62,6 +62,8 @@ namespace Janus.Windows.GridEX.EditControls
 
         public System.Windows.Forms.CharacterCasing CharacterCasing { get { return textBox is TextBox ? ((TextBox)textBox).CharacterCasing : System.Windows.Forms.CharacterCasing.Normal; } set { if (textBox is TextBox) ((TextBox)textBox).CharacterCasing = value; } }
         public bool Multiline { get { return textBox.Multiline; } set { textBox.Multiline = value; } }
+        public HorizontalAlignment TextAlign { get { return Align; } set { Align = value; } }
+        public bool WordWrap { get { return textBox.WordWrap; } set { textBox.WordWrap = value; } }
         public bool AcceptsReturn { get { return textBox is TextBox && ((TextBox)textBox).AcceptsReturn; } set { if (textBox is TextBox) ((TextBox)textBox).AcceptsReturn = value; } }
         public char PasswordChar { get { return textBox is TextBox ? ((TextBox)textBox).PasswordChar : '\0'; } set { if (textBox is TextBox) ((TextBox)textBox).PasswordChar = value; } }
         public int SelectionStart { get { return textBox.SelectionStart; } set { textBox.SelectionStart = value; } }
@@ -139,6 +141,8 @@ namespace Janus.Windows.GridEX.EditControls
         public NumericEditMode EditMode { get; set; }
         public string FormatString { get; set; }
         public int DecimalDigits { get { return decimalDigits; } set { decimalDigits = value; UpdateText(); } }
+        /// <summary>Digits after the decimal point the value is rounded to; negative for no rounding.</summary>
+        public int NumericScale { get; set; } = -1;
         public decimal MinValue { get; set; } = decimal.MinValue;
         public decimal MaxValue { get; set; } = decimal.MaxValue;
         public bool NullBehavior { get; set; }
@@ -158,6 +162,9 @@ namespace Janus.Windows.GridEX.EditControls
             }
         }
 
+        /// <summary>The text; setting it parses it into Value.</summary>
+        public override string Text { get { return base.Text; } set { base.Text = value; if (!updating) Value = value; } }
+
         public decimal DecimalValue { get { return value == null || value == DBNull.Value ? 0m : Convert.ToDecimal(value, CultureInfo.CurrentCulture); } }
 
         private object Coerce(object v)
@@ -168,6 +175,7 @@ namespace Janus.Windows.GridEX.EditControls
             else d = Convert.ToDecimal(v, CultureInfo.CurrentCulture);
             if (d < MinValue) d = MinValue;
             if (d > MaxValue) d = MaxValue;
+            if (NumericScale >= 0 && NumericScale <= 28) d = Math.Round(d, NumericScale);
             return ToType(d);
         }
 

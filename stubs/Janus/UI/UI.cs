@@ -66,6 +66,8 @@ namespace Janus.Windows.UI.Tab
         public UITabPage(string text) : base(text) { }
         public Image Image { get; set; }
         public string Key { get { return Name; } set { Name = value; } }
+        public Icon Icon { get { return icon; } set { icon = value; Image = value == null ? null : value.ToBitmap(); } }
+        private Icon icon;
         public bool ShowCloseButton { get; set; } = true;
 
         /// <summary>Whether the page has a tab: a hidden page is taken out of its tab control and put back at its place.</summary>
@@ -100,7 +102,7 @@ namespace Janus.Windows.UI.Tab
     }
 
     /// <summary>The pages of a UITab, typed as UITabPage.</summary>
-    public class UITabPageCollection : IEnumerable<UITabPage>, IEnumerable
+    public class UITabPageCollection : IEnumerable<UITabPage>, ICollection
     {
         private readonly UITab owner;
         internal UITabPageCollection(UITab pOwner) { owner = pOwner; }
@@ -119,6 +121,9 @@ namespace Janus.Windows.UI.Tab
         public int IndexOf(UITabPage page) { return Pages.IndexOf(page); }
         public IEnumerator<UITabPage> GetEnumerator() { foreach (TabPage p in Pages) if (p is UITabPage) yield return (UITabPage)p; }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        public void CopyTo(Array array, int index) { foreach (UITabPage p in this) array.SetValue(p, index++); }
+        bool ICollection.IsSynchronized { get { return false; } }
+        object ICollection.SyncRoot { get { return this; } }
     }
 
     /// <summary>A tab control whose pages can be closed (middle click or Ctrl+F4) when ShowCloseButton is set.</summary>
@@ -140,6 +145,21 @@ namespace Janus.Windows.UI.Tab
         }
 
         public bool ShowCloseButton { get; set; }
+
+        /// <summary>Whether the tab headers show; hidden headers leave only the selected page.</summary>
+        public bool ShowTabs
+        {
+            get { return showTabs; }
+            set
+            {
+                if (showTabs == value) return;
+                showTabs = value;
+                if (value) { SizeMode = TabSizeMode.Normal; ItemSize = defaultItemSize; Appearance = TabAppearance.Normal; }
+                else { defaultItemSize = ItemSize; Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
+            }
+        }
+        private bool showTabs = true;
+        private Size defaultItemSize;
         public bool ShowTabCloseButton { get { return ShowCloseButton; } set { ShowCloseButton = value; } }
         public TabVisualStyle VisualStyle { get; set; }
         public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
