@@ -555,7 +555,7 @@ namespace Janus.Windows.GridEX
 
         public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
         public void CancelCurrentEdit() { if (view.IsCurrentCellInEditMode) view.CancelEdit(); }
-        public bool EditMode { get { return view.IsCurrentCellInEditMode; } }
+        public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
         public void AddItem() { }
         public void Delete() { foreach (GridEXRow r in new List<GridEXRow>(GetSelectedRows())) r.Delete(); }
         #endregion

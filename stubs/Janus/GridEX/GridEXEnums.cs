@@ -45,6 +45,7 @@ namespace Janus.Windows.GridEX
     public enum ColumnAutoSizeMode { Default, None, AllCells, AllCellsAndHeader, DisplayedCells, DisplayedCellsAndHeader, ColumnHeader }
     public enum GroupTotals { Default, Never, Always, ExpandedGroup, CollapsedGroup }
     public enum GroupInterval { Default, Value, Text, Date, Month, Quarter, Year, Alphabetical, Prefix }
+    public enum EditMode { EditOff, EditOn }
     public enum NewRowPosition { TopRow, BottomRow }
     public enum OfficeScrollBarStyle { Default, Always, Never }
     public enum ImageHorizontalAlignment { Empty, Near, Center, Far }

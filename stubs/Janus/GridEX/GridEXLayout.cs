@@ -22,8 +22,10 @@ namespace Janus.Windows.GridEX
         private static readonly string[] GridProps =
         {
             "AllowEdit", "AllowDelete", "AllowAddNew", "SelectionMode", "EnterKeyBehavior", "GroupByBoxVisible",
-            "FilterMode", "View", "ColumnAutoResize", "RecordNavigator"
+            "FilterMode", "View", "ColumnAutoResize", "RecordNavigator", "GridLines", "GridLineStyle", "Font"
         };
+        private static readonly string[] StyleProps = { "RowFormatStyle", "HeaderFormatStyle", "GroupRowFormatStyle", "SelectedFormatStyle", "AlternatingRowFormatStyle" };
+        private static readonly string[] StyleFields = { "ForeColor", "BackColor", "Font", "FontBold", "FontItalic", "FontUnderline", "FontStrikeout" };
 
         private readonly Janus.Windows.Common.Layouts.JanusLayoutReferenceCollection layoutReferences = new Janus.Windows.Common.Layouts.JanusLayoutReferenceCollection();
 
@@ -100,6 +102,14 @@ namespace Janus.Windows.GridEX
                 w.WriteElementString("GroupCondition", string.Empty);
                 w.WriteEndElement();
                 foreach (string p in GridProps) WriteProp(w, pGrid, p);
+                foreach (string p in StyleProps)
+                {
+                    GridEXFormatStyle st = (GridEXFormatStyle)FindProperty(typeof(GridEX), p).GetValue(pGrid, null);
+                    if (st == null || st.IsEmpty) continue;
+                    w.WriteStartElement(p);
+                    foreach (string f in StyleFields) WriteProp(w, st, f);
+                    w.WriteEndElement();
+                }
                 w.WriteEndElement();
             }
             return new GridEXLayout(sb.ToString());
@@ -110,8 +120,10 @@ namespace Janus.Windows.GridEX
             PropertyInfo pi = FindProperty(pTarget.GetType(), pName);
             if (pi == null) return;
             object v = pi.GetValue(pTarget, null);
-            if (v == null) return;
-            w.WriteElementString(pName, Convert.ToString(v, CultureInfo.InvariantCulture));
+            if (v == null || (v is System.Drawing.Color && ((System.Drawing.Color)v).IsEmpty)) return;
+            TypeConverter tc = TypeDescriptor.GetConverter(pi.PropertyType);
+            string text = tc != null && tc.CanConvertTo(typeof(string)) && !(v is Type) ? tc.ConvertToInvariantString(v) : Convert.ToString(v, CultureInfo.InvariantCulture);
+            w.WriteElementString(pName, text);
         }
 
         private static PropertyInfo FindProperty(Type t, string pName)
@@ -198,7 +210,15 @@ namespace Janus.Windows.GridEX
                     }
                 }
                 foreach (XmlNode n in root.ChildNodes)
-                    if (n is XmlElement && Array.IndexOf(GridProps, n.Name) >= 0) ReadProp(pGrid, n.Name, n.InnerText);
+                {
+                    if (!(n is XmlElement)) continue;
+                    if (Array.IndexOf(GridProps, n.Name) >= 0) ReadProp(pGrid, n.Name, n.InnerText);
+                    else if (Array.IndexOf(StyleProps, n.Name) >= 0)
+                    {
+                        GridEXFormatStyle st = (GridEXFormatStyle)FindProperty(typeof(GridEX), n.Name).GetValue(pGrid, null);
+                        if (st != null) foreach (XmlNode f in n.ChildNodes) if (f is XmlElement) ReadProp(st, f.Name, f.InnerText);
+                    }
+                }
             }
             finally { pGrid.EndInit(); }
             pGrid.Refresh();
