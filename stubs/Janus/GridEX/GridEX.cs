@@ -23,6 +23,9 @@ namespace Janus.Windows.GridEX
         private GridEXTable rootTable;
         private readonly List<GridEXRow> rows = new List<GridEXRow>();
         private readonly List<GridEXRow> records = new List<GridEXRow>();
+        private readonly List<GridEXRow> shownRecords = new List<GridEXRow>();
+        private readonly List<GridEXRow> groupHeaders = new List<GridEXRow>();
+        private readonly HashSet<string> collapsedGroups = new HashSet<string>();
         private readonly Dictionary<object, GridEXRow> rowByItem = new Dictionary<object, GridEXRow>();
         private readonly List<GridEXColumn> shownColumns = new List<GridEXColumn>();
         private readonly Dictionary<GridEXRow, GridEXFormatStyle> rowStyles = new Dictionary<GridEXRow, GridEXFormatStyle>();
@@ -283,7 +286,9 @@ namespace Janus.Windows.GridEX
             GridEXRow current = rows.Count > 0 ? CurrentRow : null;
             rows.Clear();
             rowStyles.Clear();
-            List<GridEXRow> shown = new List<GridEXRow>();
+            List<GridEXRow> shown = shownRecords;
+            shown.Clear();
+            groupHeaders.Clear();
             GridEXFilterCondition filter = RootTable.FilterCondition;
             foreach (GridEXRow r in records)
                 if (filter == null || filter.Evaluate(r)) shown.Add(r);
@@ -319,11 +324,13 @@ namespace Janus.Windows.GridEX
                         header.GroupValue = v;
                         header.GroupCaption = (g.HeaderCaption ?? g.Column.Caption) + ": " + FormatValue(g.Column, v);
                         header.children = new List<GridEXRow>();
+                        header.expanded = !collapsedGroups.Contains(header.GroupCaption);
+                        groupHeaders.Add(header);
                         rows.Add(header);
                     }
                     r.Parent = header;
                     header.children.Add(r);
-                    rows.Add(r);
+                    if (header.expanded) rows.Add(r);
                 }
             }
             else
@@ -401,29 +408,37 @@ namespace Janus.Windows.GridEX
         /// <summary>The top-level rows: group headers when grouped, else the records shown.</summary>
         public GridEXRow[] GetRows()
         {
-            List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in rows) if (r.Parent == null) result.Add(r);
-            return result.ToArray();
+            return RootTable.Groups.Count > 0 ? groupHeaders.ToArray() : shownRecords.ToArray();
         }
 
-        /// <summary>All records shown, without group headers.</summary>
+        /// <summary>All records that pass the filter, in display order (also those of collapsed groups).</summary>
         public GridEXRow[] GetDataRows()
         {
-            List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record) result.Add(r);
-            return result.ToArray();
+            return shownRecords.ToArray();
+        }
+
+        /// <summary>Expands or collapses a group header row (its records are shown or hidden).</summary>
+        internal void SetGroupExpanded(GridEXRow pHeader, bool pExpanded)
+        {
+            if (pExpanded) collapsedGroups.Remove(pHeader.GroupCaption); else collapsedGroups.Add(pHeader.GroupCaption);
+            if (!groupHeaders.Contains(pHeader)) return;
+            BuildDisplay();
+            if (pExpanded) OnRowExpanded(new RowActionEventArgs(pHeader)); else OnRowCollapsed(new RowActionEventArgs(pHeader));
         }
 
         internal GridEXRow[] GetRowsForExport(ExportMode pMode)
         {
             if (pMode == ExportMode.SelectedRows) return GetSelectedRows().ToArray();
-            return rows.ToArray();
+            if (groupHeaders.Count == 0) return shownRecords.ToArray();
+            List<GridEXRow> all = new List<GridEXRow>();
+            foreach (GridEXRow h in groupHeaders) { all.Add(h); all.AddRange(h.children); }
+            return all.ToArray();
         }
 
         public GridEXRow[] GetCheckedRows()
         {
             List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record && r.IsChecked) result.Add(r);
+            foreach (GridEXRow r in shownRecords) if (r.IsChecked) result.Add(r);
             return result.ToArray();
         }
 
@@ -431,7 +446,7 @@ namespace Janus.Windows.GridEX
         public void UnCheckAllRecords() { SetAllChecked(false); }
         private void SetAllChecked(bool pValue)
         {
-            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record) r.IsChecked = pValue;
+            foreach (GridEXRow r in shownRecords) r.IsChecked = pValue;
             view.Invalidate();
         }
 
@@ -548,8 +563,8 @@ namespace Janus.Windows.GridEX
             return n;
         }
 
-        public void ExpandGroups() { foreach (GridEXRow r in rows) r.Expanded = true; view.Invalidate(); }
-        public void CollapseGroups() { foreach (GridEXRow r in rows) if (r.RowType == RowType.GroupHeader) r.Expanded = false; view.Invalidate(); }
+        public void ExpandGroups() { collapsedGroups.Clear(); BuildDisplay(); }
+        public void CollapseGroups() { foreach (GridEXRow r in groupHeaders) collapsedGroups.Add(r.GroupCaption); BuildDisplay(); }
         public void ExpandRecords() { ExpandGroups(); }
         public void CollapseRecords() { }
 
@@ -919,7 +934,7 @@ namespace Janus.Windows.GridEX
         {
             if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
             GridEXRow r = rows[e.RowIndex];
-            if (r.RowType == RowType.GroupHeader) return;
+            if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
             if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
             {
                 GridEXColumn c = shownColumns[e.ColumnIndex];

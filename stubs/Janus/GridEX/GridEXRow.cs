@@ -34,7 +34,13 @@ namespace Janus.Windows.GridEX
         public int Index { get { return Position; } }
         public GridEXRow Parent { get; internal set; }
         public int Level { get { return Parent == null ? 0 : Parent.Level + 1; } }
-        public bool Expanded { get; set; } = true;
+        /// <summary>For a group header: whether its records show.</summary>
+        public bool Expanded
+        {
+            get { return expanded; }
+            set { if (expanded == value) return; expanded = value; if (RowType == RowType.GroupHeader) grid.SetGroupExpanded(this, value); }
+        }
+        internal bool expanded = true;
         public bool IsChecked { get; set; }
         public RowCheckState CheckState { get { return IsChecked ? RowCheckState.Checked : RowCheckState.Unchecked; } set { IsChecked = value == RowCheckState.Checked; } }
         public bool Selected { get { return grid.IsRowSelected(this); } set { grid.SetRowSelected(this, value); } }
