@@ -26,8 +26,6 @@ namespace Janus.Windows.CalendarCombo
         public VisualStyle VisualStyle { get; set; }
         public DateTime FirstMonth { get { return SelectionStart; } set { try { SetDate(value); } catch (ArgumentException) { } } }
         public DateTime CurrentDate { get { return SelectionStart; } set { FirstMonth = value; } }
-        public bool ShowTodayButton { get; set; } = true;
-        public bool ShowNoneButton { get; set; }
     }
 
     public class CalendarCombo : UserControl, ISupportInitialize
@@ -72,15 +70,11 @@ namespace Janus.Windows.CalendarCombo
         public ButtonsStyle ButtonsStyle { get; private set; }
         public VisualStyle VisualStyle { get; set; }
         public BorderStyle BorderStyle { get; set; }
-        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
         public HorizontalAlignment TextAlignment { get { return textBox.TextAlign; } set { textBox.TextAlign = value; } }
         public bool ShowNullButton { get; set; }
-        public string NullButtonText { get; set; }
-        public bool ShowTodayButton { get; set; } = true;
         public bool ShowUpDown { get; set; }
         public bool Nullable { get; set; }
-        public string NullValueText { get; set; }
 
         public bool ReadOnly
         {
@@ -181,7 +175,7 @@ namespace Janus.Windows.CalendarCombo
         private void UpdateText()
         {
             updating = true;
-            try { textBox.Text = isNullDate ? (NullValueText ?? string.Empty) : value.ToString(Format, CultureInfo.CurrentCulture); }
+            try { textBox.Text = isNullDate ? string.Empty : value.ToString(Format, CultureInfo.CurrentCulture); }
             finally { updating = false; }
         }
 
@@ -203,19 +197,16 @@ namespace Janus.Windows.CalendarCombo
         private void RaiseChanged(bool pNullChanged)
         {
             OnValueChanged(EventArgs.Empty);
-            if (pNullChanged) OnIsNullDateChanged(EventArgs.Empty);
             OnBindableValueChanged(EventArgs.Empty);
         }
 
         public event EventHandler ValueChanged;
         public event EventHandler BindableValueChanged;
-        public event EventHandler IsNullDateChanged;
         public event EventHandler DropDown;
         public event EventHandler CloseUp;
 
         protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
         protected virtual void OnBindableValueChanged(EventArgs e) { BindableValueChanged?.Invoke(this, e); }
-        protected virtual void OnIsNullDateChanged(EventArgs e) { IsNullDateChanged?.Invoke(this, e); }
         protected virtual void OnDropDown(EventArgs e) { DropDown?.Invoke(this, e); }
         protected virtual void OnCloseUp(EventArgs e) { CloseUp?.Invoke(this, e); }
 

@@ -8,7 +8,6 @@ using System.Drawing;
 
 namespace Janus.Windows.Common
 {
-    public enum Office2007ColorScheme { Default, Black, Blue, Silver, Custom }
 
     /// <summary>A named set of visual settings the Janus controls of a form share.</summary>
     public class JanusColorScheme
@@ -16,15 +15,8 @@ namespace Janus.Windows.Common
         public JanusColorScheme() { }
         public JanusColorScheme(string name) { Name = name; }
         public string Name { get; set; }
-        public Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
-        public Color ControlColor { get; set; }
-        public Color ControlTextColor { get; set; }
-        public Color HighlightColor { get; set; }
         public Color HighlightTextColor { get; set; }
-        public Color WindowColor { get; set; }
-        public Color WindowTextColor { get; set; }
-        public bool UseThemes { get; set; }
     }
 
     public class JanusColorSchemeCollection : CollectionBase, IEnumerable<JanusColorScheme>

@@ -27,15 +27,12 @@ namespace Janus.Windows.ExplorerBar
 
     public class ExplorerBarStateStyles
     {
-        public ExplorerBarStateStyles() { FormatStyle = new ExplorerBarFormatStyle(); HotFormatStyle = new ExplorerBarFormatStyle(); SelectedFormatStyle = new ExplorerBarFormatStyle(); }
+        public ExplorerBarStateStyles() { FormatStyle = new ExplorerBarFormatStyle(); HotFormatStyle = new ExplorerBarFormatStyle(); }
         public ExplorerBarFormatStyle FormatStyle { get; set; }
         public ExplorerBarFormatStyle HotFormatStyle { get; set; }
-        public ExplorerBarFormatStyle SelectedFormatStyle { get; set; }
     }
 
     public delegate void ItemEventHandler(object sender, ItemEventArgs e);
-    public delegate void GroupEventHandler(object sender, GroupEventArgs e);
-    public delegate void GroupCancelEventHandler(object sender, GroupCancelEventArgs e);
 
     public class ItemEventArgs : EventArgs
     {
@@ -43,17 +40,7 @@ namespace Janus.Windows.ExplorerBar
         public ExplorerBarItem Item { get; private set; }
     }
 
-    public class GroupEventArgs : EventArgs
-    {
-        public GroupEventArgs(ExplorerBarGroup group) { Group = group; }
-        public ExplorerBarGroup Group { get; private set; }
-    }
 
-    public class GroupCancelEventArgs : CancelEventArgs
-    {
-        public GroupCancelEventArgs(ExplorerBarGroup group) { Group = group; }
-        public ExplorerBarGroup Group { get; private set; }
-    }
 
     public class ExplorerBarItem
     {
@@ -119,7 +106,7 @@ namespace Janus.Windows.ExplorerBar
         public bool Expanded
         {
             get { return expanded; }
-            set { if (expanded != value) { expanded = value; Changed(); bar?.RaiseGroupExpandedChanged(this); } }
+            set { if (expanded != value) { expanded = value; Changed(); } }
         }
 
         internal void Changed() { bar?.Invalidate(); }
@@ -158,19 +145,16 @@ namespace Janus.Windows.ExplorerBar
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = SystemColors.Window;
             ItemsStateStyles = new ExplorerBarStateStyles();
-            GroupsStateStyles = new ExplorerBarStateStyles();
             AutoScroll = true;
         }
 
         public ExplorerBarGroupCollection Groups { get { return groups; } }
         public ExplorerBarStateStyles ItemsStateStyles { get; set; }
-        public ExplorerBarStateStyles GroupsStateStyles { get; set; }
         public ThemedArea ThemedAreas { get; set; }
         public BorderStyle BorderStyle { get; set; }
         public ImageList ImageList { get; set; }
-        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
-        public int GroupSeparation { get; set; } = 8;
-        public int ItemSeparation { get; set; } = 2;
+        private const int GroupSeparation = 8;
+        private const int ItemSeparation = 2;
 
         private Image ImageOf(Image pImage, int pIndex) { return pImage ?? (ImageList != null && pIndex >= 0 && pIndex < ImageList.Images.Count ? ImageList.Images[pIndex] : null); }
 
@@ -265,28 +249,16 @@ namespace Janus.Windows.ExplorerBar
             if (g != null)
             {
                 if (!g.Expandable) return;
-                GroupCancelEventArgs c = new GroupCancelEventArgs(g);
-                if (g.Expanded) OnGroupCollapsing(c); else OnGroupExpanding(c);
-                if (!c.Cancel) g.Expanded = !g.Expanded;
-                OnGroupClick(new GroupEventArgs(g));
+                g.Expanded = !g.Expanded;
                 return;
             }
             ExplorerBarItem it = o as ExplorerBarItem;
             if (it != null && it.Enabled) OnItemClick(new ItemEventArgs(it));
         }
 
-        internal void RaiseGroupExpandedChanged(ExplorerBarGroup g) { OnGroupExpandedChanged(new GroupEventArgs(g)); }
 
         public event ItemEventHandler ItemClick;
-        public event GroupEventHandler GroupClick;
-        public event GroupEventHandler GroupExpandedChanged;
-        public event GroupCancelEventHandler GroupCollapsing;
-        public event GroupCancelEventHandler GroupExpanding;
         protected virtual void OnItemClick(ItemEventArgs e) { ItemClick?.Invoke(this, e); }
-        protected virtual void OnGroupClick(GroupEventArgs e) { GroupClick?.Invoke(this, e); }
-        protected virtual void OnGroupExpandedChanged(GroupEventArgs e) { GroupExpandedChanged?.Invoke(this, e); }
-        protected virtual void OnGroupCollapsing(GroupCancelEventArgs e) { GroupCollapsing?.Invoke(this, e); }
-        protected virtual void OnGroupExpanding(GroupCancelEventArgs e) { GroupExpanding?.Invoke(this, e); }
 
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }

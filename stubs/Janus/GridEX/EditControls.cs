@@ -13,7 +13,6 @@ namespace Janus.Windows.GridEX.EditControls
     public class EditControlStyle
     {
         public ButtonAppearance ButtonAppearance { get; set; }
-        public ButtonAppearance DropDownButtonAppearance { get; set; }
     }
 
     /// <summary>Common part of the edit controls: a borderless text box filling the control.</summary>
@@ -60,7 +59,6 @@ namespace Janus.Windows.GridEX.EditControls
             set { if (textBox is TextBox) ((TextBox)textBox).TextAlign = value; else ((MaskedTextBox)textBox).TextAlign = value; }
         }
 
-        public System.Windows.Forms.CharacterCasing CharacterCasing { get { return textBox is TextBox ? ((TextBox)textBox).CharacterCasing : System.Windows.Forms.CharacterCasing.Normal; } set { if (textBox is TextBox) ((TextBox)textBox).CharacterCasing = value; } }
         public bool Multiline { get { return textBox.Multiline; } set { textBox.Multiline = value; } }
         public HorizontalAlignment TextAlign { get { return Align; } set { Align = value; } }
         public bool WordWrap { get { return textBox.WordWrap; } set { textBox.WordWrap = value; } }
@@ -73,11 +71,8 @@ namespace Janus.Windows.GridEX.EditControls
         public new BorderStyle BorderStyle { get; set; }
         public EditControlStyle ControlStyle { get; set; }
         public VisualStyle VisualStyle { get; set; }
-        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
         public ButtonStyle ButtonStyle { get; set; }
-        public Image ButtonImage { get; set; }
-        public string ButtonText { get; set; }
         public bool HideSelection { get { return textBox.HideSelection; } set { textBox.HideSelection = value; } }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); textBox.Focus(); }
@@ -97,10 +92,8 @@ namespace Janus.Windows.GridEX.EditControls
         private MaskEdit(MaskedTextBox pBox) : base(pBox) { masked = pBox; masked.PromptChar = '_'; }
 
         public string Mask { get { return masked.Mask; } set { masked.Mask = value ?? string.Empty; } }
-        public char PromptChar { get { return masked.PromptChar; } set { masked.PromptChar = value; } }
         public bool IncludeLiterals { get; set; } = true;
         public bool IncludePrompt { get; set; }
-        public bool MaskCompleted { get { return masked.MaskCompleted; } }
 
         /// <summary>The text as the mask settings give it: with or without literals and prompts.</summary>
         public object Value
@@ -145,7 +138,6 @@ namespace Janus.Windows.GridEX.EditControls
         public int NumericScale { get; set; } = -1;
         public decimal MinValue { get; set; } = decimal.MinValue;
         public decimal MaxValue { get; set; } = decimal.MaxValue;
-        public bool NullBehavior { get; set; }
         public bool AllowNull { get; set; } = true;
 
         [Bindable(true)]
@@ -165,7 +157,6 @@ namespace Janus.Windows.GridEX.EditControls
         /// <summary>The text; setting it parses it into Value.</summary>
         public override string Text { get { return base.Text; } set { base.Text = value; if (!updating) Value = value; } }
 
-        public decimal DecimalValue { get { return value == null || value == DBNull.Value ? 0m : Convert.ToDecimal(value, CultureInfo.CurrentCulture); } }
 
         private object Coerce(object v)
         {

@@ -97,21 +97,11 @@ namespace Janus.Windows.GridEX
             ColumnHeaders = InheritableBoolean.True;
             SelectionMode = SelectionMode.SingleSelection;
             RowFormatStyle = new GridEXFormatStyle();
-            SelectedFormatStyle = new GridEXFormatStyle();
             SelectedInactiveFormatStyle = new GridEXFormatStyle();
             AlternatingRowFormatStyle = new GridEXFormatStyle();
             HeaderFormatStyle = new GridEXFormatStyle();
             GroupRowFormatStyle = new GridEXFormatStyle();
-            FocusCellFormatStyle = new GridEXFormatStyle();
-            CardCaptionFormatStyle = new GridEXFormatStyle();
-            FilterRowFormatStyle = new GridEXFormatStyle();
-            GroupByBoxFormatStyle = new GridEXFormatStyle();
-            GroupByBoxInfoFormatStyle = new GridEXFormatStyle();
-            PreviewRowFormatStyle = new GridEXFormatStyle();
-            TotalRowFormatStyle = new GridEXFormatStyle();
-            EditorsControlStyle = new GridEXEditorsControlStyle();
             DefaultFormatStyles = new Dictionary<string, GridEXFormatStyle>();
-            FormatStyles = new GridEXFormatStyleCollection();
         }
 
         /// <summary>The grid that carries the display (for tests and extensions).</summary>
@@ -223,7 +213,6 @@ namespace Janus.Windows.GridEX
 
         public void RetrieveStructure(bool pRetrieveChildTables) { RetrieveStructure(); }
 
-        public void ClearStructure() { RootTable.Columns.Clear(); RootTable.SortKeys.Clear(); RootTable.Groups.Clear(); }
 
         /// <summary>Reads the bound list again and redraws.</summary>
         public void Refetch() { Rebuild(); }
@@ -369,13 +358,9 @@ namespace Janus.Windows.GridEX
         internal void DeleteRow(GridEXRow pRow)
         {
             if (pRow.DataRow == null || list == null) return;
-            RowActionCancelEventArgs e = new RowActionCancelEventArgs(pRow);
-            OnDeletingRecord(e);
-            if (e.Cancel) return;
             if (pRow.DataRow is DataRowView) ((DataRowView)pRow.DataRow).Delete();
             else if (!list.IsReadOnly && !list.IsFixedSize) list.Remove(pRow.DataRow);
             if (bindingList == null) Rebuild();
-            OnRecordsDeleted(EventArgs.Empty);
         }
 
         /// <summary>Number of rows shown (group headers included).</summary>
@@ -386,7 +371,6 @@ namespace Janus.Windows.GridEX
         [Browsable(false)]
         public int RecordCount { get { return records.Count; } }
 
-        public int GetTotalRowCount() { return rows.Count; }
 
         public GridEXRow GetRow() { return CurrentRow; }
 
@@ -435,20 +419,6 @@ namespace Janus.Windows.GridEX
             return all.ToArray();
         }
 
-        public GridEXRow[] GetCheckedRows()
-        {
-            List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in shownRecords) if (r.IsChecked) result.Add(r);
-            return result.ToArray();
-        }
-
-        public void CheckAllRecords() { SetAllChecked(true); }
-        public void UnCheckAllRecords() { SetAllChecked(false); }
-        private void SetAllChecked(bool pValue)
-        {
-            foreach (GridEXRow r in shownRecords) r.IsChecked = pValue;
-            view.Invalidate();
-        }
 
         public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
 
@@ -531,11 +501,7 @@ namespace Janus.Windows.GridEX
 
         public bool MoveTo(GridEXRow pRow) { return pRow != null && MoveToPosition(rows.IndexOf(pRow)); }
         public bool MoveTo(object pDataItem) { GridEXRow r = pDataItem as GridEXRow ?? GetRowByDataItem(pDataItem); return MoveTo(r); }
-        public bool MoveToRowIndex(int pRowIndex) { return MoveToPosition(pRowIndex); }
-        public bool MoveFirst() { return MoveToPosition(0); }
-        public bool MoveLast() { return MoveToPosition(rows.Count - 1); }
         public bool MoveNext() { return MoveToPosition(Row + 1); }
-        public bool MovePrevious() { return MoveToPosition(Row - 1); }
         public bool MoveToNewRecord() { return false; }
         public void EnsureVisible() { EnsureVisible(Row); }
         public void EnsureVisible(int pPosition) { if (pPosition >= 0 && pPosition < view.RowCount) try { view.FirstDisplayedScrollingRowIndex = pPosition; } catch (InvalidOperationException) { } }
@@ -563,13 +529,8 @@ namespace Janus.Windows.GridEX
             return n;
         }
 
-        public void ExpandGroups() { collapsedGroups.Clear(); BuildDisplay(); }
-        public void CollapseGroups() { foreach (GridEXRow r in groupHeaders) collapsedGroups.Add(r.GroupCaption); BuildDisplay(); }
-        public void ExpandRecords() { ExpandGroups(); }
-        public void CollapseRecords() { }
 
         public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
-        public void CancelCurrentEdit() { if (view.IsCurrentCellInEditMode) view.CancelEdit(); }
         public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
         public void AddItem() { }
         public void Delete() { foreach (GridEXRow r in new List<GridEXRow>(GetSelectedRows())) r.Delete(); }
@@ -939,12 +900,6 @@ namespace Janus.Windows.GridEX
             {
                 GridEXColumn c = shownColumns[e.ColumnIndex];
                 if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
-                if (c.ActAsSelector || c.UseHeaderSelector)
-                {
-                    r.IsChecked = !r.IsChecked;
-                    OnRowCheckStateChanged(new RowCheckStateChangeEventArgs(r, r.CheckState));
-                    view.InvalidateRow(e.RowIndex);
-                }
             }
             OnClickRow(new RowActionEventArgs(r));
         }
@@ -984,7 +939,6 @@ namespace Janus.Windows.GridEX
             buildingColumns = true;
             try { if (s.Cancel) e.Column.Width = c.Width; else c.Width = e.Column.Width; }
             finally { buildingColumns = false; }
-            OnColumnResized(new ColumnActionEventArgs(c));
         }
 
         private void View_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
@@ -1093,7 +1047,6 @@ namespace Janus.Windows.GridEX
         public event ColumnActionEventHandler ColumnMoved;
         public event ColumnActionEventHandler ColumnVisibleChanged;
         public event ColumnActionEventHandler ColumnAutoSize;
-        public event ColumnActionEventHandler ColumnResized;
         public event ColumnActionEventHandler LinkClicked;
         public event ColumnActionEventHandler DropDown;
         public event SizingColumnEventHandler SizingColumn;
@@ -1103,16 +1056,10 @@ namespace Janus.Windows.GridEX
         public event CancelEventHandler ApplyingFilter;
         public event RowActionEventHandler RowExpanded;
         public event RowActionEventHandler RowCollapsed;
-        public event RowCheckStateChangeEventHandler RowCheckStateChanged;
-        public event RowActionCancelEventHandler DeletingRecord;
-        public event EventHandler RecordsDeleted;
-        public event EventHandler RecordAdded;
         public event RowDragEventHandler RowDrag;
-        public event InitCustomEditEventHandler InitCustomEdit;
         public event CancelEventHandler DeletingRecords;
         public event CancelEventHandler AddingRecord;
         public event FetchCellToolTipTextEventHandler FetchCellToolTipText;
-        public event EndCustomEditEventHandler EndCustomEdit;
 
         protected virtual void OnSelectionChanged(EventArgs e) { SelectionChanged?.Invoke(this, e); }
         protected virtual void OnCurrentCellChanged(EventArgs e) { CurrentCellChanged?.Invoke(this, e); }
@@ -1130,7 +1077,6 @@ namespace Janus.Windows.GridEX
         protected virtual void OnColumnMoved(ColumnActionEventArgs e) { ColumnMoved?.Invoke(this, e); }
         protected virtual void OnColumnVisibleChanged(ColumnActionEventArgs e) { ColumnVisibleChanged?.Invoke(this, e); }
         protected virtual void OnColumnAutoSize(ColumnActionEventArgs e) { ColumnAutoSize?.Invoke(this, e); }
-        protected virtual void OnColumnResized(ColumnActionEventArgs e) { ColumnResized?.Invoke(this, e); }
         protected virtual void OnLinkClicked(ColumnActionEventArgs e) { LinkClicked?.Invoke(this, e); }
         protected virtual void OnDropDown(ColumnActionEventArgs e) { DropDown?.Invoke(this, e); }
         protected virtual void OnSizingColumn(SizingColumnEventArgs e) { SizingColumn?.Invoke(this, e); }
@@ -1140,16 +1086,10 @@ namespace Janus.Windows.GridEX
         protected virtual void OnApplyingFilter(CancelEventArgs e) { ApplyingFilter?.Invoke(this, e); }
         protected virtual void OnRowExpanded(RowActionEventArgs e) { RowExpanded?.Invoke(this, e); }
         protected virtual void OnRowCollapsed(RowActionEventArgs e) { RowCollapsed?.Invoke(this, e); }
-        protected virtual void OnRowCheckStateChanged(RowCheckStateChangeEventArgs e) { RowCheckStateChanged?.Invoke(this, e); }
-        protected virtual void OnDeletingRecord(RowActionCancelEventArgs e) { DeletingRecord?.Invoke(this, e); }
-        protected virtual void OnRecordsDeleted(EventArgs e) { RecordsDeleted?.Invoke(this, e); }
-        protected virtual void OnRecordAdded(EventArgs e) { RecordAdded?.Invoke(this, e); }
         protected virtual void OnRowDrag(RowDragEventArgs e) { RowDrag?.Invoke(this, e); }
-        protected virtual void OnInitCustomEdit(InitCustomEditEventArgs e) { InitCustomEdit?.Invoke(this, e); }
         protected virtual void OnDeletingRecords(CancelEventArgs e) { DeletingRecords?.Invoke(this, e); }
         protected virtual void OnAddingRecord(CancelEventArgs e) { AddingRecord?.Invoke(this, e); }
         protected virtual void OnFetchCellToolTipText(FetchCellToolTipTextEventArgs e) { FetchCellToolTipText?.Invoke(this, e); }
-        protected virtual void OnEndCustomEdit(EndCustomEditEventArgs e) { EndCustomEdit?.Invoke(this, e); }
         #endregion
 
         #region ISupportInitialize
@@ -1169,11 +1109,8 @@ namespace Janus.Windows.GridEX
         public GridEXLayout CurrentLayout
         {
             get { return currentLayout; }
-            set { currentLayout = value; if (value != null) value.Apply(this); OnCurrentLayoutChanged(EventArgs.Empty); }
         }
 
-        public event EventHandler CurrentLayoutChanged;
-        protected virtual void OnCurrentLayoutChanged(EventArgs e) { CurrentLayoutChanged?.Invoke(this, e); }
 
         public GridEXLayout DesignTimeLayout
         {
@@ -1216,7 +1153,6 @@ namespace Janus.Windows.GridEX
         public GridEXTable CurrentTable { get { return RootTable; } }
         public InheritableBoolean ColumnHeaders { get; set; }
         public bool ColumnAutoResize { get { return view.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; } set { view.AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; } }
-        public InheritableBoolean HideColumnsWhenGrouped { get; set; }
         public InheritableBoolean RowHeaders { get { return ShowRowHeaders ? InheritableBoolean.True : InheritableBoolean.False; } set { ShowRowHeaders = value == InheritableBoolean.True; if (view != null) ApplyEditSettings(); } }
         public bool ShowRowHeaders { get; set; }
         public bool RecordNavigator { get; set; }
@@ -1225,35 +1161,21 @@ namespace Janus.Windows.GridEX
         public bool GroupByBoxVisible { get; set; }
         public string GroupByBoxInfoText { get; set; }
         public bool AlternatingColors { get; set; }
-        public bool AutoEdit { get; set; }
         public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
-        public bool ExpandableCards { get; set; }
-        public bool FocusCellDisplayMode { get; set; }
-        public bool RepeatHeaders { get; set; }
-        public bool HideSelectionOnLostFocus { get; set; }
-        public bool TotalRow { get; set; }
-        public bool ContinuousScroll { get; set; }
-        public bool DynamicFiltering { get; set; }
         public bool WordWrap { get; set; }
-        public bool ExpandableGroups { get; set; }
         private SelectionMode selectionMode;
         public SelectionMode SelectionMode { get { return selectionMode; } set { selectionMode = value; if (view != null) ApplyEditSettings(); } }
         public View View { get; set; }
         public GridLines GridLines { get; set; }
-        public Color GridLineColor { get { return view.GridColor; } set { view.GridColor = value; } }
         public new BorderStyle BorderStyle { get; set; }
         public VisualStyle VisualStyle { get; set; }
-        public Janus.Windows.Common.JanusColorScheme ColorScheme { get; set; }
-        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
         public HideSelection HideSelection { get; set; }
         public CellToolTip CellToolTip { get; set; }
         public FilterMode FilterMode { get; set; }
         public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
         public EnterKeyBehavior EnterKeyBehavior { get; set; }
-        public GroupByBoxVisibility GroupByBoxVisibility { get; set; }
         public SelectableCells SelectableCells { get; set; }
-        public int DefaultColumnWidth { get; set; } = 100;
         public int RowHeight { get { return view.RowTemplate.Height; } set { if (value > 0) view.RowTemplate.Height = value; } }
         public int FrozenColumns { get; set; }
         public int ImageSize { get; set; }
@@ -1262,27 +1184,14 @@ namespace Janus.Windows.GridEX
         public int Indent { get; set; }
         public ImageList ImageList { get; set; }
         public BackgroundImageDrawMode BackgroundImageDrawMode { get; set; }
-        public Color BackColorRowGroup { get; set; }
-        public Color BlendColor { get; set; }
-        public ContextMenu HeaderContextMenu { get; set; }
         public GridEXFormatStyle RowFormatStyle { get; set; }
-        public GridEXFormatStyle SelectedFormatStyle { get; set; }
         public GridEXFormatStyle SelectedInactiveFormatStyle { get; set; }
         public GridEXFormatStyle AlternatingRowFormatStyle { get; set; }
         public GridEXFormatStyle HeaderFormatStyle { get; set; }
         public GridEXFormatStyle GroupRowFormatStyle { get; set; }
-        public GridEXFormatStyle FocusCellFormatStyle { get; set; }
-        public GridEXFormatStyle CardCaptionFormatStyle { get; set; }
-        public GridEXFormatStyle FilterRowFormatStyle { get; set; }
-        public GridEXFormatStyle GroupByBoxFormatStyle { get; set; }
-        public GridEXFormatStyle GroupByBoxInfoFormatStyle { get; set; }
-        public GridEXFormatStyle PreviewRowFormatStyle { get; set; }
-        public GridEXFormatStyle TotalRowFormatStyle { get; set; }
-        public GridEXFormatStyleCollection FormatStyles { get; private set; }
         public GridEXDropDownCollection DropDowns { get { return dropDowns ?? (dropDowns = new GridEXDropDownCollection()); } }
         private GridEXDropDownCollection dropDowns;
         public Dictionary<string, GridEXFormatStyle> DefaultFormatStyles { get; private set; }
-        public GridEXEditorsControlStyle EditorsControlStyle { get; set; }
         public GridLineStyle GridLineStyle { get; set; }
         public ThemedArea ThemedAreas { get; set; }
         public bool Hierarchical { get; set; }
@@ -1297,15 +1206,4 @@ namespace Janus.Windows.GridEX
         #endregion
     }
 
-    public class GridEXFormatStyleCollection : GridEXKeyedCollection<GridEXFormatStyle>
-    {
-        protected override string KeyOf(GridEXFormatStyle item) { return item.Key; }
-    }
-
-    /// <summary>Look of the edit controls inside the grid (designer only).</summary>
-    public class GridEXEditorsControlStyle
-    {
-        public ButtonAppearance ButtonAppearance { get; set; }
-        public ButtonAppearance DropDownButtonAppearance { get; set; }
-    }
 }

@@ -22,7 +22,6 @@ namespace Janus.Windows.GridEX
     public enum ComboStyle { Combo, DropDownList }
     public enum ColumnBoundMode { Bound, Unbound, UnboundFetch }
     public enum ButtonStyle { NoButton, ButtonCell, Ellipsis, EllipsisButton, ComboButton }
-    public enum ButtonDisplayMode { Always, OnFocus, OnSelectedRows }
     public enum BackgroundImageDrawMode { Tile, Stretch, Center, TopLeft }
     public enum RowType { Record, GroupHeader, GroupFooter, NewRecord, FilterRow, TotalRow, Empty }
     public enum ColumnCompareTarget { Value, Text, SortValue }
@@ -31,14 +30,7 @@ namespace Janus.Windows.GridEX
     public enum ExportMode { AllRows, SelectedRows }
     public enum SelectableCells { All, None, Nothing = None, Row, CurrentColumn, SingleColumn, FilterRowCells }
     public enum GridLines { Both, Horizontal, Vertical, None, Default = Both }
-    public enum FormatStyleProperty { BackColor, ForeColor, Font, FontBold, FontItalic, Blend }
-    public enum ColumnButtonStyle { NoButton, ButtonCell, Ellipsis }
-    public enum GroupByBoxVisibility { Default, Visible, Hidden }
     public enum RowCheckState { Unchecked, Checked, Indeterminate }
-    public enum CharacterCasing { Normal, Upper, Lower }
-    public enum AggregateFunction { None, Count, Sum, Average, Min, Max, ValueCount }
-    public enum TotalRowPosition { None, Bottom, Top }
-    public enum RowPosition { First, Last }
     public enum GridLineStyle { Solid, Dots, Dashes }
     [System.Flags] public enum ThemedArea { None = 0, ScrollBars = 1, EditControls = 2, Headers = 4, GroupByBox = 8, GroupRows = 16, ControlBorder = 32, Cards = 64, TreeGliphs = 128, Default = ScrollBars | EditControls | Headers | GroupByBox | ControlBorder }
     public enum GridEXBuiltInText { GroupByBoxInfoText, TotalRowText, FilterBarText, FilterRowInfoText, EmptyGridText, NewRowInfoText, RecordNavigatorText, GroupByNone, Today }
@@ -48,5 +40,4 @@ namespace Janus.Windows.GridEX
     public enum EditMode { EditOff, EditOn }
     public enum NewRowPosition { TopRow, BottomRow }
     public enum OfficeScrollBarStyle { Default, Always, Never }
-    public enum ImageHorizontalAlignment { Empty, Near, Center, Far }
 }

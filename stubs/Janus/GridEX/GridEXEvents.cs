@@ -10,7 +10,6 @@ namespace Janus.Windows.GridEX
     public delegate void RowLoadEventHandler(object sender, RowLoadEventArgs e);
     public delegate void RowActionEventHandler(object sender, RowActionEventArgs e);
     public delegate void RowActionCancelEventHandler(object sender, RowActionCancelEventArgs e);
-    public delegate void RowCheckStateChangeEventHandler(object sender, RowCheckStateChangeEventArgs e);
     public delegate void RowDragEventHandler(object sender, RowDragEventArgs e);
     public delegate void CurrentCellChangingEventHandler(object sender, CurrentCellChangingEventArgs e);
     public delegate void EditingCellEventHandler(object sender, EditingCellEventArgs e);
@@ -18,8 +17,6 @@ namespace Janus.Windows.GridEX
     public delegate void SizingColumnEventHandler(object sender, SizingColumnEventArgs e);
     public delegate void GroupsChangedEventHandler(object sender, GroupsChangedEventArgs e);
     public delegate void FetchCellToolTipTextEventHandler(object sender, FetchCellToolTipTextEventArgs e);
-    public delegate void InitCustomEditEventHandler(object sender, InitCustomEditEventArgs e);
-    public delegate void EndCustomEditEventHandler(object sender, EndCustomEditEventArgs e);
 
     public class ColumnActionEventArgs : EventArgs
     {
@@ -49,14 +46,6 @@ namespace Janus.Windows.GridEX
     {
         public RowActionCancelEventArgs(GridEXRow row) { Row = row; }
         public GridEXRow Row { get; private set; }
-    }
-
-    public class RowCheckStateChangeEventArgs : EventArgs
-    {
-        public RowCheckStateChangeEventArgs(GridEXRow row, RowCheckState checkState) { Row = row; CheckState = checkState; }
-        public GridEXRow Row { get; private set; }
-        public RowCheckState CheckState { get; private set; }
-        public bool ChangeType { get; set; }
     }
 
     public class RowDragEventArgs : EventArgs
@@ -111,22 +100,4 @@ namespace Janus.Windows.GridEX
         public string ToolTipText { get; set; }
     }
 
-    public class InitCustomEditEventArgs : EventArgs
-    {
-        public InitCustomEditEventArgs(GridEXRow row, GridEXColumn column, object value) { Row = row; Column = column; Value = value; }
-        public GridEXRow Row { get; private set; }
-        public GridEXColumn Column { get; private set; }
-        public object Value { get; set; }
-        public Control EditControl { get; set; }
-    }
-
-    public class EndCustomEditEventArgs : EventArgs
-    {
-        public EndCustomEditEventArgs(GridEXRow row, GridEXColumn column, Control editControl) { Row = row; Column = column; EditControl = editControl; }
-        public GridEXRow Row { get; private set; }
-        public GridEXColumn Column { get; private set; }
-        public Control EditControl { get; private set; }
-        public object Value { get; set; }
-        public bool DataChanged { get; set; }
-    }
 }

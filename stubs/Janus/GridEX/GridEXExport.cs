@@ -17,22 +17,11 @@ namespace Janus.Windows.GridEX
     {
         private int nextRow;
 
-        public GridEXPrintDocument() { FitColumns = FitColumnsMode.FitPageWidth; PrintHeaders = true; }
+        public GridEXPrintDocument() { FitColumns = FitColumnsMode.FitPageWidth; }
         public GridEXPrintDocument(IContainer container) : this() { container?.Add(this); }
 
         public GridEX GridEX { get; set; }
         public FitColumnsMode FitColumns { get; set; }
-        public bool PrintHeaders { get; set; }
-        public bool PrintCellBackground { get; set; }
-        public bool RepeatHeaders { get; set; } = true;
-        public string PageHeaderCenter { get; set; }
-        public string PageHeaderLeft { get; set; }
-        public string PageHeaderRight { get; set; }
-        public string PageFooterCenter { get; set; }
-        public string PageFooterLeft { get; set; }
-        public string PageFooterRight { get; set; }
-        public Font PageHeaderFont { get; set; }
-        public Font PageFooterFont { get; set; }
         public ExportMode ExportMode { get; set; }
 
         protected override void OnBeginPrint(PrintEventArgs e) { nextRow = 0; base.OnBeginPrint(e); }
@@ -49,15 +38,10 @@ namespace Janus.Windows.GridEX
             float scale = FitColumns == FitColumnsMode.FitPageWidth && total > 0 ? (float)area.Width / total : 1f;
             float lineH = font.GetHeight(e.Graphics) + 4;
             float y = area.Top;
-            if (!string.IsNullOrEmpty(PageHeaderCenter))
-            {
-                e.Graphics.DrawString(PageHeaderCenter, PageHeaderFont ?? font, Brushes.Black, area.Left, y);
-                y += lineH;
-            }
             StringFormat sf = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
             using (Font bold = new Font(font, FontStyle.Bold))
             {
-                if (PrintHeaders && (nextRow == 0 || RepeatHeaders))
+                // The column headers head every page.
                 {
                     float x = area.Left;
                     foreach (GridEXColumn c in cols)
@@ -104,7 +88,6 @@ namespace Janus.Windows.GridEX.Export
         public bool IncludeFormatStyle { get; set; }
         public bool IncludeChildTables { get; set; }
         public bool IncludeExcelProcessingInstruction { get; set; }
-        public bool IncludeCollapsedRows { get; set; } = true;
         public ExportMode ExportMode { get; set; }
         public string SheetName { get; set; }
 

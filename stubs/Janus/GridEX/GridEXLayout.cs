@@ -17,14 +17,14 @@ namespace Janus.Windows.GridEX
         {
             "Key", "Caption", "DataMember", "Position", "Width", "Visible", "FormatString", "ColumnType", "EditType",
             "MaxLength", "EmptyStringValue", "TextAlignment", "HeaderToolTip", "Selectable", "AllowSort", "AllowGroup",
-            "ShowInFieldChooser", "BoundMode", "ButtonStyle", "CompareTarget", "CheckBoxTriState", "WordWrap", "ActAsSelector"
+            "ShowInFieldChooser", "BoundMode", "ButtonStyle", "CompareTarget", "WordWrap"
         };
         private static readonly string[] GridProps =
         {
             "AllowEdit", "AllowDelete", "AllowAddNew", "SelectionMode", "EnterKeyBehavior", "GroupByBoxVisible",
             "FilterMode", "View", "ColumnAutoResize", "RecordNavigator", "GridLines", "GridLineStyle", "Font"
         };
-        private static readonly string[] StyleProps = { "RowFormatStyle", "HeaderFormatStyle", "GroupRowFormatStyle", "SelectedFormatStyle", "AlternatingRowFormatStyle" };
+        private static readonly string[] StyleProps = { "RowFormatStyle", "HeaderFormatStyle", "GroupRowFormatStyle", "AlternatingRowFormatStyle" };
         private static readonly string[] StyleFields = { "ForeColor", "BackColor", "Font", "FontBold", "FontItalic", "FontUnderline", "FontStrikeout" };
 
         private readonly Janus.Windows.Common.Layouts.JanusLayoutReferenceCollection layoutReferences = new Janus.Windows.Common.Layouts.JanusLayoutReferenceCollection();
@@ -35,7 +35,6 @@ namespace Janus.Windows.GridEX
         public string Key { get; set; }
         public string Description { get; set; }
         public string LayoutString { get; set; }
-        public bool IsCurrentLayout { get; set; }
         public object Tag { get; set; }
         public Janus.Windows.Common.Layouts.JanusLayoutReferenceCollection LayoutReferences { get { return layoutReferences; } }
 
@@ -53,7 +52,6 @@ namespace Janus.Windows.GridEX
             using (StreamReader r = new StreamReader(pStream, Encoding.UTF8, true, 4096, true)) LayoutString = r.ReadToEnd();
         }
 
-        public string GetXmlString() { return LayoutString; }
 
         /// <summary>The layout of the grid's current RootTable.</summary>
         internal static GridEXLayout FromGrid(GridEX pGrid)

@@ -30,7 +30,6 @@ namespace Janus.Windows.GridEX
         public RowType RowType { get; internal set; }
         public int Position { get { return grid.IndexOfRow(this); } }
         public int RowIndex { get { return Position; } }
-        public int DataRowIndex { get { return grid.IndexOfDataItem(dataRow); } }
         public int Index { get { return Position; } }
         public GridEXRow Parent { get; internal set; }
         public int Level { get { return Parent == null ? 0 : Parent.Level + 1; } }
@@ -56,11 +55,9 @@ namespace Janus.Windows.GridEX
         public GridEXCellCollection Cells { get { return cells ?? (cells = new GridEXCellCollection(this)); } }
 
         public GridEXRow[] GetChildRows() { return children == null ? new GridEXRow[0] : children.ToArray(); }
-        public GridEXRow[] GetChildRecords() { return GetChildRows(); }
 
         public bool BeginEdit() { (dataRow as IEditableObject)?.BeginEdit(); return true; }
         public void EndEdit() { (dataRow as IEditableObject)?.EndEdit(); grid.InvalidateRow(this); }
-        public void CancelEdit() { (dataRow as IEditableObject)?.CancelEdit(); }
         public void Delete() { grid.DeleteRow(this); }
 
         /// <summary>The value of the column in this row: from the bound item, or the unbound store.</summary>

@@ -102,16 +102,10 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowGroup { get; set; }
         public InheritableBoolean AllowSort { get; set; }
         public InheritableBoolean AllowCardSizing { get; set; }
-        public InheritableBoolean CellLayoutMode { get; set; }
-        public InheritableBoolean HideColumnSet { get; set; }
         public InheritableBoolean ColumnHeaders { get; set; }
-        public int PreviewRow { get; set; }
-        public int PreviewRowLines { get; set; }
-        public string PreviewRowMember { get; set; }
         public int RowHeight { get; set; }
         public int CardWidth { get; set; }
         public string CardCaptionPrefix { get; set; }
-        public int HierarchicalMode { get; set; }
         public object Tag { get; set; }
         public SelectionMode SelectionMode { get; set; }
 
@@ -165,7 +159,6 @@ namespace Janus.Windows.GridEX
             CheckBoxFalseValue = false;
             ValueList = new GridEXValueListItemCollection();
             HeaderStyle = new GridEXFormatStyle();
-            FilterEditType = FilterEditType.Default;
         }
 
         public GridEXColumn(string key) : this() { Key = key; }
@@ -200,28 +193,18 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowRemove { get; set; }
         public bool Selectable { get; set; }
         public bool ShowInFieldChooser { get; set; }
-        public bool ShowRowSelector { get; set; }
-        public bool UseHeaderSelector { get; set; }
-        public bool ActAsSelector { get; set; }
         public bool Bound { get; set; }
         public ColumnBoundMode BoundMode { get; set; }
         public string EmptyStringValue { get; set; }
-        public object NullText { get; set; }
         public object CheckBoxTrueValue { get; set; }
         public object CheckBoxFalseValue { get; set; }
         public object DefaultValue { get; set; }
-        public bool CheckBoxTriState { get; set; }
         public ColumnCompareTarget CompareTarget { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public TextAlignment HeaderAlignment { get; set; }
         public ButtonStyle ButtonStyle { get; set; }
-        public ButtonDisplayMode ButtonDisplayMode { get; set; }
-        public string ButtonText { get; set; }
-        public Image ButtonImage { get; set; }
         public string HeaderToolTip { get; set; }
         public string Description { get; set; }
         public bool WordWrap { get; set; }
-        public int MaxLines { get; set; }
         public int MinWidth { get; set; }
         public ColumnAutoSizeMode AutoSizeMode { get; set; }
         public GroupInterval GroupInterval { get; set; }
@@ -230,24 +213,17 @@ namespace Janus.Windows.GridEX
         public int ImageIndex { get; set; }
         public string ImageKey { get; set; }
         public Image HeaderImage { get; set; }
-        public int SortIndicator { get; set; }
         public bool HasValueList { get { return ValueList != null && ValueList.Count > 0; } }
         public GridEXValueListItemCollection ValueList { get; private set; }
         public GridEXDropDown DropDown { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
-        public FilterEditType FilterEditType { get; set; }
-        public ColumnFilterRowCondition FilterRowComparison { get; set; }
-        public AggregateFunction AggregateFunction { get; set; }
-        public string TotalFormatString { get; set; }
         public object Tag { get; set; }
         public SelectableCells SelectableCells { get; set; }
         public CellToolTip CellToolTip { get; set; }
         public string CellToolTipText { get; set; }
         public Image Image { get; set; }
         public bool CardIcon { get; set; }
-        public string InputMask { get; set; }
         public GridEXFormatStyle HeaderStyle { get; set; }
         public GridEXFormatStyle CellStyle { get { return cellStyle ?? (cellStyle = new GridEXFormatStyle()); } set { cellStyle = value; } }
         public GridEXFormatStyle FormatStyle { get { return CellStyle; } set { CellStyle = value; } }
@@ -257,7 +233,6 @@ namespace Janus.Windows.GridEX
 
         public void AutoSize() { GridEX?.AutoSizeColumn(this); }
 
-        public GridEXValueListItemCollection EditValueList { get { return ValueList; } }
 
         public object Clone() { return MemberwiseClone(); }
 
@@ -266,8 +241,6 @@ namespace Janus.Windows.GridEX
         public override string ToString() { return Key; }
     }
 
-    public enum FilterEditType { Default, NoEdit, TextBox, Combo, DropDownList, CalendarCombo, CheckBox, MultiColumnCombo }
-    public enum ColumnFilterRowCondition { Default, Equal, Contains, BeginsWith }
 
     public class GridEXColumnCollection : GridEXKeyedCollection<GridEXColumn>
     {
@@ -322,7 +295,6 @@ namespace Janus.Windows.GridEX
         public GridEXColumn Column { get; set; }
         public SortOrder SortOrder { get; set; }
         public string HeaderCaption { get; set; }
-        public bool Collapsed { get; set; }
         public string Key { get { return Column != null ? Column.Key : null; } }
     }
 
@@ -346,7 +318,6 @@ namespace Janus.Windows.GridEX
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Color BackColorGradient { get; set; }
-        public Color BackColorAlphaMode { get; set; }
         public Font Font { get; set; }
         public TriState FontBold { get; set; }
         public TriState FontItalic { get; set; }
@@ -355,12 +326,9 @@ namespace Janus.Windows.GridEX
         public float FontSize { get; set; }
         public string FontName { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public TextAlignment LineAlignment { get; set; }
         public Image Image { get; set; }
-        public Image BackgroundImage { get; set; }
         public BackgroundImageDrawMode BackgroundImageDrawMode { get; set; }
         public TriState WordWrap { get; set; }
-        public Color ForeColorDisabled { get; set; }
         public int Blend { get; set; }
 
         /// <summary>Back to the empty style (inherits everything).</summary>
@@ -526,7 +494,6 @@ namespace Janus.Windows.GridEX
             return c;
         }
         public GridEXFilterCondition FilterCondition { get; set; }
-        public bool AllowMerge { get; set; }
     }
 
     public class GridEXFormatConditionCollection : GridEXKeyedCollection<GridEXFormatCondition>

@@ -79,20 +79,8 @@ namespace Janus.Windows.Schedule
         IEnumerator<ScheduleAppointment> IEnumerable<ScheduleAppointment>.GetEnumerator() { foreach (ScheduleAppointment a in List) yield return a; }
     }
 
-    public delegate void AppointmentEventHandler(object sender, AppointmentEventArgs e);
-    public delegate void AppointmentCancelEventHandler(object sender, AppointmentCancelEventArgs e);
 
-    public class AppointmentEventArgs : EventArgs
-    {
-        public AppointmentEventArgs(ScheduleAppointment appointment) { Appointment = appointment; }
-        public ScheduleAppointment Appointment { get; private set; }
-    }
 
-    public class AppointmentCancelEventArgs : CancelEventArgs
-    {
-        public AppointmentCancelEventArgs(ScheduleAppointment appointment) { Appointment = appointment; }
-        public ScheduleAppointment Appointment { get; private set; }
-    }
 
     /// <summary>A day view: hours down the left, the appointments of the shown day as boxes.</summary>
     public class Schedule : Control, ISupportInitialize
@@ -110,8 +98,6 @@ namespace Janus.Windows.Schedule
             BackColor = SystemColors.Window;
             TimeFormat = TimeFormat.TwentyFourHours;
             Interval = 30;
-            WorkStartTime = TimeSpan.FromHours(8);
-            WorkEndTime = TimeSpan.FromHours(17);
         }
 
         public ScheduleAppointmentCollection Appointments { get { return appointments; } }
@@ -120,17 +106,14 @@ namespace Janus.Windows.Schedule
         public ScheduleView View { get; set; }
         public TimeFormat TimeFormat { get; set; }
         public int Interval { get; set; }
-        public TimeSpan WorkStartTime { get; set; }
-        public TimeSpan WorkEndTime { get; set; }
         public int VerticalScrollPosition { get; set; }
-        public bool AllowAppointmentDrag { get; set; }
         public bool AllowEdit { get; set; }
         public bool AllowDelete { get; set; }
         public ImageList ImageList { get; set; }
         public object DataSource { get; set; }
         public string DataMember { get; set; }
 
-        public DateTime Date { get { return date; } set { date = value.Date; Invalidate(); OnDatesChanged(EventArgs.Empty); } }
+        public DateTime Date { get { return date; } set { date = value.Date; Invalidate(); } }
 
         public ScheduleAppointment CurrentAppointment
         {
@@ -231,12 +214,6 @@ namespace Janus.Windows.Schedule
             base.OnMouseDown(e);
         }
 
-        protected override void OnDoubleClick(EventArgs e)
-        {
-            base.OnDoubleClick(e);
-            if (current != null) OnAppointmentDoubleClick(new AppointmentEventArgs(current));
-        }
-
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             VerticalScrollPosition = Math.Max(0, VerticalScrollPosition - Math.Sign(e.Delta) * 2);
@@ -247,16 +224,7 @@ namespace Janus.Windows.Schedule
 
         #region Events
         public event EventHandler SelectionChanged;
-        public event EventHandler DatesChanged;
-        public event AppointmentEventHandler AppointmentDoubleClick;
-        public event AppointmentCancelEventHandler AppointmentChanging;
-        public event AppointmentEventHandler AppointmentChanged;
-        public event AppointmentCancelEventHandler DeletingAppointment;
         protected virtual void OnSelectionChanged(EventArgs e) { SelectionChanged?.Invoke(this, e); }
-        protected virtual void OnDatesChanged(EventArgs e) { DatesChanged?.Invoke(this, e); }
-        protected virtual void OnAppointmentDoubleClick(AppointmentEventArgs e) { AppointmentDoubleClick?.Invoke(this, e); }
-        protected virtual void OnAppointmentChanging(AppointmentCancelEventArgs e) { AppointmentChanging?.Invoke(this, e); }
-        protected virtual void OnAppointmentChanged(AppointmentEventArgs e) { AppointmentChanged?.Invoke(this, e); }
         #endregion
 
         public void BeginInit() { }
@@ -269,7 +237,6 @@ namespace Janus.Windows.Schedule
         public Calendar() { }
         public DateTime CurrentDate { get { return SelectionStart; } set { SetDate(value); } }
         public DateTime FirstMonth { get { return SelectionStart; } set { SetDate(value); } }
-        public new DateTime[] BoldedDates { get { return base.BoldedDates; } set { base.BoldedDates = value; } }
         public Schedule Schedule { get; set; }
 
         /// <summary>The date shown at the point (client coordinates); MinValue off the days.</summary>

@@ -31,12 +31,9 @@ namespace Janus.Windows.UI
     /// <summary>The styles of a UI element in its states (designer only).</summary>
     public class UIStateStyles
     {
-        public UIStateStyles() { FormatStyle = new UIFormatStyle(); HotFormatStyle = new UIFormatStyle(); SelectedFormatStyle = new UIFormatStyle(); PressedFormatStyle = new UIFormatStyle(); DisabledFormatStyle = new UIFormatStyle(); }
+        public UIStateStyles() { FormatStyle = new UIFormatStyle(); HotFormatStyle = new UIFormatStyle(); }
         public UIFormatStyle FormatStyle { get; set; }
         public UIFormatStyle HotFormatStyle { get; set; }
-        public UIFormatStyle SelectedFormatStyle { get; set; }
-        public UIFormatStyle PressedFormatStyle { get; set; }
-        public UIFormatStyle DisabledFormatStyle { get; set; }
     }
 }
 
@@ -98,7 +95,6 @@ namespace Janus.Windows.UI.Tab
 
         public UITab TabControl { get { return Parent as UITab; } }
         public bool Selected { get { UITab t = TabControl; return t != null && t.SelectedTab == this; } set { if (value && TabControl != null) TabControl.SelectedTab = this; } }
-        public Janus.Windows.UI.UIStateStyles StateStyles { get; set; } = new Janus.Windows.UI.UIStateStyles();
     }
 
     /// <summary>The pages of a UITab, typed as UITabPage.</summary>
@@ -160,14 +156,9 @@ namespace Janus.Windows.UI.Tab
         }
         private bool showTabs = true;
         private Size defaultItemSize;
-        public bool ShowTabCloseButton { get { return ShowCloseButton; } set { ShowCloseButton = value; } }
         public TabVisualStyle VisualStyle { get; set; }
-        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
         public Janus.Windows.UI.UIStateStyles TabStateStyles { get; set; } = new Janus.Windows.UI.UIStateStyles();
-        public bool MultiLine { get { return Multiline; } set { Multiline = value; } }
-        public bool ShowFocusRectangle { get; set; }
-        public bool UseThemes { get; set; }
 
         /// <summary>Closes the page: ClosingTab may cancel, TabClosed follows.</summary>
         public void ClosePage(UITabPage pPage)
@@ -301,7 +292,6 @@ namespace Janus.Windows.UI.Dock
         public Janus.Windows.UI.UIFormatStyle DarkCaptionFormatStyle { get; set; }
         public Janus.Windows.UI.UIStateStyles TabStateStyles { get; set; }
         public PanelCaptionStyle CaptionStyle { get; set; }
-        public int CaptionHeight { get; set; }
     }
 
     /// <summary>The control a panel holds its content in.</summary>
@@ -320,7 +310,6 @@ namespace Janus.Windows.UI.Dock
         public UIPanelBase()
         {
             caption = new Label { Dock = DockStyle.Top, Height = 22, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText, Padding = new Padding(4, 0, 0, 0) };
-            caption.DoubleClick += (s, e) => OnCaptionDoubleClick(e);
             Controls.Add(caption);
             Id = Guid.NewGuid();
         }
@@ -376,8 +365,6 @@ namespace Janus.Windows.UI.Dock
             PanelManager?.RaisePanelActivated(this);
         }
 
-        public event EventHandler CaptionDoubleClick;
-        protected virtual void OnCaptionDoubleClick(EventArgs e) { CaptionDoubleClick?.Invoke(this, e); }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
@@ -564,11 +551,9 @@ namespace Janus.Windows.UI.Dock
         public UIPanelCollection Panels { get { return panels; } }
         public PanelSettings DefaultPanelSettings { get; private set; }
         public Janus.Windows.Common.VisualStyleManager VisualStyleManager { get; set; }
-        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
         public bool AllowPanelDrag { get; set; }
         public bool AllowPanelDrop { get; set; }
-        public bool AllowAutoHideAnimation { get; set; }
 
         public Control ContainerControl
         {
