@@ -67,57 +67,46 @@ namespace Janus.Windows.UI.Tab
         private Icon icon;
         public bool ShowCloseButton { get; set; } = true;
 
-        /// <summary>Whether the page has a tab: a hidden page is taken out of its tab control and put back at its place.</summary>
+        /// <summary>Whether the page has a tab; a hidden page stays in its control's TabPages.</summary>
         public bool TabVisible
         {
-            get { return hiddenFrom == null; }
-            set
-            {
-                if (value == TabVisible) return;
-                if (!value)
-                {
-                    UITab t = TabControl;
-                    if (t == null) return;
-                    hiddenIndex = t.TabPages.IndexOf(this);
-                    hiddenFrom = t;
-                    t.TabPages.Remove(this);
-                }
-                else
-                {
-                    UITab t = hiddenFrom;
-                    hiddenFrom = null;
-                    t.TabPages.Insert(Math.Min(hiddenIndex, t.TabPages.Count), this);
-                }
-            }
+            get { return tabVisible; }
+            set { if (tabVisible == value) return; tabVisible = value; if (owner != null) owner.SyncPages(); }
         }
-        private UITab hiddenFrom;
-        private int hiddenIndex;
+        private bool tabVisible = true;
+        internal UITab owner;
 
-        public UITab TabControl { get { return Parent as UITab; } }
+        public UITab TabControl { get { return owner; } }
         public bool Selected { get { UITab t = TabControl; return t != null && t.SelectedTab == this; } set { if (value && TabControl != null) TabControl.SelectedTab = this; } }
     }
 
-    /// <summary>The pages of a UITab, typed as UITabPage.</summary>
+    /// <summary>All pages of a UITab, those with a hidden tab too; the tab control shows the visible ones in this order.</summary>
     public class UITabPageCollection : IEnumerable<UITabPage>, ICollection
     {
         private readonly UITab owner;
+        private readonly List<UITabPage> pages = new List<UITabPage>();
         internal UITabPageCollection(UITab pOwner) { owner = pOwner; }
-        private TabControl.TabPageCollection Pages { get { return ((TabControl)owner).TabPages; } }
-        public int Count { get { return Pages.Count; } }
-        public UITabPage this[int index] { get { return (UITabPage)Pages[index]; } }
-        public UITabPage this[string key] { get { foreach (UITabPage p in this) if (p.Name == key) return p; return null; } }
-        public void Add(UITabPage page) { Pages.Add(page); }
-        public UITabPage Add(string text) { UITabPage p = new UITabPage(text); Pages.Add(p); return p; }
-        public void AddRange(UITabPage[] pages) { foreach (UITabPage p in pages) Pages.Add(p); }
-        public void Insert(int index, UITabPage page) { Pages.Insert(index, page); }
-        public void Remove(UITabPage page) { Pages.Remove(page); }
-        public void RemoveAt(int index) { Pages.RemoveAt(index); }
-        public void Clear() { Pages.Clear(); }
-        public bool Contains(UITabPage page) { return Pages.Contains(page); }
-        public int IndexOf(UITabPage page) { return Pages.IndexOf(page); }
-        public IEnumerator<UITabPage> GetEnumerator() { foreach (TabPage p in Pages) if (p is UITabPage) yield return (UITabPage)p; }
+        public int Count { get { return pages.Count; } }
+        public UITabPage this[int index] { get { return pages[index]; } }
+        public UITabPage this[string key] { get { foreach (UITabPage p in pages) if (p.Name == key) return p; return null; } }
+        public void Add(UITabPage page) { Insert(pages.Count, page); }
+        public UITabPage Add(string text) { UITabPage p = new UITabPage(text); Add(p); return p; }
+        public void AddRange(UITabPage[] pages) { foreach (UITabPage p in pages) Add(p); }
+        public void Insert(int index, UITabPage page)
+        {
+            if (pages.Contains(page)) pages.Remove(page);
+            pages.Insert(Math.Max(0, Math.Min(index, pages.Count)), page);
+            page.owner = owner;
+            owner.SyncPages();
+        }
+        public void Remove(UITabPage page) { if (pages.Remove(page)) { page.owner = null; owner.SyncPages(); } }
+        public void RemoveAt(int index) { Remove(pages[index]); }
+        public void Clear() { foreach (UITabPage p in pages) p.owner = null; pages.Clear(); owner.SyncPages(); }
+        public bool Contains(UITabPage page) { return pages.Contains(page); }
+        public int IndexOf(UITabPage page) { return pages.IndexOf(page); }
+        public IEnumerator<UITabPage> GetEnumerator() { return ((IEnumerable<UITabPage>)pages.ToArray()).GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
-        public void CopyTo(Array array, int index) { foreach (UITabPage p in this) array.SetValue(p, index++); }
+        public void CopyTo(Array array, int index) { ((ICollection)pages).CopyTo(array, index); }
         bool ICollection.IsSynchronized { get { return false; } }
         object ICollection.SyncRoot { get { return this; } }
     }
@@ -137,7 +126,37 @@ namespace Janus.Windows.UI.Tab
         public new UITabPage SelectedTab
         {
             get { return base.SelectedTab as UITabPage; }
-            set { base.SelectedTab = value; }
+            set { if (value != null && !value.TabVisible) value.TabVisible = true; base.SelectedTab = value; }
+        }
+
+        private bool syncing;
+
+        /// <summary>Puts the visible pages, in collection order, into the tab control; keeps the selection where it can.</summary>
+        internal void SyncPages()
+        {
+            List<TabPage> wanted = new List<TabPage>();
+            foreach (UITabPage p in pages) if (p.TabVisible) wanted.Add(p);
+            bool same = wanted.Count == base.TabPages.Count;
+            for (int i = 0; same && i < wanted.Count; i++) same = base.TabPages[i] == wanted[i];
+            if (same) return;
+            TabPage selected = base.SelectedTab;
+            syncing = true;
+            try
+            {
+                SuspendLayout();
+                for (int i = base.TabPages.Count - 1; i >= 0; i--) if (!wanted.Contains(base.TabPages[i])) base.TabPages.RemoveAt(i);
+                for (int i = 0; i < wanted.Count; i++)
+                {
+                    int at = base.TabPages.IndexOf(wanted[i]);
+                    if (at == i) continue;
+                    if (at >= 0) base.TabPages.RemoveAt(at);
+                    base.TabPages.Insert(i, wanted[i]);
+                }
+                if (selected != null && wanted.Contains(selected) && base.SelectedTab != selected) base.SelectedTab = selected;
+                ResumeLayout();
+            }
+            finally { syncing = false; }
+            if (base.SelectedTab != selected) OnSelectedTabChanged(new TabEventArgs(SelectedTab));
         }
 
         public bool ShowCloseButton { get; set; }
@@ -174,7 +193,7 @@ namespace Janus.Windows.UI.Tab
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
-            if (e.Cancel || e.TabPage == null) return;
+            if (syncing || e.Cancel || e.TabPage == null) return;
             TabCancelEventArgs a = new TabCancelEventArgs(e.TabPage as UITabPage);
             OnChangingSelectedTab(a);
             e.Cancel = a.Cancel;
@@ -183,7 +202,7 @@ namespace Janus.Windows.UI.Tab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            OnSelectedTabChanged(new TabEventArgs(SelectedTab));
+            if (!syncing) OnSelectedTabChanged(new TabEventArgs(SelectedTab));
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -460,7 +479,7 @@ namespace Janus.Windows.UI.Dock
         private void OnPanelAdded(UIPanelBase p)
         {
             p.ParentGroup = this;
-            p.PanelManager = PanelManager;
+            if (p is UIPanelGroup) ((UIPanelGroup)p).SetManager(PanelManager); else p.PanelManager = PanelManager;
             p.Dock = System.Windows.Forms.DockStyle.Fill;
             Controls.Add(p);
             p.BringToFront();
