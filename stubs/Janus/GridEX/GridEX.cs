@@ -60,7 +60,7 @@ namespace Janus.Windows.GridEX
             view.CellFormatting += View_CellFormatting;
             view.RowPrePaint += View_RowPrePaint;
             view.SelectionChanged += (s, e) => OnSelectionChanged(EventArgs.Empty);
-            view.CurrentCellChanged += (s, e) => OnCurrentCellChanged(EventArgs.Empty);
+            view.CurrentCellChanged += (s, e) => { PushPosition(); OnCurrentCellChanged(EventArgs.Empty); };
             view.CellDoubleClick += View_CellDoubleClick;
             view.CellClick += View_CellClick;
             view.CellContentClick += View_CellContentClick;
@@ -126,6 +126,7 @@ namespace Janus.Windows.GridEX
         public void SetDataBinding(object pDataSource, string pDataMember)
         {
             if (bindingList != null) bindingList.ListChanged -= BindingList_ListChanged;
+            if (currency != null) { currency.PositionChanged -= Currency_PositionChanged; currency = null; }
             dataSource = pDataSource;
             dataMember = pDataMember ?? string.Empty;
             list = null;
@@ -147,6 +148,7 @@ namespace Janus.Windows.GridEX
                 if (RootTable.Columns.Count == 0 && properties != null && AutoRetrieveStructure) RetrieveStructure();
             }
             Rebuild();
+            if (Currency != null && currency.Position >= 0 && currency.Position < currency.Count) MoveTo(currency.Current);
             OnDataSourceChanged(EventArgs.Empty);
         }
 
@@ -165,6 +167,7 @@ namespace Janus.Windows.GridEX
             object o = pDataSource;
             DataSet ds = o as DataSet;
             if (ds != null && !string.IsNullOrEmpty(pDataMember) && ds.Tables.Contains(pDataMember)) return ds.Tables[pDataMember].DefaultView;
+            if (ds != null && string.IsNullOrEmpty(pDataMember)) return ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null;
             try { o = ListBindingHelper.GetList(pDataSource, pDataMember); }
             catch (Exception) { o = pDataSource is IListSource ? ((IListSource)pDataSource).GetList() : pDataSource; }
             return o as IList;
@@ -181,6 +184,50 @@ namespace Janus.Windows.GridEX
                     return TypeDescriptor.GetProperties(i.GetGenericArguments()[0]);
             if (pList.Count > 0 && pList[0] != null) return TypeDescriptor.GetProperties(pList[0]);
             return null;
+        }
+
+        private CurrencyManager currency;
+        private bool syncingPosition;
+
+        /// <summary>The currency manager of the bound list in the form's binding context, when it manages the same list.</summary>
+        private CurrencyManager Currency
+        {
+            get
+            {
+                CurrencyManager cm = null;
+                try { if (dataSource != null && list != null && BindingContext != null) cm = BindingContext[dataSource, dataMember] as CurrencyManager; }
+                catch (Exception) { cm = null; }
+                if (cm != null && !ReferenceEquals(cm.List, list)) cm = null;
+                if (cm != currency)
+                {
+                    if (currency != null) currency.PositionChanged -= Currency_PositionChanged;
+                    currency = cm;
+                    if (cm != null) cm.PositionChanged += Currency_PositionChanged;
+                }
+                return cm;
+            }
+        }
+
+        /// <summary>Moves the bound list's position to the current row, as a bound grid does.</summary>
+        private void PushPosition()
+        {
+            if (syncingPosition || rebuilding) return;
+            GridEXRow r = CurrentRow;
+            CurrencyManager cm = Currency;
+            if (cm == null || r == null || r.DataRow == null) return;
+            int i = list.IndexOf(r.DataRow);
+            if (i < 0 || i == cm.Position) return;
+            syncingPosition = true;
+            try { cm.Position = i; } finally { syncingPosition = false; }
+        }
+
+        private void Currency_PositionChanged(object sender, EventArgs e)
+        {
+            if (syncingPosition || rebuilding) return;
+            CurrencyManager cm = (CurrencyManager)sender;
+            if (cm.Position < 0 || cm.Position >= cm.Count) return;
+            syncingPosition = true;
+            try { MoveTo(cm.Current); } finally { syncingPosition = false; }
         }
 
         public event EventHandler DataSourceChanged;
