@@ -80,6 +80,10 @@ namespace Ch.QuaroRa
             SecurityUtilDll,
             FenneNex,
             DorriLia,
+            // Other names callers use for the same assemblies
+            NorrolixSecurity = SecurityUtilDll,
+            Redemption32 = FenneNex,
+            Redemption64 = DorriLia,
         }
 
         #region Singleton

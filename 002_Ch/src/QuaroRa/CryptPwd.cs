@@ -6,7 +6,7 @@ namespace Ch.QuaroRa
 	using System.Text;
 
 
-	public class CryptPwd
+	public static class CryptPwd
 	{
 
 		public static string GetEnCryptPwdStrong(string pPwd)
@@ -39,7 +39,7 @@ namespace Ch.QuaroRa
 		}
 
 
-		public static string GetEnCryptPwd(string pPwd)
+		public static string GetEnCryptPwd(this string pPwd)
 		{
 			string lString = pPwd;
 			lString = GetRawPwd(pPwd);
@@ -104,7 +104,7 @@ namespace Ch.QuaroRa
 
 
 
-		public static string GetDeCryptPwd(string pPwd)
+		public static string GetDeCryptPwd(this string pPwd)
 		{
 			try
 			{

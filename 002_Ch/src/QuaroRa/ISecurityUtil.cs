@@ -1,3 +1,4 @@
+using Ch.Norrolix;
 namespace Ch.QuaroRa
 {
     /// <summary>
@@ -20,27 +21,5 @@ namespace Ch.QuaroRa
         bool InitSecurityCode(DBLayer.DataBaseHandler pHandler = null);
         T GetById(DBLayer.DataBaseHandler pHandler = null);
         bool DeletePassword(DBLayer.DataBaseHandler pHandler = null);
-    }
-
-    /// <summary>
-    /// Members take implicit values from 0, so None is 0 and the default, and StartsWithArrow is
-    /// 13. Inserting a member renumbers every member after it.
-    /// </summary>
-    public enum StringStyle
-    {
-        None,
-        FirstUpper,
-        FirstUpperEndWithDoublePoint,
-        FirstUpperEndWithPoint,
-        FirstLower,
-        FirstLowerEndWithDoublePoint,
-        FirstLowerEndWithPoint,
-        EndWithDoublePoint,
-        EndWithPoint,
-        EndWithExclamationMark,
-        EndWithQuestionMark,
-        InQuotes,
-        AndSoOn,
-        StartsWithArrow
     }
 }

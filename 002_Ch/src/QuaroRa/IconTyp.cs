@@ -654,8 +654,11 @@ namespace Ch.QuaroRa
         Zertifikat,
         ZinsenRekap,
         /// <summary>
-        /// This is the last member, with value 635, so the enum has 636 members in all.
+        /// Value 635. The members after it are names callers use that no icon here stands for.
         /// </summary>
-        Zip_File
+        Zip_File,
+        New,
+        MasterRecord,
+        SoftwarePaketM
     }
 }

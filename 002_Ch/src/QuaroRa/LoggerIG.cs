@@ -174,7 +174,17 @@ namespace Ch.QuaroRa
             ERROR,
             FATAL,
             DEFAULT,
-            OFF
+            OFF,
+            // Other spellings callers use, each an alias of the level with the same meaning
+            VERY_LOW = PERFORMDEBUG, TRIVIAL = PERFORMDEBUG, Detail = PERFORMDEBUG, FULL = PERFORMDEBUG,
+            CACHE = PERFORM,
+            Debug = DEBUG, DEBUGG = DEBUG, DEBUGGING = DEBUG, LOW = DEBUG, Low = DEBUG, Minimum = DEBUG,
+            MINOR = DEBUG, BASIC = DEBUG, CONFIG = DEBUG, COMPLICATED = DEBUG, AL_EVENT = DEBUG,
+            Info = INFO, INFORM = INFO, NOTICE = INFO, MESSAGE = INFO, SYSTEM = INFO, MAX_RESULT = INFO,
+            MEDIUM = INFO, Medium = INFO, MIDDLE = INFO, Middle = INFO, MID = INFO, NORMAL = INFO, Normal = INFO, normal = INFO,
+            Warning = WARN, HIGH = WARN, High = WARN, HI = WARN, MAJOR = WARN,
+            FEHLER = ERROR, EXCEPTION = ERROR,
+            ALERT = FATAL, Kritisch = FATAL, Highest = FATAL, MAX = FATAL
         }
         public enum Mode
         {

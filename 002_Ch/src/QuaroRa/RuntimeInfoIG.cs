@@ -129,7 +129,12 @@ namespace Ch.QuaroRa
 			None,
 			Other,
 			Tutoris,
-			eCase
+			eCase,
+			// Other spellings callers use
+			TUTORIS = Tutoris,
+			eCASE = eCase,
+			ECM = eCase,
+			INDos = Other
 		}
 
 		private static ProduktID produkt = ProduktID.unknown;
@@ -936,7 +941,7 @@ namespace Ch.QuaroRa
 		{
 			get
 			{
-				return ConfigurationBase.PInstance.PVersionString + " " + ResourceManagerIG.GetString("IC_Vom", StringStyle.FirstLower, null) + " "
+				return ConfigurationBase.PInstance.PVersionString + " " + ResourceManagerIG.GetString("IC_Vom", StringStyle.FirstLower, (string)null) + " "
 
 
 					+ AssemblyHandler.GetEntryAssemblyInfo().PMDate.ToShortDateString();

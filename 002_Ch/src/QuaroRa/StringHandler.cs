@@ -17,7 +17,7 @@ namespace Ch.QuaroRa
   /// <summary> 
   /// Verschiedene Hilfsfunktionen für Strings und Arraylists
   /// </summary> 
-  public class StringHandler
+  public static class StringHandler
   {
     public const string SepaRegexMatch = @"[a-zA-Z\d/\-?:(),.'+\s]|[äöüßÄÖÜ]";
     public const string AnsiRegexMatch = @"[ -~]|[\u00A0-ÿ]|[\r]|[\n]";
@@ -28,7 +28,7 @@ namespace Ch.QuaroRa
     /// </summary>
     /// <param name="pText">der zu prüfende String</param>
     /// <returns>true = RTF, false = normaler Text</returns>
-    public static bool IsRtf(string pText)
+    public static bool IsRtf(this string pText)
     {
       // Both the RTF header and an ansi character set marker must be present. The marker is
       // searched case-insensitively, the header is not.
@@ -1234,7 +1234,7 @@ namespace Ch.QuaroRa
     /// <summary> 
     /// Ergibt False wenn der Übergabestring null, Länge 0 ist oder aber "DBNull"
     /// </summary> 
-    public static bool IsFilled(object pString)
+    public static bool IsFilled(this object pString)
     {
       return IsFilled(pString, true);
     }
@@ -1244,7 +1244,7 @@ namespace Ch.QuaroRa
     /// </summary>
     /// <param name="pString">Zu überprüfder String</param>
     /// <param name="pWithTrim">Wenn true, wird der String vor dem Test runtergeschnitten</param>
-    public static bool IsFilled(object pString, bool pWithTrim)
+    public static bool IsFilled(this object pString, bool pWithTrim)
     {
       // DBNull.Value counts as not filled, like null, so database values can be passed directly.
       if (pString == null || pString == DBNull.Value)
@@ -1270,7 +1270,7 @@ namespace Ch.QuaroRa
     /// <summary> 
     /// Ergibt True wenn der Übergabestring nicht gefüllt ist bzw. True-Wert = False aus 'IsFilled"
     /// </summary> 
-    public static bool NotIsFilled(object pString)
+    public static bool NotIsFilled(this object pString)
     {
       return !IsFilled(pString, true);
     }
@@ -1352,7 +1352,7 @@ namespace Ch.QuaroRa
       return SetFiller(pWert, len, pFont, ' ');
     }
 
-    public static string SetFiller(string pWert, int pLength, Font pFont, char pFiller)
+    public static string SetFiller(this string pWert, int pLength, Font pFont, char pFiller)
     {
       string filler = pFiller.ToString();
 
@@ -1375,7 +1375,7 @@ namespace Ch.QuaroRa
     /// <summary>
     /// Ergibt die anzuzeigenden Dimensionen in Pixel für einen Messstring und optionales Font
     /// </summary>
-    public static Size GetMeasureSize(string pWert, Font pFont)
+    public static Size GetMeasureSize(this string pWert, Font pFont)
     {
       Size size = new Size(0, 0);
 
@@ -1633,7 +1633,7 @@ namespace Ch.QuaroRa
       return pString;
     }
 
-    public static string TruncAfter(string pString, string pTruncAfter, bool pLeaveTrunc, bool pIgnoreCase, bool pFirstOccurence)
+    public static string TruncAfter(string pString, string pTruncAfter, bool pLeaveTrunc = false, bool pIgnoreCase = false, bool pFirstOccurence = false)
     {
       string returnValue = pString;
       string tmpCompareString = pString;
@@ -1686,7 +1686,7 @@ namespace Ch.QuaroRa
     /// <param name="pLeaveTrunc">wenn true, bleibt das Abtrennkriterium im Ergebnis erhalten</param>
     /// <param name="pIgnoreCase">wenn true, wird Groß-/Kleinschreibung ignoriert</param>
     /// <param name="pFirstOccurence">wenn true wird nach dem ersten Vorkommen des pTruncBefore gesucht</param>
-    public static string TruncBefore(string pString, string pTruncBefore, bool pLeaveTrunc, bool pIgnoreCase, bool pFirstOccurence)
+    public static string TruncBefore(this string pString, string pTruncBefore, bool pLeaveTrunc = false, bool pIgnoreCase = false, bool pFirstOccurence = false)
     {
       string returnValue = pString;
 
@@ -1737,7 +1737,7 @@ namespace Ch.QuaroRa
     /// <summary>
     /// Ersetzt in einem String "Steuerzeichen","\n","\r","\t" durch nachgewiesene Zeichen.
     /// </summary>
-    public static string RemoveEscapeChar(string pWert, string pBy = " ", params char[] pChars)
+    public static string RemoveEscapeChar(this string pWert, string pBy = " ", params char[] pChars)
     {
       if (!StringHandler.IsFilled(pWert, false))
       {

@@ -898,7 +898,7 @@ namespace Ch.QuaroRa
             LoggerIG.StartPerformance(typeof(WordLoader), "InsertFile");
             try
             {
-                WordWrapper.AddFileContent(PDocumentX, pFileName);
+                WordWrapper.AddDocxContent(PDocumentX, pFileName);
             }
             catch (Exception ex)
             {

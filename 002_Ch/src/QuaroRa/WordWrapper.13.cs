@@ -128,7 +128,7 @@ namespace Ch.QuaroRa
                 /// <param name="pColumn">Column of the Cell in the Table</param>
                 /// <param name="pText">Text of the cell</param>
                 /// <param name="pHAlign">Horizontal Alignment</param>
-                public WordTableElement(int pRow, int pColumn, string pText, Font pFont, IGEnums.HAlign pHAlign)
+                public WordTableElement(int pRow, int pColumn, string pText, System.Drawing.Font pFont, IGEnums.HAlign pHAlign)
                     : this(pRow, pColumn, new WordWrapper.TextParams(pText, pFont), pHAlign, IGEnums.VAlign.Default)
                 {
                 }
@@ -233,7 +233,7 @@ namespace Ch.QuaroRa
                 /// <summary>
                 /// Gets or sets PFont.
                 /// </summary>
-                public Font PFont
+                public System.Drawing.Font PFont
                 {
                     get
                     {
