@@ -355,7 +355,10 @@ namespace Ch.QuaroRa
         public object[,] GetUsedRage()
         {
             IXLRange usedRangr = GetActiveSheet().RangeUsed();
-            object[,] ret = usedRangr.CastTo<object[,]>();
+            object[,] ret = new object[usedRangr.RowCount(), usedRangr.ColumnCount()];
+            for (int r = 0; r < ret.GetLength(0); r++)
+                for (int c = 0; c < ret.GetLength(1); c++)
+                    ret[r, c] = usedRangr.Cell(r + 1, c + 1).Value;
             return ret;
         }
         /// <summary>

@@ -486,7 +486,7 @@ namespace Ch.QuaroRa
         /// </summary>
         public void ClearWorkSheet()
         {
-            xlWorksheet.Clear(XLClearOptions.ContentsAndFormats);
+            xlWorksheet.Clear(XLClearOptions.Contents | XLClearOptions.AllFormats);
         }
 
         /// <summary>
@@ -948,7 +948,7 @@ namespace Ch.QuaroRa
                 // address text. Formats that only overlap the selected range are not changed.
                 if (fm.Range == xlRange || fm.Range.ToString() == xlRange.ToString())
                 {
-                    fm.Style.Fill.SetPatternBackgroundColor(XLColor.Orange);
+                    fm.Style.Fill.SetBackgroundColor(XLColor.Orange);
                 }
             }
         }
@@ -1249,9 +1249,9 @@ namespace Ch.QuaroRa
             // The Text type is set again after the write below, because assigning the value lets
             // ClosedXML choose the data type from the value. Without the second assignment a
             // numeric-looking string could end up as a number.
-            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLCellValues.Text;
+            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLDataType.Text;
             SetCellInternal(pRowIndex, pColumnIndex, pValue);
-            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLCellValues.Text;
+            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLDataType.Text;
         }
 
         /// <summary>
@@ -1323,7 +1323,7 @@ namespace Ch.QuaroRa
             SetCellInternal(pRowIndex, pColumnIndex, pValue);
             // The DateTime type is applied after the value is written, so the stored value is the
             // one SetCellInternal produced.
-            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLCellValues.DateTime;
+            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLDataType.DateTime;
         }
 
 
@@ -1336,7 +1336,7 @@ namespace Ch.QuaroRa
         public void SetCellBoolean(int pRowIndex, int pColumnIndex, object pValue)
         {
             SetCellInternal(pRowIndex, pColumnIndex, pValue);
-            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLCellValues.Boolean;
+            xlWorksheet.Cell(pRowIndex, pColumnIndex).DataType = XLDataType.Boolean;
         }
 
         /// <summary>
@@ -2662,7 +2662,7 @@ namespace Ch.QuaroRa
 		/// </summary>
 		public void ClearRange()
 		{
-			xlRange.Clear(XLClearOptions.ContentsAndFormats);
+			xlRange.Clear(XLClearOptions.Contents | XLClearOptions.AllFormats);
 		}
 
         /// <summary>

@@ -1,4 +1,4 @@
-using Ch.Norrolix;
+using DBLayer = Ch.Norrolix.DBLayer;
 namespace Ch.QuaroRa
 {
     /// <summary>

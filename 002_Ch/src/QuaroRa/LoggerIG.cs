@@ -3937,7 +3937,7 @@ namespace Ch.QuaroRa
 
                 dr.PWriter.SetString("OS-VersionString", os.VersionString);
 
-                WindowsVersionType windowsVersion = WindowsVersion.PVersion;
+                WindowsVersion.WVersion windowsVersion = WindowsVersion.PVersion;
                 String versionString = WindowsVersion.GetText(windowsVersion);
                 dr.PWriter.SetString("OS-Windows", versionString);
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ch.Norrolix.Services;
 
 namespace Ch.QuaroRa
 {

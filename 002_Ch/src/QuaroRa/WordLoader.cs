@@ -690,7 +690,7 @@ namespace Ch.QuaroRa
                 SetError(message);
                 // The dialog appears only when PIsInNorrolixNetwork holds. Otherwise the error is
                 // only logged and recorded.
-                if (Windows.Common.NorrolixDevCheck.PIsInNorrolixNetwork)
+                if (Ch.Norrolix.Windows.Common.NorrolixDevCheck.PIsInNorrolixNetwork)
                 {
                     MessageBox.Show(message, ResourceManagerIG.GetString("IC_HeavyError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
