@@ -13,7 +13,6 @@ using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Common;
 using System.Collections.Generic;
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using System.Data.SqlTypes;
 
 namespace Ch.Norrolix.DBLayer

@@ -5,12 +5,9 @@ using System.Data;
 using Ch.QuaroRa;
 using Oracle.DataAccess.Client;
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using System.Windows.Forms;
 using System.Data.Odbc;
 using System.Resources;
-using Janus.Data;
-using Janus.Windows.UI.Dock;
 
 namespace Ch.Norrolix.DBLayer
 {
