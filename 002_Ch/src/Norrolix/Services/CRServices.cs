@@ -30,7 +30,7 @@ namespace Ch.Norrolix.Services
 				{
 					// Uses typeof(IEServices) with the CR module name; no service methods are
 					// exposed beyond the connection check.
-					helper = new ServicesHelper(typeof(IEServices), "CRServices", "CRMdll", "Ch.Norrolix.NorrolixCRM.Common.CRServiceInterface", false, true);
+					helper = new ServicesHelper(typeof(IEServices), "CRServices", "CRDll", "Ch.Norrolix.NorrolixCRM.Common.CRServiceInterface", false, true);
 				}
 				return helper;
 			}

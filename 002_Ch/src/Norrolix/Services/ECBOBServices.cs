@@ -40,7 +40,7 @@ namespace Ch.Norrolix.Services
             typeof(ECBOBServices),
             "ECBOBServices",
             "ECaseBOBDll",
-            "Ch.Norrolix.ECase.Beobachtungsbogen.ECBOBerviceInterface"
+            "Ch.Norrolix.ECase.Beobachtungsbogen.ECBOBServiceInterface"
             , false, true
             );
         }

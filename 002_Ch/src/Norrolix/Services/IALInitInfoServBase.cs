@@ -1152,7 +1152,12 @@ namespace Ch.Norrolix.Services
             IEImportFolder,
             ExportFolder,
             UseInboxToDossier,
-            CheckAxiomaFKKeys
+            CheckAxiomaFKKeys,
+            RedemtionFileDllCallString,
+            Outlookoptionen = InitSchluessel.OutlookOptions,
+            OUTLOOK = InitSchluessel.OutlookOptions,
+            C_ALScope_Tut_OutlookBez = InitSchluessel.OutlookOptions,
+            SecurityPasswordAlgorithmVersion = InitSchluessel.UserPasswortCryptVersion
         }
 
         /// <summary>
@@ -1254,7 +1259,11 @@ namespace Ch.Norrolix.Services
             AskWriteToOutlookOnTake,
             ExchangeServerName,
             RedemptionExeCallTyp,
-            UserPropsComOptions
+            UserPropsComOptions,
+            AttachToExisting = CheckForRunningProcess,
+            Outlook_Take = AskWriteToOutlookOnTake,
+            comm_object_options = UserPropsComOptions,
+            replay_save = RedemptionExeCallTyp
         }
 
         public enum PMZielvereinbarung : int

@@ -1,6 +1,5 @@
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows.Common;
-using DataInterface = Ch.Norrolix.Windows.Controls.ucForms.DataInterface;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable UnusedMemberInSuper.Global

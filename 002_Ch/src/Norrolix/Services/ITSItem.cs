@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Ch.Norrolix.DBLayer;
+using static Ch.Norrolix.DBLayer.Entity;
 using Janus.Windows.Schedule;
 
 namespace Ch.Norrolix.Services

@@ -1,5 +1,6 @@
 using System;
 using Ch.Norrolix.DBLayer;
+using static Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.Services
 {

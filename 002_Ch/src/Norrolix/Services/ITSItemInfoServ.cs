@@ -39,7 +39,10 @@ namespace Ch.Norrolix.Services
       None = 0,
       Termin = 1,
       Aufgabe = 2,
-      Mail = 3
+      Mail = 3,
+      NotSet = None,
+      Calendar = Termin,
+      Task = Aufgabe
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using Ch.Norrolix.DBLayer;
+using static Ch.Norrolix.DBLayer.Entity;
 using Janus.Windows.GridEX;
 
 namespace Ch.Norrolix.Services

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Ch.Norrolix.DBLayer;
+using static Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.Services
 {

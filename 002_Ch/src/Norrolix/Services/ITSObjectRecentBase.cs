@@ -1,4 +1,5 @@
 using Ch.Norrolix.DBLayer;
+using static Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.Services
 {

@@ -574,6 +574,34 @@ namespace Ch.Norrolix.Services
         public const int CIADokGenArtAnhang = 6006;
         public const int CIADokGenDokumente = 6007;
 
+		/// <summary>
+		/// Named codes of the main object kinds, for callers that take an enum; the values are the
+		/// codes above.
+		/// </summary>
+		public enum EObjektTyp
+		{
+			Dossier = CPDDossier,
+			Pflegeplatz = CPDPflegeplatz,
+			Vermoegen = CPDVermoegen,
+			FremdFinanzierung = CPDFremdFinanzierung,
+			Passationen = CPDPassation,
+			Abklaerungen = CPDAbklaerung,
+			Partner = CPDPartner
+		}
+
+		/// <summary>
+		/// The object kinds whose documents are filed by barcode; the values are the codes above.
+		/// </summary>
+		public enum EObjektBarcode
+		{
+			ArbeitsvertragBarcode = CPDArbeitsvertrag,
+			VersicherungsvertragBarcode = CPDVersVertrag,
+			MietvertragBarcode = CPDMietvertrag,
+			BeitraegeBarcode = CPDBeitraege,
+			SozialversicherungBarcode = CPDSozialversicherung,
+			UnterstuetzungBarcode = CPDUnterstuetzung
+		}
+
 
 		/// <summary>
 		/// Returns the display name for a code from the resources, not from PBez; an empty string

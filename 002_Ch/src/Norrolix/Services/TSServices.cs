@@ -43,7 +43,7 @@ namespace Ch.Norrolix.Services
         private static bool isInBatch = false;
         private static bool synchFirstTimeCheck = true;
         private static SystemTyp systemTyp = SystemTyp.None;
-        public enum SystemTyp { None = -1, Off = 0, Outlook, JanusDB, JanusFile }
+        public enum SystemTyp { None = -1, Off = 0, Outlook, JanusDB, JanusFile, Robin = Outlook, Online = Outlook, Mitglied = Outlook, Default = Off }
 
 
         public enum InterComFields
@@ -88,7 +88,8 @@ namespace Ch.Norrolix.Services
 
         public enum OutlookDataAction : short
         {
-            ChangeSubject = 1
+            ChangeSubject = 1,
+            UpdateObject = ChangeSubject
         }
 
         public enum SynchAction : short

@@ -1938,7 +1938,7 @@ namespace Ch.Norrolix.Services
         {
             get
             {
-                return PConnected ? PService.PsSpezPgm_Lorvevio : "";
+                return PConnected ? PService.PsSpezPgm_Luzern : "";
             }
         }
         public static string PsPaTyp_NeuVergeben
@@ -2176,7 +2176,7 @@ namespace Ch.Norrolix.Services
         {
             get
             {
-                return PConnected ? PService.PsSpezPgm_BraneliaJU : "";
+                return PConnected ? PService.PsSpezPgm_BielJU : "";
             }
         }
         public static int PnMehrfachAbrechnung
