@@ -161,7 +161,14 @@ namespace Ch.Norrolix.Services
         /// The RP block starts at 900 and no member uses the 800 block.
         /// </summary>
         RP_CrystalReportDrucken = 900,
-        RP_CrystalReportDrucken_Print = 901
+        RP_CrystalReportDrucken_Print = 901,
+        /// <summary>
+        /// Nothing is another spelling of None. ALPostleitzahl_Get takes the next free number of
+        /// the AL block; PRINT1 has no module prefix, so StartUseCase starts no module for it.
+        /// </summary>
+        Nothing = None,
+        ALPostleitzahl_Get = 101,
+        PRINT1 = 1000
     }
 	
     /// <summary>
