@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Ch.QuaroRa;
-using Ch.Norrolix.Configuration;
 using Ch.Norrolix.Windows.Common;
 
 namespace Ch.Norrolix.DBLayer.Updater {
@@ -179,7 +178,7 @@ namespace Ch.Norrolix.DBLayer.Updater {
 
 
 		internal void Refresh() {
-			DataBaseFactory.RefreshView(this.PHandler, string.Format("[{0}{1}]", this.GetDBO(false), this.PName));
+			DataBaseFactory.RefreshView(this.PHandler, string.Format("{0}[{1}]", this.GetDBO(true), this.PName));
 		}
 
 
