@@ -2528,7 +2528,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
             this.uipContent = new Janus.Windows.UI.Dock.UIPanelGroup();
             this.uipTopContent = new Janus.Windows.UI.Dock.UIPanel();
             this.uipTopContainer = new Janus.Windows.UI.Dock.UIPanelInnerContainer();
-            this.uiTabControlIG1 = new Ch.Norrolix.Windows.Forms.MainAppl.UITabControlIG();
+            this.uiTabControlIG1 = new Ch.Norrolix.Windows.Forms.UITabControlIG();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmCloseTab = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiCloseAllTabs = new System.Windows.Forms.ToolStripMenuItem();
