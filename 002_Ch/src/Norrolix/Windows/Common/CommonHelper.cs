@@ -8,7 +8,6 @@ using System.Collections;
 using System.Windows.Forms;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Services;
-using Ch.QuaroRa.Win32;
 
 namespace Ch.Norrolix.Windows.Common
 {

@@ -9,7 +9,6 @@ using System.Text;
 using System.Collections.Generic;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.IDE;
 using Ch.Norrolix.Windows.Forms;
 
 namespace Ch.Norrolix.Windows.Common

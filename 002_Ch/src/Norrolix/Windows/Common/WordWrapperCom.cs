@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Office.Interop.Word;
 using System.Windows.Forms;
 using Ch.QuaroRa;
-using Ch.QuaroRa.Util;
-using Ch.Norrolix.Windows.Common.Display;
 
 namespace Ch.Norrolix.Windows.Common {
   public class WordWrapperCom {

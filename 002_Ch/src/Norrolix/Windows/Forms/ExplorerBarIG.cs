@@ -363,13 +363,13 @@ namespace Ch.Norrolix.Windows.Forms
 					{
 						this.tsiSaveExpanded.Image = ISServices.GetImageForIconTyp(IconTyp.Diskette3);
 					}
-					this.tsiSaveExpanded.Text = ResourceManagerIG.GetString(IGKeyIC.IC_SC_Save);
+					this.tsiSaveExpanded.Text = ResourceManagerIG.GetString(ICCapConst.CSC_Save_IC);
 				}
 
 				HitTest ht = this.HitTest(new System.Drawing.Point(e.X,e.Y)); 
 				int expCount = 0;
 
-				if (ht == HitTest.GroupHeader)
+				if (ht == Janus.Windows.ExplorerBar.HitTest.GroupHeader)
 				{ 
 					ExplorerBarGroup group = this.GetGroupAt(new System.Drawing.Point(e.X,e.Y)); 
 					if (group != null)
@@ -380,7 +380,7 @@ namespace Ch.Norrolix.Windows.Forms
 							{
 								tsiCollapse.Image =  ISServices.GetImageForIconTyp(IconTyp.BuchZu);
 							}
-							tsiCollapse.Text = ResourceManagerIG.GetString(IGKeyIC.IC_SC_Collapse_1, group.Text);
+							tsiCollapse.Text = ResourceManagerIG.GetString(ICCapConst.CSC_Collapse_1_IC, group.Text);
 							this.tsiCollapse.Visible = true;
 							this.tsiCollapse.Tag = group;
 						}
@@ -390,7 +390,7 @@ namespace Ch.Norrolix.Windows.Forms
 							{
 								tsiExpand.Image =  ISServices.GetImageForIconTyp(IconTyp.BuchOffen);
 							}
-							tsiExpand.Text = ResourceManagerIG.GetString(IGKeyIC.IC_SC_Expand_1, group.Text);
+							tsiExpand.Text = ResourceManagerIG.GetString(ICCapConst.CSC_Expand_1_IC, group.Text);
 							this.tsiExpand.Visible = true;
 							this.tsiExpand.Tag = group;
 						}
@@ -409,14 +409,14 @@ namespace Ch.Norrolix.Windows.Forms
 						}
 					}
 
-					if (ht == HitTest.GroupHeader || ht == HitTest.ItemSpace)
+					if (ht == Janus.Windows.ExplorerBar.HitTest.GroupHeader || ht == Janus.Windows.ExplorerBar.HitTest.ItemSpace)
 					{ 
 						if (expCount > 0)
 						{
 							// Text is set together with the image, only on first use.
 							if (tsiCollapseAll.Image == null)
 							{
-								tsiCollapseAll.Text = ResourceManagerIG.GetString(IGKeyIC.IC_SC_CollapseAll);
+								tsiCollapseAll.Text = ResourceManagerIG.GetString(ICCapConst.CSC_CollapseAll_IC);
 								tsiCollapseAll.Image = ISServices.GetImageForIconTyp(IconTyp.Aktenschrank1Zu);
 							}
 							this.tsiCollapseAll.Visible = true;
@@ -425,7 +425,7 @@ namespace Ch.Norrolix.Windows.Forms
 						{
 							if (tsiExpandAll.Image == null)
 							{
-								tsiExpandAll.Text = ResourceManagerIG.GetString(IGKeyIC.IC_SC_ExpandAll);
+								tsiExpandAll.Text = ResourceManagerIG.GetString(ICCapConst.CSC_ExpandAll_IC);
 								tsiExpandAll.Image = ISServices.GetImageForIconTyp(IconTyp.Aktenschrank1Offen);
 							}
 							this.tsiExpandAll.Visible = true;

@@ -11,7 +11,6 @@ using System.Text;
 using System.Collections.Generic;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Sql;
 using Ch.Norrolix.Windows.Common;
 
 namespace Ch.Norrolix.Windows.Forms

@@ -21,9 +21,6 @@ using System.Linq;
 
 using Ch.Norrolix.Windows.Common;
 using Ch.QuaroRa;
-using Ch.Norrolix.Data;
-using Ch.Norrolix.Windows.Strategy;
-using Ch.Norrolix.Entities;
 using Ch.Norrolix.Services;
 using System.DirectoryServices;
 using Microsoft.Win32;
@@ -4300,17 +4297,17 @@ namespace Ch.Norrolix.Windows.Forms
         public virtual void miViewSelection_Click(object sender, System.EventArgs e)
         {
             LoggerIG.Debug(this, String.Format("Event: {0}", "mcViewSelection_Click"), LoggerIG.Priority.DEBUG);
-            if (this.View == View.TableView)
+            if (this.View == Janus.Windows.GridEX.View.TableView)
             {
                 this.NewRowPosition = NewRowPosition.BottomRow;
-                this.View = View.CardView;
+                this.View = Janus.Windows.GridEX.View.CardView;
                 this.CollapseCards();
                 collapsed = true;
                 miFieldChooser.Available = false;
             }
             else
             {
-                this.View = View.TableView;
+                this.View = Janus.Windows.GridEX.View.TableView;
                 miFieldChooser.Available = true;
             }
         }
@@ -4633,7 +4630,7 @@ namespace Ch.Norrolix.Windows.Forms
 
         private void ToggleViewContext()
         {
-            if (this.View == View.CardView)
+            if (this.View == Janus.Windows.GridEX.View.CardView)
             {
                 miFieldChooser.Available = false;
                 miViewSelection.Text = ResourceManagerIG.GetString("IC_SC_Tabellenansicht");

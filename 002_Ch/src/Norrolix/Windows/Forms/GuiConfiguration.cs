@@ -28,11 +28,11 @@ namespace Ch.Norrolix.Windows.Forms
 			string lKind = ControlHelperIG.GetCTRLName(pControl).ToString();
 			if (backColors.ContainsKey(lKind))
 			{
-				pControl.BackColor = backColors[lKind].StringToColor();
+				pControl.BackColor = ColorHandler.StringToColor(backColors[lKind]);
 			}
 			if (foreColors.ContainsKey(lKind))
 			{
-				pControl.ForeColor = foreColors[lKind].StringToColor();
+				pControl.ForeColor = ColorHandler.StringToColor(foreColors[lKind]);
 			}
 		}
 

@@ -256,12 +256,12 @@ namespace Ch.Norrolix.Windows.Forms{
                 minDate = saveMaxDate;
             }
 
-            if (PSliderSort == SortOrder.None) {
+            if (PSliderSort == System.Windows.Forms.SortOrder.None) {
                 // Equal dates give descending, e.g. 10.05 in column 1 and 10.05 in column 3.
                 if (date1st >= date2nd) {
-                    PSliderSort = SortOrder.Descending;
+                    PSliderSort = System.Windows.Forms.SortOrder.Descending;
                 } else {
-                    PSliderSort = SortOrder.Ascending;
+                    PSliderSort = System.Windows.Forms.SortOrder.Ascending;
                 }
             }
 

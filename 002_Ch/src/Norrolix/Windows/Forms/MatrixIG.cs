@@ -724,8 +724,8 @@ namespace Ch.Norrolix.Windows.Forms {
         /// <summary>
         /// Gibt die Richtung an, in welche der Calculator des Datums arbeitet
         /// </summary>
-        [DefaultValue(SortOrder.None)]
-        public SortOrder PSliderSort {
+        [DefaultValue(System.Windows.Forms.SortOrder.None)]
+        public System.Windows.Forms.SortOrder PSliderSort {
             get { return calc.POrder; }
             set { calc.POrder = value; }
         }

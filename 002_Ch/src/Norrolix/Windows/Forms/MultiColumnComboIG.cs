@@ -165,7 +165,7 @@ namespace Ch.Norrolix.Windows.Forms
         {
             this.ControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Flat;
             this.AutoSize = false;
-            this.BorderStyle = BorderStyle.Flat;
+            this.BorderStyle = Janus.Windows.GridEX.BorderStyle.Flat;
             this.AutoComplete = true;
             this.DropDownList.BorderStyle = Janus.Windows.GridEX.BorderStyle.SunkenLight3D;
 

@@ -74,6 +74,14 @@ namespace Ch.Norrolix.Windows.Forms
         {
         }
 
+        /// <summary>
+        /// Enables or disables all child controls.
+        /// </summary>
+        protected void EnableChildControls(bool pEnable)
+        {
+            ControlHelperIG.SetEnabled(this, pEnable);
+        }
+
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);

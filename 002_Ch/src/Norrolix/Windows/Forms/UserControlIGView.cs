@@ -6,9 +6,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.UI.CommandBars;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.GatewayLayer;
-using Ch.Norrolix.Data;
-using Ch.Norrolix.Windows.Configuration;
 using Ch.Norrolix.Windows.Common;
 
 namespace Ch.Norrolix.Windows.Forms

@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using Ch.Norrolix.Windows.Forms;
 using System.Windows.Forms;
-using Ch.Norrolix.Windows.Controls;
 using Janus.Windows.GridEX;
 
 namespace Ch.Norrolix.Windows.Forms.MainAppl
