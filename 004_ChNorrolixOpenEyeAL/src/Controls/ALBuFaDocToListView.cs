@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ch.QuaroRa;
 using Ch.Norrolix.Data;
-using Ch.Norrolix.Services.LoginUser;
+using static Ch.Norrolix.Services.LoginUser;
 using Ch.Norrolix.BusinessObjects;
 using Ch.Norrolix.DBUtility;
 using Ch.Norrolix.Windows.Forms;

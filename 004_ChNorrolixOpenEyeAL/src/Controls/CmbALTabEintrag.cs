@@ -373,7 +373,7 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
 
 					// The object-type and number filters both append to the same list, so an entry
 					// matching both, or matched by several type links, appears more than once.
-					if (ALInit.GetWert(ALInit.InitSchluessel.DoTypCodeBez, "-1") == "1" && PObjTypNr > 0)
+					if (ALInit.GetWert(IALInitInfoServBase.InitSchluessel.DoTypCodeBez, "-1") == "1" && PObjTypNr > 0)
 					{
 						IPDObjTypTabEintr[] objTypTabEintrs = PDServices.GetObjTypTabEintr(PObjTypNr, PTabVerzNr, LoginUser.PUserInfo);
 						if (objTypTabEintrs.Length > 0)

@@ -7,7 +7,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 	/// <summary>
 	/// Concrete entity used by the cache, sets and TableInfo. All data logic is in ALAttrModulBase.
 	/// </summary>
-	public class ALAttrModul : ALAttrModulBase {
+	public partial class ALAttrModul : ALAttrModulBase {
 		/// <summary>
 		/// Konstruktor
 		/// </summary>

@@ -8,7 +8,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// </summary>
 	
 	[Serializable]
-	public class ALAttrModul : ALAttrModulBase
+	public partial class ALAttrModul : ALAttrModulBase
 	{
 		#region members
 		/// <summary>

@@ -41,6 +41,23 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         public const string CPFkModul = "PFkModul";
         public const int CColumnCount = 10;
 
+        /// <summary>
+        /// Column positions of BERUF, in the order of GetTableInfo.
+        /// </summary>
+        public enum COLid
+        {
+            MANDANT = 0,
+            BERUF_NR = 1,
+            BERUF_TEXT_NR = 2,
+            MUTDATETIME = 3,
+            MUT_USER = 4,
+            MAND_HERK = 5,
+            BFS_CODE = 6,
+            ERF_DATUM = 7,
+            ERF_USER = 8,
+            rowid = 9,
+        }
+
         static TableInfo sTableInfo = null;
         private int fksprache = 0;
         private int fkmodul = 0;

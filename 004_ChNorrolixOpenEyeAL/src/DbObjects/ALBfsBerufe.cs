@@ -76,7 +76,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 UserInfo lUser = LoginUser.PUserInfo;
                 // Only French users get PBezMFranz. Every other language falls back to PBezM.
-                if (lUser.PSprache == (int)ALSprache.cFranzoesisch)
+                if (lUser.PSprache == (int)Sprache.Franzoesisch)
                     return PBezMFranz;
                 else
                     return PBezM;

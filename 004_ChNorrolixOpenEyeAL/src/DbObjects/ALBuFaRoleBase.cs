@@ -7,7 +7,7 @@ using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.DBLayer.Query;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
     [SerializableAttribute()]

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using Ch.QuaroRa;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -4,7 +4,7 @@ using Norrolix.OpenEyeAL.Business;
 using Norrolix.OpenEyeAL.Business.Entities;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

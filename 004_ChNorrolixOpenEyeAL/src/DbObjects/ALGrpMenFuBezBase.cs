@@ -6,7 +6,7 @@ using System.Security.Permissions;
 
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.Services;
 
 using Ch.Norrolix.OpenEyeAL.DbObjects;

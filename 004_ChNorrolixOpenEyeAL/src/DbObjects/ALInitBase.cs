@@ -7,6 +7,7 @@ using System.Text;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
+using ColumnList = Ch.Norrolix.OpenEyeAL.DbObjects.ALInit.ColumnList;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -85,7 +85,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 // -1 means the block size comes from the init setting; if that is missing or not
                 // positive, 50 is used.
-                pIncrement = ALInit.GetWertInt(ALInit.InitSchluessel.NummeratorIncrement, -1);
+                pIncrement = ALInit.GetWertInt(IALInitInfoServBase.InitSchluessel.NummeratorIncrement, -1);
                 if (pIncrement <= 0)
                     pIncrement = 50;
             }

@@ -13,7 +13,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// DatasetKomponente for table ObjTypVarLayout
 	/// </summary>
 	[ToolboxItem(false)]
-	public class ALObjTypVarLayoutSet : ALObjTypVarLayoutSetBase
+	public partial class ALObjTypVarLayoutSet : ALObjTypVarLayoutSetBase
 	{
 		#region Constructors
 		/// <summary>

@@ -12,7 +12,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// Summary description for IALOrgaStruktur.
 	/// </summary>
 	[Serializable]
-	public class ALOrgaStruktur : ALOrgaStrukturBase
+	public class ALOrgaStruktur : ALOrgaStrukturBase, IALOrgaStruktur
 	{
 		#region fields
 

@@ -1,6 +1,6 @@
 using System;
 using Ch.Norrolix.DBLayer;
-using Ch.QuaroRa.ALColName;
+using static Ch.QuaroRa.ALColName;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
 using System.Text;

@@ -38,7 +38,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// This class is used to execute stored procedures that are defined in the custom stored procedures file.
     /// It basically encapsulates all stored procedure calls to the database.
     /// </summary>
-    public class ALStoredProcCallBase : StoredProcCallBase
+    public partial class ALStoredProcCallBase : StoredProcCallBase
     {
         #region Static methods that define each stored procedures call
 

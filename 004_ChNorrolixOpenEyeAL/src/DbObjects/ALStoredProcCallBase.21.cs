@@ -10,7 +10,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	/// StoredProcedureCall base class for the module "Open Eye"
 	/// </summary>
-	public class ALStoredProcCallBase : StoredProcCallBase
+	public partial class ALStoredProcCallBase : StoredProcCallBase
 	{
 		/// <summary>
 		/// Reads one image object by its full key: number, client and module. The column list is

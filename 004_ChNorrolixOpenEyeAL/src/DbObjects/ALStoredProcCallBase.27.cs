@@ -9,7 +9,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// It can (together with the data access layer) access data without using the 
 	///  stored procedures.
 	/// </summary>
-	public class ALStoredProcCallBase: Ch.Norrolix.DBLayer.StoredProcCallBase
+	public partial class ALStoredProcCallBase: Ch.Norrolix.DBLayer.StoredProcCallBase
 	{
 		/// <summary> Get the information of table ATTR_MODUL by attrModulNr, mandant, modul, paTypNr, attrNr primary key.
 		/// Sets in Parameter pDataTable only this information.

@@ -4,7 +4,7 @@ using Ch.Norrolix.DBLayer;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
-	public class ALStoredProcCallBase : StoredProcCallBase
+	public partial class ALStoredProcCallBase : StoredProcCallBase
 	{
 		/// <summary>
 		/// Deletes one assignment, identified by its number, module and client, only if its row

@@ -9,7 +9,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// translate, then execute or fill. Each method takes its column metadata from the matching
     /// ...Base.GetTableInfo().
     /// </summary>
-    public class ALStoredProcCallBase : StoredProcCallBase
+    public partial class ALStoredProcCallBase : StoredProcCallBase
     {
         /// <summary>
         /// Loads the dependency rows for one TAB_ETR_WENN value into pDataTable, ordered by

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Ch.Norrolix.DBLayer;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {
-	public class ALStoredProcCallBase: StoredProcCallBase {
+	public partial class ALStoredProcCallBase: StoredProcCallBase {
 		public static DataSet ALe0089GetById(DataBaseHandler pHandler, DataTable pDataTable, int pTextKonserveNr, int pModul, int pMandant, params string[] pSelectColumns)
 		{
 		  // The holder supplies the handler to use, falling back to a new ALDataBaseHandler, and

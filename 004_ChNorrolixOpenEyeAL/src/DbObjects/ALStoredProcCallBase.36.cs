@@ -11,7 +11,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	/// Class that implements all original Tomcat mapped OpeneyeAL stored procedure calls.
 	/// </summary>
-	public class ALStoredProcCallBase : StoredProcCallBase
+	public partial class ALStoredProcCallBase : StoredProcCallBase
 	{
 		// ----------------------------------------------------------------------
 

@@ -9,7 +9,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	///	 Summary description for ALStoredProcCallBase.
 	/// </summary>
-    public class ALStoredProcCallBase : StoredProcCallBase {
+    public partial class ALStoredProcCallBase : StoredProcCallBase {
 
         /// <summary>
 		/// 

@@ -8,7 +8,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// steps: wrap the handler, build the SQL text, add typed parameters, translate the command,
     /// then execute or fill.
     /// </summary>
-    public class ALStoredProcCallBase : StoredProcCallBase 
+    public partial class ALStoredProcCallBase : StoredProcCallBase 
     {
         /// <summary>
         ///  Reference time for the table STAAT

@@ -4,7 +4,7 @@ using Ch.Norrolix.DBLayer;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
-    public class ALStoredProcCallBase : StoredProcCallBase
+    public partial class ALStoredProcCallBase : StoredProcCallBase
     {        
        
         public static int ALe0114Update(   DataBaseHandler pHandler 

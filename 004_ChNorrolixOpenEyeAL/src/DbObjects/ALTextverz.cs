@@ -11,7 +11,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     /// This object represents the properties and methods of a ALTextverz.
     /// </summary>
     [Serializable()]
-    public class ALTextverz : ALTextverzBase, IComparable, IALTextverz {
+    public partial class ALTextverz : ALTextverzBase, IComparable, IALTextverz {
         #region constructors...	
         public ALTextverz() {
         }

@@ -1,6 +1,6 @@
 using Ch.QuaroRa;
 using Ch.Norrolix.OpenEyeAL.Business;
-using Ch.Norrolix.Services.LoginUser;
+using static Ch.Norrolix.Services.LoginUser;
 using Janus.Data;
 using System;
 using System.Data;

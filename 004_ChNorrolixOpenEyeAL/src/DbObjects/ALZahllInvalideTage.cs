@@ -24,7 +24,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
             // A setting value of 1 turns every check off, past days and weekends included. When
             // the setting is missing, the default -1 means the checks run.
-            int lDatumInvaliePrufen = ALInit.GetWertInt(ALInit.InitSchluessel.InvalideTageNichtPruefenZahlungen, -1);
+            int lDatumInvaliePrufen = ALInit.GetWertInt(Ch.Norrolix.Services.IALInitInfoServBase.InitSchluessel.InvalideTageNichtPruefenZahlungen, -1);
             if (1 == lDatumInvaliePrufen)
                 return false;
 

@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.Base;
 using Janus.Windows.GridEX;
 

@@ -6,7 +6,7 @@ using System.Collections;
 using System.Data;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Janus.Windows.GridEX;
 
 #endregion

@@ -4,7 +4,7 @@ using System.Data;
 using Ch.QuaroRa;
 using Janus.Windows.GridEX;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.Services;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -9,7 +9,7 @@ using Ch.QuaroRa;
 using Ch.QuaroRa.Crypto;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.DBLayer.Query;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.DBLayer.DataSetHelper;
 using Ch.Norrolix.Services;
 using Janus.Windows.GridEX;

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.Services;
 using Janus.Windows.GridEX;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.Scanning;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 using Ch.Norrolix.OpenEyeAL.Forms;

@@ -6,7 +6,7 @@ using Ch.QuaroRa;
 using Ch.Norrolix.Database.ConnectionHandling;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.DBLayer.Config;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 using Ch.Norrolix.DBLayer.Enumerations;
 using Ch.Norrolix.DBLayer.Filtering;
 using Ch.Norrolix.Export.ExportHandling;

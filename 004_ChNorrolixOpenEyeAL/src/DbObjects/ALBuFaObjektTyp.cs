@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.Serialization;
+
+using Ch.QuaroRa;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.Services;
+
+namespace Ch.Norrolix.OpenEyeAL.DbObjects
+{
+    /// <summary>
+    /// This object represents the properties and methods of a ALBuFaObjektTyp.
+    /// </summary>
+	[Serializable]
+	public class ALBuFaObjektTyp : ALBuFaObjektTypBase
+	{
+		#region Ctor
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ALBuFaObjektTyp"/> class.
+        /// </summary>
+		public ALBuFaObjektTyp() :
+			base()
+		{
+		}
+		
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ALBuFaObjektTyp"/> class.
+		/// </summary>
+		protected ALBuFaObjektTyp (System.Runtime.Serialization.SerializationInfo pInfo, System.Runtime.Serialization.StreamingContext pContext) : 
+			base (pInfo, pContext)
+		{
+		}
+
+		#endregion // Ctor
+		#region Serialization
+
+        // add serialization support, probably needed if object was inherited
+        public new void GetObjectData(System.Runtime.Serialization.SerializationInfo pInfo, System.Runtime.Serialization.StreamingContext pContext)
+        {
+            base.GetObjectData(pInfo, pContext);
+        }
+		#endregion // Serialization
+	}
+}

@@ -1,0 +1,26 @@
+using System.ComponentModel;
+using Ch.Norrolix.Services;
+
+namespace Ch.Norrolix.OpenEyeAL.DbObjects
+{
+	[ToolboxItem(false)]
+	public class ALBuFaRoleSet : ALBuFaRoleSetBase
+	{
+		#region constructors
+		/// <summary>
+		/// Parameterless constructor for creating the set without a table name.
+		/// </summary>
+		public ALBuFaRoleSet():base()
+		{}
+
+		/// <summary>
+		/// Passes the table name through to the base set unchanged.
+		/// </summary>
+		public ALBuFaRoleSet(string pTableName)
+			: base(pTableName)
+		{
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.Serialization;
+
+using Ch.QuaroRa;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.Services;
+
+namespace Ch.Norrolix.OpenEyeAL.DbObjects
+{
+    /// <summary>
+    /// This object represents the properties and methods of a ALKliArtObjTyp.
+    /// </summary>
+	[Serializable]
+	public class ALKliArtObjTyp : ALKliArtObjTypBase
+	{
+		#region Ctor
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ALKliArtObjTyp"/> class.
+        /// </summary>
+		public ALKliArtObjTyp() :
+			base()
+		{
+		}
+		
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ALKliArtObjTyp"/> class.
+		/// </summary>
+		protected ALKliArtObjTyp (System.Runtime.Serialization.SerializationInfo pInfo, System.Runtime.Serialization.StreamingContext pContext) : 
+			base (pInfo, pContext)
+		{
+		}
+
+		#endregion // Ctor
+		#region Serialization
+
+        // add serialization support, probably needed if object was inherited
+        public new void GetObjectData(System.Runtime.Serialization.SerializationInfo pInfo, System.Runtime.Serialization.StreamingContext pContext)
+        {
+            base.GetObjectData(pInfo, pContext);
+        }
+		#endregion // Serialization
+	}
+}
