@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBAccess;
 using Ch.Norrolix.Services;
 
 namespace Ch.Norrolix.OpenEyeAL.Business

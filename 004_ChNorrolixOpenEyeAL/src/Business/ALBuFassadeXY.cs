@@ -8,7 +8,6 @@ using System.Xml;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.DBAccess;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 
 namespace Ch.Norrolix.OpenEyeAL.Business

@@ -1,12 +1,9 @@
 using System.Reflection.Emit;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.DBAccess;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Security;
-using Ch.Norrolix.OpenEyeAL.Server.BL;
 using Ch.Norrolix.OpenEyeAL.DbObjects; 
 
 

@@ -2,7 +2,6 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 {
 	using Ch.QuaroRa;
     using Ch.Norrolix.DBLayer;
-    using Ch.Norrolix.DBLayer.Sql;
     using Ch.Norrolix.OpenEyeAL.DbObjects;
     using Ch.Norrolix.Services;
     using Gate = Ch.Norrolix.Constants.GateDefinition;

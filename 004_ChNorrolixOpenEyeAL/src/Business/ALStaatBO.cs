@@ -6,7 +6,6 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 	using Ch.Norrolix.DBLayer;
 	using Ch.Norrolix.OpenEyeAL.DbObjects;
     using Ch.Norrolix.OpenEyeAL;
-    using Ch.Norrolix.Extensions;
     using Ch.Norrolix.Services;
     using Ch.Norrolix.Windows.Common;
     using Gate = Constants.GateDefinition;

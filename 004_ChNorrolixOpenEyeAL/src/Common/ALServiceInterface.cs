@@ -6,7 +6,7 @@ using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.Windows.Common.ucKeyValues;
+using static Ch.Norrolix.Windows.Common.ucKeyValues;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 

@@ -2,10 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Ch.QuaroRa;
-using Ch.Norrolix.Data;
 using static Ch.Norrolix.Services.LoginUser;
-using Ch.Norrolix.BusinessObjects;
-using Ch.Norrolix.DBUtility;
 using Ch.Norrolix.Windows.Forms;
 using System.Xml;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using Ch.Norrolix.Windows.Forms;
-using Ch.Norrolix.BusinessObjects;
 using Ch.QuaroRa;
 
 namespace Ch.Norrolix.OpenEyeAL.Controls

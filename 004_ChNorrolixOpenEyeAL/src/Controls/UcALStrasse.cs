@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.DataAccess;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Windows.Forms;
 using Ch.Norrolix.OpenEyeAL.Common;

@@ -7,7 +7,6 @@ using System.Globalization;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Scanning;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 

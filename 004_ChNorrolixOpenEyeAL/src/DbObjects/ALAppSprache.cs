@@ -1,7 +1,6 @@
 using System;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Windows.Forms.DBO;
 using System.Runtime.Serialization;
 using Ch.QuaroRa;
 

@@ -7,11 +7,6 @@ using System.Runtime.Serialization;
 using Ch.Norrolix.DBLayer;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Interfaces;
-using Ch.Norrolix.DBLayer.Erweiterungen.Attributen;
-using Ch.Norrolix.DBLayer.Erweiterungen.Bufferd;
-using Ch.Norrolix.DBLayer.Erweiterungen.IETupel;
-using Ch.Norrolix.DBLayer.Erweiterungen.GUIDBinding;
 
 // ReSharper disable RedundantUsingDirective
 // ReSharper disable UnusedMember.Global

@@ -1,6 +1,5 @@
 using System;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Windows.Forms.DBO;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Text;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Windows.Forms.DBO;
 using System.Data;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Windows.Forms.DBO;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 

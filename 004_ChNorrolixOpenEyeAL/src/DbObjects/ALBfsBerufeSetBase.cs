@@ -6,8 +6,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using System.Collections.Generic;
 	using Janus.Windows.GridEX;
 	using Ch.Norrolix.DBLayer;
-	using Ch.QuaroRa.Errorhandling;
-	using Ch.Norrolix.Multiling;
 	using Ch.Norrolix.OpenEyeAL;
 
 	/// <summary>

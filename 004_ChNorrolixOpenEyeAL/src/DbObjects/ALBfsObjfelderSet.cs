@@ -1,7 +1,6 @@
 using log4net;
 using Janus.Windows.GridEX;
 using System.ComponentModel;
-using QuaroRa.DbObjects;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

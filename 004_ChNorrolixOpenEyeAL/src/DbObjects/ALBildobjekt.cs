@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 
 using Ch.Norrolix.DBLayer;
 using Ch.QuaroRa;
-using Ch.Norrolix.Elements;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.Services;
 

@@ -5,7 +5,6 @@ using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Elements;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

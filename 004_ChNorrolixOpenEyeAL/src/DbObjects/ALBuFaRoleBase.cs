@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Query;
 using static Ch.Norrolix.DBLayer.Entity;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

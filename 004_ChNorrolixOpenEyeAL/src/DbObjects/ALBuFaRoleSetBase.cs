@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Infoning;
 using Janus.Windows.GridEX;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -12,8 +12,6 @@ using Ch.QuaroRa;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.DBLayer;
 
-using Norrolix.Globals.General;
-using Norrolix.Globals.General.OpenEyeAl;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -4,7 +4,6 @@ using System.Collections;
 
 using Janus.Windows.GridEX;
 
-using Ch.Norrolix.Print;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.DbObjects;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Ch.QuaroRa;
-using Ch.QuaroRa.BaseClasses;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

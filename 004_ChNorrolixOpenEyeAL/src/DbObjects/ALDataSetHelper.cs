@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using Norrolix.OpenEyeAL.Business;
-using Norrolix.OpenEyeAL.Business.Entities;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using static Ch.Norrolix.DBLayer.Entity;

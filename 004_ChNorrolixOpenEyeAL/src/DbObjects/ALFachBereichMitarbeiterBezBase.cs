@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
-using Ch.Norrolix.Scanning.Processing;
 
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using Janus.Windows.GridEX;
-using Ch.Norrolix.GUILayer;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Win.HelperForms;
 using Ch.QuaroRa;
 using System.Collections.Generic;			
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
 using Ch.Norrolix.DBLayer;
-using Ch.WelroRio;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -8,8 +8,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     using Ch.Norrolix.DBLayer;
     using Ch.Norrolix.Services;
     using Ch.QuaroRa;
-    using Ch.Norrolix.Client;
-    using Ch.Norrolix.Metadata;
 
     // This class is for internal usage only and ensures Table Level methods are only implemented in one place.
     // Please do not change anything in this class, all changes within ALFremdSystemKeyBase will be overwritten

@@ -11,7 +11,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using Ch.QuaroRa;
 	using Ch.Norrolix.DBLayer;
 	using Ch.Norrolix.Services;
-	using Ch.Norrolix.WindowsLayer;
 
 	/// <summary>
 	/// Function

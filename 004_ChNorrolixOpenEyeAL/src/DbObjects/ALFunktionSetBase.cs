@@ -10,8 +10,6 @@ using Janus.Windows.GridEX;
 
 using Ch.Norrolix.Windows.Forms;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.ExceptionHandling;
-using Ch.Norrolix.CommonConfig;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     /// <summary>

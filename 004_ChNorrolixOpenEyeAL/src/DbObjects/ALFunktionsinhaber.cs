@@ -1,10 +1,7 @@
 using System;
-using Ch.Norrolix.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.BaseObjects;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using Ch.Norrolix.ErrorLogManager;
 using Ch.Norrolix.Services;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Linq;
 
 using Ch.QuaroRa;
-using Ch.Norrolix.DataAccess;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.ExceptionHandling;
 
 
 

@@ -11,7 +11,6 @@ using Janus.Data;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
-using Ch.Norrolix.Scanning;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -5,9 +5,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     using System.Collections.Generic;
 	using Ch.QuaroRa;
 	using Ch.Norrolix.Services;
-	using Ch.Norrolix.Forms;
 	using Ch.Norrolix.DBLayer;
-	using Ch.Norrolix.Constants;
  
     /// <summary>
     /// Base Collection-Class

@@ -8,12 +8,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using System.Runtime.Serialization;
 	using Ch.QuaroRa;
 	using Ch.Norrolix.Services;
-	using Ch.Norrolix.Forms;
-	using Ch.Norrolix.Constants;
 	using Ch.Norrolix.DBLayer;
-	using Ch.Norrolix.Scanning.Common.LUAR;
-	using Ch.Norrolix.OpenEye;
-	using Ch.Norrolix.OpenEye.DbObjects;
 
     /// <summary>
     /// Base Class

@@ -10,11 +10,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 	using Ch.Norrolix.DBLayer;
 	using Ch.QuaroRa;
-	using Ch.Norrolix.Contract;
 	using Ch.Norrolix.Services;
-	using Ch.Norrolix.Services.Journalyze;
-	using Ch.Norrolix.Services.Configurationsystem;
-	using Ch.Norrolix.Services.Licensing;
 
 	/// <summary>
 	/// Represents access to the table INIT_MA

@@ -8,7 +8,6 @@ using System.Runtime.Serialization;
 using Ch.Norrolix.DBLayer;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.OpenEyeAL.DbObjects.Helpers;
 
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

@@ -4,14 +4,8 @@ using Janus.Windows.GridEX;
 using Ch.Norrolix.DBLayer;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ch.Norrolix.Commands;
-using Ch.Norrolix.ExceptionHandling;
-using Ch.Norrolix.Report.New;
-using Norrolix.AL.OpenEye.DataSets;
 using Janus.Windows.GridEX;
 using System.Drawing;
-using NorrolixScanning.Interfaces;
-using NorrolixScanning.DataAccess;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.ORWrapper;
 using Ch.QuaroRa;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.DBLayer;

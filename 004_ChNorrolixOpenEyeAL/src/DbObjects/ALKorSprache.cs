@@ -1,6 +1,4 @@
 using Ch.QuaroRa;
-using Ch.Norrolix.CommonDbBase;
-using Ch.Norrolix.Scanning;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Forms;
 using Janus.Windows.GridEX;

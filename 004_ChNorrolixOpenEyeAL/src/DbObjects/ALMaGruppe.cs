@@ -4,7 +4,6 @@ using Janus.Windows.GridEX;
 
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Windows.Services;
 using Ch.Norrolix.Services;
 using System.Collections.Generic;
 

@@ -5,9 +5,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
   using System.Data.SqlTypes;
   using System.ComponentModel;
   using Ch.Norrolix.Services;
-  using Ch.Norrolix.DBToolKit;
   using Ch.Norrolix.DBLayer;
-  using Ch.Norrolix.DBLayer.Common;
   using Janus.Windows.GridEX;
 
   [ToolboxItem(false)]

@@ -5,7 +5,6 @@ using Janus.Windows.GridEX;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.Windows.Services;
 using Ch.Norrolix.Services;
 using System.Drawing;
 

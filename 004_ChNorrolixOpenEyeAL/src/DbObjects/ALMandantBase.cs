@@ -4,14 +4,9 @@ using System.Runtime.Serialization;
 using System.Collections;
 using System.Globalization;
 
-using Ch.Norrolix.Objects;
-using Ch.Norrolix.Attributes;
 using Ch.Norrolix.DBLayer;
 using Ch.QuaroRa;
-using Ch.Norrolix.JournalLog.Messages;
-using Ch.Norrolix.JournalLog.EventArgs;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Scanning;
 
 using System.Drawing;
   

@@ -4,7 +4,6 @@ using Janus.Windows.GridEX;
 
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Windows.Services;
 using System.ComponentModel;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

@@ -8,7 +8,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using Ch.Norrolix.DBLayer;
 	using Ch.QuaroRa;
 	using Ch.Norrolix.Services;
-	using Ch.Norrolix.Controls;
 	using Ch.Norrolix.OpenEyeAL.DbObjects;
 
 using Janus.Windows.GridEX;

@@ -8,7 +8,6 @@ using System.Globalization;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Scanning;
 
 
 

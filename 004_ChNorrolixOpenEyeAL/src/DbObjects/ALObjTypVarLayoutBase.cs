@@ -16,7 +16,6 @@ using System.Text.RegularExpressions;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
-using Ch.Norrolix.Message;
 
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

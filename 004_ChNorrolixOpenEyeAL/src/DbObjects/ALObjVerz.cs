@@ -1,6 +1,5 @@
 using System;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.GeneralFunc;
 
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

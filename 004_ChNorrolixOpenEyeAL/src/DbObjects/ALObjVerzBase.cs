@@ -3,7 +3,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
-using Ch.Norrolix.Scanning;
 using Ch.Norrolix.Services;
 using System;
 using System.Collections;

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DataTypes;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.NStoreDB.Sql;
-using Ch.Norrolix.Scanning;
 
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 

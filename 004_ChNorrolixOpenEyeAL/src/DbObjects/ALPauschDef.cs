@@ -1,7 +1,5 @@
 using System;
 
-using Ch.Norrolix.GeneralFunc;
-using Ch.Norrolix.Exceptions;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

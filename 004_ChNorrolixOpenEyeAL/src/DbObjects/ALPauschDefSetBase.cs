@@ -5,7 +5,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
   using System.Collections.Generic;
   using System.ComponentModel;
   using Ch.Norrolix.DBLayer;
-  using Ch.Norrolix.GridExUI;
   using Janus.Windows.GridEX;
   
   [ToolboxItem(false)]

@@ -1,6 +1,5 @@
 using System;
 
-using Ch.Norrolix.Exceptions;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

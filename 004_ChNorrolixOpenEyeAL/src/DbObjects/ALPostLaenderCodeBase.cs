@@ -9,7 +9,6 @@ using System.Resources;
 using Ch.Norrolix.DBLayer;      
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Scanning;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ch.Norrolix.CommonFunctions;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.OpenEyeAL.Utils;
-using Ch.Norrolix.Utils;
 using Janus.Windows.UI.Dock;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Ch.Norrolix.DBLayer;
-using Ch.WelroRio;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

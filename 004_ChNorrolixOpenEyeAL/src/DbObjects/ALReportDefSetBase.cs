@@ -6,7 +6,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     using Janus.Windows.GridEX;
 
     using Ch.Norrolix.DBLayer;
-    using Ch.Norrolix.Scanning;
     using Ch.Norrolix.Services;
 
 	[ToolboxItem(false)]

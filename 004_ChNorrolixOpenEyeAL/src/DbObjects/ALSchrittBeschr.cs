@@ -1,5 +1,4 @@
 using System;
-using Ch.Norrolix.Exceptions;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Query;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
 

@@ -7,7 +7,6 @@ using System.Text;
 using Ch.Norrolix.DBLayer;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Scanning;
 
 #pragma warning disable 1591
 

@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
-using Ch.QuaroRa.Data;
 
 using Ch.Norrolix.DBLayer;
 

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 
 using Ch.QuaroRa;
-using Ch.QuaroRa.Data;
 using Ch.Norrolix.DBLayer;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

@@ -3,11 +3,9 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.CommonLayer;
 using Janus.Windows.GridEX;
 using System.Data.Common;
 using System.Data.SqlClient;
-using Ch.Norrolix.CommonLayer.Helper;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -1,6 +1,5 @@
 #region Using Directives
 
-using QuaroRa;
 using System.Data;
 using Ch.Norrolix.DBLayer;
 

@@ -1,7 +1,5 @@
 using System.Data;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.SqlBuilder;
-using Ch.Norrolix.DataObjects.DataObjectBase;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
 public partial class ALStoredProcCallBase : StoredProcCallBase

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using Ch.Norrolix.Base;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
-using Ch.Norrolix.DBLayer.Helpers;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -7,7 +7,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
    using System.Data.SqlTypes;
 
    using Ch.Norrolix.DBLayer;
-   using Ch.Norrolix.Support;
 
    #endregion
 

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using Ch.Norrolix;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Mapper;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

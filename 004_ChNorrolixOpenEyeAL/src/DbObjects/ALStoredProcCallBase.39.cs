@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Ch.Norrolix.Scanning.DataSets;
 using Ch.Norrolix.DBLayer;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

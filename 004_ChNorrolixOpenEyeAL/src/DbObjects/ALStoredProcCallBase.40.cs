@@ -7,8 +7,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using System.Data.SqlClient;
 
 	using Ch.Norrolix.DBLayer;
-	using Ch.Norrolix.DBLayer.Handler.SqlServer;
-	using Ch.Norrolix.DBLayer.Handler.Oracle;
 
 	/// <summary>
 	/// Base class for the generated stored procedure calls.

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using QuaroRa.GenericExceptions;
 using Ch.Norrolix.DBLayer;
 
 

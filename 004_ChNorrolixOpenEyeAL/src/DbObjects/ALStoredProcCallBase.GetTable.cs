@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.ExceptionHandlers;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

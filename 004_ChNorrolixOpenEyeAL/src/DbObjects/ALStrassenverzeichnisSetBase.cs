@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using Janus.Windows.GridEX;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Janus;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Data.SqlClient;
-using Ch.Norrolix.DataAccess;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

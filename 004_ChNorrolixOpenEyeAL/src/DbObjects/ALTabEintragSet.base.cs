@@ -1,6 +1,4 @@
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {
-    using Norrolix.DBLayer;
-    using Norrolix.Utils;
     using Janus.Windows.GridEX;
     using System.Collections;
     using System.Collections.Generic;

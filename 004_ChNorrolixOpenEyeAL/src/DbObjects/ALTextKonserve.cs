@@ -4,8 +4,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Runtime.Serialization;
-using Ch.Norrolix.OpenEyeAL.Render;
-using Ch.Norrolix.OpenEyeAL.BusiObjects;
 using Ch.QuaroRa;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {

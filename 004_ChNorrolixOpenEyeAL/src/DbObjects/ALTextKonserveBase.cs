@@ -6,7 +6,6 @@ using Ch.Norrolix.Services;
 using System.Runtime.Serialization;
 using System.Globalization;
 using System.Collections;
-using Ch.Norrolix.Extensions;
 
 
 

@@ -1,10 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Ch.Norrolix.Com;
-using Ch.Norrolix.LnfResources;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.OpenEyeAL.Queries;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -1,7 +1,6 @@
 using Ch.Norrolix.DBLayer;
 using System;
 using System.Runtime.Serialization;
-using Ch.Norrolix.OpenEyeAL.Render;
 using Ch.Norrolix.Services;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {

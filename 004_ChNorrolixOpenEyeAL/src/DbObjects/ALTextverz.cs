@@ -3,7 +3,6 @@ using Ch.Norrolix.Services;
 using System;
 using System.Runtime.Serialization;
 using System.Text;
-using Ch.Norrolix.OpenEyeAL.Render;
 using Ch.QuaroRa;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 
-using Ch.Norrolix.Data;
 using Ch.QuaroRa;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

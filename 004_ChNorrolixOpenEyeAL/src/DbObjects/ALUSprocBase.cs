@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Data.SqlClient;
 
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.DataProvider;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -5,7 +5,6 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     using System.ComponentModel;
     using System.Data.SqlClient;
     using Ch.Norrolix.DBLayer;
-    using Ch.Norrolix.DBLayer.Conditions;
     /// <summary>
     /// Collection class for <i>ALUserCustom</i> objects
     /// </summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Scanning;
 using Janus.Data;
 using Janus.Windows.GridEX;
 using Ch.Norrolix.OpenEyeAL.Common;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Collections;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Windows;
-using Ch.Norrolix.Windows.Controls;
 #endregion
 
 //{DOIT[crc32:ff8c4200]:generate}

@@ -7,11 +7,9 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
   using System.Globalization;
   using System.Resources;
   using System.Runtime.Serialization;
-  using Ch.QuaroRa.Settings;
   using Ch.Norrolix.DBLayer;
   using Ch.Norrolix.Services;
   using Ch.QuaroRa;
-  using Ch.QuaroRa.Internationalization;  
   
   #region Class ALXmlDiverseBase
   /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Scanning.DBLayer;
 using Janus.Windows.GridEX;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects 

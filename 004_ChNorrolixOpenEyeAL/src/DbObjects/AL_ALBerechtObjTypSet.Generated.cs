@@ -9,8 +9,6 @@ using System.ComponentModel;
 using System.Linq;
 
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.EmbeddedQuery;
-using Ch.Norrolix.IGDbMgr;
 
 #endregion
 

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using static Ch.Norrolix.DBLayer.Entity;
-using Ch.Norrolix.Base;
 using Janus.Windows.GridEX;
 
 

@@ -6,11 +6,8 @@ using System.ComponentModel; // for PropertyDescriptor
 using System.Runtime.Serialization;  // for [NonSerialized]
 using System.Data.Common;
 using Ch.QuaroRa;
-using Ch.QuaroRa.Crypto;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Query;
 using static Ch.Norrolix.DBLayer.Entity;
-using Ch.Norrolix.DBLayer.DataSetHelper;
 using Ch.Norrolix.Services;
 using Janus.Windows.GridEX;
 

@@ -4,8 +4,6 @@ using System.Data;
 
 using Ch.Norrolix.DBLayer;
 using static Ch.Norrolix.DBLayer.Entity;
-using Ch.Norrolix.DBLayer.Generators.Code;
-using Ch.Norrolix.DBLayer.MetaData;
 using Ch.QuaroRa;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

@@ -1,4 +1,3 @@
-using Ch.Norrolix.DataBase.Asset;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

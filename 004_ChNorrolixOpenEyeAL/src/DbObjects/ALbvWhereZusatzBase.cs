@@ -3,22 +3,10 @@
 using System;
 using System.Collections;
 using Ch.QuaroRa;
-using Ch.Norrolix.Database.ConnectionHandling;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Config;
 using static Ch.Norrolix.DBLayer.Entity;
-using Ch.Norrolix.DBLayer.Enumerations;
-using Ch.Norrolix.DBLayer.Filtering;
-using Ch.Norrolix.Export.ExportHandling;
-using Ch.Norrolix.Obsolete;
-using Ch.Norrolix.Outlook;
-using Ch.Norrolix.Scripting.Legacy;
-using Ch.Norrolix.Security;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Session;
 using Janus.Windows.GridEX;
-using Ch.Norrolix.DBLayer.DataProvider;
-using Ch.Norrolix.DBLayer.Entity.BaseHelper;
 using System.Data;
 #endregion
 namespace Ch.Norrolix.OpenEyeAL.DbObjects

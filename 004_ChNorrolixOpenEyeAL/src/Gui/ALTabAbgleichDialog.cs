@@ -10,7 +10,6 @@ using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows.Common;
 using Janus.Windows.GridEX;
-using Ch.Norrolix.OpenEyeAL.Gui.Common;
 using Ch.Norrolix.OpenEyeAL.Common;
 using Ch.Norrolix.DBLayer;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Ch.Norrolix.Windows.Forms;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.OpenEyeAL.Business;
-using Ch.Norrolix.OpenEyeAL.Common.Lang;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 
 

@@ -6,11 +6,9 @@ using Ch.QuaroRa;           //LoggerIG
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Windows.Forms;
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.Windows.Services;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
-using Ch.Norrolix.Exceptions;
 
 namespace Ch.Norrolix.OpenEyeAL.Gui
 {

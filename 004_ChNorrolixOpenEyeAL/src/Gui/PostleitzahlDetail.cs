@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Ch.QuaroRa;           //LoggerIG
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Windows.Forms;
-using Ch.Norrolix.Windows.Services;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
