@@ -1,0 +1,338 @@
+// Stand-in for SQL Server: listens on 127.0.0.1, speaks the TDS that System.Data.SqlClient sends
+// (prelogin, login, SQL batches, RPC/sp_executesql, transaction requests, attention) and runs the
+// statements on one SQLite file per database in the folder it is given.
+//   usage: SqlServer [host] port folder
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStandIn
+{
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            if (args.Length < 2) { Console.Error.WriteLine("usage: SqlServer [host] port folder"); return 2; }
+            string host = args.Length > 2 ? args[0] : "127.0.0.1", folder = args[args.Length - 1];
+            int port = int.Parse(args[args.Length - 2]);
+            Directory.CreateDirectory(folder);
+            var listener = new TcpListener(IPAddress.Parse(host), port);
+            listener.Start();
+            Console.WriteLine("SqlServer stand-in listening on " + host + ":" + port + ", data in " + Path.GetFullPath(folder));
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                client.NoDelay = true;
+                new Thread(() => new Session(client, folder).Run()) { IsBackground = true }.Start();
+            }
+        }
+    }
+
+    sealed class Session
+    {
+        const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        readonly TcpClient client; readonly NetworkStream ns; readonly string folder;
+        int packetSize = 4096; string dbName = "master"; SqliteConnection db;
+        Dictionary<string, object> vars = new Dictionary<string, object>();
+        bool fmtOnly, noCount; int tranCount; long tranId;
+
+        public Session(TcpClient c, string f) { client = c; ns = c.GetStream(); folder = f; }
+
+        public void Run()
+        {
+            try
+            {
+                while (true)
+                {
+                    byte[] data = TdsWriter.Receive(ns, out byte type, out byte status);
+                    if (data == null) break;
+                    if ((status & 0x18) != 0) Reset();
+                    var w = new TdsWriter();
+                    switch (type)
+                    {
+                        case 0x12: PreLogin(w); break;
+                        case 0x10: Login(data, w); break;
+                        case 0x01: { var r = new TdsReader(data); r.SkipAllHeaders(); Batch(r.Rest(), w); break; }
+                        case 0x03: Rpc(data, w); break;
+                        case 0x0E: TransactionRequest(data, w); break;
+                        case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
+                        default: w.Error(50000, "TDS message type " + type + " is not supported"); w.Done(0xFD, 2, 0, 0); break;
+                    }
+                    TdsWriter.Send(ns, 0x04, w.ToArray(), packetSize);
+                }
+            }
+            catch (IOException) { }
+            catch (Exception ex) { Console.Error.WriteLine(ex); }
+            finally { db?.Dispose(); client.Dispose(); }
+        }
+
+        #region login
+        void PreLogin(TdsWriter w)
+        {
+            // VERSION, ENCRYPTION (not supported), INSTOPT, THREADID, MARS (off)
+            w.Byte(0); w.Byte(0); w.Byte(26); w.Byte(0); w.Byte(6);
+            w.Byte(1); w.Byte(0); w.Byte(32); w.Byte(0); w.Byte(1);
+            w.Byte(2); w.Byte(0); w.Byte(33); w.Byte(0); w.Byte(1);
+            w.Byte(3); w.Byte(0); w.Byte(34); w.Byte(0); w.Byte(4);
+            w.Byte(4); w.Byte(0); w.Byte(38); w.Byte(0); w.Byte(1);
+            w.Byte(0xFF);
+            w.Bytes(new byte[] { 15, 0, 0x07, 0xD0, 0, 0 }); w.Byte(2); w.Byte(0); w.I32(0); w.Byte(0);
+        }
+
+        void Login(byte[] data, TdsWriter w)
+        {
+            var r = new TdsReader(data);
+            int size = BitConverter.ToInt32(data, 8);
+            if (size >= 512 && size <= 32767) packetSize = size;
+            string database = r.LoginField(68);
+            Open(string.IsNullOrEmpty(database) ? "master" : database);
+            w.EnvChange(1, dbName, "master");
+            w.EnvChangeBytes(7, ColType.Collation, new byte[0]);
+            w.EnvChange(2, "us_english", "");
+            const string prog = "Microsoft SQL Server";
+            w.Byte(0xAD); w.U16(1 + 4 + 1 + prog.Length * 2 + 4); w.Byte(1);
+            w.Bytes(new byte[] { 0x74, 0, 0, 4 }); w.BVarChar(prog); w.Bytes(new byte[] { 15, 0, 0x07, 0xD0 });
+            w.EnvChange(4, packetSize.ToString(), packetSize.ToString());
+            w.Done(0xFD, 0, 0, 0);
+        }
+
+        void Open(string name)
+        {
+            string file = Regex.Replace(name, @"[^\w.-]", "_");
+            db?.Dispose();
+            db = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = Path.Combine(folder, file + ".db"), Pooling = false, DefaultTimeout = 15 }.ToString());
+            db.Open();
+            using (var c = db.CreateCommand()) { c.CommandText = "PRAGMA journal_mode=WAL"; c.ExecuteNonQuery(); }
+            Sql.Prepare(db, name, Directory.GetFiles(folder, "*.db").Select(Path.GetFileNameWithoutExtension).ToArray());
+            dbName = name; tranCount = 0;
+        }
+
+        void Reset()
+        {
+            if (tranCount > 0) Plain("ROLLBACK");
+            tranCount = 0; fmtOnly = noCount = false; vars.Clear();
+        }
+        #endregion
+
+        #region requests
+        void Batch(string sql, TdsWriter w)
+        {
+            vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            bool ok = Exec(sql, w, 0xFD);
+            w.Done(0xFD, ok ? 0 : 2, 0, 0);
+        }
+
+        void Rpc(byte[] data, TdsWriter w)
+        {
+            var r = new TdsReader(data); r.SkipAllHeaders();
+            int nameLen = r.U16();
+            string proc = nameLen == 0xFFFF ? (r.U16() == 10 ? "sp_executesql" : "sp_unsupported") : r.Chars(nameLen);
+            r.U16();
+            var ps = new List<(string name, bool output, ColType type)>();
+            vars = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            var positional = new List<object>();
+            bool ok = true;
+            try
+            {
+                while (!r.End)
+                {
+                    int nl = r.Byte(); if (nl == 0x80 || nl == 0xFF) break;
+                    string name = r.Chars(nl); byte status = r.Byte();
+                    object v = r.TypedValue(out ColType t);
+                    ps.Add((name, (status & 1) != 0, t));
+                    positional.Add(v);
+                    if (name.Length > 0) vars[name.TrimStart('@')] = v;
+                }
+                proc = Regex.Replace(proc, @"^(\[?dbo\]?\.|\[?master\]?\.\[?dbo\]?\.)|[\[\]]", "", RegexOptions.IgnoreCase);
+                switch (proc.ToLowerInvariant())
+                {
+                    case "sp_executesql": ok = Exec((string)positional[0], w, 0xFF); break;
+                    case "sp_setapprole": case "sp_unsetapprole": case "sp_refreshview": break;
+                    default: w.Error(2812, "Could not find stored procedure '" + proc + "'."); ok = false; break;
+                }
+            }
+            catch (Exception ex) { w.Error(50000, ex.Message); ok = false; }
+            w.Byte(0x79); w.I32(ok ? 0 : -6);
+            for (int i = 0; i < ps.Count; i++)
+            {
+                if (!ps[i].output) continue;
+                vars.TryGetValue(ps[i].name.TrimStart('@'), out object v);
+                w.Byte(0xAC); w.U16(i); w.BVarChar(ps[i].name); w.Byte(1); w.I32(0); w.U16(0x0009);
+                w.TypeInfo(ps[i].type); w.Value(ps[i].type, v);
+            }
+            w.Done(0xFE, ok ? 0 : 2, 0, 0);
+        }
+
+        void TransactionRequest(byte[] data, TdsWriter w)
+        {
+            var r = new TdsReader(data); r.SkipAllHeaders();
+            int req = r.U16();
+            bool ok = req switch { 5 => Begin(w), 7 => Commit(w), 8 => Rollback(w), 9 => true, _ => Fail(w, 50000, "Distributed transactions are not supported") };
+            w.Done(0xFD, ok ? 0 : 2, 0, 0);
+        }
+        #endregion
+
+        #region transactions
+        bool Begin(TdsWriter w)
+        {
+            if (tranCount++ > 0) return true;
+            Plain("BEGIN");
+            w.EnvChangeBytes(8, BitConverter.GetBytes(++tranId), new byte[0]);
+            return true;
+        }
+
+        bool Commit(TdsWriter w)
+        {
+            if (tranCount == 0) return Fail(w, 3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+            if (--tranCount > 0) return true;
+            Plain("COMMIT");
+            w.EnvChangeBytes(9, new byte[0], BitConverter.GetBytes(tranId));
+            return true;
+        }
+
+        bool Rollback(TdsWriter w)
+        {
+            if (tranCount == 0) return Fail(w, 3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+            tranCount = 0;
+            Plain("ROLLBACK");
+            w.EnvChangeBytes(10, new byte[0], BitConverter.GetBytes(tranId));
+            return true;
+        }
+
+        static bool Fail(TdsWriter w, int nr, string msg) { Console.Error.WriteLine("error " + nr + ": " + msg); w.Error(nr, msg); return false; }
+        void Plain(string sql) { using var c = db.CreateCommand(); c.CommandText = sql; c.ExecuteNonQuery(); }
+        #endregion
+
+        #region statements
+        /// <summary>Runs the statements of one T-SQL text; false after the first error (then reported).</summary>
+        bool Exec(string tsql, TdsWriter w, int doneToken)
+        {
+            var lits = new List<string>();
+            string code = Sql.Protect(tsql, lits);
+            bool skip = false;
+            foreach (string st in Sql.Split(code))
+            {
+                if (skip) { skip = false; continue; }
+                try
+                {
+                    string first = Regex.Match(st, @"^\w+").Value.ToLowerInvariant();
+                    Match m;
+                    switch (first)
+                    {
+                        case "set":
+                            if ((m = Regex.Match(st, @"^set\s+@(\w+)\s*=\s*(.*)$", I)).Success) vars[m.Groups[1].Value] = Scalar(Sql.Rewrite("SELECT " + m.Groups[2].Value, lits));
+                            else if ((m = Regex.Match(st, @"^set\s+(fmtonly|nocount)\s+(on|off)", I)).Success)
+                            {
+                                bool on = m.Groups[2].Value.Equals("on", StringComparison.OrdinalIgnoreCase);
+                                if (m.Groups[1].Value.Equals("fmtonly", StringComparison.OrdinalIgnoreCase)) fmtOnly = on; else noCount = on;
+                            }
+                            continue;
+                        case "declare":
+                            foreach (Match d in Regex.Matches(st, @"@(\w+)\s+[^,=]*?(\([^)]*\))?\s*(=\s*([^,]+))?(,|$)", I))
+                                vars[d.Groups[1].Value] = d.Groups[4].Success ? Scalar(Sql.Rewrite("SELECT " + d.Groups[4].Value, lits)) : null;
+                            continue;
+                        case "begin": if (!Begin(w)) return false; continue;
+                        case "commit": if (!Commit(w)) return false; continue;
+                        case "rollback": if (!Rollback(w)) return false; continue;
+                        case "if": skip = Sql.ToLong(Scalar(Sql.Rewrite("SELECT CASE WHEN " + st.Substring(2) + " THEN 1 ELSE 0 END", lits))) == 0; continue;
+                        case "use": Open(Sql.Name(st.Substring(3), lits)); w.EnvChange(1, dbName, dbName); continue;
+                        case "exec": case "execute":
+                            string proc = Regex.Replace(Sql.Restore(Regex.Match(st, @"^\w+\s+(\S+)").Groups[1].Value, lits), @"^(dbo\.)|[\[\]""]", "", RegexOptions.IgnoreCase);
+                            if (!Regex.IsMatch(proc, @"^sp_(setapprole|unsetapprole|refreshview|refreshsqlmodule)$", RegexOptions.IgnoreCase)) return Fail(w, 2812, "Could not find stored procedure '" + proc + "'.");
+                            continue;
+                        case "print": case "alter" when Regex.IsMatch(st, @"^alter\s+database\b", I): case "dbcc": case "grant": case "revoke": case "deny": case "checkpoint": continue;
+                        case "select" when (m = Regex.Match(st, @"^select\s+@(\w+)\s*=\s*(.*)$", I)).Success:
+                            vars[m.Groups[1].Value] = Scalar(Sql.Rewrite("SELECT " + m.Groups[2].Value, lits));
+                            continue;
+                    }
+                    Run(Sql.Rewrite(st, lits), first, w, doneToken);
+                }
+                catch (SqliteException ex) { return Fail(w, Number(ex), ex.Message + " (" + Sql.Restore(st, lits) + ")"); }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is InvalidOperationException)
+                {
+                    return Fail(w, 50000, ex.Message + " (" + Sql.Restore(st, lits) + ")");
+                }
+            }
+            return true;
+        }
+
+        static int Number(SqliteException ex)
+        {
+            string m = ex.Message;
+            if (m.Contains("UNIQUE constraint")) return 2627;
+            if (m.Contains("NOT NULL constraint")) return 515;
+            if (m.Contains("FOREIGN KEY constraint")) return 547;
+            if (m.Contains("no such table")) return 208;
+            if (m.Contains("no such column")) return 207;
+            if (m.Contains("already exists")) return 2714;
+            if (ex.SqliteErrorCode == 5 || ex.SqliteErrorCode == 6) return 1222;
+            return 50000;
+        }
+
+        SqliteCommand Command(string sql)
+        {
+            var c = db.CreateCommand(); c.CommandText = sql;
+            foreach (string p in Regex.Matches(sql, @"(?<!@)@(\w+)").Select(m => m.Groups[1].Value).Distinct())
+                c.Parameters.AddWithValue("@" + p, vars.TryGetValue(p, out object v) ? Sql.ToSqlite(v) : DBNull.Value);
+            return c;
+        }
+
+        object Scalar(string sql)
+        {
+            using var c = Command(sql);
+            object o = c.ExecuteScalar();
+            return o is DBNull ? null : o;
+        }
+
+        void Run(string sql, string first, TdsWriter w, int doneToken)
+        {
+            bool select = first == "select" || first == "with";
+            if (fmtOnly && !select) return;
+            using var c = Command(sql);
+            using var r = c.ExecuteReader();
+            do
+            {
+                if (r.FieldCount == 0) continue;
+                var rows = new List<object[]>();
+                while (!fmtOnly && r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Add(row); }
+                var cols = new List<(string, ColType)>();
+                var schema = r.GetSchemaTable();
+                for (int i = 0; i < r.FieldCount; i++)
+                {
+                    string table = schema.Rows[i]["BaseTableName"] as string, col = schema.Rows[i]["BaseColumnName"] as string, sch = schema.Rows[i]["BaseSchemaName"] as string;
+                    ColType t = ColType.FromDecl(table != null && col != null ? Decl(sch, table, col) : null);
+                    if (t == null) t = ColType.Infer(rows, i);
+                    cols.Add((r.GetName(i), t));
+                }
+                w.ColMetaData(cols);
+                foreach (object[] row in rows)
+                {
+                    w.Byte(0xD1);
+                    for (int i = 0; i < row.Length; i++) w.Value(cols[i].Item2, row[i]);
+                }
+                w.Done(doneToken, 0x11, 0xC1, rows.Count);
+                select = true;
+            } while (r.NextResult());
+            if (!select)
+            {
+                int cmd = first == "insert" ? 0xC3 : first == "update" ? 0xC5 : first == "delete" ? 0xC4 : 0;
+                w.Done(doneToken, cmd != 0 && !noCount ? 0x11 : 0x01, cmd, cmd != 0 ? Math.Max(0, r.RecordsAffected) : 0);
+            }
+        }
+
+        string Decl(string schema, string table, string col)
+        {
+            using var c = db.CreateCommand();
+            c.CommandText = "SELECT type FROM pragma_table_info(@t, @s) WHERE name = @c";
+            c.Parameters.AddWithValue("@t", table); c.Parameters.AddWithValue("@s", schema ?? "main"); c.Parameters.AddWithValue("@c", col);
+            return c.ExecuteScalar() as string;
+        }
+        #endregion
+    }
+}
