@@ -182,7 +182,7 @@ namespace SqlServerStandIn
         bool Begin(TdsWriter w)
         {
             if (tranCount++ > 0) return true;
-            Plain("BEGIN");
+            Plain("BEGIN IMMEDIATE");
             w.EnvChangeBytes(8, BitConverter.GetBytes(++tranId), new byte[0]);
             return true;
         }
@@ -277,7 +277,7 @@ namespace SqlServerStandIn
 
         SqliteCommand Command(string sql)
         {
-            var c = db.CreateCommand(); c.CommandText = sql;
+            var c = db.CreateCommand(); c.CommandText = sql = Regex.Replace(sql, "@@TRANCOUNT", tranCount.ToString(), RegexOptions.IgnoreCase);
             foreach (string p in Regex.Matches(sql, @"(?<!@)@(\w+)").Select(m => m.Groups[1].Value).Distinct())
                 c.Parameters.AddWithValue("@" + p, vars.TryGetValue(p, out object v) ? Sql.ToSqlite(v) : DBNull.Value);
             return c;
@@ -308,7 +308,8 @@ namespace SqlServerStandIn
                     string table = schema.Rows[i]["BaseTableName"] as string, col = schema.Rows[i]["BaseColumnName"] as string, sch = schema.Rows[i]["BaseSchemaName"] as string;
                     ColType t = ColType.FromDecl(table != null && col != null ? Decl(sch, table, col) : null);
                     if (t == null) t = ColType.Infer(rows, i);
-                    cols.Add((r.GetName(i), t));
+                    string name = r.GetName(i);
+                    cols.Add((Regex.IsMatch(name, @"^[A-Za-z_#@][\w#$@]*$") && !name.StartsWith("@") ? name : "", t)); // unnamed expressions stay unnamed
                 }
                 w.ColMetaData(cols);
                 foreach (object[] row in rows)

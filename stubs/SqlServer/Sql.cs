@@ -143,6 +143,8 @@ namespace SqlServerStandIn
             (new Regex(@"@@ROWCOUNT\b", I), "changes()"),
             (new Regex(@"@@ERROR\b", I), "0"),
             (new Regex(@"@@SPID\b", I), "55"),
+            (new Regex(@"@@VERSION\b", I), "'Microsoft SQL Server 2019 - 15.0.2000.5 (SqlServer stand-in)'"),
+            (new Regex(@"@@SERVERNAME\b", I), "'SqlServer'"),
             (new Regex(@"\b(getdate|sysdatetime)\s*\(\s*\)|\bcurrent_timestamp\b", I), Now),
             (new Regex(@"\bgetutcdate\s*\(\s*\)", I), "strftime('%Y-%m-%d %H:%M:%f','now')"),
             (new Regex(@"\bisnull\s*\(", I), "ifnull("),
@@ -156,7 +158,7 @@ namespace SqlServerStandIn
             (new Regex(@"\b(textimage_)?on\s+(\x01\d+\x02|primary)\s*$", I), ""),
             (new Regex(@"^\s*delete\s+(?!from\b)", I), "DELETE FROM "),
             (new Regex(@"^(\s*alter\s+table\s+\S+\s+add\s+)(?!column\b|constraint\b|primary\b|unique\b|foreign\b)", I), "$1COLUMN "),
-            (new Regex(@"(?<!@)@(\w+)", I), "@$1"),
+            (new Regex(@"\(\s*max\s*\)", I), "(-1)"),
         };
 
         /// <summary>One T-SQL statement (protected form) as SQLite text; a CREATE TABLE may become several statements.</summary>
@@ -166,6 +168,9 @@ namespace SqlServerStandIn
             foreach (var (re, to) in Rules) s = re.Replace(s, to);
             s = Regex.Replace(s, @"(?<!@)@(\w+)", m => "@" + m.Groups[1].Value.ToLowerInvariant());
             s = ConvertToCast(s);
+            // '+' next to a string literal or a cast to text joins strings, as SQLite's ||
+            s = Regex.Replace(s, "(\x01(\\d+)\x02|\\bas\\s+n?(var)?char(\\s*\\([^)]*\\))?\\s*\\))\\s*\\+(?!=)", m => m.Groups[2].Success && !lits[int.Parse(m.Groups[2].Value)].StartsWith("'") ? m.Value : m.Groups[1].Value + " || ", I);
+            s = Regex.Replace(s, "(?<![=<>!])\\+\\s*(\x01(\\d+)\x02|cast\\s*\\([^()]*\\bas\\s+n?(var)?char\\b)", m => m.Groups[2].Success && !lits[int.Parse(m.Groups[2].Value)].StartsWith("'") ? m.Value : " || " + m.Groups[1].Value, I);
             s = Top(s);
             s = Regex.Replace(s, @"^\s*create\s+table\s+(\x01\d+\x02)", m => lits[int.Parse(m.Groups[1].Value.Trim('\x01', '\x02'))].StartsWith("\"#") ? "CREATE TEMP TABLE " + m.Groups[1].Value : m.Value, I);
             var into = Regex.Match(s, @"^\s*select\s+(.*?)\binto\s+(\x01\d+\x02|\w+)\s+(from\b.*)$", I | RegexOptions.Singleline);
@@ -256,7 +261,7 @@ namespace SqlServerStandIn
                     stamps.Add(col);
                     rest = Regex.Replace(rest, @"\bnot\s+null\b", "", I) + " DEFAULT (newts())";
                 }
-                if (TextType.IsMatch(type)) rest += " COLLATE NOCASE";
+                if (TextType.IsMatch(type)) rest += " COLLATE CI";
                 outDefs.Add(col + " " + type + " " + rest.Trim());
             }
             var sb = new StringBuilder(head + "(" + string.Join(", ", outDefs) + ")");
@@ -288,6 +293,9 @@ namespace SqlServerStandIn
         /// <summary>Functions and catalog views the project's SQL uses, on a freshly opened database.</summary>
         public static void Prepare(SqliteConnection c, string db, string[] dbs)
         {
+            c.CreateCollation("CI", (a, b) => string.Compare(a, b, StringComparison.OrdinalIgnoreCase));
+            c.CreateFunction("like", (string p, string v) => Like(p, v, null));
+            c.CreateFunction("like", (string p, string v, string e) => Like(p, v, e));
             c.CreateFunction("newts", () => TsBytes(Interlocked.Increment(ref tsCounter)), false);
             c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
             c.CreateFunction("objid", (string n) => n == null ? (int?)null : ObjId(n));
@@ -324,12 +332,11 @@ namespace SqlServerStandIn
                     default: return 0;
                 }
             });
-            string objects = "SELECT name, type, tbl_name FROM main.sqlite_master UNION ALL SELECT name, type, tbl_name FROM temp.sqlite_master";
             string files = string.Join(" UNION ALL ", dbs.Select(d => "SELECT '" + d.Replace("'", "''") + "' AS name"));
             string views = $@"
 CREATE TEMP VIEW IF NOT EXISTS sysobjects AS SELECT name, objid(name) AS id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END AS xtype,
   CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END AS type, 1 AS uid, CASE type WHEN 'trigger' THEN objid(tbl_name) ELSE 0 END AS parent_obj,
-  '2000-01-01 00:00:00.000' AS crdate FROM ({objects}) WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '%\_\_identity%' ESCAPE '\' AND name NOT LIKE '%\_\_timestamp' ESCAPE '\';
+  '2000-01-01 00:00:00.000' AS crdate FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '%\_\_identity%' ESCAPE '\' AND name NOT LIKE '%\_\_timestamp' ESCAPE '\';
 CREATE TEMP VIEW IF NOT EXISTS syscolumns AS SELECT objid(m.name) AS id, c.name AS name, c.cid + 1 AS colid, c.cid + 1 AS colorder, typeid(c.type) AS xtype,
   typeid(c.type) AS xusertype, typeid(c.type) AS type, typelen(c.type) AS length, typeprec(c.type) AS prec, typescale(c.type) AS scale,
   CASE WHEN c.""notnull"" OR c.pk THEN 0 ELSE 1 END AS isnullable, 0 AS iscomputed FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type IN ('table','view');
@@ -352,6 +359,29 @@ CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_TABLE_CONSTRAINTS AS SELECT 'P
 CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_KEY_COLUMN_USAGE AS SELECT 'PK_' || m.name AS CONSTRAINT_NAME, m.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.pk AS ORDINAL_POSITION
   FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type = 'table' AND c.pk > 0;";
             using (var cmd = c.CreateCommand()) { cmd.CommandText = views; cmd.ExecuteNonQuery(); }
+        }
+
+        /// <summary>T-SQL LIKE (%, _, [set], [^set]), blind to case as the server collation.</summary>
+        static bool? Like(string pattern, string value, string escape)
+        {
+            if (pattern == null || value == null) return null;
+            var sb = new StringBuilder("^");
+            for (int i = 0; i < pattern.Length; i++)
+            {
+                char ch = pattern[i];
+                if (escape != null && escape.Length > 0 && ch == escape[0] && i + 1 < pattern.Length) sb.Append(Regex.Escape(pattern[++i].ToString()));
+                else if (ch == '%') sb.Append(".*");
+                else if (ch == '_') sb.Append('.');
+                else if (ch == '[' && pattern.IndexOf(']', i + 1) > i + 1)
+                {
+                    int e = pattern.IndexOf(']', i + 1);
+                    string set = pattern.Substring(i + 1, e - i - 1);
+                    sb.Append('[').Append(set.StartsWith("^") ? "^" + set.Substring(1).Replace("\\", "\\\\") : set.Replace("\\", "\\\\")).Append(']');
+                    i = e;
+                }
+                else sb.Append(Regex.Escape(ch.ToString()));
+            }
+            return Regex.IsMatch(value, sb.Append('$').ToString(), RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant);
         }
 
         static string Clean(string n) => Regex.Replace(n ?? "", @"[\[\]""]|^dbo\.|^.*\.", "", I);
