@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using Ch.QuaroRa;
-using Ch.QuaroRa.ExcelWrapper;
+using static Ch.QuaroRa.ExcelWrapper;
 using Ch.Norrolix.Windows.Common;
 using Ch.WelroRio.WordMerger;
 

@@ -7,10 +7,8 @@ using Exception = System.Exception;
 using IGServices		 = Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.WelroRio.Common;
 
 using Ch.Norrolix.Windows.Common;
-using Ch.Norrolix.Windows.Tools;
 
 namespace Ch.WelroRio.OutlookWrapper
 {
@@ -50,6 +48,56 @@ namespace Ch.WelroRio.OutlookWrapper
 		/// Das Outlook-Item wird in Outlook geschlossen (geladen)
 		/// </summary>
 		public event EventArgsAddIn.EventHandlerAddIn Item_Closed;
+
+		/// <summary>
+		/// Uebernimmt das Item eines neuen Inspectors. Ist ein anderer Prozess fuer das Item zustaendig, wird es
+		/// ignoriert (PIgnoreItem); sonst werden die Item-Events angehaengt und die Buttons im Inspector angelegt.
+		/// </summary>
+		public OutlookItemAddIn(object pItem)
+		{
+			this.item = pItem;
+			this.itemID = pItem.GetHashCode();
+			this.appItem = pItem as Microsoft.Office.Interop.Outlook.AppointmentItem;
+			this.taskItem = pItem as Microsoft.Office.Interop.Outlook.TaskItem;
+			this.mailItem = pItem as Microsoft.Office.Interop.Outlook.MailItem;
+
+			if (!this.PInfo.IsProcessResponsibleForInfo(pItem, true))
+			{
+				this.ignoreItem = true;
+				return;
+			}
+			this.saveToDBMode = true;
+			EvaluateUserProps();
+
+			ItemEvents_10_Event itemEvents = (ItemEvents_10_Event)pItem;
+			if (this.appItem != null)
+			{
+				itemEvents.BeforeDelete += new ItemEvents_10_BeforeDeleteEventHandler(appItem_BeforeDelete);
+				itemEvents.Write += new ItemEvents_10_WriteEventHandler(appItem_Write);
+				this.itemInspector = this.appItem.GetInspector;
+			}
+			if (this.taskItem != null)
+			{
+				itemEvents.BeforeDelete += new ItemEvents_10_BeforeDeleteEventHandler(taskItem_BeforeDelete);
+				itemEvents.Write += new ItemEvents_10_WriteEventHandler(taskItem_Write);
+				this.itemInspector = this.taskItem.GetInspector;
+			}
+			if (this.mailItem != null)
+			{
+				itemEvents.Reply += new ItemEvents_10_ReplyEventHandler(mailItem_Reply);
+				itemEvents.Forward += new ItemEvents_10_ForwardEventHandler(mailItem_Forward);
+				itemEvents.BeforeDelete += new ItemEvents_10_BeforeDeleteEventHandler(mailItem_BeforeDelete);
+				itemEvents.Write += new ItemEvents_10_WriteEventHandler(mailItem_Write);
+				this.itemInspector = this.mailItem.GetInspector;
+			}
+			itemEvents.Close += delegate(ref bool Cancel)
+			{
+				if (Item_Closed != null)
+					Item_Closed(this, new EventArgsAddIn(this.itemID));
+			};
+
+			InitInspector();
+		}
 
 		internal bool PIgnoreItem
 		{

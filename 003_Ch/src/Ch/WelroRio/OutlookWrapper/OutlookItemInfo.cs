@@ -600,7 +600,7 @@ namespace Ch.WelroRio.OutlookWrapper
 			return(null);
 		}
 
-		public static OutlookItemInfo GetInfo(object pOutlookItem, ITSItem pTSItem, bool pCheckMain)
+		public static OutlookItemInfo GetInfo(object pOutlookItem, ITSItem pTSItem, bool pCheckMain = false)
 		{
 			if(HasInfo(GetEntryID(pOutlookItem), pCheckMain))
 			{

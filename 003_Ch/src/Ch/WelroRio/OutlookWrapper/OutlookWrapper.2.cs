@@ -10,9 +10,6 @@ using System.Xml.Serialization;
 using System.Xml.Xsl;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.WelroRio.OutlookWrapper.OutlookUtils;
-using Ch.WelroRio.OutlookWrapper.OutlookUtils.ObjectClasses;
-using Ch.Norrolix.Windows.Browser.Wrapper;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Outlook;
 using MAPIFolder = Microsoft.Office.Interop.Outlook.MAPIFolder;
@@ -498,8 +495,16 @@ namespace Ch.WelroRio.OutlookWrapper
                     }
                     if (oApp == null)
                     {
-                        oApp =
-                                (Application) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(("0006F03A-0000-0000-C000-000000000046"))));
+                        try
+                        {
+                            oApp =
+                                    (Application) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(("0006F03A-0000-0000-C000-000000000046"))));
+                        }
+                        catch (PlatformNotSupportedException)
+                        {
+                            // no COM on this platform (Mono): the Outlook stand-in is created directly
+                            oApp = new Application();
+                        }
                     }
                     Version outlookVersion = new Version(oApp.Version);
                     if (LoggerIG.PDebugEnabled)
@@ -574,8 +579,15 @@ namespace Ch.WelroRio.OutlookWrapper
                             }
                             // outlook-gui started
                             FileHandler.OpenInProgram("outlook.exe");
-                            oApp =
-                                    (Application) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(("0006F03A-0000-0000-C000-000000000046"))));
+                            try
+                            {
+                                oApp =
+                                        (Application) Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid(("0006F03A-0000-0000-C000-000000000046"))));
+                            }
+                            catch (PlatformNotSupportedException)
+                            {
+                                oApp = new Application();
+                            }
                             needsGuiStart = false;
                         }
                         Thread.Sleep(100);

@@ -23,12 +23,12 @@ namespace Ch.WelroRio.OutlookWrapper
 
         public static TaskItem CreateFromTemplateTask(string pPath)
         {
-            return POutlookApplication.CreateItemFromTemplate(pPath, PInstance.PTasks);
+            return (TaskItem)POutlookApplication.CreateItemFromTemplate(pPath, PInstance.PTasks);
         }
 
         public static MailItem CreateFromTemplateMail(string pPath)
         {
-            return POutlookApplication.CreateItemFromTemplate(pPath, PInstance.PMailsDraft);
+            return (MailItem)POutlookApplication.CreateItemFromTemplate(pPath, PInstance.PMailsDraft);
         }
 
         /// <summary>

@@ -6,11 +6,11 @@ namespace Ch.WelroRio.OutlookWrapper {
     using System.Windows.Forms;
     using Microsoft.Win32;
     using System.Diagnostics;
-    using Ch.WelroRio.ConfigForms;
     using Microsoft.Office.Interop.Outlook;
     using Ch.QuaroRa;
     using Ch.Norrolix.Services;
     using System.Runtime.CompilerServices;
+    using Exception = System.Exception;
 
     public partial class OutlookWrapper {
 

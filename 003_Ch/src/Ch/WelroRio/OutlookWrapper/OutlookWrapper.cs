@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Services.TSServices;
+using static Ch.Norrolix.Services.TSServices;
 using Ch.QuaroRa;
 using Ch.WelroRio.OutlookWrapper;
 using Microsoft.Office.Interop.Outlook;

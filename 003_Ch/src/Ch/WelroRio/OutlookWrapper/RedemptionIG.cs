@@ -6,7 +6,7 @@ using System.IO;
 using System.Diagnostics;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Services.TSServices;
+using static Ch.Norrolix.Services.TSServices;
 using Ch.Norrolix.Windows.Common;
 using Microsoft.Office.Interop.Outlook;
 using Exception = System.Exception;

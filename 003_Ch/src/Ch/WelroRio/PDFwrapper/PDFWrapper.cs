@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Ch.QuaroRa;
-using Ch.WelroRio.ExcelWrapper;
 
 using Spire.Pdf;
 using Spire.Pdf.Actions;

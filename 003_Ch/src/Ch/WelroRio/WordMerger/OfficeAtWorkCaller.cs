@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using Ch.QuaroRa;
-using Ch.WelroRio.Common;
 using Ch.Norrolix.Windows.Common;
 using System.Collections.Generic;
 
