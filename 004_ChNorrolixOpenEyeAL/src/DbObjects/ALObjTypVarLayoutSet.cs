@@ -4,7 +4,6 @@ using Janus.Windows.GridEX;
 
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Windows.Services;
 using System.ComponentModel;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
@@ -13,7 +12,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// DatasetKomponente for table ObjTypVarLayout
 	/// </summary>
 	[ToolboxItem(false)]
-	public class ALObjTypVarLayoutSet : ALObjTypVarLayoutSetBase
+	public partial class ALObjTypVarLayoutSet : ALObjTypVarLayoutSetBase
 	{
 		#region Constructors
 		/// <summary>

@@ -3,7 +3,6 @@ using Ch.Norrolix.Services;
 using System;
 using System.Runtime.Serialization;
 using System.Text;
-using Ch.Norrolix.OpenEyeAL.Render;
 using Ch.QuaroRa;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {
@@ -11,7 +10,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     /// This object represents the properties and methods of a ALTextverz.
     /// </summary>
     [Serializable()]
-    public class ALTextverz : ALTextverzBase, IComparable, IALTextverz {
+    public partial class ALTextverz : ALTextverzBase, IComparable, IALTextverz {
         #region constructors...	
         public ALTextverz() {
         }
