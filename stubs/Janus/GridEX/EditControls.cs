@@ -15,104 +15,74 @@ namespace Janus.Windows.GridEX.EditControls
         public ButtonAppearance ButtonAppearance { get; set; }
     }
 
-    /// <summary>Common part of the edit controls: a borderless text box filling the control.</summary>
-    public class EditBase : UserControl, ISupportInitialize
+    /// <summary>A text box that takes input through a mask (# digit, 0 digit, L letter, ? letter, A/a alphanumeric, & or C any).</summary>
+    public class MaskEdit : TextBox, ISupportInitialize
     {
-        private readonly TextBoxBase textBox;
-        private bool readOnly;
+        private MaskedTextProvider provider;
+        private string mask = string.Empty;
 
-        public EditBase() : this(new TextBox()) { }
+        public MaskEdit() { }
 
-        internal EditBase(TextBoxBase pTextBox)
+        public string Mask
         {
-            textBox = pTextBox;
-            textBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            textBox.Dock = DockStyle.Fill;
-            textBox.TextChanged += (s, e) => OnTextChanged(e);
-            textBox.KeyDown += (s, e) => OnKeyDown(e);
-            textBox.KeyUp += (s, e) => OnKeyUp(e);
-            textBox.KeyPress += (s, e) => OnKeyPress(e);
-            textBox.Click += (s, e) => OnClick(e);
-            textBox.DoubleClick += (s, e) => OnDoubleClick(e);
-            textBox.MouseDown += (s, e) => OnMouseDown(e);
-            textBox.MouseUp += (s, e) => OnMouseUp(e);
-            Controls.Add(textBox);
-            BackColor = SystemColors.Window;
-            Size = new Size(100, 20);
-            ControlStyle = new EditControlStyle();
+            get { return mask; }
+            set
+            {
+                mask = value ?? string.Empty;
+                provider = mask.Length == 0 ? null : new MaskedTextProvider(mask, System.Globalization.CultureInfo.CurrentCulture, true, '_', '\0', false);
+                if (provider != null) { provider.Set(Text ?? string.Empty); base.Text = provider.ToDisplayString(); }
+            }
         }
 
-        public TextBoxBase TextBox { get { return textBox; } }
-        public override string Text { get { return textBox.Text; } set { textBox.Text = value; } }
-        public virtual bool ReadOnly { get { return readOnly; } set { readOnly = value; textBox.ReadOnly = value; } }
-        public int MaxLength { get { return textBox.MaxLength; } set { textBox.MaxLength = value; } }
-        /// <summary>Alignment of the text: Near left, Center, Far right.</summary>
-        public TextAlignment TextAlignment
+        /// <summary>The text without the mask's prompts.</summary>
+        public object Value
         {
-            get { HorizontalAlignment a = Align; return a == HorizontalAlignment.Right ? TextAlignment.Far : a == HorizontalAlignment.Center ? TextAlignment.Center : TextAlignment.Near; }
-            set { Align = value == TextAlignment.Far ? HorizontalAlignment.Right : value == TextAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left; }
+            get { return provider == null ? Text : provider.ToString(false, true); }
+            set { Text = Convert.ToString(value); }
         }
 
-        private HorizontalAlignment Align
+        public override string Text
         {
-            get { return textBox is TextBox ? ((TextBox)textBox).TextAlign : ((MaskedTextBox)textBox).TextAlign; }
-            set { if (textBox is TextBox) ((TextBox)textBox).TextAlign = value; else ((MaskedTextBox)textBox).TextAlign = value; }
+            get { return base.Text; }
+            set
+            {
+                if (provider == null) { base.Text = value; return; }
+                provider.Clear();
+                provider.Set(value ?? string.Empty);
+                base.Text = provider.ToDisplayString();
+            }
         }
 
-        public bool Multiline { get { return textBox.Multiline; } set { textBox.Multiline = value; } }
-        public HorizontalAlignment TextAlign { get { return Align; } set { Align = value; } }
-        public bool WordWrap { get { return textBox.WordWrap; } set { textBox.WordWrap = value; } }
-        public bool AcceptsReturn { get { return textBox is TextBox && ((TextBox)textBox).AcceptsReturn; } set { if (textBox is TextBox) ((TextBox)textBox).AcceptsReturn = value; } }
-        public char PasswordChar { get { return textBox is TextBox ? ((TextBox)textBox).PasswordChar : '\0'; } set { if (textBox is TextBox) ((TextBox)textBox).PasswordChar = value; } }
-        public int SelectionStart { get { return textBox.SelectionStart; } set { textBox.SelectionStart = value; } }
-        public int SelectionLength { get { return textBox.SelectionLength; } set { textBox.SelectionLength = value; } }
-        public string SelectedText { get { return textBox.SelectedText; } set { textBox.SelectedText = value; } }
-        public void SelectAll() { textBox.SelectAll(); }
-        public new BorderStyle BorderStyle { get; set; }
-        public EditControlStyle ControlStyle { get; set; }
-        public VisualStyle VisualStyle { get; set; }
-        public Color Office2007CustomColor { get; set; }
-        public ButtonStyle ButtonStyle { get; set; }
-        public bool HideSelection { get { return textBox.HideSelection; } set { textBox.HideSelection = value; } }
-
-        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); textBox.Focus(); }
-        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); textBox.Enabled = Enabled; }
-        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); textBox.Font = Font; }
+        /// <summary>Puts a typed character into the next free mask position; characters the mask refuses are dropped.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || provider == null || ReadOnly) return;
+            int pos = SelectionStart;
+            if (e.KeyChar == '\b')
+            {
+                if (SelectionLength > 0) provider.RemoveAt(pos, pos + SelectionLength - 1);
+                else if (pos > 0) { provider.RemoveAt(pos - 1); pos--; }
+            }
+            else if (!char.IsControl(e.KeyChar))
+            {
+                if (SelectionLength > 0) provider.RemoveAt(pos, pos + SelectionLength - 1);
+                int next = provider.FindEditPositionFrom(pos, true);
+                int tested; MaskedTextResultHint hint;
+                if (next >= 0 && provider.InsertAt(e.KeyChar, next, out tested, out hint)) pos = tested + 1;
+            }
+            else return;
+            e.Handled = true;
+            base.Text = provider.ToDisplayString();
+            SelectionStart = Math.Min(pos, TextLength);
+        }
 
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
     }
 
-    /// <summary>A text box that takes input through a mask.</summary>
-    public class MaskEdit : EditBase
-    {
-        private readonly MaskedTextBox masked;
-
-        public MaskEdit() : this(new MaskedTextBox()) { }
-        private MaskEdit(MaskedTextBox pBox) : base(pBox) { masked = pBox; masked.PromptChar = '_'; }
-
-        public string Mask { get { return masked.Mask; } set { masked.Mask = value ?? string.Empty; } }
-        public bool IncludeLiterals { get; set; } = true;
-        public bool IncludePrompt { get; set; }
-
-        /// <summary>The text as the mask settings give it: with or without literals and prompts.</summary>
-        public object Value
-        {
-            get
-            {
-                MaskFormat f = IncludeLiterals ? (IncludePrompt ? MaskFormat.IncludePromptAndLiterals : MaskFormat.IncludeLiterals) : (IncludePrompt ? MaskFormat.IncludePrompt : MaskFormat.ExcludePromptAndLiterals);
-                MaskFormat old = masked.TextMaskFormat;
-                masked.TextMaskFormat = f;
-                string t = masked.Text;
-                masked.TextMaskFormat = old;
-                return t;
-            }
-            set { masked.Text = Convert.ToString(value); }
-        }
-    }
-
-    /// <summary>A text box for numbers: Value is the parsed number, shown in FormatString.</summary>
-    public class NumericEdit : EditBase
+    /// <summary>A text box for numbers: Value is the parsed number, shown in FormatString or FormatMask.</summary>
+    public class NumericEdit : TextBox, ISupportInitialize
     {
         private object value;
         private int decimalDigits = 2;
@@ -120,16 +90,12 @@ namespace Janus.Windows.GridEX.EditControls
 
         public NumericEdit()
         {
-            TextAlignment = TextAlignment.Far;
-            ValueType = NumericEditValueType.Decimal;
+            TextAlign = HorizontalAlignment.Right;
             FormatMask = NumericEditFormatMask.General;
-            TextBox.Leave += (s, e) => ParseText();
-            TextBox.KeyPress += TextBox_KeyPress;
             value = 0m;
             UpdateText();
         }
 
-        public NumericEditValueType ValueType { get; set; }
         public NumericEditFormatMask FormatMask { get; set; }
         public NumericEditMode EditMode { get; set; }
         public string FormatString { get; set; }
@@ -157,29 +123,15 @@ namespace Janus.Windows.GridEX.EditControls
         /// <summary>The text; setting it parses it into Value.</summary>
         public override string Text { get { return base.Text; } set { base.Text = value; if (!updating) Value = value; } }
 
-
         private object Coerce(object v)
         {
-            if (v == null || v == DBNull.Value || (v is string && ((string)v).Trim().Length == 0)) return AllowNull ? v == null ? null : DBNull.Value : (object)ToType(0m);
+            if (v == null || v == DBNull.Value || (v is string && ((string)v).Trim().Length == 0)) return AllowNull ? v == null ? null : DBNull.Value : (object)0m;
             decimal d;
-            if (v is string) { if (!decimal.TryParse((string)v, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return value; }
+            if (v is string) { if (!decimal.TryParse(((string)v).Replace("'", ""), NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return value; }
             else d = Convert.ToDecimal(v, CultureInfo.CurrentCulture);
             if (d < MinValue) d = MinValue;
             if (d > MaxValue) d = MaxValue;
             if (NumericScale >= 0 && NumericScale <= 28) d = Math.Round(d, NumericScale);
-            return ToType(d);
-        }
-
-        private object ToType(decimal d)
-        {
-            switch (ValueType)
-            {
-                case NumericEditValueType.Int16: return (short)d;
-                case NumericEditValueType.Int32: return (int)d;
-                case NumericEditValueType.Int64: return (long)d;
-                case NumericEditValueType.Double: return (double)d;
-                case NumericEditValueType.Single: return (float)d;
-            }
             return d;
         }
 
@@ -188,33 +140,40 @@ namespace Janus.Windows.GridEX.EditControls
             updating = true;
             try
             {
-                if (value == null || value == DBNull.Value) { TextBox.Text = string.Empty; return; }
+                if (value == null || value == DBNull.Value) { base.Text = string.Empty; return; }
                 IFormattable f = (IFormattable)value;
-                string fmt = !string.IsNullOrEmpty(FormatString) ? FormatString : FormatMask == NumericEditFormatMask.Numeric ? "N" + decimalDigits : FormatMask == NumericEditFormatMask.Currency ? "C" + decimalDigits : FormatMask == NumericEditFormatMask.Percent ? "P" + decimalDigits : null;
-                TextBox.Text = fmt == null ? f.ToString(null, CultureInfo.CurrentCulture) : f.ToString(fmt, CultureInfo.CurrentCulture);
+                string fmt = !string.IsNullOrEmpty(FormatString) ? FormatString : FormatMask == NumericEditFormatMask.Numeric ? "N" + decimalDigits : FormatMask == NumericEditFormatMask.Currency ? "C" + decimalDigits : FormatMask == NumericEditFormatMask.Percent ? "P" + decimalDigits : "0." + new string('#', Math.Max(decimalDigits, 0));
+                base.Text = f.ToString(fmt, CultureInfo.CurrentCulture);
             }
             finally { updating = false; }
         }
 
-        private void ParseText() { if (!updating) Value = TextBox.Text; }
+        private void ParseText() { if (!updating) Value = base.Text; }
 
-        private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
+        protected override void OnLeave(EventArgs e) { ParseText(); base.OnLeave(e); }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
         {
+            base.OnKeyPress(e);
+            if (e.KeyChar == '\r') { ParseText(); return; }
             if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)) return;
-            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator + CultureInfo.CurrentCulture.NumberFormat.NegativeSign + "'";
-            if (sep.IndexOf(e.KeyChar) < 0) e.Handled = true;
-            if (e.KeyChar == '\r') ParseText();
+            NumberFormatInfo nf = CultureInfo.CurrentCulture.NumberFormat;
+            string allowed = nf.NumberDecimalSeparator + nf.NumberGroupSeparator + nf.NegativeSign + "'";
+            if (allowed.IndexOf(e.KeyChar) < 0) e.Handled = true;
         }
 
         public event EventHandler ValueChanged;
         protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
     }
 
-    public enum NumericEditValueType { Decimal, Double, Single, Int16, Int32, Int64, Currency }
-
     /// <summary>A combo whose drop-down is a GridEX of the bound items; Value is the ValueMember of the chosen item.</summary>
-    public class MultiColumnCombo : EditBase
+    public class MultiColumnCombo : UserControl, ISupportInitialize
     {
+        private readonly TextBox textBox;
+        private bool readOnly;
         private readonly Button button;
         private readonly GridEXDropDown dropDownList;
         private readonly ToolStripDropDown popup;
@@ -224,6 +183,18 @@ namespace Janus.Windows.GridEX.EditControls
 
         public MultiColumnCombo()
         {
+            textBox = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Dock = DockStyle.Fill };
+            textBox.TextChanged += (s, e) => OnTextChanged(e);
+            textBox.KeyDown += (s, e) => OnKeyDown(e);
+            textBox.KeyUp += (s, e) => OnKeyUp(e);
+            textBox.KeyPress += (s, e) => OnKeyPress(e);
+            textBox.Click += (s, e) => OnClick(e);
+            textBox.MouseDown += (s, e) => OnMouseDown(e);
+            textBox.MouseUp += (s, e) => OnMouseUp(e);
+            Controls.Add(textBox);
+            BackColor = SystemColors.Window;
+            Size = new Size(150, 20);
+            ControlStyle = new EditControlStyle();
             button = new Button { Dock = DockStyle.Right, Width = 18, Text = "▾", FlatStyle = FlatStyle.Flat, TabStop = false };
             button.FlatAppearance.BorderSize = 0;
             Controls.Add(button);
@@ -235,8 +206,25 @@ namespace Janus.Windows.GridEX.EditControls
             dropDownList.RowDoubleClick += (s, e) => { PickRow(e.Row); popup.Close(); };
             dropDownList.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { PickRow(dropDownList.CurrentRow); popup.Close(); e.Handled = true; } };
             dropDownList.ClickRow += (s, e) => { PickRow(e.Row); popup.Close(); };
-            TextBox.Leave += (s, e) => MatchText();
-            TextBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) { DroppedDown = true; e.Handled = true; } };
+            textBox.Leave += (s, e) => MatchText();
+            textBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) { DroppedDown = true; e.Handled = true; } };
+        }
+
+        public TextBox TextBox { get { return textBox; } }
+        public override string Text { get { return textBox.Text; } set { textBox.Text = value; } }
+        public bool ReadOnly { get { return readOnly; } set { readOnly = value; textBox.ReadOnly = value; if (button != null) button.Enabled = Enabled && !value; } }
+        public void SelectAll() { textBox.SelectAll(); }
+        public int SelectionStart { get { return textBox.SelectionStart; } set { textBox.SelectionStart = value; } }
+        public string SelectedText { get { return textBox.SelectedText; } set { textBox.SelectedText = value; } }
+        public new BorderStyle BorderStyle { get; set; }
+        public EditControlStyle ControlStyle { get; set; }
+        public VisualStyle VisualStyle { get; set; }
+
+        /// <summary>Alignment of the text: Near left, Center, Far right.</summary>
+        public TextAlignment TextAlignment
+        {
+            get { return textBox.TextAlign == HorizontalAlignment.Right ? TextAlignment.Far : textBox.TextAlign == HorizontalAlignment.Center ? TextAlignment.Center : TextAlignment.Near; }
+            set { textBox.TextAlign = value == TextAlignment.Far ? HorizontalAlignment.Right : value == TextAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Left; }
         }
 
         public GridEXDropDown DropDownList { get { return dropDownList; } }
@@ -247,7 +235,12 @@ namespace Janus.Windows.GridEX.EditControls
         public bool AutoComplete { get; set; }
         public bool NotInList { get; private set; }
         public ComboStyle ComboStyle { get; set; }
-        public object SelectedItem { get { GridEXRow r = dropDownList.GetRow(selectedIndex); return r == null ? null : r.DataRow; } }
+        /// <summary>The bound item chosen; setting it chooses that item (null clears the choice).</summary>
+        public object SelectedItem
+        {
+            get { GridEXRow r = dropDownList.GetRow(selectedIndex); return r == null ? null : r.DataRow; }
+            set { if (value == null) Value = null; else PickRow(dropDownList.GetRowByDataItem(value)); }
+        }
         public GridEXLayout DesignTimeLayout { get { return dropDownList.DesignTimeLayout; } set { dropDownList.DesignTimeLayout = value; } }
         public GridEXLayoutCollection Layouts { get { return dropDownList.Layouts; } }
         public int DropDownWidth { get { return dropDownList.Width; } set { dropDownList.Width = value; } }
@@ -316,7 +309,7 @@ namespace Janus.Windows.GridEX.EditControls
         private void ShowText(object pItem)
         {
             updating = true;
-            try { TextBox.Text = pItem == null ? string.Empty : Convert.ToString(Member(pItem, DisplayMember), CultureInfo.CurrentCulture); }
+            try { textBox.Text = pItem == null ? string.Empty : Convert.ToString(Member(pItem, DisplayMember), CultureInfo.CurrentCulture); }
             finally { updating = false; }
         }
 
@@ -333,7 +326,7 @@ namespace Janus.Windows.GridEX.EditControls
         private void MatchText()
         {
             if (updating) return;
-            string t = TextBox.Text;
+            string t = textBox.Text;
             if (t.Length == 0) { NotInList = false; if (value != null) { selectedIndex = -1; value = null; OnValueChanged(EventArgs.Empty); } return; }
             foreach (GridEXRow r in dropDownList.GetDataRows())
                 if (string.Equals(Convert.ToString(Member(r.DataRow, DisplayMember), CultureInfo.CurrentCulture), t, StringComparison.CurrentCultureIgnoreCase)) { PickRow(r); return; }
@@ -350,7 +343,11 @@ namespace Janus.Windows.GridEX.EditControls
         protected virtual void OnDropDown(EventArgs e) { DropDown?.Invoke(this, e); }
         protected virtual void OnClosed(EventArgs e) { Closed?.Invoke(this, e); }
 
-        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); button.Enabled = Enabled && !ReadOnly; }
-        public override bool ReadOnly { get { return base.ReadOnly; } set { base.ReadOnly = value; if (button != null) button.Enabled = Enabled && !value; } }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); textBox.Enabled = Enabled; button.Enabled = Enabled && !ReadOnly; }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); textBox.Focus(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); textBox.Font = Font; }
+
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
     }
 }

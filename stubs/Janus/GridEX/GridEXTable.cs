@@ -213,7 +213,9 @@ namespace Janus.Windows.GridEX
         public int ImageIndex { get; set; }
         public string ImageKey { get; set; }
         public Image HeaderImage { get; set; }
-        public bool HasValueList { get { return ValueList != null && ValueList.Count > 0; } }
+        /// <summary>Whether the column shows its values through ValueList.</summary>
+        public bool HasValueList { get { return hasValueList || (ValueList != null && ValueList.Count > 0); } set { hasValueList = value; } }
+        private bool hasValueList;
         public GridEXValueListItemCollection ValueList { get; private set; }
         public GridEXDropDown DropDown { get; set; }
         public string DisplayMember { get; set; }

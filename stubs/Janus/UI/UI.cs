@@ -474,6 +474,7 @@ namespace Janus.Windows.UI.Dock
         }
 
         public void SelectPanel(UIPanelBase pPanel) { SelectedPanel = pPanel; }
+        public void SelectPanel(UIPanelBase pPanel, bool pActivate) { SelectedPanel = pPanel; if (pActivate && pPanel != null && SelectedPanel == pPanel) pPanel.Activate(); }
         public void SelectPanel(int pIndex) { if (pIndex >= 0 && pIndex < panels.Count) SelectedPanel = panels[pIndex]; }
 
         private void OnPanelAdded(UIPanelBase p)
