@@ -373,14 +373,18 @@ namespace Janus.Windows.GridEX
             {
                 foreach (GridEXRow r in shown) { r.Parent = null; rows.Add(r); }
             }
-            int count = rows.Count;
-            if (view.RowCount != count)
-            {
-                if (count == 0) view.Rows.Clear();
-                else view.RowCount = count;
-            }
+            SyncRowCount();
             if (current != null && rows.Contains(current) && CurrentRow != current) MoveTo(current);
             view.Invalidate();
+        }
+
+        /// <summary>Gives the inner grid one row per shown row (none while it has no columns).</summary>
+        private void SyncRowCount()
+        {
+            int count = view.ColumnCount == 0 ? 0 : rows.Count;
+            if (view.RowCount == count) return;
+            if (count == 0) view.Rows.Clear();
+            else view.RowCount = count;
         }
 
         internal void ApplyFilterInternal()
@@ -701,6 +705,7 @@ namespace Janus.Windows.GridEX
                     if (i >= 0) view.Columns[i].HeaderCell.SortGlyphDirection = k.SortOrder == SortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.Ascending;
                 }
                 ApplyEditSettings();
+                SyncRowCount();
                 if (currentPosition >= 0 && currentPosition < view.RowCount && view.ColumnCount > 0)
                 {
                     int ci = currentColumn != null ? shownColumns.IndexOf(currentColumn) : -1;
@@ -1033,6 +1038,13 @@ namespace Janus.Windows.GridEX
             if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
         }
 
+        /// <summary>The grid's context menu opens on the rows too.</summary>
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            view.ContextMenuStrip = ContextMenuStrip;
+        }
+
         private MouseEventArgs Translate(MouseEventArgs e)
         {
             Point p = PointToClient(view.PointToScreen(e.Location));
@@ -1244,8 +1256,8 @@ namespace Janus.Windows.GridEX
         public bool Hierarchical { get; set; }
         public bool UpdateOnLeave { get; set; } = true;
         public int VisibleRows { get; set; }
-        public Dictionary<GridEXBuiltInText, string> BuiltInTexts { get { return builtInTexts; } }
-        private readonly Dictionary<GridEXBuiltInText, string> builtInTexts = new Dictionary<GridEXBuiltInText, string>();
+        public GridEXBuiltInTexts BuiltInTexts { get { return builtInTexts; } }
+        private readonly GridEXBuiltInTexts builtInTexts = new GridEXBuiltInTexts();
 
         /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
         public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
@@ -1253,4 +1265,15 @@ namespace Janus.Windows.GridEX
         #endregion
     }
 
+
+    /// <summary>The texts the grid shows for its own parts (group-by box, total row, filter bar); empty until set.</summary>
+    public class GridEXBuiltInTexts
+    {
+        private readonly Dictionary<GridEXBuiltInText, string> texts = new Dictionary<GridEXBuiltInText, string>();
+        public string this[GridEXBuiltInText key]
+        {
+            get { string t; return texts.TryGetValue(key, out t) ? t : string.Empty; }
+            set { texts[key] = value; }
+        }
+    }
 }
