@@ -687,6 +687,13 @@ namespace Janus.Windows.GridEX
                     if (c.ColumnType == ColumnType.CheckBox || c.EditType == EditType.CheckBox) dc = new DataGridViewCheckBoxColumn();
                     else if (c.ColumnType == ColumnType.Image || c.ColumnType == ColumnType.Icon) dc = new DataGridViewImageColumn();
                     else if (c.ColumnType == ColumnType.Link) dc = new DataGridViewLinkColumn();
+                    else if (IsListEdit(c.EditType) && (c.HasValueList || c.DropDown != null))
+                    {
+                        DataGridViewComboBoxColumn cc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                        if (c.DropDown != null) foreach (GridEXRow r in c.DropDown.GetDataRows()) cc.Items.Add(c.DropDown.GetDisplayText(c.DropDown.ValueOf(r)) ?? string.Empty);
+                        else foreach (GridEXValueListItem i in c.ValueList) cc.Items.Add(i.Text ?? string.Empty);
+                        dc = cc;
+                    }
                     else dc = new DataGridViewTextBoxColumn();
                     dc.Name = c.Key;
                     dc.HeaderText = c.Caption;
@@ -724,6 +731,11 @@ namespace Janus.Windows.GridEX
             if (view.MultiSelect != multi) view.MultiSelect = multi;
             view.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False;
             view.RowHeadersVisible = RecordNavigator || ShowRowHeaders;
+        }
+
+        private static bool IsListEdit(EditType pType)
+        {
+            return pType == EditType.Combo || pType == EditType.DropDownList || pType == EditType.MultiColumnCombo || pType == EditType.MultiColumnDropDown;
         }
 
         internal void AutoSizeColumn(GridEXColumn pColumn)
@@ -814,7 +826,12 @@ namespace Janus.Windows.GridEX
             else if (dc is DataGridViewImageColumn)
                 e.Value = value as Image ?? (r.Cells[c].Image);
             else
-                e.Value = FormatValue(c, value);
+            {
+                string text = FormatValue(c, value);
+                DataGridViewComboBoxColumn cc = dc as DataGridViewComboBoxColumn;
+                if (cc != null && !cc.Items.Contains(text)) cc.Items.Add(text);
+                e.Value = text;
+            }
         }
 
         private static bool IsTrue(GridEXColumn c, object value)

@@ -27,6 +27,13 @@ namespace Janus.Windows.GridEX
             return null;
         }
 
+        /// <summary>The ValueMember of a row's item.</summary>
+        internal object ValueOf(GridEXRow pRow)
+        {
+            PropertyDescriptor pd = GetProperty(ValueMember, pRow.DataRow);
+            return pd == null ? null : pd.GetValue(pRow.DataRow);
+        }
+
         /// <summary>The text the DisplayMember gives for a value; null when no item has it.</summary>
         public string GetDisplayText(object pValue)
         {

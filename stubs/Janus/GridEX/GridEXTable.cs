@@ -158,6 +158,7 @@ namespace Janus.Windows.GridEX
             CheckBoxTrueValue = true;
             CheckBoxFalseValue = false;
             ValueList = new GridEXValueListItemCollection();
+            ValueList.Changed = Changed;
             HeaderStyle = new GridEXFormatStyle();
         }
 
@@ -178,8 +179,10 @@ namespace Janus.Windows.GridEX
         public int Width { get { return width; } set { if (width != value) { width = value; Changed(); } } }
         public int Position { get { return position < 0 ? Index : position; } set { position = value; Changed(); } }
         public string FormatString { get { return formatString; } set { formatString = value; Changed(); } }
-        public ColumnType ColumnType { get; set; }
-        public EditType EditType { get; set; }
+        public ColumnType ColumnType { get { return columnType; } set { if (columnType != value) { columnType = value; Changed(); } } }
+        public EditType EditType { get { return editType; } set { if (editType != value) { editType = value; Changed(); } } }
+        private ColumnType columnType;
+        private EditType editType;
         /// <summary>The type of the values; taken from the bound field unless set.</summary>
         public Type Type { get { return type ?? typeof(string); } set { type = value; typeSet = value != null; } }
         private Type type;
