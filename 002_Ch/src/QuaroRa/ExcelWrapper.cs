@@ -3738,7 +3738,7 @@ namespace Ch.QuaroRa
 
             var font = new DocumentFormat.OpenXml.Spreadsheet.Font(
                 new DocumentFormat.OpenXml.Spreadsheet.FontSize() { Val = 11 },
-                new DocumentFormat.OpenXml.Spreadsheet.Color() { Rgb = pColor.ToHex() },
+                new DocumentFormat.OpenXml.Spreadsheet.Color() { Rgb = "FF" + ColorHandler.ColorToHexString(pColor) },
                 new DocumentFormat.OpenXml.Spreadsheet.FontName() { Val = pFont.Name });
 
             if (pFont.Bold)
