@@ -979,7 +979,7 @@ namespace Ch.QuaroRa
                 {
                     rtStr = Application.ProductName;
                 }
-                if (LoginUser.PUserInfo.PProdukt != LoginUser.UserInfo.Products.None)
+                if (LoginUser.PUserInfo.PProdukt != ProduktID.unknown)
                 {
                     rtStr = LoginUser.PUserInfo.PProdukt.ToString();
                 }
