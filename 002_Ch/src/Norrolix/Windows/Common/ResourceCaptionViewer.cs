@@ -44,6 +44,16 @@ namespace Ch.Norrolix.Windows.Common
 			FillList();
 		}
 
+		/// <summary>
+		/// Shows the captions again after they were read anew; the filter and the selection stay.
+		/// </summary>
+		public void Reload(Dictionary<string, string> pCaptions)
+		{
+			string lSelected = selected;
+			LoadData(pCaptions);
+			PSelectedString = lSelected;
+		}
+
 		public string PSelectedString
 		{
 			get { return selected; }
