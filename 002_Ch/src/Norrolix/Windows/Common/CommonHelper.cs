@@ -49,7 +49,7 @@ namespace Ch.Norrolix.Windows.Common
                 try
                 {
                     vResource = ResourceManagerIG.GetString(pKey,
-                        pStyle, null);
+                        pStyle, (string)null);
                 }
                 catch
                 {

@@ -152,7 +152,7 @@ namespace Ch.Norrolix.Windows.Common {
       // The message is built only when opening fails and the caller asked for it; the result is
       // returned either way.
       if(!lReturn && pWithMessage) {
-        string lMessage = string.Format("{0}.\n\n{1}:\n'{2}'", ResourceManagerIG.GetString("IC_InvalidPath", StringStyle.FirstUpper, null), PBez, PLink);
+        string lMessage = string.Format("{0}.\n\n{1}:\n'{2}'", ResourceManagerIG.GetString("IC_InvalidPath", StringStyle.FirstUpper, (string)null), PBez, PLink);
         string lTitle = ResourceManagerIG.GetString("IC_Error");
         System.Windows.Forms.MessageBox.Show(lMessage, lTitle);
       }

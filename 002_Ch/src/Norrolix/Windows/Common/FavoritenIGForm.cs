@@ -218,14 +218,14 @@ namespace Ch.Norrolix.Windows.Common
                 {
                     if (!tmpIGFav.PIsValid)
                     {
-                        this.PMessageProvider.SetErrorMessage(tmpIGFav, "PLink", ResourceManagerIG.GetString("IC_InvalidPath", StringStyle.FirstUpper, null));
+                        this.PMessageProvider.SetErrorMessage(tmpIGFav, "PLink", ResourceManagerIG.GetString("IC_InvalidPath", StringStyle.FirstUpper, (string)null));
                     }
                 }
                 foreach (FavoritIG tmpIGFav in (ArrayList)geFavoritenAll.DataSource)
                 {
                     if (!tmpIGFav.PIsValid)
                     {
-                        this.PMessageProvider.SetErrorMessage(tmpIGFav, "PLink", ResourceManagerIG.GetString("IC_InvalidPath", StringStyle.FirstUpper, null));
+                        this.PMessageProvider.SetErrorMessage(tmpIGFav, "PLink", ResourceManagerIG.GetString("IC_InvalidPath", StringStyle.FirstUpper, (string)null));
                     }
                 }
             }

@@ -2463,7 +2463,7 @@ namespace Ch.Norrolix.Windows.Forms
                 if (!pForce)
                 {
                     string message = ResourceManagerIG.GetString("IC_AskResetGridexLayout");
-                    string caption = ResourceManagerIG.GetString("IC_Reset", StringStyle.FirstUpper, null);
+                    string caption = ResourceManagerIG.GetString("IC_Reset", StringStyle.FirstUpper, (string)null);
                     if (System.Windows.Forms.MessageBox.Show(message, caption, MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question)
                             == System.Windows.Forms.DialogResult.No)
                     {
@@ -5765,7 +5765,7 @@ namespace Ch.Norrolix.Windows.Forms
             //Grouping
             try
             {
-                string groupingText = ResourceManagerIG.GetString("IC_Gruppierung", StringStyle.FirstUpper, null);
+                string groupingText = ResourceManagerIG.GetString("IC_Gruppierung", StringStyle.FirstUpper, (string)null);
                 // A resource lookup that returns the key itself means no translation was found.
                 // The built-in text is then kept.
                 if (!groupingText.Equals("IC_Gruppierung"))
