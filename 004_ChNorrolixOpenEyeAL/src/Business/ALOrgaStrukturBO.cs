@@ -4,7 +4,6 @@ namespace Ch.Norrolix.OpenEyeAL.Business
     using Ch.Norrolix.DBLayer;
     using Ch.Norrolix.OpenEyeAL.DbObjects;
     using Ch.Norrolix.Services;
-    using Gate = Ch.Norrolix.Constants.GateDefinition;
 	
 	/// <summary>
 	/// Business object for an organisational unit; keeps its location label in the text list and

@@ -8,7 +8,6 @@ namespace Ch.Norrolix.OpenEyeAL.Business
     using Ch.Norrolix.OpenEyeAL;
     using Ch.Norrolix.Services;
     using Ch.Norrolix.Windows.Common;
-    using Gate = Constants.GateDefinition;
 	
 	/// <summary>
 	/// Business object for a country; refuses deletion while the country is still referenced.

@@ -237,7 +237,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 		private ALModul[] GetMissingModuls(ALTabVerzeichnis pVerz, DataBaseHandler pUseHandler)
 		{
 			ArrayList retList = new ArrayList();
-			ALModul[] moduls = ALModulBase.GetAll(pUseHandler);
+			ALModul[] moduls = ALModulBase.GetAll(pUseHandler).PEntityList.ToArray();
 			foreach (ALModul daModul in moduls)
 			{
 				if (daModul.PModulKey == pVerz.PModulKey || daModul.PMandantKey != pVerz.PMandantKey)

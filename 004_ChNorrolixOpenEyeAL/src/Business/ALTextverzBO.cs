@@ -113,7 +113,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 			}
 			// All language versions with this text number in the client and module are deleted,
 			// not only the main record.
-			ALTextverz[] textList = ALTextverzBase.QueryAllForTextNr(this.PHandler, this.PALTextverz.PMandantKey, this.PALTextverz.PModulKey, this.PALTextverz.PTextNrKey);
+			ALTextverz[] textList = ALTextverzBase.QueryAllForTextNr(this.PHandler, this.PALTextverz.PMandantKey, this.PALTextverz.PModulKey, this.PALTextverz.PTextNrKey).PEntityList.ToArray();
 			foreach (ALTextverz item in textList)
 			{
 				item.PIsToDelete = true;

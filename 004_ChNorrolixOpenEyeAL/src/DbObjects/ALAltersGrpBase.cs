@@ -516,7 +516,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				lSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableAltersGrp(lSet.PTable, "");
 
-				lSet = ALStoredProcCallBase.ALe0062GetAll(pHandler, lSet.PTable, pSelectColumns);
+				lSet = (ALAltersGrpSet)ALStoredProcCallBase.ALe0062GetAll(pHandler, lSet.PTable, pSelectColumns);
 
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
@@ -578,7 +578,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					ALAltersGrpSet lSet = new ALAltersGrpSet();
 					lSet.Tables.Add(CTableName);
 					ALDataSetHelper.FillSchemaForTableAltersGrp(lSet.PTable, "");
-					lSet = ALStoredProcCallBase.ALe0062GetById(pHandler, lSet.PTable, pAltersGrpNrInt, pMandant, pModul, pSelectColumns);
+					lSet = (ALAltersGrpSet)ALStoredProcCallBase.ALe0062GetById(pHandler, lSet.PTable, pAltersGrpNrInt, pMandant, pModul, pSelectColumns);
 
 					lResult = lSet.GetEntity(0);
 				}

@@ -17,6 +17,14 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
   //************* Class BaZuordAlimBase
   public class ALBaZuordAlimBase : Entity, IConcurrentEntity, IEntity
   {
+		/// <summary>
+		/// Position of the column behind a property (the column accessors below address columns by property name).
+		/// </summary>
+		private static int Col(string pPropertyName)
+		{
+			return GetTableInfo().PColumnInfos.FindProperty(pPropertyName).PIndex;
+		}
+
     public static Type PEntityType
 
     {
@@ -153,15 +161,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		    { 
 		      // A null rowid is replaced with an empty array, so a never-saved entity compares as
 		      // an empty timestamp.
-		      if (IsNull(CPRowid)) 
+		      if (IsNull(Col(CPRowid))) 
 		      {
 		          PRowid = new byte[0]; 
 		      }
-              return (byte[])this[CPRowid];
+              return (byte[])this[Col(CPRowid)];
             }
 		    set 
 		    { 
-				SetValue(CPRowid, value, false);
+				SetValue(Col(CPRowid), value, false);
 			}
 		  }
 
@@ -177,15 +185,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPBaZuordNrIntKey)) 
+		      if (IsNull(Col(CPBaZuordNrIntKey))) 
 		      {
 		          PBaZuordNrIntKey = 0; 
 		      }
-              return (int)this[CPBaZuordNrIntKey];
+              return (int)this[Col(CPBaZuordNrIntKey)];
             }
 		    set 
 		    { 
-				SetValue(CPBaZuordNrIntKey, value);
+				SetValue(Col(CPBaZuordNrIntKey), value);
 			}
 		  }
 
@@ -193,15 +201,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPBaAuswNr)) 
+		      if (IsNull(Col(CPBaAuswNr))) 
 		      {
 		          PBaAuswNr = 0; 
 		      }
-              return (int)this[CPBaAuswNr];
+              return (int)this[Col(CPBaAuswNr)];
             }
 		    set 
 		    { 
-				SetValue(CPBaAuswNr, value);
+				SetValue(Col(CPBaAuswNr), value);
 			}
 		  }
 
@@ -209,15 +217,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPBaBevFoNr)) 
+		      if (IsNull(Col(CPBaBevFoNr))) 
 		      {
 		          PBaBevFoNr = 0; 
 		      }
-              return (int)this[CPBaBevFoNr];
+              return (int)this[Col(CPBaBevFoNr)];
             }
 		    set 
 		    { 
-				SetValue(CPBaBevFoNr, value);
+				SetValue(Col(CPBaBevFoNr), value);
 			}
 		  }
 
@@ -225,15 +233,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPBaVpNr)) 
+		      if (IsNull(Col(CPBaVpNr))) 
 		      {
 		          PBaVpNr = 0; 
 		      }
-              return (int)this[CPBaVpNr];
+              return (int)this[Col(CPBaVpNr)];
             }
 		    set 
 		    { 
-				SetValue(CPBaVpNr, value);
+				SetValue(Col(CPBaVpNr), value);
 			}
 		  }
 
@@ -241,15 +249,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPBaBevVpNr)) 
+		      if (IsNull(Col(CPBaBevVpNr))) 
 		      {
 		          PBaBevVpNr = 0; 
 		      }
-              return (int)this[CPBaBevVpNr];
+              return (int)this[Col(CPBaBevVpNr)];
             }
 		    set 
 		    { 
-				SetValue(CPBaBevVpNr, value);
+				SetValue(Col(CPBaBevVpNr), value);
 			}
 		  }
 
@@ -259,15 +267,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		    { 
 		      // An unset module key is filled from the logged-in user on first read and then stays
 		      // fixed for this entity.
-		      if (! IsFilled(CPModulKey)) 
+		      if (! IsFilled(Col(CPModulKey))) 
 		      {
 					PModulKey = LoginUser.PUserInfo.PModul;
 			  }
-              return (int)this[CPModulKey];
+              return (int)this[Col(CPModulKey)];
             }
 		    set 
 		    { 
-				SetValue(CPModulKey, value);
+				SetValue(Col(CPModulKey), value);
 			}
 		  }
 
@@ -277,15 +285,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		    { 
 		      // An unset client key takes the logged-in user's client, so reading it before saving
 		      // binds the row to that client.
-		      if (! IsFilled(CPMandantKey)) 
+		      if (! IsFilled(Col(CPMandantKey))) 
 		      {
 					PMandantKey = LoginUser.PUserInfo.PMandant;
 			  }
-              return (int)this[CPMandantKey];
+              return (int)this[Col(CPMandantKey)];
             }
 		    set 
 		    { 
-				SetValue(CPMandantKey, value);
+				SetValue(Col(CPMandantKey), value);
 			}
 		  }
 
@@ -304,13 +312,13 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		    { 
 				      // Returns DBNull rather than a DateTime when no date is stored, so callers
 				      // must test before casting.
-				      if (IsNullDate(CPMutdatetime))
+				      if (IsNullDate(Col(CPMutdatetime)))
 				      {
 					      return DBNull.Value;
 				      }
 				      else
 				      {
-						  return (DateTime)this[CPMutdatetime]; 
+						  return (DateTime)this[Col(CPMutdatetime)]; 
 					  }
 				  
         }
@@ -338,15 +346,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (! IsFilled(CPMutUser)) 
+		      if (! IsFilled(Col(CPMutUser))) 
 		      {
 		          PMutUser = 0; 
 		      }
-              return (int)this[CPMutUser];
+              return (int)this[Col(CPMutUser)];
             }
 		    set 
 		    { 
-				SetValue(CPMutUser, value, false);
+				SetValue(Col(CPMutUser), value, false);
 			}
 		  }
 
@@ -402,15 +410,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		    get 
 		    { 
 		      // An unset origin client also defaults to the logged-in user's client.
-		      if (! IsFilled(CPMandHerk)) 
+		      if (! IsFilled(Col(CPMandHerk))) 
 		      {
 					PMandHerk = LoginUser.PUserInfo.PMandant;
 			  }
-              return (int)this[CPMandHerk];
+              return (int)this[Col(CPMandHerk)];
             }
 		    set 
 		    { 
-				SetValue(CPMandHerk, value);
+				SetValue(Col(CPMandHerk), value);
 			}
 		  }
 
@@ -418,15 +426,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPArtikelVerrSh)) 
+		      if (IsNull(Col(CPArtikelVerrSh))) 
 		      {
 		          PArtikelVerrSh = 0; 
 		      }
-              return (int)this[CPArtikelVerrSh];
+              return (int)this[Col(CPArtikelVerrSh)];
             }
 		    set 
 		    { 
-				SetValue(CPArtikelVerrSh, value);
+				SetValue(Col(CPArtikelVerrSh), value);
 			}
 		  }
 
@@ -434,15 +442,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPBaVerrShNbev)) 
+		      if (IsNull(Col(CPBaVerrShNbev))) 
 		      {
 		          PBaVerrShNbev = 0; 
 		      }
-              return (int)this[CPBaVerrShNbev];
+              return (int)this[Col(CPBaVerrShNbev)];
             }
 		    set 
 		    { 
-				SetValue(CPBaVerrShNbev, value);
+				SetValue(Col(CPBaVerrShNbev), value);
 			}
 		  }
 
@@ -450,15 +458,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPBaGebuehr)) 
+		      if (IsNull(Col(CPBaGebuehr))) 
 		      {
 		          PBaGebuehr = 0; 
 		      }
-              return (int)this[CPBaGebuehr];
+              return (int)this[Col(CPBaGebuehr)];
             }
 		    set 
 		    { 
-				SetValue(CPBaGebuehr, value);
+				SetValue(Col(CPBaGebuehr), value);
 			}
 		  }
 
@@ -466,15 +474,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPGebuehrProz)) 
+		      if (IsNull(Col(CPGebuehrProz))) 
 		      {
 		          PGebuehrProz = 0; 
 		      }
-              return (decimal)this[CPGebuehrProz];
+              return (decimal)this[Col(CPGebuehrProz)];
             }
 		    set 
 		    { 
-				SetValue(CPGebuehrProz, value);
+				SetValue(Col(CPGebuehrProz), value);
 			}
 		  }
 
@@ -482,15 +490,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (IsNull(CPGebuehrBetr)) 
+		      if (IsNull(Col(CPGebuehrBetr))) 
 		      {
 		          PGebuehrBetr = 0; 
 		      }
-              return (decimal)this[CPGebuehrBetr];
+              return (decimal)this[Col(CPGebuehrBetr)];
             }
 		    set 
 		    { 
-				SetValue(CPGebuehrBetr, value);
+				SetValue(Col(CPGebuehrBetr), value);
 			}
 		  }
 
@@ -507,13 +515,13 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-				      if (IsNullDate(CPErfDatum))
+				      if (IsNullDate(Col(CPErfDatum)))
 				      {
 					      return DBNull.Value;
 				      }
 				      else
 				      {
-						  return (DateTime)this[CPErfDatum]; 
+						  return (DateTime)this[Col(CPErfDatum)]; 
 					  }
 				  
         }
@@ -539,15 +547,15 @@ namespace  Ch.Norrolix.OpenEyeAL.DbObjects
 		  {
 		    get 
 		    { 
-		      if (! IsFilled(CPErfUser)) 
+		      if (! IsFilled(Col(CPErfUser))) 
 		      {
 		          PErfUser = 0; 
 		      }
-              return (int)this[CPErfUser];
+              return (int)this[Col(CPErfUser)];
             }
 		    set 
 		    { 
-				SetValue(CPErfUser, value, false);
+				SetValue(Col(CPErfUser), value, false);
 			}
 		  }
 

@@ -588,7 +588,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         /// <summary>
         /// Gets all ALBuFaObjektTyps.
         /// </summary>
-        public static ALBuFaObjektTypSet GetAll(DataBaseHandler pHandler, params string[] pSelectColumns)
+        public static ALBuFaObjektTypSet GetAll(DataBaseHandler pHandler = null, params string[] pSelectColumns)
         {
             LoggerIG.StartPerformance(typeof (ALBuFaObjektTypBase), "GetAll ");
             

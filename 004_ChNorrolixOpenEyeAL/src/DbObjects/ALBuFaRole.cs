@@ -13,6 +13,21 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	[Serializable]
 	public class ALBuFaRole : ALBuFaRoleBase
 	{
+		#region Spalten
+
+		// Positions of the columns, in the order of GetTableInfo (CColumnCount = 9)
+		public const int CColBuFaRoleIDKey = 0;
+		public const int CColBuFaRole = 1;
+		public const int CColBuFaDefault = 2;
+		public const int CColBuFaObjektTypID = 3;
+		public const int CColBuFaID = 4;
+		public const int CColCDate = 5;
+		public const int CColCUser = 6;
+		public const int CColMDate = 7;
+		public const int CColMUser = 8;
+
+		#endregion
+
 		#region Ctor
 
         /// <summary>

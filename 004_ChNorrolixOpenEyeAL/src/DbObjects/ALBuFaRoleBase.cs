@@ -338,7 +338,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			GetIGCache().Clear(false);
 		}
 
-		public static ALBuFaRoleSet GetAll(DataBaseHandler pHandler, params string[] pSelectColumns)
+		public static ALBuFaRoleSet GetAll(DataBaseHandler pHandler = null, params string[] pSelectColumns)
 		{
 			LoggerIG.StartPerformance(typeof(ALBuFaRoleBase), "GetAll ");
 			// The full table is cached under one fixed key. A call with select columns still reads

@@ -540,7 +540,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         /// <param name="pHandler">A valid DataBaseHandler with open DataBaseConnection is required.</param>
         /// <param name="pSelectColumns">Zero or the column names you want loaded.</param>
         /// <returns>A <see cref="ALBuFassadeSet"/> with all entities.</returns>
-        public static ALBuFassadeSet GetAll(DataBaseHandler pHandler, params string[] pSelectColumns)
+        public static ALBuFassadeSet GetAll(DataBaseHandler pHandler = null, params string[] pSelectColumns)
         {
             LoggerIG.StartPerformance(typeof(ALBuFassadeBase), "GetAll ");
             string lCacheIdentifier = "GetAll";

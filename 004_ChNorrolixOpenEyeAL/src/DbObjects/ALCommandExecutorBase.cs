@@ -20,7 +20,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         protected ALCommandExecutorBase()
         {
             // CColumnCount is 0, so the entity's value array is always empty.
-            base.ObjectData = new System.Object[CColumnCount];
+            base.ObjectData = CColumnCount;
         }
 
         /// <summary>

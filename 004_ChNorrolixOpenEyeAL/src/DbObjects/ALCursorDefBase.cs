@@ -482,6 +482,17 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			 + " and MODUL=" + this.PModulKey ;
 		}
 
+		public System.Object[] GetPKs()
+		{
+			System.Collections.ArrayList aPKs = new ArrayList();
+
+			aPKs.Add(PCursorDefNrKey);
+			aPKs.Add(PMandantKey);
+			aPKs.Add(PModulKey);
+
+			return (System.Object[]) aPKs.ToArray(typeof(System.Object));
+		}
+
 		#region needed/optional for framework
 
 		public static IGCache GetIGCache()

@@ -461,7 +461,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 		#region Method FillSchemaForTableAttr
 
-		public static void FillSchemaForTableAttr(DataTable pDataTable, string pColumnPrefix)
+		public static void FillSchemaForTableAttr(DataTable pDataTable, string pColumnPrefix = "")
 		{
 			if (!StringHandler.IsFilled(pDataTable.TableName)) pDataTable.TableName = CTnAttr;
 			if (pColumnPrefix == null) pColumnPrefix = "";
@@ -481,7 +481,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		/// <summary>
 		/// Like FillSchemaForALe0051RefTime, this adds only creation stamps and rowid.
 		/// </summary>
-		public static void FillSchemaForALe0064RefTime(DataTable pDataTable, string pColumnPrefix)
+		public static void FillSchemaForALe0064RefTime(DataTable pDataTable, string pColumnPrefix = "")
 		{
 			pDataTable.TableName = CTnAttr;
 			if (pColumnPrefix == null) pColumnPrefix = "";

@@ -2,6 +2,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
 	using System;
 	using System.Data;
+	using Common = Ch.QuaroRa;
 
     /// <summary>
     /// DataSetHelper of all Tables
@@ -250,7 +251,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			}		/// <summary>
 		/// Builds a DataTable-Structure for Table OBJ_DEF_BEZ
 		/// </summary>
-		public static void FillSchemaForTableObjDefBez(DataTable pDataTable, string pColumnPrefix) 
+		public static void FillSchemaForTableObjDefBez(DataTable pDataTable, string pColumnPrefix = "") 
 		{
 			// A caller-set table name is kept, and only an unset name is replaced.
 			if(!Common.StringHandler.IsFilled(pDataTable.TableName))
@@ -274,7 +275,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		/// <summary>
 		/// Builds a DataTable-Structure for Table OBJ_DEF_BEZ
 		/// </summary>
-		public static void FillSchemaForALe0090RefTime(DataTable pDataTable, string pColumnPrefix) 
+		public static void FillSchemaForALe0090RefTime(DataTable pDataTable, string pColumnPrefix = "") 
 		{
 			// The table name is always overwritten here.
 			pDataTable.TableName = CTnObjDefBez;

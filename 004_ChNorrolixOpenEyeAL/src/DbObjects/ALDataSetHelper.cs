@@ -311,7 +311,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		/// <summary>
 		/// Fuellt Schema für Tabelle Postleitzahl
 		/// </summary>
-		public static void FillSchemaForTablePostleitzahl(DataTable pDataTable, string pColumnPrefix)
+		public static void FillSchemaForTablePostleitzahl(DataTable pDataTable, string pColumnPrefix = "")
 		{
 			if (!StringHandler.IsFilled(pDataTable.TableName))
 			{
@@ -335,7 +335,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		/// <summary>
 		/// Fuellt Schema für Referenzzeit bei Tabelle Postleitzahl
 		/// </summary>
-		public static void FillSchemaForALe0006RefTime(DataTable pDataTable, string pColumnPrefix)
+		public static void FillSchemaForALe0006RefTime(DataTable pDataTable, string pColumnPrefix = "")
 		{
 			// The name is always overwritten here, even if the table already has one.
 			pDataTable.TableName = CTnPostleitzahl;
@@ -531,7 +531,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		/// <summary>
 		/// Fuellt Schema für Tabelle TextVerz
 		/// </summary>
-		public static void FillSchemaForTableTextverz(DataTable pDataTable, string pColumnPrefix)
+		public static void FillSchemaForTableTextverz(DataTable pDataTable, string pColumnPrefix = "")
 		{
 			if (!StringHandler.IsFilled(pDataTable.TableName))
 			{
@@ -555,7 +555,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		/// <summary>
 		/// Fuellt Schema für Referenzzeit bei Tabelle TextVerz
 		/// </summary>
-		public static void FillSchemaForALe0002RefTime(DataTable pDataTable, string pColumnPrefix)
+		public static void FillSchemaForALe0002RefTime(DataTable pDataTable, string pColumnPrefix = "")
 		{
 			// The name is always overwritten here, even if the table already has one.
 			pDataTable.TableName = CTnTextverz;

@@ -616,7 +616,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				lSet = new ALDatenTransferDefSet();
 				lSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableDatenTransferDefs(lSet.PTable, "");
-				lSet = ALStoredProcCallBase.ALe0107GetAll(pHandler, lSet.PTable, pSelectColumns);
+				lSet = (ALDatenTransferDefSet)ALStoredProcCallBase.ALe0107GetAll(pHandler, lSet.PTable, pSelectColumns);
 				// Only a full-column result may go into the cache under "GetAll"; a set with
 				// selected columns would serve later callers missing values.
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns)) 
@@ -660,7 +660,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					ALDatenTransferDefSet lSet = new ALDatenTransferDefSet();
 					lSet.Tables.Add(CTableName);
 					ALDataSetHelper.FillSchemaForTableDatenTransferDefs(lSet.PTable, "");
-					lSet = ALStoredProcCallBase.ALe0107GetById(pHandler, lSet.PTable, pDefid, pSelectColumns);
+					lSet = (ALDatenTransferDefSet)ALStoredProcCallBase.ALe0107GetById(pHandler, lSet.PTable, pDefid, pSelectColumns);
 					// GetEntity(0) yields the single row for the key, or null when the table holds
 					// no row for pDefid.
 					lEntity = (ALDatenTransferDef) lSet.GetEntity(0);
@@ -805,7 +805,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				lSet = new ALDatenTransferDefSet();
 				lSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableDatenTransferDefs(lSet.PTable, "");
-				lSet = ALStoredProcCallBase.ALe0107ByDVTyp(pHandler, lSet.Tables[0], pEdvtyp, pSelectColumns);
+				lSet = (ALDatenTransferDefSet)ALStoredProcCallBase.ALe0107ByDVTyp(pHandler, lSet.Tables[0], pEdvtyp, pSelectColumns);
 				// As in GetAll, a result limited to selected columns is returned but never cached.
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns)) 
 				{
@@ -846,7 +846,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				lSet = new ALDatenTransferDefSet();
 				lSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableDatenTransferDefs(lSet.PTable, "");
-				lSet = ALStoredProcCallBase.ALe0107ByTabVerzNr(pHandler, lSet.Tables[0], pTabVerzNr, pSelectColumns);
+				lSet = (ALDatenTransferDefSet)ALStoredProcCallBase.ALe0107ByTabVerzNr(pHandler, lSet.Tables[0], pTabVerzNr, pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns)) 
 				{
 					lSet = (ALDatenTransferDefSet) GetIGCache().AddSet(lKey, lSet, false);
@@ -886,7 +886,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				lSet = new ALDatenTransferDefSet();
 				lSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableDatenTransferDefs(lSet.PTable, "");
-				lSet = ALStoredProcCallBase.ALe0107ByTitel(pHandler, lSet.Tables[0], pTitel, pSelectColumns);
+				lSet = (ALDatenTransferDefSet)ALStoredProcCallBase.ALe0107ByTitel(pHandler, lSet.Tables[0], pTitel, pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns)) 
 				{
 					lSet = (ALDatenTransferDefSet) GetIGCache().AddSet(lKey, lSet, false);

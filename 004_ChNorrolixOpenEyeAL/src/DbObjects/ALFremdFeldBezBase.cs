@@ -455,7 +455,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				set = new ALFremdFeldBezSet();
 				set.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFremdFeldBez(set.PTable,"");
-				set = ALStoredProcCallBase.ALe0071GetAll(pHandler,set.PTable,pSelectColumns);
+				set = (ALFremdFeldBezSet)ALStoredProcCallBase.ALe0071GetAll(pHandler,set.PTable,pSelectColumns);
 				// As in GetById, only full-column reads are stored under the "GetAll" key; a read
 				// limited by pSelectColumns goes to the database on every call.
 				if (!DBLayer.StoredProcCallBase.HasSelectColumns(pSelectColumns))
@@ -497,7 +497,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					ALFremdFeldBezSet set = new ALFremdFeldBezSet();
 					set.Tables.Add(CTableName);
 					ALDataSetHelper.FillSchemaForTableFremdFeldBez(set.PTable,"");
-					set = ALStoredProcCallBase.ALe0071GetById(pHandler,set.PTable,pFremdFeldBezNr,pModul,pMandant,pSelectColumns);
+					set = (ALFremdFeldBezSet)ALStoredProcCallBase.ALe0071GetById(pHandler,set.PTable,pFremdFeldBezNr,pModul,pMandant,pSelectColumns);
 					entity = set.GetEntity(0);
 				}
 				// Results read with a subset of columns are never cached, since a partly filled

@@ -696,7 +696,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALFunktionsinhaberSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-				aSet = ALStoredProcCallBase.ALe0024GetAll(pHandler,aSet.PTable,pSelectColumns);
+				aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024GetAll(pHandler,aSet.PTable,pSelectColumns);
 				// Only full-column results go into the cache; a partial select would otherwise be
 				// returned later to callers that expect every column.
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
@@ -757,7 +757,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					ALFunktionsinhaberSet aSet = new ALFunktionsinhaberSet();
 					aSet.Tables.Add(CTableName);
 					ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-					aSet = ALStoredProcCallBase.ALe0024GetById(pHandler,aSet.PTable,pFiNr,pMandant,pModul,pSelectColumns);
+					aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024GetById(pHandler,aSet.PTable,pFiNr,pMandant,pModul,pSelectColumns);
 					// When the procedure returns no row the entity here is null, and that null is
 					// what gets cached and returned.
 					aEntity = aSet.GetEntity(0);
@@ -902,7 +902,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALFunktionsinhaberSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-				aSet = ALStoredProcCallBase.ALe0024ByPartnerMaMo(pHandler,aSet.PTable,pFiPaNr,pMandant,pModul,pSelectColumns);
+				aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024ByPartnerMaMo(pHandler,aSet.PTable,pFiPaNr,pMandant,pModul,pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet,false);
@@ -939,7 +939,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALFunktionsinhaberSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-				aSet = ALStoredProcCallBase.ALe0024FunkMandMod(pHandler,aSet.PTable,pFiFunkNr,pMandant,pModul,pSelectColumns);
+				aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024FunkMandMod(pHandler,aSet.PTable,pFiFunkNr,pMandant,pModul,pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet,false);
@@ -974,7 +974,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALFunktionsinhaberSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-				aSet = ALStoredProcCallBase.ALe0024GetAllForPartner(pHandler,aSet.PTable,pFiPaNr,pSelectColumns);
+				aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024GetAllForPartner(pHandler,aSet.PTable,pFiPaNr,pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet,false);
@@ -1011,7 +1011,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALFunktionsinhaberSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-				aSet = ALStoredProcCallBase.ALe0024GetForPartner(pHandler,aSet.PTable,pFiPaNr,pMandant,pModul,pSelectColumns);
+				aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024GetForPartner(pHandler,aSet.PTable,pFiPaNr,pMandant,pModul,pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet,false);
@@ -1047,7 +1047,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALFunktionsinhaberSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-				aSet = ALStoredProcCallBase.ALe0024GetForPartnerMand(pHandler,aSet.PTable,pFiPaNr,pMandant,pSelectColumns);
+				aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024GetForPartnerMand(pHandler,aSet.PTable,pFiPaNr,pMandant,pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet,false);
@@ -1086,7 +1086,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALFunktionsinhaberSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
-				aSet = ALStoredProcCallBase.ALu0024ForFunkNrMandMod(pHandler,aSet.PTable,pFiFunkNr,pMandant,pModul,pSelectColumns);
+				aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALu0024ForFunkNrMandMod(pHandler,aSet.PTable,pFiFunkNr,pMandant,pModul,pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet, true);
@@ -1151,7 +1151,7 @@ LoggerIG.StartPerformance(typeof(ALFunktionsinhaberBase), "GetForFKALFunktion_Fk
 			{
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
 			}
-			aSet = ALStoredProcCallBase.ALe0024gf0023_1(pHandler,aSet.PTable,pFiFunkNr,pModul,pMandant,pSelectColumns);
+			aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024gf0023_1(pHandler,aSet.PTable,pFiFunkNr,pModul,pMandant,pSelectColumns);
 			if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 			{
 				aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet);
@@ -1223,7 +1223,7 @@ LoggerIG.StartPerformance(typeof(ALFunktionsinhaberBase), "GetForFKALOrgaStruktu
 			{
 				ALDataSetHelper.FillSchemaForTableFunktionsinhaber(aSet.PTable,"");
 			}
-			aSet = ALStoredProcCallBase.ALe0024gf0037_1(pHandler,aSet.PTable,pFiOsNr,pMandant,pSelectColumns);
+			aSet = (ALFunktionsinhaberSet)ALStoredProcCallBase.ALe0024gf0037_1(pHandler,aSet.PTable,pFiOsNr,pMandant,pSelectColumns);
 			if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 			{
 				aSet = (ALFunktionsinhaberSet) GetIGCache().AddSet(cachekey, aSet);

@@ -295,7 +295,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 // A deputy only gets the competence if the load happens on a day inside
                 // PVon..PBis, both ends included; the cache is not rebuilt when the date passes,
                 // so LoadKompetenzen must be called again to pick up or drop deputies.
-                if (komp.PPartnerNrStv > 0 && DateTime.Today >= komp.PVon && DateTime.Today <= komp.PBis)
+                if (komp.PPartnerNrStv > 0 && DateTime.Today >= (komp.PVon as DateTime?) && DateTime.Today <= (komp.PBis as DateTime?))
                 {
                     // The clone gets the deputy's partner number so it is filed under the deputy
                     // in the lookup; the holder's own entry stays under the holder.
@@ -630,7 +630,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 {
                     // The period check includes both PVon and PBis days; entries without dates
                     // never match.
-                    if (DateTime.Today >= komp.PVon && DateTime.Today <= komp.PBis)
+                    if (DateTime.Today >= (komp.PVon as DateTime?) && DateTime.Today <= (komp.PBis as DateTime?))
                         return true;
                 }
             }
@@ -649,7 +649,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 // Overlap is found only when pVon or pBis falls inside an existing absence; a new
                 // period that fully encloses an existing one is not reported.
-                if (komp.PPartnerNrStv > 0 && ((pVon >= komp.PVon && pVon <= komp.PBis) || (pBis >= komp.PVon && pBis <= komp.PBis)))
+                if (komp.PPartnerNrStv > 0 && ((pVon >= (komp.PVon as DateTime?) && pVon <= (komp.PBis as DateTime?)) || (pBis >= (komp.PVon as DateTime?) && pBis <= (komp.PBis as DateTime?))))
                 {
                     return komp;
                 }
@@ -677,11 +677,11 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 {
                     dic.Add(3, null);
                 }
-                // The overlap check runs only when all three fields are filled, so PVon.Value and
-                // PBis.Value have values here.
+                // The overlap check runs only when all three fields are filled, so PVon and
+                // PBis hold dates here.
                 if (dic.Count == 0)
                 {
-                    ALKompetenzen komp = GetIsAbwesend(PPartnerNrStv, PVon.Value, PBis.Value);
+                    ALKompetenzen komp = GetIsAbwesend(PPartnerNrStv, (DateTime)PVon, (DateTime)PBis);
                     if (komp != null)
                         dic.Add(4, komp);
                 }

@@ -24,7 +24,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 		/// </summary>
 		// generated Attribute for Warnung check, don't modify: 1792|DBEntityDerivedStructureWarner|E1|
 		[Serializable] 
-		public class ALKorSpracheBase : Entity, IConcurrentEntity, IEntity { 
+		public class ALKorSpracheBase : Entity, IConcurrentEntity, IEntity {
+		/// <summary>
+		/// Position of the column behind a property (the column accessors below address columns by property name).
+		/// </summary>
+		private static int Col(string pPropertyName)
+		{
+			return GetTableInfo().PColumnInfos.FindProperty(pPropertyName).PIndex;
+		}
+ 
 
 
 			#region ALObject
@@ -188,15 +196,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public int PMandantKey {
 				get {
-					if(!IsFilled(CPMandantKey)) {
+					if(!IsFilled(Col(CPMandantKey))) {
 						// An unset mandant falls back to the logged-in user's mandant and is
 						// stored in the row. Reading this property therefore changes the object.
 						PMandantKey = LoginUser.PUserInfo.PMandant ;
 					}
-					return (int)this[CPMandantKey];
+					return (int)this[Col(CPMandantKey)];
 				}
 				set {
-					SetValue(CPMandantKey, value);
+					SetValue(Col(CPMandantKey), value);
 				}
 			}
 			/// <summary>
@@ -207,15 +215,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public int PSpracheKey {
 				get {
-					if(!IsFilled(CPSpracheKey)) {
+					if(!IsFilled(Col(CPSpracheKey))) {
 						// An unset language falls back to the logged-in user's language and is
 						// stored, the same way as the mandant.
 						PSpracheKey = LoginUser.PUserInfo.PSprache ;
 					}
-					return (int)this[CPSpracheKey];
+					return (int)this[Col(CPSpracheKey)];
 				}
 				set {
-					SetValue(CPSpracheKey, value);
+					SetValue(Col(CPSpracheKey), value);
 				}
 			}
 			/// <summary>
@@ -226,13 +234,13 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public int PSpracheTextNr {
 				get {
-					if(IsNull(CPSpracheTextNr)) {
+					if(IsNull(Col(CPSpracheTextNr))) {
 						PSpracheTextNr = 0;
 					}
-					return (int)this[CPSpracheTextNr];
+					return (int)this[Col(CPSpracheTextNr)];
 				}
 				set {
-					SetValue(CPSpracheTextNr, value);
+					SetValue(Col(CPSpracheTextNr), value);
 				}
 			}
 			/// <summary>
@@ -243,10 +251,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public object PMutdatetime {
 				get {
-					if(IsNullDate(CPMutdatetime)) {
+					if(IsNullDate(Col(CPMutdatetime))) {
 						return DBNull.Value;
 					}
-					return (DateTime)this[CPMutdatetime];
+					return (DateTime)this[Col(CPMutdatetime)];
 				}
 			}
 			/// <summary>
@@ -271,15 +279,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public int PMutUser {
 				get {
-					if(!IsFilled(CPMutUser)) {
+					if(!IsFilled(Col(CPMutUser))) {
 						// -1 is stored as the value for an unknown user. The setter passes false
 						// to SetValue, unlike the key setters.
 						PMutUser = -1;
 					}
-					return (int)this[CPMutUser];
+					return (int)this[Col(CPMutUser)];
 				}
 				set {
-					SetValue(CPMutUser, value, false);
+					SetValue(Col(CPMutUser), value, false);
 				}
 			}
 			/// <summary>
@@ -305,13 +313,13 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public int PMandHerk {
 				get {
-					if(!IsFilled(CPMandHerk)) {
+					if(!IsFilled(Col(CPMandHerk))) {
 						PMandHerk = LoginUser.PUserInfo.PMandant ;
 					}
-					return (int)this[CPMandHerk];
+					return (int)this[Col(CPMandHerk)];
 				}
 				set {
-					SetValue(CPMandHerk, value);
+					SetValue(Col(CPMandHerk), value);
 				}
 			}
 			/// <summary>
@@ -322,10 +330,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public object PErfDatum {
 				get {
-					if(IsNullDate(CPErfDatum)) {
+					if(IsNullDate(Col(CPErfDatum))) {
 						return DBNull.Value;
 					}
-					return (DateTime)this[CPErfDatum];
+					return (DateTime)this[Col(CPErfDatum)];
 				}
 			}
 			/// <summary>
@@ -350,13 +358,13 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public int PErfUser {
 				get {
-					if(!IsFilled(CPErfUser)) {
+					if(!IsFilled(Col(CPErfUser))) {
 						PErfUser = -1;
 					}
-					return (int)this[CPErfUser];
+					return (int)this[Col(CPErfUser)];
 				}
 				set {
-					SetValue(CPErfUser, value, false);
+					SetValue(Col(CPErfUser), value, false);
 				}
 			}
 			/// <summary>
@@ -382,15 +390,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 			/// </summary>
 			public byte[] PRowid {
 				get {
-					if(IsNull(CPRowid)) {
+					if(IsNull(Col(CPRowid))) {
 						// A missing rowid becomes an empty array, never null. HasNewerVersion
 						// relies on this.
 						PRowid = new byte[0];
 					}
-					return (byte[])this[CPRowid];
+					return (byte[])this[Col(CPRowid)];
 				}
 				set {
-					SetValue(CPRowid, value, false);
+					SetValue(Col(CPRowid), value, false);
 				}
 			}
 			/// <summary>
@@ -873,11 +881,11 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 					// The columns are read by position, so their order has to match the RefTime
 					// result: mutdatetime, mut user, erf datum, erf user, rowid. If no row is
 					// returned, this line throws.
-					this[CPMutdatetime] = aDataSet.Tables[0].Rows[0][0];
-					this[CPMutUser] = aDataSet.Tables[0].Rows[0][1];
-					this[CPErfDatum] = aDataSet.Tables[0].Rows[0][2];
-					this[CPErfUser] = aDataSet.Tables[0].Rows[0][3];
-					this[CPRowid] = aDataSet.Tables[0].Rows[0][4];
+					this[Col(CPMutdatetime)] = aDataSet.Tables[0].Rows[0][0];
+					this[Col(CPMutUser)] = aDataSet.Tables[0].Rows[0][1];
+					this[Col(CPErfDatum)] = aDataSet.Tables[0].Rows[0][2];
+					this[Col(CPErfUser)] = aDataSet.Tables[0].Rows[0][3];
+					this[Col(CPRowid)] = aDataSet.Tables[0].Rows[0][4];
 				} finally {
 					LoggerIG.EndPerformance(typeof(ALKorSpracheBase), "RefreshTimeStamp ");
 				}

@@ -382,7 +382,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 							if (loDBCache.Count>900 || loKeyList.Count <=0)
 							{
 								loInString= StringHandler.ArrayListToString(loDBCache,',');
-								aSet.Merge(ALStoredProcCallBase.ALe0034GetIn(pHandler, aSet.PTable, pColumnName, loInString, LoginUser.PUserInfo.PMandant, LoginUser.PUserInfo.PModul, pSelectColumns).PTable.Select());
+								aSet.Merge(((ALMaGrpBezSet)ALStoredProcCallBase.ALe0034GetIn(pHandler, aSet.PTable, pColumnName, loInString, LoginUser.PUserInfo.PMandant, LoginUser.PUserInfo.PModul, pSelectColumns)).PTable.Select());
 								loDBCache.Clear();
 							}
 						}

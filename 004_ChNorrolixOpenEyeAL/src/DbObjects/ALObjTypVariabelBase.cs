@@ -14,6 +14,7 @@ using Ch.QuaroRa;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
+    using Common = Ch.QuaroRa;
     /// <summary>
     /// This is a generated base class for the entity "AL_ObjTypVariabel". It implements a lot 
     /// of properties and methods and manages access to the ObjTypVariabel 

@@ -115,7 +115,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 				// Built lazily from the current key fields; a later change of POsNrKey or
 				// PMandantKey does not rebuild an already created key.
 				if (igKeyBase == null){
-					igKeyBase = new IGKeyIntInt((int)I3Klassen.OrgaStruktur, POsNrKey, PMandantKey);
+					igKeyBase = new IGKeyIntInt(ObjectTyp.CALOrgaStruktur, POsNrKey, PMandantKey);
 				}
 				return igKeyBase; 
 			}
@@ -1264,7 +1264,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 				if (PIsDirty) {
 					return SaveChanges(pHandler);
 				} else {
-					LoggerIG.Debug(typeof(ALOrgaStrukturBase), "Save ignored object is not dirty ", Priority.MEDIUM);
+					LoggerIG.Debug(typeof(ALOrgaStrukturBase), "Save ignored object is not dirty ", LoggerIG.Priority.MEDIUM);
 					return 0;
 				}
 			}
@@ -1312,7 +1312,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 
 			// A fresh key marked as refresh key tells listeners which record changed and by which
 			// process.
-			this.PIGKeyBase = new IGKeyIntInt((int)I3Klassen.OrgaStruktur, POsNrKey, PMandantKey);
+			this.PIGKeyBase = new IGKeyIntInt(ObjectTyp.CALOrgaStruktur, POsNrKey, PMandantKey);
 			this.PIGKeyBase.PIsRefreshKey = true;
 			this.PIGKeyBase.PProcessTyp = ProcessTyp.NEW;
 			this.PIGKeyBase.isAutomaticFilled = true;
@@ -1353,7 +1353,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 
 			IGDBEvents.EntityChanged(pHandler, this);
 
-			this.PIGKeyBase = new IGKeyIntInt((int)I3Klassen.OrgaStruktur, POsNrKey, PMandantKey);
+			this.PIGKeyBase = new IGKeyIntInt(ObjectTyp.CALOrgaStruktur, POsNrKey, PMandantKey);
 			this.PIGKeyBase.PIsRefreshKey = true;
 			this.PIGKeyBase.PProcessTyp = ProcessTyp.ADD_OR_CHANGE;
 			this.PIGKeyBase.isAutomaticFilled = true;
@@ -1393,7 +1393,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 
 			IGDBEvents.EntityDeleted(pHandler, this);
 
-			this.PIGKeyBase = new IGKeyIntInt((int)I3Klassen.OrgaStruktur, POsNrKey, PMandantKey);
+			this.PIGKeyBase = new IGKeyIntInt(ObjectTyp.CALOrgaStruktur, POsNrKey, PMandantKey);
 			this.PIGKeyBase.PIsRefreshKey = true;
 			this.PIGKeyBase.PProcessTyp = ProcessTyp.DELETE;
 			this.PIGKeyBase.isAutomaticFilled = true;

@@ -604,7 +604,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 aSet = new ALSchrittBeschrSet();
                 aSet.Tables.Add(ALSchrittBeschrBase.CTableName);
                 ALDataSetHelper.FillSchemaForTableSchrittBeschr ( aSet.PTable, "" );
-                aSet = ALStoredProcCallBase.ALe0058GetAll(pHandler, aSet.PTable, pSelectColumns);
+                aSet = (ALSchrittBeschrSet)ALStoredProcCallBase.ALe0058GetAll(pHandler, aSet.PTable, pSelectColumns);
                 // A set read with a column subset is returned without caching, so the next GetAll
                 // without columns reads the database again.
                 if ( ! StoredProcCallBase.HasSelectColumns(pSelectColumns) )
@@ -670,7 +670,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                     ALSchrittBeschrSet aSet = new ALSchrittBeschrSet();
                     aSet.Tables.Add(ALSchrittBeschrBase.CTableName);
                     ALDataSetHelper.FillSchemaForTableSchrittBeschr ( aSet.PTable, "" );
-                    aSet = ALStoredProcCallBase.ALe0058GetById(pHandler, aSet.PTable, pSchrBeschrNr, pMandant, pModul, pSelectColumns);
+                    aSet = (ALSchrittBeschrSet)ALStoredProcCallBase.ALe0058GetById(pHandler, aSet.PTable, pSchrBeschrNr, pMandant, pModul, pSelectColumns);
                     schrittbeschr   = aSet.GetEntity(0);
                 }
                 // Results read with a column subset are only partly filled, so they are never

@@ -43,7 +43,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		public static string ALuStrassenForPlz_ForBuilder()										{return "Select * From Strassenverzeichnis where 1=0";}
 		public static string ALuStrassenForPlz(ref string pPlz)									{
 							System.Text.StringBuilder builder = new System.Text.StringBuilder();
-							ALStrassenverzeichnis col = new ALStrassenverzeichnis();
+							ALColName.ALStrassenverzeichnis col = new ALColName.ALStrassenverzeichnis();
 							builder.AppendLine("Select " + ALStrassenverzeichnisBase.GetTableInfo().GetColumnList());
 							builder.AppendLine(" from " + col._TableName);
 							// LIKE uses pPlz exactly as the caller passes it, with no upper-casing
@@ -57,7 +57,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		public static string ALuStrasseForPlzStrasse(ref string pPlz, ref string pStrasse)
 					{
 							System.Text.StringBuilder builder = new System.Text.StringBuilder();
-							ALStrassenverzeichnis col = new ALStrassenverzeichnis();
+							ALColName.ALStrassenverzeichnis col = new ALColName.ALStrassenverzeichnis();
 							builder.AppendLine("Select " + ALStrassenverzeichnisBase.GetTableInfo().GetColumnList());
 							builder.AppendLine(" from " + col._TableName);
 							builder.AppendLine(" where " + col.PLZ + " = @pPlz");

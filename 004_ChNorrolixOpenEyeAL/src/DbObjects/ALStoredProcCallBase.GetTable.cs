@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Ch.Norrolix.DBLayer;
+using static Ch.Norrolix.DBLayer.Entity;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {

@@ -1,5 +1,6 @@
 namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     using Janus.Windows.GridEX;
+    using Ch.Norrolix.DBLayer;
     using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -1096,7 +1096,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			  aSet = new ALTabVerzeichnisSet();
         aSet.Tables.Add (ALTabVerzeichnisBase.CTableName);
         ALDataSetHelper.FillSchemaForTableTabVerzeichnis (aSet.PTable, "");
-			  aSet = ALStoredProcCallBase.ALe0010GetAll (pHandler, aSet.PTable, pSelectColumns);
+			  aSet = (ALTabVerzeichnisSet)ALStoredProcCallBase.ALe0010GetAll (pHandler, aSet.PTable, pSelectColumns);
         // nur wenn alle Spalten des Sets gefüllt wurden, wird im Cache gespeichert!
         if (!StoredProcCallBase.HasSelectColumns (pSelectColumns))
         {
@@ -1186,7 +1186,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
           ALTabVerzeichnisSet aSet = new ALTabVerzeichnisSet();
           aSet.Tables.Add (ALTabVerzeichnisBase.CTableName);
           ALDataSetHelper.FillSchemaForTableTabVerzeichnis (aSet.PTable, "");
-          aSet = ALStoredProcCallBase.ALe0010GetById(pHandler, aSet.PTable, pTabVerzNr, pTabVerzSprCd, pMandant, pModul, pSelectColumns);
+          aSet = (ALTabVerzeichnisSet)ALStoredProcCallBase.ALe0010GetById(pHandler, aSet.PTable, pTabVerzNr, pTabVerzSprCd, pMandant, pModul, pSelectColumns);
           uObject = aSet.GetEntity (0);
         }
 
@@ -1358,7 +1358,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			  aSet = new ALTabVerzeichnisSet ();
         aSet.Tables.Add (ALTabVerzeichnisBase.CTableName);
         ALDataSetHelper.FillSchemaForTableTabVerzeichnis (aSet.PTable, "");
-			  aSet = ALStoredProcCallBase.ALe0010BySprMaMo (pHandler, aSet.Tables[0], pTabVerzSprCd, pMandant, pModul, pSelectColumns);
+			  aSet = (ALTabVerzeichnisSet)ALStoredProcCallBase.ALe0010BySprMaMo (pHandler, aSet.Tables[0], pTabVerzSprCd, pMandant, pModul, pSelectColumns);
 #pragma warning restore 612,618
         // nur wenn alle Spalten des Sets gefüllt wurden, wird im Cache gespeichert!
         if (!StoredProcCallBase.HasSelectColumns (pSelectColumns))
@@ -1411,7 +1411,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			  aSet = new ALTabVerzeichnisSet ();
         aSet.Tables.Add (ALTabVerzeichnisBase.CTableName);
         ALDataSetHelper.FillSchemaForTableTabVerzeichnis (aSet.PTable, "");
-			  aSet = ALStoredProcCallBase.ALe0010BySprMaMoOrderVerzNr (pHandler, aSet.Tables[0], pTabVerzSprCd, pMandant, pModul, pSelectColumns);
+			  aSet = (ALTabVerzeichnisSet)ALStoredProcCallBase.ALe0010BySprMaMoOrderVerzNr (pHandler, aSet.Tables[0], pTabVerzSprCd, pMandant, pModul, pSelectColumns);
 #pragma warning restore 612,618
         // nur wenn alle Spalten des Sets gefüllt wurden, wird im Cache gespeichert!
         if (!StoredProcCallBase.HasSelectColumns (pSelectColumns))
@@ -1463,7 +1463,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		  aSet = new ALTabVerzeichnisSet ();
         aSet.Tables.Add (ALTabVerzeichnisBase.CTableName);
         ALDataSetHelper.FillSchemaForTableTabVerzeichnis (aSet.PTable, "");
-		  aSet = ALStoredProcCallBase.ALe0010ByVerzNrMaMo (pHandler, aSet.Tables[0], pTabVerzNr, pMandant, pModul, pSelectColumns);
+		  aSet = (ALTabVerzeichnisSet)ALStoredProcCallBase.ALe0010ByVerzNrMaMo (pHandler, aSet.Tables[0], pTabVerzNr, pMandant, pModul, pSelectColumns);
         // nur wenn alle Spalten des Sets gefüllt wurden, wird im Cache gespeichert!
         if (!StoredProcCallBase.HasSelectColumns (pSelectColumns))
         {
@@ -1512,7 +1512,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			aSet = new ALTabVerzeichnisSet ();
         aSet.Tables.Add (ALTabVerzeichnisBase.CTableName);
         ALDataSetHelper.FillSchemaForTableTabVerzeichnis (aSet.PTable, "");
-		  aSet = ALStoredProcCallBase.ALuTabVerzBySpracheFehlt (pHandler, aSet.Tables[0], pMandant, pModul, pSelectColumns);
+		  aSet = (ALTabVerzeichnisSet)ALStoredProcCallBase.ALuTabVerzBySpracheFehlt (pHandler, aSet.Tables[0], pMandant, pModul, pSelectColumns);
         // nur wenn alle Spalten des Sets gefüllt wurden, wird im Cache gespeichert!
         if (!StoredProcCallBase.HasSelectColumns (pSelectColumns))
         {

@@ -232,7 +232,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableALXmlAblage(aSet.PTable, "");
 				
-				aSet = ALStoredProcCallBase.ALe0015GetAll(pHandler, aSet.PTable,  pSelectColumns);
+				aSet = (ALXmlAblageSet)ALStoredProcCallBase.ALe0015GetAll(pHandler, aSet.PTable,  pSelectColumns);
 				// Only the full-column result is cached under the fixed key "GetAll".
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
@@ -270,7 +270,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					ALXmlAblageSet aSet = new ALXmlAblageSet();
 					aSet.Tables.Add(CTableName);
 					ALDataSetHelper.FillSchemaForTableALXmlAblage(aSet.PTable, "");
-					aSet = ALStoredProcCallBase.ALe0015GetById(pHandler, aSet.PTable, pXmlKey, pSelectColumns);
+					aSet = (ALXmlAblageSet)ALStoredProcCallBase.ALe0015GetById(pHandler, aSet.PTable, pXmlKey, pSelectColumns);
 					aEntity = aSet.GetEntity(0);
 				}
 				// Results read with a partial column list are never cached, because the entity
@@ -364,7 +364,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALXmlAblageSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableALXmlAblage(aSet.PTable, "");
-				aSet = ALStoredProcCallBase.ALe0015ByProjDefKey(pHandler, aSet.Tables[0],  pXmlProject,  pXmlType,  pXmlArt,  pXmlObjektKey,  pSelectColumns);
+				aSet = (ALXmlAblageSet)ALStoredProcCallBase.ALe0015ByProjDefKey(pHandler, aSet.Tables[0],  pXmlProject,  pXmlType,  pXmlArt,  pXmlObjektKey,  pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALXmlAblageSet)GetIGCache().AddSet(key, aSet, false);
@@ -399,7 +399,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				{
 					ALDataSetHelper.FillSchemaForTableALXmlAblage(aSet.Tables.Add(CTableName), "");
 				}
-				aSet = ALStoredProcCallBase.ALe0015gf0026_1(pHandler, aSet.Tables[0], pXmlObjektKey, pSelectColumns);
+				aSet = (ALXmlAblageSet)ALStoredProcCallBase.ALe0015gf0026_1(pHandler, aSet.Tables[0], pXmlObjektKey, pSelectColumns);
 				if (!StoredProcCallBase.HasSelectColumns(pSelectColumns))
 				{
 					aSet = (ALXmlAblageSet)GetIGCache().AddSet(key, aSet);

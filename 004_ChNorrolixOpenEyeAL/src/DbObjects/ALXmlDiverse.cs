@@ -185,8 +185,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             // is overwritten; any further matches stay as they are.
             ALXmlDiverseSet lALXmlDiverseSet =
                ALXmlDiverse.QueryForObjTyp(pObjectTyp,
-                                                LUserManagedData.PUserInfo.PMandant,
-                                                LUserManagedData.PUserInfo.PModul);
+                                                Ch.Norrolix.Services.LoginUser.PUserInfo.PMandant,
+                                                Ch.Norrolix.Services.LoginUser.PUserInfo.PModul);
 
             ALXmlDiverse lALXmlDiverse = lALXmlDiverseSet.GetEntity(0);
             // There is no stored record yet, including when the set is empty, so a new one is
@@ -219,8 +219,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
             ALXmlDiverseSet lALXmlDiverseSet =
                ALXmlDiverse.QueryForObjTyp(pObjectTyp,
-                                                LUserManagedData.PUserInfo.PMandant,
-                                                LUserManagedData.PUserInfo.PModul);
+                                                Ch.Norrolix.Services.LoginUser.PUserInfo.PMandant,
+                                                Ch.Norrolix.Services.LoginUser.PUserInfo.PModul);
 
             ALXmlDiverse lALXmlDiverse = lALXmlDiverseSet.GetEntity(0);
             if (null != lALXmlDiverse)
@@ -265,8 +265,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             // record.
             ALXmlDiverseSet lALXmlDiverseSet =
                 ALXmlDiverse.QueryForObjTyp(ALXmlDiverse.XMLObjectTyp.SVAKontoauszug,
-                                                LUserManagedData.PUserInfo.PMandant,
-                                                LUserManagedData.PUserInfo.PModul);
+                                                Ch.Norrolix.Services.LoginUser.PUserInfo.PMandant,
+                                                Ch.Norrolix.Services.LoginUser.PUserInfo.PModul);
 
             ALXmlDiverse lALXmlDiverse = lALXmlDiverseSet.GetEntity(0);
             if (null == lALXmlDiverse)
@@ -336,8 +336,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             //Füll die Tabelle aus der Datenbank falls vorhanden.
             ALXmlDiverse lAlXmlDiverse = ALXmlDiverse
                                     .QueryForObjTyp(ALXmlDiverse.XMLObjectTyp.SVAKontoauszug,
-                                                    LUserManagedData.PUserInfo.PMandant,
-                                                    LUserManagedData.PUserInfo.PModul)
+                                                    Ch.Norrolix.Services.LoginUser.PUserInfo.PMandant,
+                                                    Ch.Norrolix.Services.LoginUser.PUserInfo.PModul)
                                                 .GetEntity(0);
             if (null != lAlXmlDiverse)
             {

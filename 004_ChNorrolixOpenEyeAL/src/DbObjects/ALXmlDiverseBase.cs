@@ -10,6 +10,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
   using Ch.Norrolix.DBLayer;
   using Ch.Norrolix.Services;
   using Ch.QuaroRa;
+  using Common = Ch.QuaroRa;
   
   #region Class ALXmlDiverseBase
   /// <summary>

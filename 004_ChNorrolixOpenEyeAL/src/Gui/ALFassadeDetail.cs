@@ -5,6 +5,7 @@ using System.Xml;
 
 namespace Ch.Norrolix.OpenEyeAL.Gui
 {
+    using Common = Ch.QuaroRa;
     [System.ComponentModel.ToolboxItem(false)]
     public class ALFassadeDetail : Windows.Forms.UserControlIGBase, Services.IDetailControl
     {
@@ -85,10 +86,10 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             this.alBuFaDocToListView1 = new Controls.ALBuFaDocToListView();
             this.tpXSD = new Windows.Forms.UITabPageIG();
             this.pnXSD = new Windows.Forms.PanelIG();
-            this.xmlView1 = new Controls.ALXmlView();
+            this.xmlView1 = new Ch.Norrolix.OpenEyeAL.Controls.ALXmlView();
             this.tpXML = new Windows.Forms.UITabPageIG();
             this.pnXML = new Windows.Forms.PanelIG();
-            this.xmlView2 = new Controls.ALXmlView();
+            this.xmlView2 = new Ch.Norrolix.OpenEyeAL.Controls.ALXmlView();
             this.pnWork.SuspendLayout();
             this.tcFassadeDetail.SuspendLayout();
             this.tpNormal.SuspendLayout();
@@ -166,7 +167,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             this.xmlView1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.xmlView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xmlView1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.xmlView1.IndentCharacter = Controls.ALXmlView.IndentFormatting.Space;
+            this.xmlView1.IndentCharacter = Ch.Norrolix.OpenEyeAL.Controls.ALXmlView.IndentFormatting.Space;
             this.xmlView1.Indenting = 3;
             this.xmlView1.Location = new System.Drawing.Point(0, 0);
             this.xmlView1.Name = "xmlView1";
@@ -205,7 +206,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             this.xmlView2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.xmlView2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xmlView2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.xmlView2.IndentCharacter = Controls.ALXmlView.IndentFormatting.Space;
+            this.xmlView2.IndentCharacter = Ch.Norrolix.OpenEyeAL.Controls.ALXmlView.IndentFormatting.Space;
             this.xmlView2.Indenting = 3;
             this.xmlView2.Location = new System.Drawing.Point(0, 0);
             this.xmlView2.Name = "xmlView2";

@@ -191,7 +191,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                         sGem = ALGemeindenBase.QueryByPlzPlzZus(null, paPlz, Convert.ToInt32(paPlzZus));
                         // The first active entry (PStatus 1) wins. Inactive matches are skipped
                         // and leave found false.
-                        foreach (var g in sGem)
+                        foreach (ALGemeinden g in sGem)
                         {
                             if (g.PStatus == 1)
                             {
@@ -208,7 +208,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                     {
                         // Wenn nicht vorhanden, dann ermittle anhand PLZ ohne Zusatzziffer
                         sGem = ALGemeindenBase.QueryPlz(null, paPlz);
-                        foreach (var g in sGem)
+                        foreach (ALGemeinden g in sGem)
                         {
                             if (g.PStatus == 1)
                             {
