@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
+using TriState = Janus.Windows.ExplorerBar.TriState;
 
 namespace Janus.Windows.GridEX
 {
@@ -22,6 +23,9 @@ namespace Janus.Windows.GridEX
         private GridEXTable rootTable;
         private readonly List<GridEXRow> rows = new List<GridEXRow>();
         private readonly List<GridEXRow> records = new List<GridEXRow>();
+        private readonly List<GridEXRow> shownRecords = new List<GridEXRow>();
+        private readonly List<GridEXRow> groupHeaders = new List<GridEXRow>();
+        private readonly HashSet<string> collapsedGroups = new HashSet<string>();
         private readonly Dictionary<object, GridEXRow> rowByItem = new Dictionary<object, GridEXRow>();
         private readonly List<GridEXColumn> shownColumns = new List<GridEXColumn>();
         private readonly Dictionary<GridEXRow, GridEXFormatStyle> rowStyles = new Dictionary<GridEXRow, GridEXFormatStyle>();
@@ -73,7 +77,8 @@ namespace Janus.Windows.GridEX
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
             view.Click += (s, e) => OnClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
-            view.KeyDown += (s, e) => OnKeyDown(e);
+            view.KeyDown += View_KeyDown;
+            view.CellToolTipTextNeeded += View_CellToolTipTextNeeded;
             view.KeyUp += (s, e) => OnKeyUp(e);
             view.KeyPress += (s, e) => OnKeyPress(e);
             view.Enter += (s, e) => OnEnter(e);
@@ -139,12 +144,8 @@ namespace Janus.Windows.GridEX
             rowByItem.Clear();
             if (dataSource != null)
             {
-                try
-                {
-                    list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
-                    properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
-                }
-                catch (Exception) { list = null; }
+                list = ResolveList(dataSource, dataMember);
+                properties = ItemProperties(list);
                 if (list == null && dataSource is IEnumerable)
                 {
                     ArrayList copy = new ArrayList();
@@ -164,8 +165,32 @@ namespace Janus.Windows.GridEX
             if (rebuilding) return;
             if (e.ListChangedType == ListChangedType.ItemChanged) { view.Invalidate(); return; }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
-                properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+                properties = ItemProperties(list);
             Rebuild();
+        }
+
+        /// <summary>The list a data source and member name: a DataTable's view, a DataSet's table, a list property.</summary>
+        internal static IList ResolveList(object pDataSource, string pDataMember)
+        {
+            object o = pDataSource;
+            DataSet ds = o as DataSet;
+            if (ds != null && !string.IsNullOrEmpty(pDataMember) && ds.Tables.Contains(pDataMember)) return ds.Tables[pDataMember].DefaultView;
+            try { o = ListBindingHelper.GetList(pDataSource, pDataMember); }
+            catch (Exception) { o = pDataSource is IListSource ? ((IListSource)pDataSource).GetList() : pDataSource; }
+            return o as IList;
+        }
+
+        /// <summary>The properties of the items of a list: typed-list properties, else those of its item type or first item.</summary>
+        internal static PropertyDescriptorCollection ItemProperties(IList pList)
+        {
+            if (pList == null) return null;
+            ITypedList typed = pList as ITypedList;
+            if (typed != null) return typed.GetItemProperties(null);
+            foreach (Type i in pList.GetType().GetInterfaces())
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>) && i.GetGenericArguments()[0] != typeof(object))
+                    return TypeDescriptor.GetProperties(i.GetGenericArguments()[0]);
+            if (pList.Count > 0 && pList[0] != null) return TypeDescriptor.GetProperties(pList[0]);
+            return null;
         }
 
         public event EventHandler DataSourceChanged;
@@ -176,7 +201,7 @@ namespace Janus.Windows.GridEX
         /// <summary>Creates a column for every field of the bound items.</summary>
         public void RetrieveStructure()
         {
-            if (properties == null && dataSource != null) properties = ListBindingHelper.GetListItemProperties(dataSource, dataMember, null);
+            if (properties == null && list != null) properties = ItemProperties(list);
             BeginInit();
             try
             {
@@ -223,7 +248,8 @@ namespace Janus.Windows.GridEX
             rebuilding = true;
             try
             {
-                object currentItem = CurrentRow != null ? CurrentRow.DataRow : null;
+                GridEXRow currentRow = rows.Count > 0 ? CurrentRow : null;
+                object currentItem = currentRow != null && currentRow.DataRow != null ? ItemKey(currentRow.DataRow) : null;
                 records.Clear();
                 Dictionary<object, GridEXRow> old = new Dictionary<object, GridEXRow>(rowByItem);
                 rowByItem.Clear();
@@ -233,15 +259,22 @@ namespace Janus.Windows.GridEX
                     {
                         if (item == null) continue;
                         GridEXRow r;
-                        if (!old.TryGetValue(item, out r)) r = new GridEXRow(this, item, RowType.Record);
-                        if (!rowByItem.ContainsKey(item)) rowByItem[item] = r;
+                        object key = ItemKey(item);
+                        if (!old.TryGetValue(key, out r)) r = new GridEXRow(this, item, RowType.Record);
+                        if (!rowByItem.ContainsKey(key)) rowByItem[key] = r;
                         records.Add(r);
                     }
                 }
+                if (properties != null)
+                    foreach (GridEXColumn c in RootTable.Columns)
+                    {
+                        PropertyDescriptor pd = string.IsNullOrEmpty(c.FieldName) ? null : properties.Find(c.FieldName, true);
+                        if (pd != null) c.SetBoundType(Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType);
+                    }
                 BuildColumns();
                 BuildDisplay();
                 foreach (GridEXRow r in records) OnLoadingRow(new RowLoadEventArgs(r));
-                if (currentItem != null && rowByItem.ContainsKey(currentItem)) MoveTo(rowByItem[currentItem]);
+                if (currentItem != null && rowByItem.ContainsKey(currentItem) && CurrentRow != rowByItem[currentItem]) MoveTo(rowByItem[currentItem]);
             }
             finally { rebuilding = false; }
             view.Invalidate();
@@ -250,9 +283,12 @@ namespace Janus.Windows.GridEX
         /// <summary>Filters, groups and sorts the records into the rows shown.</summary>
         private void BuildDisplay()
         {
+            GridEXRow current = rows.Count > 0 ? CurrentRow : null;
             rows.Clear();
             rowStyles.Clear();
-            List<GridEXRow> shown = new List<GridEXRow>();
+            List<GridEXRow> shown = shownRecords;
+            shown.Clear();
+            groupHeaders.Clear();
             GridEXFilterCondition filter = RootTable.FilterCondition;
             foreach (GridEXRow r in records)
                 if (filter == null || filter.Evaluate(r)) shown.Add(r);
@@ -288,11 +324,13 @@ namespace Janus.Windows.GridEX
                         header.GroupValue = v;
                         header.GroupCaption = (g.HeaderCaption ?? g.Column.Caption) + ": " + FormatValue(g.Column, v);
                         header.children = new List<GridEXRow>();
+                        header.expanded = !collapsedGroups.Contains(header.GroupCaption);
+                        groupHeaders.Add(header);
                         rows.Add(header);
                     }
                     r.Parent = header;
                     header.children.Add(r);
-                    rows.Add(r);
+                    if (header.expanded) rows.Add(r);
                 }
             }
             else
@@ -305,6 +343,7 @@ namespace Janus.Windows.GridEX
                 if (count == 0) view.Rows.Clear();
                 else view.RowCount = count;
             }
+            if (current != null && rows.Contains(current) && CurrentRow != current) MoveTo(current);
             view.Invalidate();
         }
 
@@ -353,32 +392,53 @@ namespace Janus.Windows.GridEX
 
         public GridEXRow GetRow(int position) { return position >= 0 && position < rows.Count ? rows[position] : null; }
 
+        /// <summary>The row showing the bound item (a DataRow finds its DataRowView's row).</summary>
+        public GridEXRow GetRow(object pDataItem)
+        {
+            if (pDataItem is int) return GetRow((int)pDataItem);
+            return GetRowByDataItem(pDataItem);
+        }
+
+        /// <summary>The total row (none is shown by this grid).</summary>
+        public GridEXRow GetTotalRow() { return null; }
+
+        /// <summary>Removes the filter of the root table.</summary>
+        public void RemoveFilters() { RootTable.FilterCondition = null; }
+
         /// <summary>The top-level rows: group headers when grouped, else the records shown.</summary>
         public GridEXRow[] GetRows()
         {
-            List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in rows) if (r.Parent == null) result.Add(r);
-            return result.ToArray();
+            return RootTable.Groups.Count > 0 ? groupHeaders.ToArray() : shownRecords.ToArray();
         }
 
-        /// <summary>All records shown, without group headers.</summary>
+        /// <summary>All records that pass the filter, in display order (also those of collapsed groups).</summary>
         public GridEXRow[] GetDataRows()
         {
-            List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record) result.Add(r);
-            return result.ToArray();
+            return shownRecords.ToArray();
+        }
+
+        /// <summary>Expands or collapses a group header row (its records are shown or hidden).</summary>
+        internal void SetGroupExpanded(GridEXRow pHeader, bool pExpanded)
+        {
+            if (pExpanded) collapsedGroups.Remove(pHeader.GroupCaption); else collapsedGroups.Add(pHeader.GroupCaption);
+            if (!groupHeaders.Contains(pHeader)) return;
+            BuildDisplay();
+            if (pExpanded) OnRowExpanded(new RowActionEventArgs(pHeader)); else OnRowCollapsed(new RowActionEventArgs(pHeader));
         }
 
         internal GridEXRow[] GetRowsForExport(ExportMode pMode)
         {
             if (pMode == ExportMode.SelectedRows) return GetSelectedRows().ToArray();
-            return rows.ToArray();
+            if (groupHeaders.Count == 0) return shownRecords.ToArray();
+            List<GridEXRow> all = new List<GridEXRow>();
+            foreach (GridEXRow h in groupHeaders) { all.Add(h); all.AddRange(h.children); }
+            return all.ToArray();
         }
 
         public GridEXRow[] GetCheckedRows()
         {
             List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record && r.IsChecked) result.Add(r);
+            foreach (GridEXRow r in shownRecords) if (r.IsChecked) result.Add(r);
             return result.ToArray();
         }
 
@@ -386,11 +446,14 @@ namespace Janus.Windows.GridEX
         public void UnCheckAllRecords() { SetAllChecked(false); }
         private void SetAllChecked(bool pValue)
         {
-            foreach (GridEXRow r in rows) if (r.RowType == RowType.Record) r.IsChecked = pValue;
+            foreach (GridEXRow r in shownRecords) r.IsChecked = pValue;
             view.Invalidate();
         }
 
-        public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(pItem, out r) ? r : null; }
+        public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
+
+        /// <summary>What identifies a bound item across list changes: the DataRow behind a DataRowView, else the item.</summary>
+        private static object ItemKey(object pItem) { DataRowView v = pItem as DataRowView; return v != null ? (object)v.Row : pItem; }
 
         [Browsable(false)]
         public GridEXRow CurrentRow
@@ -500,14 +563,14 @@ namespace Janus.Windows.GridEX
             return n;
         }
 
-        public void ExpandGroups() { foreach (GridEXRow r in rows) r.Expanded = true; view.Invalidate(); }
-        public void CollapseGroups() { foreach (GridEXRow r in rows) if (r.RowType == RowType.GroupHeader) r.Expanded = false; view.Invalidate(); }
+        public void ExpandGroups() { collapsedGroups.Clear(); BuildDisplay(); }
+        public void CollapseGroups() { foreach (GridEXRow r in groupHeaders) collapsedGroups.Add(r.GroupCaption); BuildDisplay(); }
         public void ExpandRecords() { ExpandGroups(); }
         public void CollapseRecords() { }
 
         public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
         public void CancelCurrentEdit() { if (view.IsCurrentCellInEditMode) view.CancelEdit(); }
-        public bool EditMode { get { return view.IsCurrentCellInEditMode; } }
+        public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
         public void AddItem() { }
         public void Delete() { foreach (GridEXRow r in new List<GridEXRow>(GetSelectedRows())) r.Delete(); }
         #endregion
@@ -571,6 +634,12 @@ namespace Janus.Windows.GridEX
             view.Invalidate();
         }
 
+        internal void OnTableFormatChanged(GridEXTable pTable)
+        {
+            rowStyles.Clear();
+            view.Invalidate();
+        }
+
         internal void OnTableSortChanged(GridEXTable pTable)
         {
             if (pTable != rootTable) return;
@@ -594,6 +663,8 @@ namespace Janus.Windows.GridEX
             try
             {
                 structureDirty = false;
+                int currentPosition = view.CurrentCell != null ? view.CurrentCell.RowIndex : -1;
+                GridEXColumn currentColumn = CurrentColumn;
                 shownColumns.Clear();
                 foreach (GridEXColumn c in RootTable.Columns.GetColumnsByPosition())
                     if (c.Visible) shownColumns.Add(c);
@@ -622,6 +693,13 @@ namespace Janus.Windows.GridEX
                     if (i >= 0) view.Columns[i].HeaderCell.SortGlyphDirection = k.SortOrder == SortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.Ascending;
                 }
                 ApplyEditSettings();
+                if (currentPosition >= 0 && currentPosition < view.RowCount && view.ColumnCount > 0)
+                {
+                    int ci = currentColumn != null ? shownColumns.IndexOf(currentColumn) : -1;
+                    if (ci < 0) ci = FirstVisibleColumnIndex();
+                    try { if (ci >= 0) { view.CurrentCell = view[ci, currentPosition]; view.Rows[currentPosition].Selected = true; } }
+                    catch (InvalidOperationException) { }
+                }
             }
             finally { buildingColumns = false; }
         }
@@ -649,6 +727,33 @@ namespace Janus.Windows.GridEX
             }
             OnColumnAutoSize(new ColumnActionEventArgs(pColumn));
         }
+
+        private Form fieldChooser;
+
+        /// <summary>Shows a window with a check box per column of the table that sets the column's Visible.</summary>
+        public void ShowFieldChooser(Form pOwner, string pCaption, GridEXTable pTable, bool pOnlyShowInFieldChooser)
+        {
+            HideFieldChooser();
+            GridEXTable table = pTable ?? RootTable;
+            CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true };
+            List<GridEXColumn> cols = new List<GridEXColumn>();
+            foreach (GridEXColumn c in table.Columns)
+            {
+                if (pOnlyShowInFieldChooser && !c.ShowInFieldChooser) continue;
+                cols.Add(c);
+                list.Items.Add(c.Caption ?? c.Key, c.Visible);
+            }
+            list.ItemCheck += (s, e) => { cols[e.Index].Visible = e.NewValue == CheckState.Checked; };
+            fieldChooser = new Form { Text = pCaption, FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, Size = new Size(220, 300), StartPosition = FormStartPosition.CenterParent };
+            fieldChooser.Controls.Add(list);
+            fieldChooser.FormClosed += (s, e) => fieldChooser = null;
+            fieldChooser.Show(pOwner);
+        }
+
+        public void ShowFieldChooser(Form pOwner, string pCaption) { ShowFieldChooser(pOwner, pCaption, RootTable, true); }
+        public void ShowFieldChooser(Form pOwner) { ShowFieldChooser(pOwner, null, RootTable, true); }
+
+        public void HideFieldChooser() { if (fieldChooser != null) { fieldChooser.Close(); fieldChooser = null; } }
 
         public void AutoSizeColumns() { foreach (GridEXColumn c in shownColumns.ToArray()) AutoSizeColumn(c); }
 
@@ -829,7 +934,7 @@ namespace Janus.Windows.GridEX
         {
             if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
             GridEXRow r = rows[e.RowIndex];
-            if (r.RowType == RowType.GroupHeader) return;
+            if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
             if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
             {
                 GridEXColumn c = shownColumns[e.ColumnIndex];
@@ -902,6 +1007,29 @@ namespace Janus.Windows.GridEX
             EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
             OnEditingCell(ea);
             e.Cancel = ea.Cancel;
+        }
+
+        private void View_KeyDown(object sender, KeyEventArgs e)
+        {
+            OnKeyDown(e);
+            if (e.Handled || e.KeyCode != Keys.Delete || view.IsCurrentCellInEditMode) return;
+            if (AllowDelete != InheritableBoolean.True && RootTable.AllowDelete != InheritableBoolean.True) return;
+            CancelEventArgs c = new CancelEventArgs();
+            OnDeletingRecords(c);
+            if (c.Cancel) return;
+            Delete();
+            e.Handled = true;
+        }
+
+        private void View_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+            GridEXRow r = rows[e.RowIndex];
+            GridEXColumn c = shownColumns[e.ColumnIndex];
+            string text = r.RowType == RowType.Record ? (r.Cells[c].ToolTipText ?? c.CellToolTipText) : r.GroupCaption;
+            FetchCellToolTipTextEventArgs a = new FetchCellToolTipTextEventArgs(r, c, text);
+            OnFetchCellToolTipText(a);
+            if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
         }
 
         private MouseEventArgs Translate(MouseEventArgs e)
@@ -981,6 +1109,9 @@ namespace Janus.Windows.GridEX
         public event EventHandler RecordAdded;
         public event RowDragEventHandler RowDrag;
         public event InitCustomEditEventHandler InitCustomEdit;
+        public event CancelEventHandler DeletingRecords;
+        public event CancelEventHandler AddingRecord;
+        public event FetchCellToolTipTextEventHandler FetchCellToolTipText;
         public event EndCustomEditEventHandler EndCustomEdit;
 
         protected virtual void OnSelectionChanged(EventArgs e) { SelectionChanged?.Invoke(this, e); }
@@ -1015,6 +1146,9 @@ namespace Janus.Windows.GridEX
         protected virtual void OnRecordAdded(EventArgs e) { RecordAdded?.Invoke(this, e); }
         protected virtual void OnRowDrag(RowDragEventArgs e) { RowDrag?.Invoke(this, e); }
         protected virtual void OnInitCustomEdit(InitCustomEditEventArgs e) { InitCustomEdit?.Invoke(this, e); }
+        protected virtual void OnDeletingRecords(CancelEventArgs e) { DeletingRecords?.Invoke(this, e); }
+        protected virtual void OnAddingRecord(CancelEventArgs e) { AddingRecord?.Invoke(this, e); }
+        protected virtual void OnFetchCellToolTipText(FetchCellToolTipTextEventArgs e) { FetchCellToolTipText?.Invoke(this, e); }
         protected virtual void OnEndCustomEdit(EndCustomEditEventArgs e) { EndCustomEdit?.Invoke(this, e); }
         #endregion
 
@@ -1047,6 +1181,17 @@ namespace Janus.Windows.GridEX
             set { if (value != null) value.Apply(this); }
         }
 
+        public void LoadLayout(GridEXLayout pLayout) { if (pLayout != null) pLayout.Apply(this); }
+        public void LoadLayout(string pLayoutString, bool pLoadDataBinding) { new GridEXLayout(pLayoutString).Apply(this); }
+
+        /// <summary>The value of the column in the current row.</summary>
+        public object GetValue(string pColumnKey) { GridEXRow r = CurrentRow; return r == null ? null : r.GetValue(RootTable.Columns[pColumnKey]); }
+        public object GetValue(GridEXColumn pColumn) { GridEXRow r = CurrentRow; return r == null ? null : r.GetValue(pColumn); }
+        public void SetValue(string pColumnKey, object pValue) { GridEXRow r = CurrentRow; if (r != null) r.Cells[pColumnKey].Value = pValue; }
+
+        public void ExpandCards() { }
+        public void CollapseCards() { }
+
         public void SaveLayoutFile(Stream pStream) { GridEXLayout.FromGrid(this).Save(pStream); }
         public void LoadLayoutFile(Stream pStream) { GridEXLayout l = new GridEXLayout(); l.Load(pStream); l.Apply(this); }
         public GridEXLayout GetLayout() { return GridEXLayout.FromGrid(this); }
@@ -1057,11 +1202,20 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowEdit { get { return allowEdit; } set { allowEdit = value; if (view != null && !buildingColumns) ApplyEditSettings(); } }
         public InheritableBoolean AllowDelete { get; set; }
         public InheritableBoolean AllowAddNew { get; set; }
-        public InheritableBoolean AllowColumnDrag { get { return view.AllowUserToOrderColumns ? InheritableBoolean.True : InheritableBoolean.False; } set { view.AllowUserToOrderColumns = value != InheritableBoolean.False; } }
+        public bool AllowColumnDrag { get { return view.AllowUserToOrderColumns; } set { view.AllowUserToOrderColumns = value; } }
         public InheritableBoolean AllowRemoveColumns { get; set; }
-        public InheritableBoolean AllowCardSizing { get; set; }
+        public bool AllowCardSizing { get; set; }
+        public bool CardBorders { get; set; }
+        public bool CardHeaders { get; set; }
+        public string CardCaptionPrefix { get; set; }
+        public InheritableBoolean ColumnSetHeaders { get; set; }
+        public NewRowPosition NewRowPosition { get; set; }
+        public OfficeScrollBarStyle OfficeScrollBarStyle { get; set; }
+        public GroupTotals GroupTotals { get; set; }
+        public string BuiltInTextsData { get; set; }
+        public GridEXTable CurrentTable { get { return RootTable; } }
         public InheritableBoolean ColumnHeaders { get; set; }
-        public InheritableBoolean ColumnAutoResize { get; set; }
+        public bool ColumnAutoResize { get { return view.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; } set { view.AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; } }
         public InheritableBoolean HideColumnsWhenGrouped { get; set; }
         public InheritableBoolean RowHeaders { get { return ShowRowHeaders ? InheritableBoolean.True : InheritableBoolean.False; } set { ShowRowHeaders = value == InheritableBoolean.True; if (view != null) ApplyEditSettings(); } }
         public bool ShowRowHeaders { get; set; }
@@ -1072,7 +1226,7 @@ namespace Janus.Windows.GridEX
         public string GroupByBoxInfoText { get; set; }
         public bool AlternatingColors { get; set; }
         public bool AutoEdit { get; set; }
-        public bool ColumnAutoSizeMode { get; set; }
+        public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
         public bool ExpandableCards { get; set; }
         public bool FocusCellDisplayMode { get; set; }
         public bool RepeatHeaders { get; set; }
@@ -1080,7 +1234,6 @@ namespace Janus.Windows.GridEX
         public bool TotalRow { get; set; }
         public bool ContinuousScroll { get; set; }
         public bool DynamicFiltering { get; set; }
-        public bool ThemedAreas { get; set; }
         public bool WordWrap { get; set; }
         public bool ExpandableGroups { get; set; }
         private SelectionMode selectionMode;
@@ -1130,7 +1283,17 @@ namespace Janus.Windows.GridEX
         private GridEXDropDownCollection dropDowns;
         public Dictionary<string, GridEXFormatStyle> DefaultFormatStyles { get; private set; }
         public GridEXEditorsControlStyle EditorsControlStyle { get; set; }
-        public GridEXFilterCondition FilterRow { get; set; }
+        public GridLineStyle GridLineStyle { get; set; }
+        public ThemedArea ThemedAreas { get; set; }
+        public bool Hierarchical { get; set; }
+        public bool UpdateOnLeave { get; set; } = true;
+        public int VisibleRows { get; set; }
+        public Dictionary<GridEXBuiltInText, string> BuiltInTexts { get { return builtInTexts; } }
+        private readonly Dictionary<GridEXBuiltInText, string> builtInTexts = new Dictionary<GridEXBuiltInText, string>();
+
+        /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
+        public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
+        private GridEXRow filterRow;
         #endregion
     }
 
