@@ -37,10 +37,11 @@ namespace SqlServerStandIn
     sealed class Session
     {
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") != null;
         readonly TcpClient client; readonly NetworkStream ns; readonly string folder;
         int packetSize = 4096; string dbName = "master"; SqliteConnection db;
         Dictionary<string, object> vars = new Dictionary<string, object>();
-        bool fmtOnly, noCount; int tranCount; long tranId;
+        bool fmtOnly, noCount; int tranCount; long tranId; string bulkTable;
 
         public Session(TcpClient c, string f) { client = c; ns = c.GetStream(); folder = f; }
 
@@ -61,6 +62,7 @@ namespace SqlServerStandIn
                         case 0x01: { var r = new TdsReader(data); r.SkipAllHeaders(); Batch(r.Rest(), w); break; }
                         case 0x03: Rpc(data, w); break;
                         case 0x0E: TransactionRequest(data, w); break;
+                        case 0x07: BulkLoad(data, w); break;
                         case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
                         default: w.Error(50000, "TDS message type " + type + " is not supported"); w.Done(0xFD, 2, 0, 0); break;
                     }
@@ -169,6 +171,36 @@ namespace SqlServerStandIn
             w.Done(0xFE, ok ? 0 : 2, 0, 0);
         }
 
+        /// <summary>The rows SqlBulkCopy sends after "insert bulk": column metadata, then ROW tokens.</summary>
+        void BulkLoad(byte[] data, TdsWriter w)
+        {
+            var r = new TdsReader(data);
+            int count = 0;
+            try
+            {
+                if (r.Byte() != 0x81 || bulkTable == null) throw new InvalidOperationException("bulk load without insert bulk");
+                int n = r.U16(); var raws = new ColType[n]; var names = new string[n];
+                for (int i = 0; i < n; i++)
+                {
+                    r.I32(); r.U16(); raws[i] = r.TypeInfo(out _);
+                    if (raws[i].Tds == 0x22 || raws[i].Tds == 0x23 || raws[i].Tds == 0x63) { int parts = r.Byte(); for (int k = 0; k < parts; k++) r.Chars(r.U16()); }
+                    names[i] = r.Chars(r.Byte());
+                }
+                string sql = "INSERT INTO \"" + bulkTable + "\" (" + string.Join(", ", names.Select(x => "\"" + x + "\"")) + ") VALUES (" + string.Join(", ", names.Select((x, i) => "@b" + i)) + ")";
+                while (!r.End && r.Byte() == 0xD1)
+                {
+                    for (int i = 0; i < n; i++) vars["b" + i] = r.Value(raws[i], true);
+                    using var c = Command(sql); c.ExecuteNonQuery(); count++;
+                }
+                w.Done(0xFD, 0x10, 0, count);
+            }
+            catch (Exception ex) when (ex is SqliteException || ex is InvalidOperationException || ex is NotSupportedException)
+            {
+                Fail(w, 4819, ex.Message); w.Done(0xFD, 2, 0, count);
+            }
+            bulkTable = null;
+        }
+
         void TransactionRequest(byte[] data, TdsWriter w)
         {
             var r = new TdsReader(data); r.SkipAllHeaders();
@@ -213,6 +245,7 @@ namespace SqlServerStandIn
         /// <summary>Runs the statements of one T-SQL text; false after the first error (then reported).</summary>
         bool Exec(string tsql, TdsWriter w, int doneToken)
         {
+            if (Trace) Console.Error.WriteLine("sql: " + tsql);
             var lits = new List<string>();
             string code = Sql.Protect(tsql, lits);
             bool skip = false;
@@ -243,8 +276,19 @@ namespace SqlServerStandIn
                         case "if": skip = Sql.ToLong(Scalar(Sql.Rewrite("SELECT CASE WHEN " + st.Substring(2) + " THEN 1 ELSE 0 END", lits))) == 0; continue;
                         case "use": Open(Sql.Name(st.Substring(3), lits)); w.EnvChange(1, dbName, dbName); continue;
                         case "exec": case "execute":
-                            string proc = Regex.Replace(Sql.Restore(Regex.Match(st, @"^\w+\s+(\S+)").Groups[1].Value, lits), @"^(dbo\.)|[\[\]""]", "", RegexOptions.IgnoreCase);
-                            if (!Regex.IsMatch(proc, @"^sp_(setapprole|unsetapprole|refreshview|refreshsqlmodule)$", RegexOptions.IgnoreCase)) return Fail(w, 2812, "Could not find stored procedure '" + proc + "'.");
+                            string proc = Regex.Replace(Sql.Restore(Regex.Match(st, @"^\w+\s+(\S+)").Groups[1].Value, lits), @"^.*\.|[\[\]""]", "", RegexOptions.IgnoreCase);
+                            if (Regex.IsMatch(proc, @"(^|\.)sp_tablecollations(_\d+)?$", RegexOptions.IgnoreCase))
+                            {
+                                // SqlBulkCopy asks for the collations of the destination's columns
+                                string tn = Regex.Replace(Sql.Name(Regex.Match(st, @"\x01\d+\x02").Value, lits), @"^.*\.|[\[\]]", "");
+                                vars["__t"] = tn; vars["__s"] = tn.StartsWith("#") ? "temp" : "main";
+                                Run("SELECT cid + 1 AS colid, name, X'0904D00034' AS tds_collation_100, CASE WHEN typeid(type) IN (35,99,167,175,231,239) THEN 'SQL_Latin1_General_CP1_CI_AS' END AS collation_100 "
+                                    + "FROM pragma_table_info(@__t, @__s) ORDER BY cid", "select", w, doneToken);
+                            }
+                            else if (!Regex.IsMatch(proc, @"^sp_(setapprole|unsetapprole|refreshview|refreshsqlmodule)$", RegexOptions.IgnoreCase)) return Fail(w, 2812, "Could not find stored procedure '" + proc + "'.");
+                            continue;
+                        case "insert" when (m = Regex.Match(st, @"^insert\s+bulk\s+(\x01\d+\x02|\S+)", I)).Success:
+                            bulkTable = Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.", "");
                             continue;
                         case "print": case "alter" when Regex.IsMatch(st, @"^alter\s+database\b", I): case "dbcc": case "grant": case "revoke": case "deny": case "checkpoint": continue;
                         case "select" when (m = Regex.Match(st, @"^select\s+@(\w+)\s*=\s*(.*)$", I)).Success:
@@ -330,8 +374,8 @@ namespace SqlServerStandIn
         string Decl(string schema, string table, string col)
         {
             using var c = db.CreateCommand();
-            c.CommandText = "SELECT type FROM pragma_table_info(@t, @s) WHERE name = @c";
-            c.Parameters.AddWithValue("@t", table); c.Parameters.AddWithValue("@s", schema ?? "main"); c.Parameters.AddWithValue("@c", col);
+            c.CommandText = string.IsNullOrEmpty(schema) ? "SELECT type FROM pragma_table_info(@t) WHERE name = @c" : "SELECT type FROM pragma_table_info(@t, @s) WHERE name = @c";
+            c.Parameters.AddWithValue("@t", table); c.Parameters.AddWithValue("@s", schema ?? ""); c.Parameters.AddWithValue("@c", col);
             return c.ExecuteScalar() as string;
         }
         #endregion

@@ -267,26 +267,66 @@ namespace SqlServerStandIn
         public string LoginField(int at) { int off = BitConverter.ToUInt16(b, at), len = BitConverter.ToUInt16(b, at + 2); return Encoding.Unicode.GetString(b, off, len * 2); }
 
         /// <summary>Reads a TYPE_INFO and the value after it; gives the value as .NET object and the type.</summary>
-        public object TypedValue(out ColType type)
+        public object TypedValue(out ColType type) { var raw = TypeInfo(out type); return Value(raw); }
+
+        /// <summary>Reads a TYPE_INFO: the raw TDS type (with its max length and scale) and the type to answer with.</summary>
+        public ColType TypeInfo(out ColType type)
         {
-            byte t = Byte();
+            byte t = Byte(); int max = 0; byte prec = 0, scale = 0;
             switch (t)
             {
-                case 0x30: type = ColType.Of(0x26, 1); return (long)Byte();
-                case 0x32: type = ColType.Of(0x68, 1); return (long)Byte();
-                case 0x34: type = ColType.Of(0x26, 2); return (long)(short)U16();
-                case 0x38: type = ColType.Of(0x26, 4); return (long)I32();
-                case 0x7F: type = ColType.Of(0x26, 8); return I64();
-                case 0x3B: type = ColType.Of(0x6D, 8); { float f = BitConverter.ToSingle(b, Pos); Pos += 4; return (double)f; }
-                case 0x3E: type = ColType.Of(0x6D, 8); { double d = BitConverter.ToDouble(b, Pos); Pos += 8; return d; }
-                case 0x3D: type = ColType.Of(0x6F, 8); return DateTimeValue(8);
-                case 0x3A: type = ColType.Of(0x6F, 8); return DateTimeValue(4);
-                case 0x3C: type = ColType.Of(0x6A, 17, 19, 4); return MoneyValue(8);
-                case 0x7A: type = ColType.Of(0x6A, 17, 10, 4); return MoneyValue(4);
+                case 0x30: type = ColType.Of(0x26, 1); max = 1; break;
+                case 0x32: type = ColType.Of(0x68, 1); max = 1; break;
+                case 0x34: type = ColType.Of(0x26, 2); max = 2; break;
+                case 0x38: type = ColType.Of(0x26, 4); max = 4; break;
+                case 0x7F: type = ColType.Of(0x26, 8); max = 8; break;
+                case 0x3B: type = ColType.Of(0x6D, 8); max = 4; break;
+                case 0x3E: type = ColType.Of(0x6D, 8); max = 8; break;
+                case 0x3D: type = ColType.Of(0x6F, 8); max = 8; break;
+                case 0x3A: type = ColType.Of(0x6F, 8); max = 4; break;
+                case 0x3C: type = ColType.Of(0x6A, 17, 19, 4); max = 8; break;
+                case 0x7A: type = ColType.Of(0x6A, 17, 10, 4); max = 4; break;
+                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
+                    max = Byte(); type = t == 0x6E ? ColType.Of(0x6A, 17, 19, 4) : ColType.Of(t, t == 0x6F ? 8 : max); break;
+                case 0x6A: case 0x6C: Byte(); prec = Byte(); scale = Byte(); type = ColType.Of(0x6A, 17, prec, scale); break;
+                case 0x28: type = ColType.Of(0x6F, 8); break;
+                case 0x29: case 0x2A: case 0x2B: scale = Byte(); type = ColType.Of(0x6F, 8); break;
+                case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF:
+                    {
+                        max = U16(); bool text = t >= 0xA7 && t != 0xAD;
+                        if (text) Bytes(5);
+                        type = text ? ColType.Of(0xE7, max == 0xFFFF ? 0xFFFF : Math.Min(8000, t == 0xE7 || t == 0xEF ? max : max * 2)) : ColType.Of(0xA5, max);
+                        break;
+                    }
+                case 0x22: case 0x23: case 0x63:
+                    max = I32(); if (t != 0x22) Bytes(5);
+                    type = t == 0x22 ? ColType.Of(0xA5, 0xFFFF) : ColType.Of(0xE7, 0xFFFF); break;
+                case 0xF1: if (Byte() != 0) { Chars(Byte()); Chars(Byte()); Chars(U16()); } type = ColType.Of(0xE7, 0xFFFF); break;
+                default: throw new NotSupportedException("TDS type 0x" + t.ToString("X2") + " is not supported");
+            }
+            return ColType.Of(t, max, prec, scale);
+        }
+
+        /// <summary>Reads one value of the raw type TypeInfo gave (as an RPC parameter or a bulk-load row has it).</summary>
+        public object Value(ColType raw, bool row = false)
+        {
+            byte t = raw.Tds; int max = raw.Len; byte scale = raw.Scale;
+            switch (t)
+            {
+                case 0x30: return (long)Byte();
+                case 0x32: return (long)Byte();
+                case 0x34: return (long)(short)U16();
+                case 0x38: return (long)I32();
+                case 0x7F: return I64();
+                case 0x3B: { float f = BitConverter.ToSingle(b, Pos); Pos += 4; return (double)f; }
+                case 0x3E: { double d = BitConverter.ToDouble(b, Pos); Pos += 8; return d; }
+                case 0x3D: return DateTimeValue(8);
+                case 0x3A: return DateTimeValue(4);
+                case 0x3C: return MoneyValue(8);
+                case 0x7A: return MoneyValue(4);
                 case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
                     {
-                        int max = Byte(); int len = Byte();
-                        type = t == 0x6E ? ColType.Of(0x6A, 17, 19, 4) : ColType.Of(t, t == 0x6F ? 8 : max);
+                        int len = Byte();
                         if (len == 0) return null;
                         switch (t)
                         {
@@ -300,17 +340,14 @@ namespace SqlServerStandIn
                     }
                 case 0x6A: case 0x6C:
                     {
-                        Byte(); byte prec = Byte(), scale = Byte(); int len = Byte();
-                        type = ColType.Of(0x6A, 17, prec, scale);
+                        int len = Byte();
                         if (len == 0) return null;
                         bool pos = Byte() == 1; byte[] m = Bytes(len - 1); Array.Resize(ref m, 16);
-                        decimal d = new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), !pos, scale);
-                        return d;
+                        return new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), !pos, scale);
                     }
                 case 0x28: case 0x29: case 0x2A: case 0x2B:
                     {
-                        int scale = t == 0x28 ? 0 : Byte(); int len = Byte();
-                        type = ColType.Of(0x6F, 8);
+                        int len = Byte();
                         if (len == 0) return null;
                         byte[] v = Bytes(len); int tl = t == 0x28 ? 0 : scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
                         long ticks = 0; for (int i = tl - 1; i >= 0; i--) ticks = ticks * 256 + v[i];
@@ -321,31 +358,21 @@ namespace SqlServerStandIn
                     }
                 case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF:
                     {
-                        int max = U16(); bool text = t >= 0xA7 && t != 0xAD;
-                        if (text) Bytes(5);
-                        type = text ? ColType.Of(0xE7, max == 0xFFFF ? 0xFFFF : Math.Min(8000, t == 0xE7 || t == 0xEF ? max : max * 2)) : ColType.Of(0xA5, max);
+                        bool text = t >= 0xA7 && t != 0xAD;
                         byte[] v;
                         if (max == 0xFFFF) v = Plp();
                         else { int len = U16(); v = len == 0xFFFF ? null : Bytes(len); }
-                        if (v == null) return null;
-                        if (!text) return v;
+                        if (v == null || !text) return v;
                         return t == 0xE7 || t == 0xEF ? Encoding.Unicode.GetString(v) : Encoding.Latin1.GetString(v);
                     }
                 case 0x22: case 0x23: case 0x63:
                     {
-                        I32(); if (t != 0x22) Bytes(5);
-                        type = t == 0x22 ? ColType.Of(0xA5, 0xFFFF) : ColType.Of(0xE7, 0xFFFF);
+                        if (row) { int tp = Byte(); if (tp == 0) return null; Bytes(tp + 8); }
                         int len = I32(); if (len == -1) return null;
                         byte[] v = Bytes(len);
                         return t == 0x22 ? v : t == 0x63 ? Encoding.Unicode.GetString(v) : (object)Encoding.Latin1.GetString(v);
                     }
-                case 0xF1:
-                    {
-                        if (Byte() != 0) { Chars(Byte()); Chars(Byte()); Chars(U16()); }
-                        type = ColType.Of(0xE7, 0xFFFF);
-                        byte[] v = Plp(); return v == null ? null : Encoding.Unicode.GetString(v);
-                    }
-                default: throw new NotSupportedException("TDS type 0x" + t.ToString("X2") + " is not supported");
+                default: { byte[] v = Plp(); return v == null ? null : Encoding.Unicode.GetString(v); }
             }
         }
 
