@@ -298,6 +298,7 @@ namespace SqlServerStandIn
             c.CreateFunction("like", (string p, string v, string e) => Like(p, v, e));
             c.CreateFunction("newts", () => TsBytes(Interlocked.Increment(ref tsCounter)), false);
             c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
+            c.CreateFunction("pkname", (string sql, string t) => { var m = Regex.Match(sql ?? "", @"constraint\s+(""?)([^""\s]+)\1\s+primary\s+key", I); return m.Success ? m.Groups[2].Value : "PK_" + t; });
             c.CreateFunction("objid", (string n) => n == null ? (int?)null : ObjId(n));
             c.CreateFunction("typeid", (string t) => TypeIds.TryGetValue(BaseType(t), out int id) ? id : 231);
             c.CreateFunction("typename", (string t) => BaseType(t).ToLowerInvariant());
@@ -336,12 +337,19 @@ namespace SqlServerStandIn
             string views = $@"
 CREATE TEMP VIEW IF NOT EXISTS sysobjects AS SELECT name, objid(name) AS id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END AS xtype,
   CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END AS type, 1 AS uid, CASE type WHEN 'trigger' THEN objid(tbl_name) ELSE 0 END AS parent_obj,
-  '2000-01-01 00:00:00.000' AS crdate FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '%\_\_identity%' ESCAPE '\' AND name NOT LIKE '%\_\_timestamp' ESCAPE '\';
+  '2000-01-01 00:00:00.000' AS crdate FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '%\_\_identity%' ESCAPE '\' AND name NOT LIKE '%\_\_timestamp' ESCAPE '\'
+  UNION ALL SELECT pkname(sql, name), objid(pkname(sql, name)), 'PK', 'K', 1, objid(name), '2000-01-01 00:00:00.000' FROM main.sqlite_master m
+    WHERE type = 'table' AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) WHERE pk > 0)
+  UNION ALL SELECT DISTINCT 'FK_' || m.name || '_' || f.id, objid('FK_' || m.name || '_' || f.id), 'F', 'F', 1, objid(m.name), '2000-01-01 00:00:00.000'
+    FROM main.sqlite_master m JOIN pragma_foreign_key_list(m.name) f WHERE m.type = 'table';
+CREATE TEMP VIEW IF NOT EXISTS sysforeignkeys AS SELECT objid('FK_' || m.name || '_' || f.id) AS constid, objid(m.name) AS fkeyid, objid(f.""table"") AS rkeyid,
+  (SELECT cid + 1 FROM pragma_table_info(m.name) WHERE name = f.""from"") AS fkey, (SELECT cid + 1 FROM pragma_table_info(f.""table"") WHERE name = f.""to"") AS rkey,
+  f.seq + 1 AS keyno FROM main.sqlite_master m JOIN pragma_foreign_key_list(m.name) f WHERE m.type = 'table';
 CREATE TEMP VIEW IF NOT EXISTS syscolumns AS SELECT objid(m.name) AS id, c.name AS name, c.cid + 1 AS colid, c.cid + 1 AS colorder, typeid(c.type) AS xtype,
   typeid(c.type) AS xusertype, typeid(c.type) AS type, typelen(c.type) AS length, typeprec(c.type) AS prec, typescale(c.type) AS scale,
   CASE WHEN c.""notnull"" OR c.pk THEN 0 ELSE 1 END AS isnullable, 0 AS iscomputed FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type IN ('table','view');
 CREATE TEMP VIEW IF NOT EXISTS sysindexes AS SELECT objid(m.name) AS id, CASE WHEN il.origin = 'pk' THEN 1 ELSE il.seq + 2 END AS indid,
-  CASE WHEN il.origin = 'pk' THEN 'PK_' || m.name ELSE il.name END AS name, (SELECT count(*) FROM pragma_index_info(il.name)) AS keycnt,
+  CASE WHEN il.origin = 'pk' THEN pkname(m.sql, m.name) ELSE il.name END AS name, (SELECT count(*) FROM pragma_index_info(il.name)) AS keycnt,
   CASE WHEN il.origin = 'pk' THEN 2050 WHEN il.""unique"" THEN 2 ELSE 0 END AS status FROM main.sqlite_master m JOIN pragma_index_list(m.name) il WHERE m.type = 'table';
 CREATE TEMP VIEW IF NOT EXISTS sysindexkeys AS SELECT objid(m.name) AS id, CASE WHEN il.origin = 'pk' THEN 1 ELSE il.seq + 2 END AS indid, ii.cid + 1 AS colid, ii.seqno + 1 AS keyno
   FROM main.sqlite_master m JOIN pragma_index_list(m.name) il JOIN pragma_index_info(il.name) ii WHERE m.type = 'table';
@@ -354,9 +362,9 @@ CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_COLUMNS AS SELECT '{db}' AS TA
   c.cid + 1 AS ORDINAL_POSITION, typename(c.type) AS DATA_TYPE, CASE WHEN c.""notnull"" THEN 'NO' ELSE 'YES' END AS IS_NULLABLE, c.dflt_value AS COLUMN_DEFAULT,
   CASE WHEN typeid(c.type) IN (167,175,231,239) THEN typelen(c.type) / CASE WHEN typeid(c.type) IN (231,239) THEN 2 ELSE 1 END END AS CHARACTER_MAXIMUM_LENGTH,
   typeprec(c.type) AS NUMERIC_PRECISION, typescale(c.type) AS NUMERIC_SCALE FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type IN ('table','view');
-CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_TABLE_CONSTRAINTS AS SELECT 'PK_' || name AS CONSTRAINT_NAME, name AS TABLE_NAME, 'PRIMARY KEY' AS CONSTRAINT_TYPE
+CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_TABLE_CONSTRAINTS AS SELECT pkname(sql, name) AS CONSTRAINT_NAME, name AS TABLE_NAME, 'PRIMARY KEY' AS CONSTRAINT_TYPE
   FROM main.sqlite_master m WHERE type = 'table' AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) WHERE pk > 0);
-CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_KEY_COLUMN_USAGE AS SELECT 'PK_' || m.name AS CONSTRAINT_NAME, m.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.pk AS ORDINAL_POSITION
+CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_KEY_COLUMN_USAGE AS SELECT pkname(m.sql, m.name) AS CONSTRAINT_NAME, m.name AS TABLE_NAME, c.name AS COLUMN_NAME, c.pk AS ORDINAL_POSITION
   FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type = 'table' AND c.pk > 0;";
             using (var cmd = c.CreateCommand()) { cmd.CommandText = views; cmd.ExecuteNonQuery(); }
         }
