@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.Windows.Forms.DBO;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 
@@ -76,7 +75,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 UserInfo lUser = LoginUser.PUserInfo;
                 // Only French users get PBezMFranz. Every other language falls back to PBezM.
-                if (lUser.PSprache == (int)ALSprache.cFranzoesisch)
+                if (lUser.PSprache == (int)Sprache.Franzoesisch)
                     return PBezMFranz;
                 else
                     return PBezM;

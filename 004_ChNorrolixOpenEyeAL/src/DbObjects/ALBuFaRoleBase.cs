@@ -6,8 +6,7 @@ using System.Runtime.Serialization;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Query;
-using Ch.Norrolix.DBLayer.Entity;
+using static Ch.Norrolix.DBLayer.Entity;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
     [SerializableAttribute()]

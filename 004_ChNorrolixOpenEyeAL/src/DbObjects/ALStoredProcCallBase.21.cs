@@ -1,16 +1,14 @@
 using System;
 using System.Data;
-using Ch.Norrolix.Base;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
-using Ch.Norrolix.DBLayer.Helpers;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
 	/// <summary>
 	/// StoredProcedureCall base class for the module "Open Eye"
 	/// </summary>
-	public class ALStoredProcCallBase : StoredProcCallBase
+	public partial class ALStoredProcCallBase : StoredProcCallBase
 	{
 		/// <summary>
 		/// Reads one image object by its full key: number, client and module. The column list is

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using Ch.Norrolix;
 using Ch.Norrolix.DBLayer;
-using Ch.Norrolix.DBLayer.Mapper;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
@@ -11,7 +10,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	/// Class that implements all original Tomcat mapped OpeneyeAL stored procedure calls.
 	/// </summary>
-	public class ALStoredProcCallBase : StoredProcCallBase
+	public partial class ALStoredProcCallBase : StoredProcCallBase
 	{
 		// ----------------------------------------------------------------------
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using Ch.Norrolix.Scanning.DataSets;
 using Ch.Norrolix.DBLayer;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
@@ -9,7 +8,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	///	 Summary description for ALStoredProcCallBase.
 	/// </summary>
-    public class ALStoredProcCallBase : StoredProcCallBase {
+    public partial class ALStoredProcCallBase : StoredProcCallBase {
 
         /// <summary>
 		/// 

@@ -34,7 +34,13 @@ namespace Janus.Windows.GridEX
         public int Index { get { return Position; } }
         public GridEXRow Parent { get; internal set; }
         public int Level { get { return Parent == null ? 0 : Parent.Level + 1; } }
-        public bool Expanded { get; set; } = true;
+        /// <summary>For a group header: whether its records show.</summary>
+        public bool Expanded
+        {
+            get { return expanded; }
+            set { if (expanded == value) return; expanded = value; if (RowType == RowType.GroupHeader) grid.SetGroupExpanded(this, value); }
+        }
+        internal bool expanded = true;
         public bool IsChecked { get; set; }
         public RowCheckState CheckState { get { return IsChecked ? RowCheckState.Checked : RowCheckState.Unchecked; } set { IsChecked = value == RowCheckState.Checked; } }
         public bool Selected { get { return grid.IsRowSelected(this); } set { grid.SetRowSelected(this, value); } }
@@ -42,6 +48,8 @@ namespace Janus.Windows.GridEX
         public string GroupCaption { get; internal set; }
         public object GroupValue { get; internal set; }
         public int ChildRowCount { get { return children == null ? 0 : children.Count; } }
+        public int Children { get { return ChildRowCount; } }
+        public string CardCaptionText { get; set; }
         public GridEXFormatStyle RowStyle { get { return rowStyle ?? (rowStyle = new GridEXFormatStyle()); } set { rowStyle = value; } }
         internal bool HasRowStyle { get { return rowStyle != null && !rowStyle.IsEmpty; } }
 
@@ -83,6 +91,8 @@ namespace Janus.Windows.GridEX
                 v = Convert.ChangeType(v, t);
             if (v == DBNull.Value && !(dataRow is DataRowView) && !t.IsValueType) v = null;
             pd.SetValue(dataRow, v);
+            DataRowView view = dataRow as DataRowView;
+            if (view != null && view.IsEdit) view.EndEdit();
         }
 
         /// <summary>The text the column shows for this row: value list, format string, empty-string value.</summary>
@@ -118,7 +128,7 @@ namespace Janus.Windows.GridEX
         public override string ToString() { return Text; }
     }
 
-    public class GridEXCellCollection : IEnumerable
+    public class GridEXCellCollection : ICollection
     {
         private readonly GridEXRow row;
         private readonly Dictionary<GridEXColumn, GridEXCell> cells = new Dictionary<GridEXColumn, GridEXCell>();
@@ -138,6 +148,9 @@ namespace Janus.Windows.GridEX
         public GridEXCell this[int index] { get { return this[row.Table.Columns[index]]; } }
         public int Count { get { return row.Table.Columns.Count; } }
         public IEnumerator GetEnumerator() { foreach (GridEXColumn c in row.Table.Columns) yield return this[c]; }
+        public void CopyTo(Array array, int index) { foreach (object c in this) array.SetValue(c, index++); }
+        public bool IsSynchronized { get { return false; } }
+        public object SyncRoot { get { return this; } }
     }
 
     public class GridEXSelectedItem
