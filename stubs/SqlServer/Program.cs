@@ -41,7 +41,7 @@ namespace SqlServerStandIn
         readonly TcpClient client; readonly NetworkStream ns; readonly string folder;
         int packetSize = 4096; string dbName = "master"; SqliteConnection db;
         Dictionary<string, object> vars = new Dictionary<string, object>();
-        bool fmtOnly, noCount; int tranCount; long tranId; string bulkTable;
+        bool fmtOnly, noCount, noBrowse; int tranCount; long tranId; string bulkTable;
 
         public Session(TcpClient c, string f) { client = c; ns = c.GetStream(); folder = f; }
 
@@ -118,7 +118,7 @@ namespace SqlServerStandIn
         void Reset()
         {
             if (tranCount > 0) Plain("ROLLBACK");
-            tranCount = 0; fmtOnly = noCount = false; vars.Clear();
+            tranCount = 0; fmtOnly = noCount = noBrowse = false; vars.Clear();
         }
         #endregion
 
@@ -260,10 +260,10 @@ namespace SqlServerStandIn
                     {
                         case "set":
                             if ((m = Regex.Match(st, @"^set\s+@(\w+)\s*=\s*(.*)$", I)).Success) vars[m.Groups[1].Value] = Scalar(Sql.Rewrite("SELECT " + m.Groups[2].Value, lits));
-                            else if ((m = Regex.Match(st, @"^set\s+(fmtonly|nocount)\s+(on|off)", I)).Success)
+                            else if ((m = Regex.Match(st, @"^set\s+(fmtonly|nocount|no_browsetable)\s+(on|off)", I)).Success)
                             {
                                 bool on = m.Groups[2].Value.Equals("on", StringComparison.OrdinalIgnoreCase);
-                                if (m.Groups[1].Value.Equals("fmtonly", StringComparison.OrdinalIgnoreCase)) fmtOnly = on; else noCount = on;
+                                switch (m.Groups[1].Value.ToLowerInvariant()) { case "fmtonly": fmtOnly = on; break; case "nocount": noCount = on; break; default: noBrowse = on; break; }
                             }
                             continue;
                         case "declare":
@@ -346,16 +346,38 @@ namespace SqlServerStandIn
                 var rows = new List<object[]>();
                 while (!fmtOnly && r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Add(row); }
                 var cols = new List<(string, ColType)>();
+                var tables = new List<string>(); var colInfo = new List<(int table, int status, string col)>();
                 var schema = r.GetSchemaTable();
                 for (int i = 0; i < r.FieldCount; i++)
                 {
                     string table = schema.Rows[i]["BaseTableName"] as string, col = schema.Rows[i]["BaseColumnName"] as string, sch = schema.Rows[i]["BaseSchemaName"] as string;
-                    ColType t = ColType.FromDecl(table != null && col != null ? Decl(sch, table, col) : null);
-                    if (t == null) t = ColType.Infer(rows, i);
                     string name = r.GetName(i);
+                    ColType t = null; int status = 0x04;
+                    if (!string.IsNullOrEmpty(table) && !string.IsNullOrEmpty(col))
+                    {
+                        var d = Decl(sch, table, col);
+                        t = ColType.FromDecl(d.type);
+                        if (t != null) t.Flags = (d.notNull || d.pk ? 0 : 1) | (t.UserType == 0x50 || d.ident ? 0 : 0x08) | (d.ident ? 0x10 : 0);
+                        if (!tables.Contains(table)) tables.Add(table);
+                        status = (d.pk ? 0x08 : 0) | (name != col ? 0x20 : 0);
+                    }
+                    if (t == null) t = ColType.Infer(rows, i);
+                    colInfo.Add((status == 0x04 ? 0 : tables.IndexOf(table) + 1, status, col));
                     cols.Add((Regex.IsMatch(name, @"^[A-Za-z_#@][\w#$@]*$") && !name.StartsWith("@") ? name : "", t)); // unnamed expressions stay unnamed
                 }
                 w.ColMetaData(cols);
+                if (noBrowse)
+                {
+                    // key information (CommandBehavior.KeyInfo): the base tables, then per column its table and key flag
+                    w.Byte(0xA4); w.U16(tables.Sum(x => 3 + 2 * x.Length));
+                    foreach (string x in tables) { w.Byte(1); w.USVarChar(x); }
+                    w.Byte(0xA5); w.U16(colInfo.Sum(x => 3 + ((x.status & 0x20) != 0 ? 1 + 2 * x.col.Length : 0)));
+                    for (int i = 0; i < colInfo.Count; i++)
+                    {
+                        w.Byte(i + 1); w.Byte(colInfo[i].table); w.Byte(colInfo[i].status);
+                        if ((colInfo[i].status & 0x20) != 0) w.BVarChar(colInfo[i].col);
+                    }
+                }
                 foreach (object[] row in rows)
                 {
                     w.Byte(0xD1);
@@ -371,12 +393,15 @@ namespace SqlServerStandIn
             }
         }
 
-        string Decl(string schema, string table, string col)
+        (string type, bool notNull, bool pk, bool ident) Decl(string schema, string table, string col)
         {
             using var c = db.CreateCommand();
-            c.CommandText = string.IsNullOrEmpty(schema) ? "SELECT type FROM pragma_table_info(@t) WHERE name = @c" : "SELECT type FROM pragma_table_info(@t, @s) WHERE name = @c";
+            string info = string.IsNullOrEmpty(schema) ? "pragma_table_info(@t)" : "pragma_table_info(@t, @s)";
+            c.CommandText = "SELECT type, \"notnull\", pk, (SELECT count(*) FROM (SELECT name FROM main.sqlite_master UNION ALL SELECT name FROM temp.sqlite_master) "
+                + "WHERE lower(name) = lower(@t || '__identity__' || @c)) FROM " + info + " WHERE name = @c";
             c.Parameters.AddWithValue("@t", table); c.Parameters.AddWithValue("@s", schema ?? ""); c.Parameters.AddWithValue("@c", col);
-            return c.ExecuteScalar() as string;
+            using var r = c.ExecuteReader();
+            return r.Read() ? (r.GetString(0), r.GetInt64(1) != 0, r.GetInt64(2) != 0, r.GetInt64(3) != 0) : (null, false, false, false);
         }
         #endregion
     }

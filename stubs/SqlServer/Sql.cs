@@ -269,7 +269,7 @@ namespace SqlServerStandIn
             string temp = tn.StartsWith("#") ? "TEMP " : "";
             if (ident != null)
             {
-                sb.Append($";\nCREATE {temp}TRIGGER \"{tn}__identity\" AFTER INSERT ON {q} FOR EACH ROW WHEN new.{ident} IS NULL BEGIN UPDATE {q} SET {ident} = new._rowid_ WHERE _rowid_ = new._rowid_; END");
+                sb.Append($";\nCREATE {temp}TRIGGER \"{tn}__identity__{Name(ident, lits)}\" AFTER INSERT ON {q} FOR EACH ROW WHEN new.{ident} IS NULL BEGIN UPDATE {q} SET {ident} = new._rowid_ WHERE _rowid_ = new._rowid_; END");
                 sb.Append($";\nCREATE {temp}TRIGGER \"{tn}__identity_set\" AFTER INSERT ON {q} FOR EACH ROW WHEN new.{ident} IS NOT NULL AND new.{ident} <> new._rowid_ BEGIN UPDATE {q} SET _rowid_ = new.{ident} WHERE _rowid_ = new._rowid_; END");
             }
             if (stamps.Count > 0)

@@ -12,7 +12,7 @@ namespace SqlServerStandIn
     /// <summary>SQL type of a column or parameter as TDS describes it.</summary>
     sealed class ColType
     {
-        public byte Tds; public int Len; public byte Prec, Scale; public int UserType;
+        public byte Tds; public int Len; public byte Prec, Scale; public int UserType, Flags = 0x0009;
         public bool Plp => Len == 0xFFFF;
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
 
@@ -130,8 +130,23 @@ namespace SqlServerStandIn
             I32(number); Byte(1); Byte(cls); USVarChar(msg); BVarChar("SqlServer"); BVarChar(""); I32(1);
         }
 
+        /// <summary>A NOT NULL int, bit, float or datetime column travels in the fixed-length type, as the client expects.</summary>
+        static int Fixed(ColType t)
+        {
+            if ((t.Flags & 1) != 0) return 0;
+            switch (t.Tds)
+            {
+                case 0x26: return t.Len == 1 ? 0x30 : t.Len == 2 ? 0x34 : t.Len == 4 ? 0x38 : 0x7F;
+                case 0x68: return 0x32;
+                case 0x6D: return 0x3E;
+                case 0x6F: return 0x3D;
+                default: return 0;
+            }
+        }
+
         public void TypeInfo(ColType t)
         {
+            if (Fixed(t) != 0) { Byte(Fixed(t)); return; }
             Byte(t.Tds);
             switch (t.Tds)
             {
@@ -148,7 +163,7 @@ namespace SqlServerStandIn
             foreach (var c in cols)
             {
                 I32(c.type.UserType);
-                U16(c.type.UserType == 0x50 ? 0x0000 : 0x0009); // nullable, updateable; timestamp read-only
+                U16(c.type.Flags); // nullable 0x01, read/write 0x04, unknown 0x08, identity 0x10
                 TypeInfo(c.type); BVarChar(c.name);
             }
         }
@@ -156,16 +171,17 @@ namespace SqlServerStandIn
         /// <summary>One value in the layout of its type (null, fixed or PLP).</summary>
         public void Value(ColType t, object v)
         {
-            bool isNull = v == null || v is DBNull;
+            bool isNull = v == null || v is DBNull, fx = Fixed(t) != 0;
+            if (fx && isNull) { Bytes(new byte[t.Tds == 0x68 ? 1 : t.Len]); return; }
             switch (t.Tds)
             {
                 case 0x26:
                     if (isNull) { Byte(0); return; }
-                    long l = Sql.ToLong(v); Byte(t.Len);
+                    long l = Sql.ToLong(v); if (!fx) Byte(t.Len);
                     if (t.Len == 8) I64(l); else if (t.Len == 4) I32((int)l); else if (t.Len == 2) U16((ushort)(short)l); else Byte((byte)l);
                     return;
-                case 0x68: if (isNull) Byte(0); else { Byte(1); Byte(Sql.ToLong(v) != 0 ? 1 : 0); } return;
-                case 0x6D: if (isNull) Byte(0); else { Byte(8); w.Write(Convert.ToDouble(v, CultureInfo.InvariantCulture)); } return;
+                case 0x68: if (isNull) Byte(0); else { if (!fx) Byte(1); Byte(Sql.ToLong(v) != 0 ? 1 : 0); } return;
+                case 0x6D: if (isNull) Byte(0); else { if (!fx) Byte(8); w.Write(Convert.ToDouble(v, CultureInfo.InvariantCulture)); } return;
                 case 0x6A:
                     if (isNull) { Byte(0); return; }
                     decimal d = Math.Round(Sql.ToDecimal(v), t.Scale, MidpointRounding.AwayFromZero);
@@ -177,7 +193,7 @@ namespace SqlServerStandIn
                 case 0x6F:
                     if (isNull) { Byte(0); return; }
                     DateTime dt = Sql.ToDate(v); TimeSpan tod = dt.TimeOfDay;
-                    Byte(8); I32((dt.Date - new DateTime(1900, 1, 1)).Days); I32((int)Math.Round(tod.TotalMilliseconds * 0.3));
+                    if (!fx) Byte(8); I32((dt.Date - new DateTime(1900, 1, 1)).Days); I32((int)Math.Round(tod.TotalMilliseconds * 0.3));
                     return;
                 case 0x24:
                     if (isNull) { Byte(0); return; }
