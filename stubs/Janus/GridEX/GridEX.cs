@@ -70,9 +70,13 @@ namespace Janus.Windows.GridEX
             view.CellBeginEdit += View_CellBeginEdit;
             view.CurrentCellDirtyStateChanged += (s, e) => { if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             view.DataError += (s, e) => { e.ThrowException = false; };
-            view.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            view.MouseDown += (s, e) => { dragStart = e.Button == MouseButtons.Left ? view.HitTest(e.X, e.Y).RowIndex : -1; dragPoint = e.Location; OnMouseDown(Translate(e)); };
             view.MouseUp += (s, e) => OnMouseUp(Translate(e));
-            view.MouseMove += (s, e) => OnMouseMove(Translate(e));
+            view.MouseMove += View_MouseMove;
+            view.DragEnter += (s, e) => OnDragEnter(e);
+            view.DragOver += (s, e) => OnDragOver(e);
+            view.DragDrop += (s, e) => OnDragDrop(e);
+            view.DragLeave += (s, e) => OnDragLeave(e);
             view.MouseClick += (s, e) => OnMouseClick(Translate(e));
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
             view.Click += (s, e) => OnClick(e);
@@ -1053,6 +1057,24 @@ namespace Janus.Windows.GridEX
             FetchCellToolTipTextEventArgs a = new FetchCellToolTipTextEventArgs(r, c, text);
             OnFetchCellToolTipText(a);
             if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
+        }
+
+        /// <summary>Drops land on the rows; the grid raises the drag events.</summary>
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; view.AllowDrop = value; } }
+
+        private int dragStart = -1;
+        private Point dragPoint;
+
+        /// <summary>A left drag that starts on a record raises RowDrag once it leaves the drag box.</summary>
+        private void View_MouseMove(object sender, MouseEventArgs e)
+        {
+            OnMouseMove(Translate(e));
+            if (dragStart < 0 || e.Button != MouseButtons.Left) return;
+            Size box = SystemInformation.DragSize;
+            if (Math.Abs(e.X - dragPoint.X) < box.Width && Math.Abs(e.Y - dragPoint.Y) < box.Height) return;
+            GridEXRow r = GetRow(dragStart);
+            dragStart = -1;
+            if (r != null && r.RowType == RowType.Record) OnRowDrag(new RowDragEventArgs(r, e.Button));
         }
 
         /// <summary>The grid's context menu opens on the rows too.</summary>
