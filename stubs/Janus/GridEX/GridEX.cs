@@ -320,9 +320,25 @@ namespace Janus.Windows.GridEX
             view.Invalidate();
         }
 
+        private int inViewEvent;
+        private bool displayPending, columnsPending;
+
+        /// <summary>Runs a rebuild after the inner grid's event that asked for it has finished (the grid refuses re-entrant changes).</summary>
+        private void Defer(bool pColumns)
+        {
+            if (!IsHandleCreated || (pColumns ? columnsPending : displayPending)) return;
+            if (pColumns) columnsPending = true; else displayPending = true;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (pColumns) { columnsPending = false; BuildColumns(); }
+                else { displayPending = false; BuildDisplay(); }
+            });
+        }
+
         /// <summary>Filters, groups and sorts the records into the rows shown.</summary>
         private void BuildDisplay()
         {
+            if (inViewEvent > 0) { Defer(false); return; }
             GridEXRow current = rows.Count > 0 ? CurrentRow : null;
             rows.Clear();
             rowStyles.Clear();
@@ -675,6 +691,7 @@ namespace Janus.Windows.GridEX
         private void BuildColumns()
         {
             if (buildingColumns) return;
+            if (inViewEvent > 0) { Defer(true); return; }
             buildingColumns = true;
             try
             {
@@ -848,45 +865,50 @@ namespace Janus.Windows.GridEX
 
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            GridEXColumn c = shownColumns[e.ColumnIndex];
-            if (r.RowType != RowType.Record) return;
-            object initial = r.GetValue(c);
-            object value = e.Value;
-            if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            inViewEvent++;
+            try
             {
-                bool b = value is bool && (bool)value;
-                object tv = c.CheckBoxTrueValue, fv = c.CheckBoxFalseValue;
-                value = b ? (tv ?? true) : (fv ?? false);
-            }
-            else if (c.HasValueList)
-            {
-                foreach (GridEXValueListItem i in c.ValueList) if (string.Equals(i.Text, Convert.ToString(value), StringComparison.CurrentCultureIgnoreCase)) { value = i.Value; break; }
-            }
-            else if (c.DropDown != null && value is string)
-            {
-                object v;
-                if (c.DropDown.TryGetValue((string)value, out v)) value = v;
-            }
-            else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
-            {
-                Type t = initial.GetType();
-                try
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                GridEXColumn c = shownColumns[e.ColumnIndex];
+                if (r.RowType != RowType.Record) return;
+                object initial = r.GetValue(c);
+                object value = e.Value;
+                if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
                 {
-                    if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
-                    else value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+                    bool b = value is bool && (bool)value;
+                    object tv = c.CheckBoxTrueValue, fv = c.CheckBoxFalseValue;
+                    value = b ? (tv ?? true) : (fv ?? false);
                 }
-                catch (FormatException) { }
+                else if (c.HasValueList)
+                {
+                    foreach (GridEXValueListItem i in c.ValueList) if (string.Equals(i.Text, Convert.ToString(value), StringComparison.CurrentCultureIgnoreCase)) { value = i.Value; break; }
+                }
+                else if (c.DropDown != null && value is string)
+                {
+                    object v;
+                    if (c.DropDown.TryGetValue((string)value, out v)) value = v;
+                }
+                else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
+                {
+                    Type t = initial.GetType();
+                    try
+                    {
+                        if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
+                        else value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+                    }
+                    catch (FormatException) { }
+                }
+                UpdatingCellEventArgs u = new UpdatingCellEventArgs(c, initial, value);
+                OnUpdatingCell(u);
+                if (u.Cancel) return;
+                try { r.SetValue(c, u.Value); }
+                catch (Exception ex) { OnCellEditError(ex); return; }
+                rowStyles.Remove(r);
+                OnCellUpdated(new ColumnActionEventArgs(c));
+                OnCellValueChanged(new ColumnActionEventArgs(c));
             }
-            UpdatingCellEventArgs u = new UpdatingCellEventArgs(c, initial, value);
-            OnUpdatingCell(u);
-            if (u.Cancel) return;
-            try { r.SetValue(c, u.Value); }
-            catch (Exception ex) { OnCellEditError(ex); return; }
-            rowStyles.Remove(r);
-            OnCellUpdated(new ColumnActionEventArgs(c));
-            OnCellValueChanged(new ColumnActionEventArgs(c));
+            finally { inViewEvent--; }
         }
 
         protected virtual void OnCellEditError(Exception ex) { MessageBox.Show(this, ex.Message); }
@@ -961,20 +983,30 @@ namespace Janus.Windows.GridEX
 
         private void View_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.RowIndex < rows.Count) OnRowDoubleClick(new RowActionEventArgs(rows[e.RowIndex]));
+            inViewEvent++;
+            try
+            {
+                if (e.RowIndex >= 0 && e.RowIndex < rows.Count) OnRowDoubleClick(new RowActionEventArgs(rows[e.RowIndex]));
+            }
+            finally { inViewEvent--; }
         }
 
         private void View_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
-            if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
+            inViewEvent++;
+            try
             {
-                GridEXColumn c = shownColumns[e.ColumnIndex];
-                if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
+                if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
+                {
+                    GridEXColumn c = shownColumns[e.ColumnIndex];
+                    if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
+                }
+                OnClickRow(new RowActionEventArgs(r));
             }
-            OnClickRow(new RowActionEventArgs(r));
+            finally { inViewEvent--; }
         }
 
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1027,13 +1059,18 @@ namespace Janus.Windows.GridEX
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            GridEXColumn c = shownColumns[e.ColumnIndex];
-            if (r.RowType != RowType.Record) { e.Cancel = true; return; }
-            EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
-            OnEditingCell(ea);
-            e.Cancel = ea.Cancel;
+            inViewEvent++;
+            try
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                GridEXColumn c = shownColumns[e.ColumnIndex];
+                if (r.RowType != RowType.Record) { e.Cancel = true; return; }
+                EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
+                OnEditingCell(ea);
+                e.Cancel = ea.Cancel;
+            }
+            finally { inViewEvent--; }
         }
 
         private void View_KeyDown(object sender, KeyEventArgs e)
