@@ -38,7 +38,6 @@ namespace Janus.Windows.GridEX
         private GridEXSelectedItemCollection selectedItems;
         private GridEXLayoutCollection layouts;
         private GridEXLayout currentLayout;
-        private bool allowEditSet;
         #endregion
 
         public GridEX()
@@ -107,9 +106,6 @@ namespace Janus.Windows.GridEX
             GroupRowFormatStyle = new GridEXFormatStyle();
             DefaultFormatStyles = new Dictionary<string, GridEXFormatStyle>();
         }
-
-        /// <summary>The grid that carries the display (for tests and extensions).</summary>
-        internal DataGridView InnerGrid { get { return view; } }
 
         #region Binding
         [DefaultValue(null)]

@@ -1,5 +1,5 @@
-// Stand-in for the Janus schedule and timeline controls (Janus.Windows.Schedule, Janus.Windows.TimeLine),
-// on Mono's WinForms: appointments/items drawn on a date axis, with owners, selection and layouts.
+// Stand-in for the Janus schedule control (Janus.Windows.Schedule), on Mono's WinForms: a day view with
+// the appointments as boxes on an hour axis, a month calendar, owners, selection and layouts.
 using System;
 using System.Collections;
 using System.Collections.Generic;
