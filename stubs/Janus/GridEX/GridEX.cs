@@ -748,6 +748,10 @@ namespace Janus.Windows.GridEX
             if (view.MultiSelect != multi) view.MultiSelect = multi;
             view.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False;
             view.RowHeadersVisible = RecordNavigator || ShowRowHeaders;
+            ApplyStyle(view.DefaultCellStyle, RowFormatStyle);
+            ApplyStyle(view.ColumnHeadersDefaultCellStyle, HeaderFormatStyle);
+            if (AlternatingColors) ApplyStyle(view.AlternatingRowsDefaultCellStyle, AlternatingRowFormatStyle);
+            view.CellBorderStyle = GridLines == GridLines.None ? DataGridViewCellBorderStyle.None : GridLines == GridLines.Horizontal ? DataGridViewCellBorderStyle.SingleHorizontal : GridLines == GridLines.Vertical ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.Single;
         }
 
         private static bool IsListEdit(EditType pType)
