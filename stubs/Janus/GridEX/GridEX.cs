@@ -72,6 +72,9 @@ namespace Janus.Windows.GridEX
             view.MouseDown += (s, e) => { dragStart = e.Button == MouseButtons.Left ? view.HitTest(e.X, e.Y).RowIndex : -1; dragPoint = e.Location; OnMouseDown(Translate(e)); };
             view.MouseUp += (s, e) => OnMouseUp(Translate(e));
             view.MouseMove += View_MouseMove;
+            view.Scroll += (s, e) => LayoutFilterBoxes();
+            view.ColumnWidthChanged += (s, e) => LayoutFilterBoxes();
+            view.Resize += (s, e) => LayoutFilterBoxes();
             view.DragEnter += (s, e) => OnDragEnter(e);
             view.DragOver += (s, e) => OnDragOver(e);
             view.DragDrop += (s, e) => OnDragDrop(e);
@@ -730,6 +733,7 @@ namespace Janus.Windows.GridEX
                 }
                 ApplyEditSettings();
                 SyncRowCount();
+                UpdateFilterPanel();
                 if (currentPosition >= 0 && currentPosition < view.RowCount && view.ColumnCount > 0)
                 {
                     int ci = currentColumn != null ? shownColumns.IndexOf(currentColumn) : -1;
@@ -1237,6 +1241,93 @@ namespace Janus.Windows.GridEX
         }
         #endregion
 
+        #region Filter row
+        private Panel filterPanel;
+        private readonly Dictionary<GridEXColumn, TextBox> filterBoxes = new Dictionary<GridEXColumn, TextBox>();
+        private bool settingFilterText;
+
+        private void UpdateFilterPanel()
+        {
+            if (filterMode == FilterMode.None)
+            {
+                if (filterPanel != null) filterPanel.Visible = false;
+                return;
+            }
+            if (filterPanel == null)
+            {
+                filterPanel = new Panel { Dock = DockStyle.Top, Height = 22 };
+                Controls.Add(filterPanel);
+            }
+            filterPanel.Visible = true;
+            foreach (GridEXColumn c in new List<GridEXColumn>(filterBoxes.Keys))
+                if (!shownColumns.Contains(c)) { filterPanel.Controls.Remove(filterBoxes[c]); filterBoxes.Remove(c); }
+            foreach (GridEXColumn c in shownColumns)
+            {
+                if (filterBoxes.ContainsKey(c)) continue;
+                GridEXColumn col = c;
+                TextBox box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+                box.TextChanged += (s, e) => { if (!settingFilterText && filterMode == FilterMode.Automatic) ApplyFilterRow(); };
+                box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { ApplyFilterRow(); e.Handled = true; } };
+                box.Leave += (s, e) => { if (!settingFilterText) ApplyFilterRow(); };
+                filterBoxes[col] = box;
+                filterPanel.Controls.Add(box);
+            }
+            LayoutFilterBoxes();
+        }
+
+        /// <summary>Puts each filter box above its column.</summary>
+        private void LayoutFilterBoxes()
+        {
+            if (filterPanel == null || !filterPanel.Visible) return;
+            for (int i = 0; i < shownColumns.Count && i < view.ColumnCount; i++)
+            {
+                TextBox box;
+                if (!filterBoxes.TryGetValue(shownColumns[i], out box)) continue;
+                Rectangle r = view.GetColumnDisplayRectangle(i, false);
+                box.Visible = r.Width > 0;
+                if (r.Width > 0) box.SetBounds(r.X, 0, r.Width, filterPanel.Height);
+            }
+        }
+
+        /// <summary>The filter of the texts typed into the filter row: *x* contains, x* begins, *x ends; else equal (contains for text).</summary>
+        private void ApplyFilterRow()
+        {
+            GridEXFilterCondition root = null;
+            foreach (KeyValuePair<GridEXColumn, TextBox> kv in filterBoxes)
+            {
+                string t = kv.Value.Text.Trim();
+                if (t.Length == 0) continue;
+                ConditionOperator op;
+                if (t.Length > 1 && t.StartsWith("*") && t.EndsWith("*")) { op = ConditionOperator.Contains; t = t.Trim('*'); }
+                else if (t.EndsWith("*")) { op = ConditionOperator.StartsWith; t = t.TrimEnd('*'); }
+                else if (t.StartsWith("*")) { op = ConditionOperator.EndsWith; t = t.TrimStart('*'); }
+                else op = kv.Key.Type == typeof(string) || kv.Key.HasValueList || kv.Key.DropDown != null ? ConditionOperator.Contains : ConditionOperator.Equal;
+                if (root == null) root = new GridEXFilterCondition();
+                root.AddCondition(LogicalOperator.And, new GridEXFilterCondition(kv.Key, op, t));
+            }
+            string before = DescribeFilter(RootTable.FilterCondition), after = DescribeFilter(root);
+            if (before != after) RootTable.FilterCondition = root;
+        }
+
+        private static string DescribeFilter(GridEXFilterCondition pCondition)
+        {
+            if (pCondition == null) return string.Empty;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (GridEXFilterCondition c in pCondition.Conditions) sb.Append(c.Column != null ? c.Column.Key : "").Append(c.ConditionOperator).Append(c.Value1).Append('|');
+            return sb.ToString();
+        }
+
+        /// <summary>Shows a value in a filter box without filtering again (the filter row's cells).</summary>
+        internal void SetFilterText(GridEXColumn pColumn, object pValue)
+        {
+            TextBox box;
+            if (pColumn == null || !filterBoxes.TryGetValue(pColumn, out box)) return;
+            settingFilterText = true;
+            try { box.Text = Convert.ToString(pValue, CultureInfo.CurrentCulture); }
+            finally { settingFilterText = false; }
+        }
+        #endregion
+
         #region Layouts
         public GridEXLayoutCollection Layouts { get { return layouts; } }
 
@@ -1307,7 +1398,9 @@ namespace Janus.Windows.GridEX
         public Color Office2007CustomColor { get; set; }
         public HideSelection HideSelection { get; set; }
         public CellToolTip CellToolTip { get; set; }
-        public FilterMode FilterMode { get; set; }
+        /// <summary>With a filter mode the filter row shows above the rows: a box per column whose text filters it.</summary>
+        public FilterMode FilterMode { get { return filterMode; } set { filterMode = value; UpdateFilterPanel(); } }
+        private FilterMode filterMode;
         public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
         public EnterKeyBehavior EnterKeyBehavior { get; set; }
         public SelectableCells SelectableCells { get; set; }

@@ -113,7 +113,12 @@ namespace Janus.Windows.GridEX
         public object Value
         {
             get { return row.GetValue(column); }
-            set { row.SetValue(column, value); row.GridEX.InvalidateRow(row); }
+            set
+            {
+                row.SetValue(column, value);
+                if (row.RowType == RowType.FilterRow) row.GridEX.SetFilterText(column, value);
+                else row.GridEX.InvalidateRow(row);
+            }
         }
         public string Text { get { return row.GetText(column); } set { Value = value; } }
         public string ToolTipText { get; set; }

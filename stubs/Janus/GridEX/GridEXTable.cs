@@ -414,8 +414,13 @@ namespace Janus.Windows.GridEX
         private bool Test(GridEXRow pRow)
         {
             object value = pRow.GetValue(Column);
-            string text = Convert.ToString(value);
+            string text = Column.HasValueList || Column.DropDown != null || !string.IsNullOrEmpty(Column.FormatString) ? pRow.GetText(Column) : Convert.ToString(value);
             string v1 = Convert.ToString(Value1);
+            if (Value1 is string && value != null && !(value is string) && (ConditionOperator == ConditionOperator.Equal || ConditionOperator == ConditionOperator.NotEqual))
+            {
+                bool same = string.Equals(text, v1, StringComparison.CurrentCultureIgnoreCase) || Compare(value, Value1) == 0;
+                return ConditionOperator == ConditionOperator.Equal ? same : !same;
+            }
             switch (ConditionOperator)
             {
                 case ConditionOperator.Equal: return Compare(value, Value1) == 0;
