@@ -32,6 +32,28 @@ namespace Microsoft.Office.Interop.Outlook
     public enum OlAttachmentType { olByValue = 1 }
     public enum OlWindowState { olMaximized = 0, olMinimized = 1, olNormalWindow = 2 }
 
+    public delegate void ItemsEvents_ItemAddEventHandler(object Item);
+    public delegate void ItemsEvents_ItemChangeEventHandler(object Item);
+    public delegate void ItemsEvents_ItemRemoveEventHandler();
+    public delegate void ItemEvents_10_SendEventHandler(ref bool Cancel);
+    public delegate void ItemEvents_10_CloseEventHandler(ref bool Cancel);
+    public delegate void ItemEvents_10_WriteEventHandler(ref bool Cancel);
+    public delegate void ItemEvents_10_BeforeDeleteEventHandler(object Item, ref bool Cancel);
+    public delegate void ItemEvents_10_ReplyEventHandler(object Response, ref bool Cancel);
+    public delegate void ItemEvents_10_ForwardEventHandler(object Forward, ref bool Cancel);
+    public delegate void ItemEvents_10_PropertyChangeEventHandler(string Name);
+
+    /// <summary>The events of one item: raised by Save (Write), Delete (BeforeDelete), Close and Send.</summary>
+    public interface ItemEvents_10_Event
+    {
+        event ItemEvents_10_SendEventHandler Send;
+        event ItemEvents_10_CloseEventHandler Close;
+        event ItemEvents_10_WriteEventHandler Write;
+        event ItemEvents_10_BeforeDeleteEventHandler BeforeDelete;
+        event ItemEvents_10_ReplyEventHandler Reply;
+        event ItemEvents_10_ForwardEventHandler Forward;
+    }
+
     /// <summary>Outlook itself; reachable as "Outlook.Application" and by its class id.</summary>
     [ComVisible(true), ProgId("Outlook.Application"), Guid("0006F03A-0000-0000-C000-000000000046")]
     public class Application
@@ -125,6 +147,9 @@ namespace Microsoft.Office.Interop.Outlook
     public class MAPIFolder
     {
         internal MAPIFolder(NameSpace pSession, string pName) { Session = pSession; Name = pName; }
+        internal ItemsEvents_ItemAddEventHandler PItemAdd;
+        internal ItemsEvents_ItemChangeEventHandler PItemChange;
+        internal ItemsEvents_ItemRemoveEventHandler PItemRemove;
         public NameSpace Session { get; private set; }
         public Application Application { get { return Session.Application; } }
         public string Name { get; private set; }
@@ -148,6 +173,12 @@ namespace Microsoft.Office.Interop.Outlook
         private List<OutlookItem> list;
         internal Items(MAPIFolder pFolder, IEnumerable<OutlookItem> pItems) { folder = pFolder; list = pItems.ToList(); }
         public int Count { get { return list.Count; } }
+        /// <summary>Raised when an item is saved into the folder for the first time.</summary>
+        public event ItemsEvents_ItemAddEventHandler ItemAdd { add { folder.PItemAdd += value; } remove { folder.PItemAdd -= value; } }
+        /// <summary>Raised when an item of the folder is saved again.</summary>
+        public event ItemsEvents_ItemChangeEventHandler ItemChange { add { folder.PItemChange += value; } remove { folder.PItemChange -= value; } }
+        /// <summary>Raised when an item leaves the folder.</summary>
+        public event ItemsEvents_ItemRemoveEventHandler ItemRemove { add { folder.PItemRemove += value; } remove { folder.PItemRemove -= value; } }
         public bool IncludeRecurrences { get; set; }
         public object this[object Index] { get { return Index is int ? list[(int)Index - 1] : list.FirstOrDefault(i => i.Subject == (string)Index); } }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
@@ -189,8 +220,20 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
     /// <summary>Common part of appointments, tasks and mails: a bag of properties saved as one file.</summary>
-    public abstract class OutlookItem
+    public abstract class OutlookItem : ItemEvents_10_Event
     {
+        event ItemEvents_10_SendEventHandler ItemEvents_10_Event.Send { add { send += value; } remove { send -= value; } }
+        private ItemEvents_10_SendEventHandler send;
+        event ItemEvents_10_CloseEventHandler ItemEvents_10_Event.Close { add { close += value; } remove { close -= value; } }
+        private ItemEvents_10_CloseEventHandler close;
+        public event ItemEvents_10_WriteEventHandler Write;
+        public event ItemEvents_10_BeforeDeleteEventHandler BeforeDelete;
+        public event ItemEvents_10_ReplyEventHandler Reply;
+        public event ItemEvents_10_ForwardEventHandler Forward;
+        public event ItemEvents_10_PropertyChangeEventHandler PropertyChange;
+        /// <summary>Raises Send; false when a handler cancelled it.</summary>
+        protected bool OnSend() { bool cancel = false; if (send != null) send(ref cancel); return !cancel; }
+        public Inspector GetInspector { get { return new Inspector(this); } }
         internal readonly Dictionary<string, object> PProps = new Dictionary<string, object>();
         internal string PEntryID;
         internal MAPIFolder PFolder;
@@ -224,7 +267,7 @@ namespace Microsoft.Office.Interop.Outlook
             if (typeof(T).IsEnum) return (T)Enum.ToObject(typeof(T), Convert.ToInt32(v));
             return (T)Convert.ChangeType(v, typeof(T), CultureInfo.InvariantCulture);
         }
-        protected void S(string pName, object pValue) { PProps[pName] = pValue is Enum ? Convert.ToInt32(pValue) : pValue; saved = false; }
+        protected void S(string pName, object pValue) { PProps[pName] = pValue is Enum ? Convert.ToInt32(pValue) : pValue; saved = false; if (PropertyChange != null) PropertyChange(pName); }
         internal object GetByName(string pName)
         {
             var p = GetType().GetProperty(pName);
@@ -269,18 +312,36 @@ namespace Microsoft.Office.Interop.Outlook
         /// <summary>Writes the item into its folder; a new item gets its EntryID here.</summary>
         public void Save()
         {
+            bool cancel = false;
+            if (Write != null) Write(ref cancel);
+            if (cancel) return;
             if (PFolder == null) PFolder = session.DefaultFolderFor(this);
             if (PEntryID == null) PEntryID = NameSpace.NewID();
             S("LastModificationTime", DateTime.Now);
-            ToXml().Save(Path.Combine(PFolder.PPath, PEntryID + ".xml"));
+            string file = Path.Combine(PFolder.PPath, PEntryID + ".xml");
+            bool isNew = !File.Exists(file);
+            ToXml().Save(file);
             saved = true;
+            if (isNew && PFolder.PItemAdd != null) PFolder.PItemAdd(this);
+            else if (!isNew && PFolder.PItemChange != null) PFolder.PItemChange(this);
         }
         public void Delete()
         {
-            if (PEntryID != null && PFolder != null) File.Delete(Path.Combine(PFolder.PPath, PEntryID + ".xml"));
+            bool cancel = false;
+            if (BeforeDelete != null) BeforeDelete(this, ref cancel);
+            if (cancel) return;
+            Remove();
+        }
+        private void Remove()
+        {
+            if (PEntryID != null && PFolder != null && File.Exists(Path.Combine(PFolder.PPath, PEntryID + ".xml")))
+            {
+                File.Delete(Path.Combine(PFolder.PPath, PEntryID + ".xml"));
+                if (PFolder.PItemRemove != null) PFolder.PItemRemove();
+            }
         }
         public void Display(object Modal = null) { }
-        public void Close(object SaveMode = null) { }
+        public void Close(object SaveMode = null) { bool cancel = false; if (close != null) close(ref cancel); }
         public object Copy()
         {
             OutlookItem c = Create(session, GetType().Name, PFolder);
@@ -290,7 +351,7 @@ namespace Microsoft.Office.Interop.Outlook
         }
         public object Move(MAPIFolder DestFldr)
         {
-            Delete();
+            Remove();
             PFolder = DestFldr;
             Save();
             return this;
@@ -416,6 +477,7 @@ namespace Microsoft.Office.Interop.Outlook
         public void Send()
         {
             if (Recipients.Count == 0) throw new COMException("There must be at least one name or contact group in the To, Cc, or Bcc box.");
+            if (!OnSend()) return;
             S("Sent", true);
             S("SentOn", DateTime.Now);
             Move(Session.GetDefaultFolder(OlDefaultFolders.olFolderSentMail));
