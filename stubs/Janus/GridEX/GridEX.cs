@@ -418,8 +418,11 @@ namespace Janus.Windows.GridEX
 
         internal int IndexOfRow(GridEXRow pRow) { return rows.IndexOf(pRow); }
 
+        private bool formattingRow;
+
         internal void InvalidateRow(GridEXRow pRow)
         {
+            if (formattingRow) return;
             rowStyles.Remove(pRow);
             int i = rows.IndexOf(pRow);
             if (i >= 0 && i < view.RowCount) view.InvalidateRow(i);
@@ -931,7 +934,9 @@ namespace Janus.Windows.GridEX
                     bool ok = fc.FilterCondition != null ? fc.FilterCondition.Evaluate(r) : fc.Evaluate(r);
                     if (ok && fc.TargetColumn == null) Merge(style, fc.FormatStyle);
                 }
-                OnFormattingRow(new RowLoadEventArgs(r));
+                formattingRow = true;
+                try { OnFormattingRow(new RowLoadEventArgs(r)); }
+                finally { formattingRow = false; }
                 if (r.HasRowStyle) Merge(style, r.RowStyle);
             }
             else Merge(style, GroupRowFormatStyle);

@@ -49,7 +49,7 @@ namespace Janus.Windows.GridEX
         public int ChildRowCount { get { return children == null ? 0 : children.Count; } }
         public int Children { get { return ChildRowCount; } }
         public string CardCaptionText { get; set; }
-        public GridEXFormatStyle RowStyle { get { return rowStyle ?? (rowStyle = new GridEXFormatStyle()); } set { rowStyle = value; } }
+        public GridEXFormatStyle RowStyle { get { return rowStyle; } set { rowStyle = value; grid.InvalidateRow(this); } }
         internal bool HasRowStyle { get { return rowStyle != null && !rowStyle.IsEmpty; } }
 
         public GridEXCellCollection Cells { get { return cells ?? (cells = new GridEXCellCollection(this)); } }
@@ -125,7 +125,7 @@ namespace Janus.Windows.GridEX
         public int ImageIndex { get; set; }
         public System.Drawing.Image Image { get; set; }
         public bool Selected { get { return row.Selected; } }
-        public GridEXFormatStyle FormatStyle { get { return formatStyle ?? (formatStyle = new GridEXFormatStyle()); } set { formatStyle = value; } }
+        public GridEXFormatStyle FormatStyle { get { return formatStyle; } set { formatStyle = value; row.GridEX.InvalidateRow(row); } }
         internal bool HasFormatStyle { get { return formatStyle != null && !formatStyle.IsEmpty; } }
         public override string ToString() { return Text; }
     }
