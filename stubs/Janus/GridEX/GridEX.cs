@@ -148,7 +148,7 @@ namespace Janus.Windows.GridEX
                 }
                 bindingList = list as IBindingList;
                 if (bindingList != null) bindingList.ListChanged += BindingList_ListChanged;
-                if (RootTable.Columns.Count == 0 && properties != null && AutoRetrieveStructure) RetrieveStructure();
+                if (RootTable.Columns.Count == 0 && properties != null) RetrieveStructure();
             }
             Rebuild();
             if (Currency != null && currency.Position >= 0 && currency.Position < currency.Count) MoveTo(currency.Current);
@@ -236,10 +236,9 @@ namespace Janus.Windows.GridEX
         public event EventHandler DataSourceChanged;
         protected virtual void OnDataSourceChanged(EventArgs e) { DataSourceChanged?.Invoke(this, e); }
 
-        public bool AutoRetrieveStructure { get; set; } = true;
 
         /// <summary>Creates a column for every field of the bound items.</summary>
-        public void RetrieveStructure()
+        private void RetrieveStructure()
         {
             if (properties == null && list != null) properties = ItemProperties(list);
             BeginInit();
@@ -260,9 +259,6 @@ namespace Janus.Windows.GridEX
             }
             finally { EndInit(); }
         }
-
-        public void RetrieveStructure(bool pRetrieveChildTables) { RetrieveStructure(); }
-
 
         /// <summary>Reads the bound list again and redraws.</summary>
         public void Refetch() { Rebuild(); }
@@ -444,7 +440,6 @@ namespace Janus.Windows.GridEX
         [Browsable(false)]
         public int RecordCount { get { return records.Count; } }
 
-
         public GridEXRow GetRow() { return CurrentRow; }
 
         public GridEXRow GetRow(int position) { return position >= 0 && position < rows.Count ? rows[position] : null; }
@@ -492,8 +487,7 @@ namespace Janus.Windows.GridEX
             return all.ToArray();
         }
 
-
-        public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
+        internal GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
 
         /// <summary>What identifies a bound item across list changes: the DataRow behind a DataRowView, else the item.</summary>
         private static object ItemKey(object pItem) { DataRowView v = pItem as DataRowView; return v != null ? (object)v.Row : pItem; }
@@ -574,34 +568,9 @@ namespace Janus.Windows.GridEX
 
         public bool MoveTo(GridEXRow pRow) { return pRow != null && MoveToPosition(rows.IndexOf(pRow)); }
         public bool MoveTo(object pDataItem) { GridEXRow r = pDataItem as GridEXRow ?? GetRowByDataItem(pDataItem); return MoveTo(r); }
-        public bool MoveNext() { return MoveToPosition(Row + 1); }
         public bool MoveToNewRecord() { return false; }
         public void EnsureVisible() { EnsureVisible(Row); }
         public void EnsureVisible(int pPosition) { if (pPosition >= 0 && pPosition < view.RowCount) try { view.FirstDisplayedScrollingRowIndex = pPosition; } catch (InvalidOperationException) { } }
-
-        /// <summary>Moves to the first row whose column value meets the condition, starting after the start row.</summary>
-        public bool Find(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1, object pValue2, int pStartRow, int pDirection)
-        {
-            GridEXFilterCondition cond = new GridEXFilterCondition(pColumn, pOperator, pValue1, pValue2);
-            int step = pDirection < 0 ? -1 : 1;
-            for (int i = pStartRow < 0 ? 0 : pStartRow; i >= 0 && i < rows.Count; i += step)
-                if (rows[i].RowType == RowType.Record && cond.Evaluate(rows[i])) return MoveToPosition(i);
-            return false;
-        }
-
-        public bool Find(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1, int pStartRow, int pDirection)
-        { return Find(pColumn, pOperator, pValue1, null, pStartRow, pDirection); }
-
-        public int FindAll(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1)
-        {
-            GridEXFilterCondition cond = new GridEXFilterCondition(pColumn, pOperator, pValue1);
-            int n = 0;
-            view.ClearSelection();
-            for (int i = 0; i < rows.Count; i++)
-                if (rows[i].RowType == RowType.Record && cond.Evaluate(rows[i])) { view.Rows[i].Selected = true; n++; }
-            return n;
-        }
-
 
         public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
         public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
@@ -804,7 +773,6 @@ namespace Janus.Windows.GridEX
         }
 
         public void ShowFieldChooser(Form pOwner, string pCaption) { ShowFieldChooser(pOwner, pCaption, RootTable, true); }
-        public void ShowFieldChooser(Form pOwner) { ShowFieldChooser(pOwner, null, RootTable, true); }
 
         public void HideFieldChooser() { if (fieldChooser != null) { fieldChooser.Close(); fieldChooser = null; } }
 
@@ -1164,14 +1132,6 @@ namespace Janus.Windows.GridEX
 
         public int RowPositionFromPoint() { Point p = PointToClient(Cursor.Position); return RowPositionFromPoint(p.X, p.Y); }
 
-        public GridEXColumn ColumnFromPoint(int x, int y)
-        {
-            Point p = view.PointToClient(PointToScreen(new Point(x, y)));
-            DataGridView.HitTestInfo hit = view.HitTest(p.X, p.Y);
-            return hit.ColumnIndex >= 0 && hit.ColumnIndex < shownColumns.Count ? shownColumns[hit.ColumnIndex] : null;
-        }
-
-        public GridEXColumn ColumnFromPoint() { Point p = PointToClient(Cursor.Position); return ColumnFromPoint(p.X, p.Y); }
         #endregion
 
         #region Events
@@ -1342,7 +1302,6 @@ namespace Janus.Windows.GridEX
             get { return currentLayout; }
         }
 
-
         public GridEXLayout DesignTimeLayout
         {
             get { return GridEXLayout.FromGrid(this); }
@@ -1438,7 +1397,6 @@ namespace Janus.Windows.GridEX
         private GridEXRow filterRow;
         #endregion
     }
-
 
     /// <summary>The texts the grid shows for its own parts (group-by box, total row, filter bar); empty until set.</summary>
     public class GridEXBuiltInTexts
