@@ -59,7 +59,14 @@ namespace Janus.Windows.GridEX
             view.CellFormatting += View_CellFormatting;
             view.RowPrePaint += View_RowPrePaint;
             view.SelectionChanged += (s, e) => OnSelectionChanged(EventArgs.Empty);
-            view.CurrentCellChanged += (s, e) => { PushPosition(); OnCurrentCellChanged(EventArgs.Empty); };
+            view.CurrentCellChanged += (s, e) =>
+            {
+                GridEXRow now = CurrentRow;
+                if (lastCurrentRow != null && lastCurrentRow == newRecordRow && now != newRecordRow) CommitNewRecord();
+                lastCurrentRow = now;
+                PushPosition();
+                OnCurrentCellChanged(EventArgs.Empty);
+            };
             view.CellDoubleClick += View_CellDoubleClick;
             view.CellClick += View_CellClick;
             view.CellContentClick += View_CellContentClick;
@@ -102,6 +109,7 @@ namespace Janus.Windows.GridEX
             GroupByBoxVisible = true;
             ColumnHeaders = InheritableBoolean.True;
             SelectionMode = SelectionMode.SingleSelection;
+            NewRowPosition = NewRowPosition.BottomRow;
             RowFormatStyle = new GridEXFormatStyle();
             SelectedInactiveFormatStyle = new GridEXFormatStyle();
             AlternatingRowFormatStyle = new GridEXFormatStyle();
@@ -388,6 +396,11 @@ namespace Janus.Windows.GridEX
             {
                 foreach (GridEXRow r in shown) { r.Parent = null; rows.Add(r); }
             }
+            if (AddAllowed)
+            {
+                if (newRecordRow == null) newRecordRow = new GridEXRow(this, null, RowType.NewRecord);
+                if (NewRowPosition == NewRowPosition.TopRow) rows.Insert(0, newRecordRow); else rows.Add(newRecordRow);
+            }
             SyncRowCount();
             if (current != null && rows.Contains(current) && CurrentRow != current) MoveTo(current);
             view.Invalidate();
@@ -434,7 +447,7 @@ namespace Janus.Windows.GridEX
 
         /// <summary>Number of rows shown (group headers included).</summary>
         [Browsable(false)]
-        public int RowCount { get { return rows.Count; } }
+        public int RowCount { get { return rows.Count - (newRecordRow != null && rows.Contains(newRecordRow) ? 1 : 0); } }
 
         /// <summary>Number of bound records, before the filter.</summary>
         [Browsable(false)]
@@ -719,7 +732,7 @@ namespace Janus.Windows.GridEX
 
         private void ApplyEditSettings()
         {
-            view.ReadOnly = AllowEdit != InheritableBoolean.True && RootTable.AllowEdit != InheritableBoolean.True;
+            view.ReadOnly = !EditAllowed && !AddAllowed;
             bool multi = SelectionMode != SelectionMode.SingleSelection;
             if (view.MultiSelect != multi) view.MultiSelect = multi;
             view.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False;
@@ -846,7 +859,7 @@ namespace Janus.Windows.GridEX
                 if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
                 GridEXRow r = rows[e.RowIndex];
                 GridEXColumn c = shownColumns[e.ColumnIndex];
-                if (r.RowType != RowType.Record) return;
+                if (r.RowType != RowType.Record && r.RowType != RowType.NewRecord) return;
                 object initial = r.GetValue(c);
                 object value = e.Value;
                 if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
@@ -1042,7 +1055,7 @@ namespace Janus.Windows.GridEX
                 if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
                 GridEXRow r = rows[e.RowIndex];
                 GridEXColumn c = shownColumns[e.ColumnIndex];
-                if (r.RowType != RowType.Record) { e.Cancel = true; return; }
+                if (r.RowType == RowType.NewRecord ? !AddAllowed : (r.RowType != RowType.Record || !EditAllowed)) { e.Cancel = true; return; }
                 EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
                 OnEditingCell(ea);
                 e.Cancel = ea.Cancel;
@@ -1053,6 +1066,13 @@ namespace Janus.Windows.GridEX
         private void View_KeyDown(object sender, KeyEventArgs e)
         {
             OnKeyDown(e);
+            if (!e.Handled && e.KeyCode == Keys.Enter && CurrentRow != null && CurrentRow == newRecordRow)
+            {
+                if (view.IsCurrentCellInEditMode) view.EndEdit();
+                CommitNewRecord();
+                e.Handled = true;
+                return;
+            }
             if (e.Handled || e.KeyCode != Keys.Delete || view.IsCurrentCellInEditMode) return;
             if (AllowDelete != InheritableBoolean.True && RootTable.AllowDelete != InheritableBoolean.True) return;
             CancelEventArgs c = new CancelEventArgs();
@@ -1071,6 +1091,41 @@ namespace Janus.Windows.GridEX
             FetchCellToolTipTextEventArgs a = new FetchCellToolTipTextEventArgs(r, c, text);
             OnFetchCellToolTipText(a);
             if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
+        }
+
+        private GridEXRow newRecordRow, lastCurrentRow;
+        private bool committing;
+
+        private bool EditAllowed { get { return AllowEdit == InheritableBoolean.True || RootTable.AllowEdit == InheritableBoolean.True; } }
+        private bool AddAllowed { get { return allowAddNew == InheritableBoolean.True || (rootTable != null && rootTable.AllowAddNew == InheritableBoolean.True); } }
+
+        /// <summary>Turns the values typed into the new-record row into a record: AddingRecord may cancel (the handler
+        /// then adds it itself); else a new item of a list that allows it gets the values. The row is emptied.</summary>
+        private void CommitNewRecord()
+        {
+            GridEXRow r = newRecordRow;
+            if (r == null || committing || !r.HasValues) return;
+            committing = true;
+            try
+            {
+                CancelEventArgs e = new CancelEventArgs();
+                OnAddingRecord(e);
+                if (!e.Cancel && bindingList != null && bindingList.AllowNew)
+                {
+                    object item = bindingList.AddNew();
+                    foreach (GridEXColumn c in RootTable.Columns)
+                        if (r.HasValue(c))
+                        {
+                            PropertyDescriptor pd = GetProperty(c.FieldName, item);
+                            if (pd != null && !pd.IsReadOnly) try { pd.SetValue(item, r.GetValue(c) ?? DBNull.Value); } catch (Exception) { }
+                        }
+                    (item as IEditableObject)?.EndEdit();
+                    (bindingList as ICancelAddNew)?.EndNew(bindingList.IndexOf(item));
+                }
+                r.ClearValues();
+            }
+            finally { committing = false; }
+            view.Invalidate();
         }
 
         /// <summary>Drops land on the rows; the grid raises the drag events.</summary>
@@ -1328,7 +1383,8 @@ namespace Janus.Windows.GridEX
         private InheritableBoolean allowEdit;
         public InheritableBoolean AllowEdit { get { return allowEdit; } set { allowEdit = value; if (view != null && !buildingColumns) ApplyEditSettings(); } }
         public InheritableBoolean AllowDelete { get; set; }
-        public InheritableBoolean AllowAddNew { get; set; }
+        public InheritableBoolean AllowAddNew { get { return allowAddNew; } set { allowAddNew = value; if (view != null && rootTable != null) { ApplyEditSettings(); BuildDisplay(); } } }
+        private InheritableBoolean allowAddNew;
         public bool AllowColumnDrag { get { return view.AllowUserToOrderColumns; } set { view.AllowUserToOrderColumns = value; } }
         public InheritableBoolean AllowRemoveColumns { get; set; }
         public bool AllowCardSizing { get; set; }

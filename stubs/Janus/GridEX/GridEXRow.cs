@@ -60,6 +60,10 @@ namespace Janus.Windows.GridEX
         public void EndEdit() { (dataRow as IEditableObject)?.EndEdit(); grid.InvalidateRow(this); }
         public void Delete() { grid.DeleteRow(this); }
 
+        internal bool HasValues { get { return unbound != null && unbound.Count > 0; } }
+        internal bool HasValue(GridEXColumn pColumn) { return unbound != null && unbound.ContainsKey(pColumn); }
+        internal void ClearValues() { unbound = null; }
+
         /// <summary>The value of the column in this row: from the bound item, or the unbound store.</summary>
         internal object GetValue(GridEXColumn pColumn)
         {
