@@ -247,11 +247,11 @@ namespace SqlServerStandIn
         {
             if (Trace) Console.Error.WriteLine("sql: " + tsql);
             var lits = new List<string>();
-            string code = Sql.Protect(tsql, lits);
-            bool skip = false;
-            foreach (string st in Sql.Split(code))
+            var list = Sql.Split(Sql.Protect(tsql, lits));
+            bool lastIf = true; int tries = 0;
+            for (int i = 0; i < list.Count; i++)
             {
-                if (skip) { skip = false; continue; }
+                string st = list[i], error; int nr = 50000;
                 try
                 {
                     string first = Regex.Match(st, @"^\w+").Value.ToLowerInvariant();
@@ -270,14 +270,23 @@ namespace SqlServerStandIn
                             foreach (Match d in Regex.Matches(st, @"@(\w+)\s+[^,=]*?(\([^)]*\))?\s*(=\s*([^,]+))?(,|$)", I))
                                 vars[d.Groups[1].Value] = d.Groups[4].Success ? Scalar(Sql.Rewrite("SELECT " + d.Groups[4].Value, lits)) : null;
                             continue;
-                        case "begin": if (!Begin(w)) return false; continue;
+                        case "begin":
+                            if (Regex.IsMatch(st, @"^begin\s+(tran|transaction|distributed)\b", I)) { if (!Begin(w)) return false; }
+                            else if (Regex.IsMatch(st, @"^begin\s+try\b", I)) tries++;
+                            else if (Regex.IsMatch(st, @"^begin\s+catch\b", I)) i = Block(list, i); // no error came: the CATCH block is left out
+                            continue;
+                        case "end": if (Regex.IsMatch(st, @"^end\s+try\b", I)) tries--; continue;
                         case "commit": if (!Commit(w)) return false; continue;
                         case "rollback": if (!Rollback(w)) return false; continue;
-                        case "if": skip = Sql.ToLong(Scalar(Sql.Rewrite("SELECT CASE WHEN " + st.Substring(2) + " THEN 1 ELSE 0 END", lits))) == 0; continue;
+                        case "if":
+                            lastIf = Sql.ToLong(Scalar(Sql.Rewrite("SELECT CASE WHEN " + st.Substring(2) + " THEN 1 ELSE 0 END", lits))) != 0;
+                            if (!lastIf) i = Block(list, i + 1);
+                            continue;
+                        case "else": if (lastIf) i = Block(list, i + 1); continue;
                         case "use": Open(Sql.Name(st.Substring(3), lits)); w.EnvChange(1, dbName, dbName); continue;
                         case "exec": case "execute":
                             string proc = Regex.Replace(Sql.Restore(Regex.Match(st, @"^\w+\s+(\S+)").Groups[1].Value, lits), @"^.*\.|[\[\]""]", "", RegexOptions.IgnoreCase);
-                            if (Regex.IsMatch(proc, @"(^|\.)sp_tablecollations(_\d+)?$", RegexOptions.IgnoreCase))
+                            if (Regex.IsMatch(proc, @"^sp_tablecollations(_\d+)?$", RegexOptions.IgnoreCase))
                             {
                                 // SqlBulkCopy asks for the collations of the destination's columns
                                 string tn = Regex.Replace(Sql.Name(Regex.Match(st, @"\x01\d+\x02").Value, lits), @"^.*\.|[\[\]]", "");
@@ -285,7 +294,7 @@ namespace SqlServerStandIn
                                 Run("SELECT cid + 1 AS colid, name, X'0904D00034' AS tds_collation_100, CASE WHEN typeid(type) IN (35,99,167,175,231,239) THEN 'SQL_Latin1_General_CP1_CI_AS' END AS collation_100 "
                                     + "FROM pragma_table_info(@__t, @__s) ORDER BY cid", "select", w, doneToken);
                             }
-                            else if (!Regex.IsMatch(proc, @"^sp_(setapprole|unsetapprole|refreshview|refreshsqlmodule)$", RegexOptions.IgnoreCase)) return Fail(w, 2812, "Could not find stored procedure '" + proc + "'.");
+                            else if (!Regex.IsMatch(proc, @"^sp_(setapprole|unsetapprole|refreshview|refreshsqlmodule)$", RegexOptions.IgnoreCase)) throw new MissingMethodException("Could not find stored procedure '" + proc + "'.");
                             continue;
                         case "insert" when (m = Regex.Match(st, @"^insert\s+bulk\s+(\x01\d+\x02|\S+)", I)).Success:
                             bulkTable = Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.", "");
@@ -296,14 +305,28 @@ namespace SqlServerStandIn
                             continue;
                     }
                     Run(Sql.Rewrite(st, lits), first, w, doneToken);
+                    continue;
                 }
-                catch (SqliteException ex) { return Fail(w, Number(ex), ex.Message + " (" + Sql.Restore(st, lits) + ")"); }
-                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is InvalidOperationException)
-                {
-                    return Fail(w, 50000, ex.Message + " (" + Sql.Restore(st, lits) + ")");
-                }
+                catch (SqliteException ex) { nr = Number(ex); error = ex.Message; }
+                catch (MissingMethodException ex) { nr = 2812; error = ex.Message; }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is InvalidOperationException) { error = ex.Message; }
+                int k = tries > 0 ? list.FindIndex(i + 1, x => Regex.IsMatch(x, @"^begin\s+catch\b", I)) : -1;
+                if (k < 0) return Fail(w, nr, nr == 2812 ? error : error + " (" + Sql.Restore(st, lits) + ")");
+                i = k; tries--; // an error inside BEGIN TRY goes on in the CATCH block
             }
             return true;
+        }
+
+        /// <summary>Index of the last statement of the statement or BEGIN ... END block that starts at j.</summary>
+        static int Block(List<string> list, int j)
+        {
+            if (j >= list.Count || !Regex.IsMatch(list[j], @"^begin\b(?!\s+(tran|transaction|distributed)\b)", RegexOptions.IgnoreCase)) return j;
+            for (int depth = 0; j < list.Count; j++)
+            {
+                if (Regex.IsMatch(list[j], @"^begin\b(?!\s+(tran|transaction|distributed)\b)", RegexOptions.IgnoreCase)) depth++;
+                else if (Regex.IsMatch(list[j], @"^end\b", RegexOptions.IgnoreCase) && --depth == 0) return j;
+            }
+            return list.Count - 1;
         }
 
         static int Number(SqliteException ex)

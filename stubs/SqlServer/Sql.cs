@@ -101,7 +101,7 @@ namespace SqlServerStandIn
         public static List<string> Split(string code)
         {
             var list = new List<string>();
-            int start = 0, depth = 0; string first = null, prev = null; bool values = false, body = false, updSet = false;
+            int start = 0, depth = 0, cases = 0; string first = null, prev = null; bool values = false, body = false, updSet = false;
             foreach (Match m in Word.Matches(code))
             {
                 string w = m.Value.ToLowerInvariant();
@@ -110,6 +110,7 @@ namespace SqlServerStandIn
                 if (depth > 0) continue;
                 bool cut = false;
                 if (w == ";") { Add(list, code.Substring(start, m.Index - start)); start = m.Index + 1; first = null; prev = null; values = body = updSet = false; continue; }
+                if (w == "case") cases++;
                 if (first == null) { first = w; prev = w; continue; }
                 if (!body)
                     switch (w)
@@ -121,7 +122,9 @@ namespace SqlServerStandIn
                             break;
                         case "set": cut = SetOption.IsMatch(code.Substring(m.Index + 3)) && (first != "update" || updSet); if (first == "update") updSet = true; break;
                         case "insert": case "update": case "delete": cut = prev != "on" && prev != "for" && prev != "of" && prev != ","; break;
-                        case "begin": cut = Regex.IsMatch(code.Substring(m.Index + 5), @"^\s*(tran|transaction|distributed)\b", I); break;
+                        case "begin": cut = true; break;
+                        case "else": cut = cases == 0; break;
+                        case "end": if (cases > 0) cases--; else cut = true; break;
                         case "drop": case "truncate": case "declare": case "exec": case "execute": case "create": case "alter": case "commit": case "rollback": case "print": case "if": case "use": cut = prev != "on"; break;
                     }
                 if (cut) { Add(list, code.Substring(start, m.Index - start)); start = m.Index; first = w; values = body = updSet = false; }
@@ -159,6 +162,8 @@ namespace SqlServerStandIn
             (new Regex(@"^\s*delete\s+(?!from\b)", I), "DELETE FROM "),
             (new Regex(@"^(\s*alter\s+table\s+\S+\s+add\s+)(?!column\b|constraint\b|primary\b|unique\b|foreign\b)", I), "$1COLUMN "),
             (new Regex(@"\(\s*max\s*\)", I), "(-1)"),
+            (new Regex(@"^(\s*drop\s+index\s+)(\x01\d+\x02|\w+)\s*\.\s*(\x01\d+\x02|\w+)\s*$", I), "$1$3"),
+            (new Regex(@"^(\s*drop\s+index\s+(\x01\d+\x02|\w+))\s+on\s+.*$", I | RegexOptions.Singleline), "$1"),
         };
 
         /// <summary>One T-SQL statement (protected form) as SQLite text; a CREATE TABLE may become several statements.</summary>
