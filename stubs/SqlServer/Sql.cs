@@ -154,6 +154,7 @@ namespace SqlServerStandIn
             (new Regex(@"\blen\s*\(", I), "length("),
             (new Regex(@"\bsubstring\s*\(", I), "substr("),
             (new Regex(@"\bINFORMATION_SCHEMA\s*\.\s*", I), "INFORMATION_SCHEMA_"),
+            (new Regex(@"(?<![.\w])sys\s*\.\s*(?=\w)", I), "sys_"),
             (new Regex(@"\bwith\s*\(\s*(nolock|rowlock|updlock|holdlock|readpast|tablock|tablockx|xlock|paglock|nowait|readuncommitted|readcommitted|repeatableread|serializable|index\s*\([^)]*\))(\s*,\s*(nolock|rowlock|updlock|holdlock|readpast|tablock|tablockx|xlock|paglock|nowait|readuncommitted|readcommitted|repeatableread|serializable|index\s*\([^)]*\)))*\s*\)", I), ""),
             (new Regex(@"\(\s*(nolock|rowlock|updlock|holdlock|readpast)\s*\)", I), ""),
             (new Regex(@"\bcollate\s+\w+", I), ""),
@@ -304,6 +305,13 @@ namespace SqlServerStandIn
             c.CreateFunction("newts", () => TsBytes(Interlocked.Increment(ref tsCounter)), false);
             c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant(), false);
             c.CreateFunction("pkname", (string sql, string t) => { var m = Regex.Match(sql ?? "", @"constraint\s+(""?)([^""\s]+)\1\s+primary\s+key", I); return m.Success ? m.Groups[2].Value : "PK_" + t; });
+            c.CreateFunction("fkname", (string sql, string t, long id) =>
+            {
+                // SQLite numbers a table's foreign keys from the last declared one
+                var names = Regex.Matches(sql ?? "", @"constraint\s+(""?)([^""\s]+)\1\s+foreign\s+key", I).Select(x => x.Groups[2].Value).ToList();
+                int k = names.Count - 1 - (int)id;
+                return k >= 0 && k < names.Count ? names[k] : "FK_" + t + "_" + id;
+            });
             c.CreateFunction("objid", (string n) => n == null ? (int?)null : ObjId(n));
             c.CreateFunction("typeid", (string t) => TypeIds.TryGetValue(BaseType(t), out int id) ? id : 231);
             c.CreateFunction("typename", (string t) => BaseType(t).ToLowerInvariant());
@@ -315,6 +323,8 @@ namespace SqlServerStandIn
             c.CreateFunction("datalength", (object v) => v is byte[] b ? b.Length : v is string s ? s.Length * 2 : v == null ? (long?)null : 8);
             c.CreateFunction("db_name", () => db);
             c.CreateFunction("user_name", () => "dbo");
+            c.CreateFunction("schema_name", (long? id) => "dbo");
+            c.CreateFunction("indexproperty", (long id, string n, string p) => 0);
             c.CreateFunction("suser_sname", () => "sa");
             c.CreateFunction("is_member", (string r) => 1);
             c.CreateFunction("is_srvrolemember", (string r) => 1);
@@ -345,9 +355,9 @@ CREATE TEMP VIEW IF NOT EXISTS sysobjects AS SELECT name, objid(name) AS id, CAS
   '2000-01-01 00:00:00.000' AS crdate FROM main.sqlite_master WHERE type IN ('table','view','trigger') AND name NOT LIKE 'sqlite\_%' ESCAPE '\' AND name NOT LIKE '%\_\_identity%' ESCAPE '\' AND name NOT LIKE '%\_\_timestamp' ESCAPE '\'
   UNION ALL SELECT pkname(sql, name), objid(pkname(sql, name)), 'PK', 'K', 1, objid(name), '2000-01-01 00:00:00.000' FROM main.sqlite_master m
     WHERE type = 'table' AND EXISTS (SELECT 1 FROM pragma_table_info(m.name) WHERE pk > 0)
-  UNION ALL SELECT DISTINCT 'FK_' || m.name || '_' || f.id, objid('FK_' || m.name || '_' || f.id), 'F', 'F', 1, objid(m.name), '2000-01-01 00:00:00.000'
+  UNION ALL SELECT DISTINCT fkname(m.sql, m.name, f.id), objid(fkname(m.sql, m.name, f.id)), 'F', 'F', 1, objid(m.name), '2000-01-01 00:00:00.000'
     FROM main.sqlite_master m JOIN pragma_foreign_key_list(m.name) f WHERE m.type = 'table';
-CREATE TEMP VIEW IF NOT EXISTS sysforeignkeys AS SELECT objid('FK_' || m.name || '_' || f.id) AS constid, objid(m.name) AS fkeyid, objid(f.""table"") AS rkeyid,
+CREATE TEMP VIEW IF NOT EXISTS sysforeignkeys AS SELECT objid(fkname(m.sql, m.name, f.id)) AS constid, objid(m.name) AS fkeyid, objid(f.""table"") AS rkeyid,
   (SELECT cid + 1 FROM pragma_table_info(m.name) WHERE name = f.""from"") AS fkey, (SELECT cid + 1 FROM pragma_table_info(f.""table"") WHERE name = f.""to"") AS rkey,
   f.seq + 1 AS keyno FROM main.sqlite_master m JOIN pragma_foreign_key_list(m.name) f WHERE m.type = 'table';
 CREATE TEMP VIEW IF NOT EXISTS syscolumns AS SELECT objid(m.name) AS id, c.name AS name, c.cid + 1 AS colid, c.cid + 1 AS colorder, typeid(c.type) AS xtype,
@@ -358,6 +368,24 @@ CREATE TEMP VIEW IF NOT EXISTS sysindexes AS SELECT objid(m.name) AS id, CASE WH
   CASE WHEN il.origin = 'pk' THEN 2050 WHEN il.""unique"" THEN 2 ELSE 0 END AS status FROM main.sqlite_master m JOIN pragma_index_list(m.name) il WHERE m.type = 'table';
 CREATE TEMP VIEW IF NOT EXISTS sysindexkeys AS SELECT objid(m.name) AS id, CASE WHEN il.origin = 'pk' THEN 1 ELSE il.seq + 2 END AS indid, ii.cid + 1 AS colid, ii.seqno + 1 AS keyno
   FROM main.sqlite_master m JOIN pragma_index_list(m.name) il JOIN pragma_index_info(il.name) ii WHERE m.type = 'table';
+CREATE TEMP VIEW IF NOT EXISTS sysconstraints AS SELECT id AS constid, parent_obj AS id, 0 AS colid, CASE xtype WHEN 'PK' THEN 1 ELSE 3 END AS status FROM sysobjects WHERE xtype IN ('PK','F');
+CREATE TEMP VIEW IF NOT EXISTS syscomments AS SELECT objid(name) AS id, 1 AS colid, sql AS text FROM main.sqlite_master WHERE type IN ('view','trigger') AND name NOT LIKE '%\_\_identity%' ESCAPE '\' AND name NOT LIKE '%\_\_timestamp' ESCAPE '\';
+CREATE TEMP VIEW IF NOT EXISTS sys_tables AS SELECT name, id AS object_id, 1 AS schema_id, 0 AS is_ms_shipped, 'U' AS type, 'USER_TABLE' AS type_desc FROM sysobjects WHERE xtype = 'U';
+CREATE TEMP VIEW IF NOT EXISTS sys_objects AS SELECT name, id AS object_id, 1 AS schema_id, parent_obj AS parent_object_id, 0 AS is_ms_shipped, xtype AS type FROM sysobjects;
+CREATE TEMP VIEW IF NOT EXISTS sys_columns AS SELECT id AS object_id, name, colid AS column_id, xtype AS system_type_id, xtype AS user_type_id, length AS max_length, prec AS precision,
+  scale, isnullable AS is_nullable, (SELECT count(*) FROM main.sqlite_master t WHERE lower(t.name) = lower(object_name(c.id) || '__identity__' || c.name)) AS is_identity, 0 AS is_computed FROM syscolumns c;
+CREATE TEMP VIEW IF NOT EXISTS sys_indexes AS SELECT i.id AS object_id, i.name, i.indid AS index_id, CASE WHEN i.indid = 1 THEN 1 ELSE 2 END AS type,
+  CASE WHEN i.indid = 1 THEN 'CLUSTERED' ELSE 'NONCLUSTERED' END AS type_desc, CASE WHEN i.status & 2 THEN 1 ELSE 0 END AS is_unique, CASE WHEN i.indid = 1 THEN 1 ELSE 0 END AS is_primary_key,
+  0 AS is_unique_constraint, 0 AS ignore_dup_key, 0 AS is_disabled, 1 AS allow_row_locks, 1 AS allow_page_locks, 0 AS fill_factor, 0 AS is_padded FROM sysindexes i;
+CREATE TEMP VIEW IF NOT EXISTS sys_index_columns AS SELECT id AS object_id, indid AS index_id, keyno AS index_column_id, colid AS column_id, keyno AS key_ordinal, 0 AS is_descending_key,
+  0 AS is_included_column FROM sysindexkeys;
+CREATE TEMP VIEW IF NOT EXISTS sys_foreign_keys AS SELECT name, id AS object_id, parent_obj AS parent_object_id, (SELECT rkeyid FROM sysforeignkeys k WHERE k.constid = o.id LIMIT 1) AS referenced_object_id,
+  1 AS schema_id, 0 AS delete_referential_action, 'NO_ACTION' AS delete_referential_action_desc, 0 AS update_referential_action, 'NO_ACTION' AS update_referential_action_desc,
+  0 AS is_disabled, 0 AS is_not_trusted FROM sysobjects o WHERE xtype = 'F';
+CREATE TEMP VIEW IF NOT EXISTS sys_foreign_key_columns AS SELECT constid AS constraint_object_id, keyno AS constraint_column_id, fkeyid AS parent_object_id, fkey AS parent_column_id,
+  rkeyid AS referenced_object_id, rkey AS referenced_column_id FROM sysforeignkeys;
+CREATE TEMP VIEW IF NOT EXISTS sys_types AS SELECT name, xtype AS system_type_id, xusertype AS user_type_id, length AS max_length, 1 AS schema_id FROM systypes;
+CREATE TEMP VIEW IF NOT EXISTS sys_databases AS SELECT name, objid(name) AS database_id FROM sysdatabases;
 CREATE TEMP VIEW IF NOT EXISTS systypes AS SELECT column1 AS name, column2 AS xtype, column2 AS xusertype, column3 AS length FROM (VALUES
   {string.Join(",", TypeIds.Where(t => t.Key != "integer" && t.Key != "rowversion").Select(t => $"('{t.Key}',{t.Value},{(ColType.FromDecl(t.Key).Plp ? 16 : ColType.FromDecl(t.Key).Len)})"))});
 CREATE TEMP VIEW IF NOT EXISTS sysdatabases AS {files};
