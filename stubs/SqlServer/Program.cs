@@ -357,7 +357,15 @@ namespace SqlServerStandIn
             return o is DBNull ? null : o;
         }
 
-        void Run(string sql, string first, TdsWriter w, int doneToken)
+        /// <summary>Runs one SQLite statement; its tokens reach the response only when all of it went through.</summary>
+        void Run(string sql, string first, TdsWriter response, int doneToken)
+        {
+            var w = new TdsWriter();
+            RunInto(sql, first, w, doneToken);
+            response.Bytes(w.ToArray());
+        }
+
+        void RunInto(string sql, string first, TdsWriter w, int doneToken)
         {
             bool select = first == "select" || first == "with";
             if (fmtOnly && !select) return;
