@@ -183,6 +183,11 @@ namespace SqlServerStandIn
             if (into.Success)
                 s = "CREATE " + (Lit(into.Groups[2].Value, lits).StartsWith("\"#") ? "TEMP " : "") + "TABLE " + into.Groups[2].Value + " AS SELECT " + into.Groups[1].Value + " " + into.Groups[3].Value;
             if (Regex.IsMatch(s, @"^\s*create\s+(temp\s+)?table\s+\S+\s*\(", I)) s = CreateTable(s, lits);
+            var add = Regex.Match(s, @"^(\s*alter\s+table\s+\S+\s+add\s+column\s+)(.*)$", I | RegexOptions.Singleline);
+            if (add.Success) // one ALTER TABLE ... ADD COLUMN per column, text columns case-blind
+                s = string.Join(";\n", Args(add.Groups[2].Value, 0, out _)
+                    .Select(d => Regex.Replace(d, "^(\\S+\\s+)(\x01\\d+\x02)", m => m.Groups[1].Value + Name(m.Groups[2].Value, lits)))
+                    .Select(d => add.Groups[1].Value + d + (TextType.IsMatch(Regex.Replace(d, @"^\S+\s+", "")) ? " COLLATE CI" : "")));
             s = Regex.Replace(s, @"^\s*create\s+(unique\s+)?index\b(.*?\))\s*(with\s*\(.*)?$", "CREATE $1INDEX$2", I | RegexOptions.Singleline);
             return Restore(s, lits);
         }
