@@ -53,7 +53,7 @@ namespace SqlServerStandIn
                 {
                     byte[] data = TdsWriter.Receive(ns, out byte type, out byte status);
                     if (data == null) break;
-                    if ((status & 0x18) != 0) Reset();
+                    if ((status & 0x18) != 0) Reset((status & 0x08) != 0);
                     var w = new TdsWriter();
                     switch (type)
                     {
@@ -115,8 +115,10 @@ namespace SqlServerStandIn
             dbName = name; tranCount = 0;
         }
 
-        void Reset()
+        /// <summary>A pooled connection taken again: session settings back, an open transaction rolled back unless kept.</summary>
+        void Reset(bool endTransaction)
         {
+            if (!endTransaction) { fmtOnly = noCount = noBrowse = false; return; }
             if (tranCount > 0) Plain("ROLLBACK");
             tranCount = 0; fmtOnly = noCount = noBrowse = false; vars.Clear();
         }

@@ -159,7 +159,7 @@ namespace SqlServerStandIn
             (new Regex(@"\(\s*(nolock|rowlock|updlock|holdlock|readpast)\s*\)", I), ""),
             (new Regex(@"\bcollate\s+\w+", I), ""),
             (new Regex(@"\b(non)?clustered\b", I), ""),
-            (new Regex(@"\b(textimage_)?on\s+(\x01\d+\x02|primary)\s*$", I), ""),
+            (new Regex(@"(?<=\)\s*)((textimage_)?on\s+(\x01\d+\x02|primary)\s*)+$", I), ""),
             (new Regex(@"^\s*delete\s+(?!from\b)", I), "DELETE FROM "),
             (new Regex(@"^(\s*alter\s+table\s+\S+\s+add\s+)(?!column\b|constraint\b|primary\b|unique\b|foreign\b)", I), "$1COLUMN "),
             (new Regex(@"\(\s*max\s*\)", I), "(-1)"),
