@@ -177,6 +177,10 @@ namespace SqlServerStandIn
             // '+' next to a string literal or a cast to text joins strings, as SQLite's ||
             s = Regex.Replace(s, "(\x01(\\d+)\x02|\\bas\\s+n?(var)?char(\\s*\\([^)]*\\))?\\s*\\))\\s*\\+(?!=)", m => m.Groups[2].Success && !lits[int.Parse(m.Groups[2].Value)].StartsWith("'") ? m.Value : m.Groups[1].Value + " || ", I);
             s = Regex.Replace(s, "(?<![=<>!])\\+\\s*(\x01(\\d+)\x02|cast\\s*\\([^()]*\\bas\\s+n?(var)?char\\b)", m => m.Groups[2].Success && !lits[int.Parse(m.Groups[2].Value)].StartsWith("'") ? m.Value : " || " + m.Groups[1].Value, I);
+            // the layer sets CONCAT_NULL_YIELDS_NULL OFF: a NULL column joined to a string counts as ''
+            const string operand = "((?!(case|null|end|else|then|when)\\b)(\x01\\d+\x02|[A-Za-z_]\\w*)(\\s*\\.\\s*(\x01\\d+\x02|\\w+))?)(?!\\s*[(.\\w\x01])";
+            s = Regex.Replace(s, "\\|\\|\\s*" + operand, m => "|| ifnull(" + m.Groups[1].Value + ", '')", I);
+            s = Regex.Replace(s, "(?<![\\w.\x01\x02])" + operand.Replace("(?!\\s*[(.\\w\x01])", "") + "\\s*\\|\\|", m => "ifnull(" + m.Groups[1].Value + ", '') ||", I);
             s = Top(s);
             s = Regex.Replace(s, @"^\s*create\s+table\s+(\x01\d+\x02)", m => lits[int.Parse(m.Groups[1].Value.Trim('\x01', '\x02'))].StartsWith("\"#") ? "CREATE TEMP TABLE " + m.Groups[1].Value : m.Value, I);
             var into = Regex.Match(s, @"^\s*select\s+(.*?)\binto\s+(\x01\d+\x02|\w+)\s+(from\b.*)$", I | RegexOptions.Singleline);
