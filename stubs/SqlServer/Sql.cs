@@ -21,7 +21,7 @@ namespace SqlServerStandIn
         public static bool IsDateText(string s) => Regex.IsMatch(s, @"^\d{4}-\d\d-\d\d( \d\d:\d\d(:\d\d(\.\d+)?)?)?$");
         public static long ToLong(object v) => v is long l ? l : v is bool b ? (b ? 1 : 0) : Convert.ToInt64(v is string s ? decimal.Parse(s, CultureInfo.InvariantCulture) : v, CultureInfo.InvariantCulture);
         public static decimal ToDecimal(object v) => v is string s ? decimal.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture) : Convert.ToDecimal(v, CultureInfo.InvariantCulture);
-        public static DateTime ToDate(object v) => v is DateTime d ? d : v is string s ? DateTime.Parse(s, CultureInfo.InvariantCulture) : DateTime.FromOADate(Convert.ToDouble(v) - 2);
+        public static DateTime ToDate(object v) => v is DateTime d ? d : v is string s ? DateTime.Parse(s, CultureInfo.InvariantCulture) : DateTime.FromOADate(Convert.ToDouble(v, CultureInfo.InvariantCulture) + 2);
         public static string ToText(object v) => v is double d ? d.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture);
         public static byte[] TsBytes(long v) { byte[] b = BitConverter.GetBytes(v); Array.Reverse(b); return b; }
 
