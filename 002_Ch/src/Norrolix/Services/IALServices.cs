@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.Windows.Common;
+using static Ch.Norrolix.Windows.Common.ucKeyValues;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable UnusedMemberInSuper.Global

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using static Ch.Norrolix.DBLayer.Entity;
 using Janus.Windows.Schedule;

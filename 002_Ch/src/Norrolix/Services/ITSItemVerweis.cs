@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using Ch.QuaroRa;
 using Ch.Norrolix.DBLayer;
 using static Ch.Norrolix.DBLayer.Entity;
 
