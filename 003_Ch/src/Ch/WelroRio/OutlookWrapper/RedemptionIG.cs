@@ -244,26 +244,26 @@ namespace Ch.WelroRio.OutlookWrapper
                     {
                         // Configured DLL paths that do not exist are replaced by the copies in the
                         // product folder; existing paths are kept.
-                        if (!File.Exists(RedemptionLoader.DllLocation64Bit))
+                        if (!File.Exists(Interop.Redemption.RedemptionLoader.DllLocation64Bit))
                         {
-                            RedemptionLoader.DllLocation64Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption64.dll");
+                            Interop.Redemption.RedemptionLoader.DllLocation64Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption64.dll");
                         }
-                        if (!File.Exists(RedemptionLoader.DllLocation32Bit))
+                        if (!File.Exists(Interop.Redemption.RedemptionLoader.DllLocation32Bit))
                         {
-                            RedemptionLoader.DllLocation32Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption.dll");
+                            Interop.Redemption.RedemptionLoader.DllLocation32Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption.dll");
                         }
 
                         if (NorrolixDevCheck.PIsNorrolixDeveloper || NorrolixDevCheck.PIsInNorrolixNetwork)
                         {
-                            LoggerIG.Info(typeof(RedemptionIG), "Redemption32: {0}", RedemptionLoader.DllLocation32Bit);
-                            LoggerIG.Info(typeof(RedemptionIG), "Redemption64: {0}", RedemptionLoader.DllLocation64Bit);
+                            LoggerIG.Info(typeof(RedemptionIG), "Redemption32: {0}", Interop.Redemption.RedemptionLoader.DllLocation32Bit);
+                            LoggerIG.Info(typeof(RedemptionIG), "Redemption64: {0}", Interop.Redemption.RedemptionLoader.DllLocation64Bit);
                         }
 
                         // Logs on with the default profile first. If that throws, it logs on to
                         // the Exchange mailbox of the Windows user on the configured server. If
                         // both fail, control lands in the catch below and moves on to the helper
                         // exes.
-                        session = RedemptionLoader.new_RDOSession();
+                        session = Interop.Redemption.RedemptionLoader.new_RDOSession();
                         try { session.Logon(); }
                         catch
                         {
@@ -274,7 +274,7 @@ namespace Ch.WelroRio.OutlookWrapper
                         // Creating a safe item as well checks that the safe-item classes load
                         // in-process before Direct is chosen. Returning here still runs the
                         // finally block, which logs Direct and stores no user setting.
-                        Interop.Redemption.SafeAppointmentItem app = RedemptionLoader.new_SafeAppointmentItem();
+                        Interop.Redemption.SafeAppointmentItem app = Interop.Redemption.RedemptionLoader.new_SafeAppointmentItem();
                         LoggerIG.Info(typeof(RedemptionIG), "Redemption via direct", LoggerIG.Priority.ALERT);
                         callMode = CallMode.Direct;
                         return;
@@ -546,7 +546,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (sAppItem == null)
             {
-                sAppItem = RedemptionLoader.new_SafeAppointmentItem();
+                sAppItem = Interop.Redemption.RedemptionLoader.new_SafeAppointmentItem();
                 sAppItem.Item = pItem;
             }
             return sAppItem;
@@ -556,7 +556,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (sTaskItem == null)
             {
-                sTaskItem = RedemptionLoader.new_SafeTaskItem();
+                sTaskItem = Interop.Redemption.RedemptionLoader.new_SafeTaskItem();
                 sTaskItem.Item = pItem;
             }
             return sTaskItem;
@@ -566,7 +566,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (sMailItem == null)
             {
-                sMailItem = RedemptionLoader.new_SafeMailItem();
+                sMailItem = Interop.Redemption.RedemptionLoader.new_SafeMailItem();
                 sMailItem.Item = pItem;
             }
             return sMailItem;
