@@ -170,6 +170,26 @@ namespace Ch.QuaroRa
         }
 
         /// <summary>
+        /// Alle Unterordner des Ordners, auf allen Ebenen; ein Ordner, der nicht gelesen werden kann, wird übersprungen
+        /// </summary>
+        /// <param name="pDir">der Ordner</param>
+        /// <param name="pWithSelf">true: der Ordner selbst steht zuoberst in der Liste</param>
+        public static List<DirectoryInfo> GetAllDirectories(this DirectoryInfo pDir, bool pWithSelf)
+        {
+            List<DirectoryInfo> result = new List<DirectoryInfo>();
+            if (pWithSelf) result.Add(pDir);
+            try
+            {
+                foreach (DirectoryInfo sub in pDir.GetDirectories())
+                {
+                    result.AddRange(GetAllDirectories(sub, true));
+                }
+            }
+            catch (UnauthorizedAccessException) { }
+            return result;
+        }
+
+        /// <summary>
         /// true, wenn pSub gleich pParent ist oder darin liegt
         /// </summary>
         public static bool IsSubFolder(DirectoryInfo pSub, DirectoryInfo pParent)

@@ -197,7 +197,7 @@ namespace Ch.QuaroRa
         }
 
 
-        public static string GetStringWithMnemonic(string pCaptionKey, int pPos)
+        public static string GetStringWithMnemonic(string pCaptionKey, int pPos = 0)
         {
             return GetStringWithMnemonic(pCaptionKey, pPos, StringStyle.None, null);
         }
