@@ -557,7 +557,13 @@ namespace Ch.QuaroRa
                 }
             }
 
-            ConfigurationManager.AppSettings.Set(pAppKeyOrAttrName, pValue);
+            // AppSettings itself is read-only, so the value goes into the application's config
+            // file, and the section is read again so GetFromConfig sees it at once.
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            config.AppSettings.Settings.Remove(pAppKeyOrAttrName);
+            config.AppSettings.Settings.Add(pAppKeyOrAttrName, pValue);
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
         }
         public static string GetDeCrypted(string pValue, bool pStrong)
         {
