@@ -37,10 +37,11 @@ namespace SqlServerStandIn
     sealed class Session
     {
         const RegexOptions I = RegexOptions.IgnoreCase | RegexOptions.Singleline;
+        static readonly bool Trace = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") != null;
         readonly TcpClient client; readonly NetworkStream ns; readonly string folder;
         int packetSize = 4096; string dbName = "master"; SqliteConnection db;
         Dictionary<string, object> vars = new Dictionary<string, object>();
-        bool fmtOnly, noCount; int tranCount; long tranId;
+        bool fmtOnly, noCount, noBrowse; int tranCount; long tranId; string bulkTable;
 
         public Session(TcpClient c, string f) { client = c; ns = c.GetStream(); folder = f; }
 
@@ -52,7 +53,7 @@ namespace SqlServerStandIn
                 {
                     byte[] data = TdsWriter.Receive(ns, out byte type, out byte status);
                     if (data == null) break;
-                    if ((status & 0x18) != 0) Reset();
+                    if ((status & 0x18) != 0) Reset((status & 0x08) != 0);
                     var w = new TdsWriter();
                     switch (type)
                     {
@@ -61,6 +62,7 @@ namespace SqlServerStandIn
                         case 0x01: { var r = new TdsReader(data); r.SkipAllHeaders(); Batch(r.Rest(), w); break; }
                         case 0x03: Rpc(data, w); break;
                         case 0x0E: TransactionRequest(data, w); break;
+                        case 0x07: BulkLoad(data, w); break;
                         case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
                         default: w.Error(50000, "TDS message type " + type + " is not supported"); w.Done(0xFD, 2, 0, 0); break;
                     }
@@ -113,10 +115,12 @@ namespace SqlServerStandIn
             dbName = name; tranCount = 0;
         }
 
-        void Reset()
+        /// <summary>A pooled connection taken again: session settings back, an open transaction rolled back unless kept.</summary>
+        void Reset(bool endTransaction)
         {
+            if (!endTransaction) { fmtOnly = noCount = noBrowse = false; return; }
             if (tranCount > 0) Plain("ROLLBACK");
-            tranCount = 0; fmtOnly = noCount = false; vars.Clear();
+            tranCount = 0; fmtOnly = noCount = noBrowse = false; vars.Clear();
         }
         #endregion
 
@@ -169,6 +173,36 @@ namespace SqlServerStandIn
             w.Done(0xFE, ok ? 0 : 2, 0, 0);
         }
 
+        /// <summary>The rows SqlBulkCopy sends after "insert bulk": column metadata, then ROW tokens.</summary>
+        void BulkLoad(byte[] data, TdsWriter w)
+        {
+            var r = new TdsReader(data);
+            int count = 0;
+            try
+            {
+                if (r.Byte() != 0x81 || bulkTable == null) throw new InvalidOperationException("bulk load without insert bulk");
+                int n = r.U16(); var raws = new ColType[n]; var names = new string[n];
+                for (int i = 0; i < n; i++)
+                {
+                    r.I32(); r.U16(); raws[i] = r.TypeInfo(out _);
+                    if (raws[i].Tds == 0x22 || raws[i].Tds == 0x23 || raws[i].Tds == 0x63) { int parts = r.Byte(); for (int k = 0; k < parts; k++) r.Chars(r.U16()); }
+                    names[i] = r.Chars(r.Byte());
+                }
+                string sql = "INSERT INTO \"" + bulkTable + "\" (" + string.Join(", ", names.Select(x => "\"" + x + "\"")) + ") VALUES (" + string.Join(", ", names.Select((x, i) => "@b" + i)) + ")";
+                while (!r.End && r.Byte() == 0xD1)
+                {
+                    for (int i = 0; i < n; i++) vars["b" + i] = r.Value(raws[i], true);
+                    using var c = Command(sql); c.ExecuteNonQuery(); count++;
+                }
+                w.Done(0xFD, 0x10, 0, count);
+            }
+            catch (Exception ex) when (ex is SqliteException || ex is InvalidOperationException || ex is NotSupportedException)
+            {
+                Fail(w, 4819, ex.Message); w.Done(0xFD, 2, 0, count);
+            }
+            bulkTable = null;
+        }
+
         void TransactionRequest(byte[] data, TdsWriter w)
         {
             var r = new TdsReader(data); r.SkipAllHeaders();
@@ -213,12 +247,13 @@ namespace SqlServerStandIn
         /// <summary>Runs the statements of one T-SQL text; false after the first error (then reported).</summary>
         bool Exec(string tsql, TdsWriter w, int doneToken)
         {
+            if (Trace) Console.Error.WriteLine("sql: " + tsql);
             var lits = new List<string>();
-            string code = Sql.Protect(tsql, lits);
-            bool skip = false;
-            foreach (string st in Sql.Split(code))
+            var list = Sql.Split(Sql.Protect(tsql, lits));
+            bool lastIf = true; int tries = 0;
+            for (int i = 0; i < list.Count; i++)
             {
-                if (skip) { skip = false; continue; }
+                string st = list[i], error; int nr = 50000;
                 try
                 {
                     string first = Regex.Match(st, @"^\w+").Value.ToLowerInvariant();
@@ -227,24 +262,44 @@ namespace SqlServerStandIn
                     {
                         case "set":
                             if ((m = Regex.Match(st, @"^set\s+@(\w+)\s*=\s*(.*)$", I)).Success) vars[m.Groups[1].Value] = Scalar(Sql.Rewrite("SELECT " + m.Groups[2].Value, lits));
-                            else if ((m = Regex.Match(st, @"^set\s+(fmtonly|nocount)\s+(on|off)", I)).Success)
+                            else if ((m = Regex.Match(st, @"^set\s+(fmtonly|nocount|no_browsetable)\s+(on|off)", I)).Success)
                             {
                                 bool on = m.Groups[2].Value.Equals("on", StringComparison.OrdinalIgnoreCase);
-                                if (m.Groups[1].Value.Equals("fmtonly", StringComparison.OrdinalIgnoreCase)) fmtOnly = on; else noCount = on;
+                                switch (m.Groups[1].Value.ToLowerInvariant()) { case "fmtonly": fmtOnly = on; break; case "nocount": noCount = on; break; default: noBrowse = on; break; }
                             }
                             continue;
                         case "declare":
                             foreach (Match d in Regex.Matches(st, @"@(\w+)\s+[^,=]*?(\([^)]*\))?\s*(=\s*([^,]+))?(,|$)", I))
                                 vars[d.Groups[1].Value] = d.Groups[4].Success ? Scalar(Sql.Rewrite("SELECT " + d.Groups[4].Value, lits)) : null;
                             continue;
-                        case "begin": if (!Begin(w)) return false; continue;
+                        case "begin":
+                            if (Regex.IsMatch(st, @"^begin\s+(tran|transaction|distributed)\b", I)) { if (!Begin(w)) return false; }
+                            else if (Regex.IsMatch(st, @"^begin\s+try\b", I)) tries++;
+                            else if (Regex.IsMatch(st, @"^begin\s+catch\b", I)) i = Block(list, i); // no error came: the CATCH block is left out
+                            continue;
+                        case "end": if (Regex.IsMatch(st, @"^end\s+try\b", I)) tries--; continue;
                         case "commit": if (!Commit(w)) return false; continue;
                         case "rollback": if (!Rollback(w)) return false; continue;
-                        case "if": skip = Sql.ToLong(Scalar(Sql.Rewrite("SELECT CASE WHEN " + st.Substring(2) + " THEN 1 ELSE 0 END", lits))) == 0; continue;
+                        case "if":
+                            lastIf = Sql.ToLong(Scalar(Sql.Rewrite("SELECT CASE WHEN " + st.Substring(2) + " THEN 1 ELSE 0 END", lits))) != 0;
+                            if (!lastIf) i = Block(list, i + 1);
+                            continue;
+                        case "else": if (lastIf) i = Block(list, i + 1); continue;
                         case "use": Open(Sql.Name(st.Substring(3), lits)); w.EnvChange(1, dbName, dbName); continue;
                         case "exec": case "execute":
-                            string proc = Regex.Replace(Sql.Restore(Regex.Match(st, @"^\w+\s+(\S+)").Groups[1].Value, lits), @"^(dbo\.)|[\[\]""]", "", RegexOptions.IgnoreCase);
-                            if (!Regex.IsMatch(proc, @"^sp_(setapprole|unsetapprole|refreshview|refreshsqlmodule)$", RegexOptions.IgnoreCase)) return Fail(w, 2812, "Could not find stored procedure '" + proc + "'.");
+                            string proc = Regex.Replace(Sql.Restore(Regex.Match(st, @"^\w+\s+(\S+)").Groups[1].Value, lits), @"^.*\.|[\[\]""]", "", RegexOptions.IgnoreCase);
+                            if (Regex.IsMatch(proc, @"^sp_tablecollations(_\d+)?$", RegexOptions.IgnoreCase))
+                            {
+                                // SqlBulkCopy asks for the collations of the destination's columns
+                                string tn = Regex.Replace(Sql.Name(Regex.Match(st, @"\x01\d+\x02").Value, lits), @"^.*\.|[\[\]]", "");
+                                vars["__t"] = tn; vars["__s"] = tn.StartsWith("#") ? "temp" : "main";
+                                Run("SELECT cid + 1 AS colid, name, X'0904D00034' AS tds_collation_100, CASE WHEN typeid(type) IN (35,99,167,175,231,239) THEN 'SQL_Latin1_General_CP1_CI_AS' END AS collation_100 "
+                                    + "FROM pragma_table_info(@__t, @__s) ORDER BY cid", "select", w, doneToken);
+                            }
+                            else if (!Regex.IsMatch(proc, @"^sp_(setapprole|unsetapprole|refreshview|refreshsqlmodule)$", RegexOptions.IgnoreCase)) throw new MissingMethodException("Could not find stored procedure '" + proc + "'.");
+                            continue;
+                        case "insert" when (m = Regex.Match(st, @"^insert\s+bulk\s+(\x01\d+\x02|\S+)", I)).Success:
+                            bulkTable = Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.", "");
                             continue;
                         case "print": case "alter" when Regex.IsMatch(st, @"^alter\s+database\b", I): case "dbcc": case "grant": case "revoke": case "deny": case "checkpoint": continue;
                         case "select" when (m = Regex.Match(st, @"^select\s+@(\w+)\s*=\s*(.*)$", I)).Success:
@@ -252,14 +307,28 @@ namespace SqlServerStandIn
                             continue;
                     }
                     Run(Sql.Rewrite(st, lits), first, w, doneToken);
+                    continue;
                 }
-                catch (SqliteException ex) { return Fail(w, Number(ex), ex.Message + " (" + Sql.Restore(st, lits) + ")"); }
-                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is InvalidOperationException)
-                {
-                    return Fail(w, 50000, ex.Message + " (" + Sql.Restore(st, lits) + ")");
-                }
+                catch (SqliteException ex) { nr = Number(ex); error = ex.Message; }
+                catch (MissingMethodException ex) { nr = 2812; error = ex.Message; }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is InvalidOperationException) { error = ex.Message; }
+                int k = tries > 0 ? list.FindIndex(i + 1, x => Regex.IsMatch(x, @"^begin\s+catch\b", I)) : -1;
+                if (k < 0) return Fail(w, nr, nr == 2812 ? error : error + " (" + Sql.Restore(st, lits) + ")");
+                i = k; tries--; // an error inside BEGIN TRY goes on in the CATCH block
             }
             return true;
+        }
+
+        /// <summary>Index of the last statement of the statement or BEGIN ... END block that starts at j.</summary>
+        static int Block(List<string> list, int j)
+        {
+            if (j >= list.Count || !Regex.IsMatch(list[j], @"^begin\b(?!\s+(tran|transaction|distributed)\b)", RegexOptions.IgnoreCase)) return j;
+            for (int depth = 0; j < list.Count; j++)
+            {
+                if (Regex.IsMatch(list[j], @"^begin\b(?!\s+(tran|transaction|distributed)\b)", RegexOptions.IgnoreCase)) depth++;
+                else if (Regex.IsMatch(list[j], @"^end\b", RegexOptions.IgnoreCase) && --depth == 0) return j;
+            }
+            return list.Count - 1;
         }
 
         static int Number(SqliteException ex)
@@ -290,7 +359,15 @@ namespace SqlServerStandIn
             return o is DBNull ? null : o;
         }
 
-        void Run(string sql, string first, TdsWriter w, int doneToken)
+        /// <summary>Runs one SQLite statement; its tokens reach the response only when all of it went through.</summary>
+        void Run(string sql, string first, TdsWriter response, int doneToken)
+        {
+            var w = new TdsWriter();
+            RunInto(sql, first, w, doneToken);
+            response.Bytes(w.ToArray());
+        }
+
+        void RunInto(string sql, string first, TdsWriter w, int doneToken)
         {
             bool select = first == "select" || first == "with";
             if (fmtOnly && !select) return;
@@ -302,16 +379,38 @@ namespace SqlServerStandIn
                 var rows = new List<object[]>();
                 while (!fmtOnly && r.Read()) { var row = new object[r.FieldCount]; r.GetValues(row); rows.Add(row); }
                 var cols = new List<(string, ColType)>();
+                var tables = new List<string>(); var colInfo = new List<(int table, int status, string col)>();
                 var schema = r.GetSchemaTable();
                 for (int i = 0; i < r.FieldCount; i++)
                 {
                     string table = schema.Rows[i]["BaseTableName"] as string, col = schema.Rows[i]["BaseColumnName"] as string, sch = schema.Rows[i]["BaseSchemaName"] as string;
-                    ColType t = ColType.FromDecl(table != null && col != null ? Decl(sch, table, col) : null);
-                    if (t == null) t = ColType.Infer(rows, i);
                     string name = r.GetName(i);
+                    ColType t = null; int status = 0x04;
+                    if (!string.IsNullOrEmpty(table) && !string.IsNullOrEmpty(col))
+                    {
+                        var d = Decl(sch, table, col);
+                        t = ColType.FromDecl(d.type);
+                        if (t != null) t.Flags = (d.notNull || d.pk ? 0 : 1) | (t.UserType == 0x50 || d.ident ? 0 : 0x08) | (d.ident ? 0x10 : 0);
+                        if (!tables.Contains(table)) tables.Add(table);
+                        status = (d.pk ? 0x08 : 0) | (name != col ? 0x20 : 0);
+                    }
+                    if (t == null) t = ColType.Infer(rows, i);
+                    colInfo.Add((status == 0x04 ? 0 : tables.IndexOf(table) + 1, status, col));
                     cols.Add((Regex.IsMatch(name, @"^[A-Za-z_#@][\w#$@]*$") && !name.StartsWith("@") ? name : "", t)); // unnamed expressions stay unnamed
                 }
                 w.ColMetaData(cols);
+                if (noBrowse)
+                {
+                    // key information (CommandBehavior.KeyInfo): the base tables, then per column its table and key flag
+                    w.Byte(0xA4); w.U16(tables.Sum(x => 3 + 2 * x.Length));
+                    foreach (string x in tables) { w.Byte(1); w.USVarChar(x); }
+                    w.Byte(0xA5); w.U16(colInfo.Sum(x => 3 + ((x.status & 0x20) != 0 ? 1 + 2 * x.col.Length : 0)));
+                    for (int i = 0; i < colInfo.Count; i++)
+                    {
+                        w.Byte(i + 1); w.Byte(colInfo[i].table); w.Byte(colInfo[i].status);
+                        if ((colInfo[i].status & 0x20) != 0) w.BVarChar(colInfo[i].col);
+                    }
+                }
                 foreach (object[] row in rows)
                 {
                     w.Byte(0xD1);
@@ -327,12 +426,15 @@ namespace SqlServerStandIn
             }
         }
 
-        string Decl(string schema, string table, string col)
+        (string type, bool notNull, bool pk, bool ident) Decl(string schema, string table, string col)
         {
             using var c = db.CreateCommand();
-            c.CommandText = "SELECT type FROM pragma_table_info(@t, @s) WHERE name = @c";
-            c.Parameters.AddWithValue("@t", table); c.Parameters.AddWithValue("@s", schema ?? "main"); c.Parameters.AddWithValue("@c", col);
-            return c.ExecuteScalar() as string;
+            string info = string.IsNullOrEmpty(schema) ? "pragma_table_info(@t)" : "pragma_table_info(@t, @s)";
+            c.CommandText = "SELECT type, \"notnull\", pk, (SELECT count(*) FROM (SELECT name FROM main.sqlite_master UNION ALL SELECT name FROM temp.sqlite_master) "
+                + "WHERE lower(name) = lower(@t || '__identity__' || @c)) FROM " + info + " WHERE name = @c";
+            c.Parameters.AddWithValue("@t", table); c.Parameters.AddWithValue("@s", schema ?? ""); c.Parameters.AddWithValue("@c", col);
+            using var r = c.ExecuteReader();
+            return r.Read() ? (r.GetString(0), r.GetInt64(1) != 0, r.GetInt64(2) != 0, r.GetInt64(3) != 0) : (null, false, false, false);
         }
         #endregion
     }

@@ -12,7 +12,7 @@ namespace SqlServerStandIn
     /// <summary>SQL type of a column or parameter as TDS describes it.</summary>
     sealed class ColType
     {
-        public byte Tds; public int Len; public byte Prec, Scale; public int UserType;
+        public byte Tds; public int Len; public byte Prec, Scale; public int UserType, Flags = 0x0009;
         public bool Plp => Len == 0xFFFF;
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
 
@@ -130,8 +130,23 @@ namespace SqlServerStandIn
             I32(number); Byte(1); Byte(cls); USVarChar(msg); BVarChar("SqlServer"); BVarChar(""); I32(1);
         }
 
+        /// <summary>A NOT NULL int, bit, float or datetime column travels in the fixed-length type, as the client expects.</summary>
+        static int Fixed(ColType t)
+        {
+            if ((t.Flags & 1) != 0) return 0;
+            switch (t.Tds)
+            {
+                case 0x26: return t.Len == 1 ? 0x30 : t.Len == 2 ? 0x34 : t.Len == 4 ? 0x38 : 0x7F;
+                case 0x68: return 0x32;
+                case 0x6D: return 0x3E;
+                case 0x6F: return 0x3D;
+                default: return 0;
+            }
+        }
+
         public void TypeInfo(ColType t)
         {
+            if (Fixed(t) != 0) { Byte(Fixed(t)); return; }
             Byte(t.Tds);
             switch (t.Tds)
             {
@@ -148,7 +163,7 @@ namespace SqlServerStandIn
             foreach (var c in cols)
             {
                 I32(c.type.UserType);
-                U16(c.type.UserType == 0x50 ? 0x0000 : 0x0009); // nullable, updateable; timestamp read-only
+                U16(c.type.Flags); // nullable 0x01, read/write 0x04, unknown 0x08, identity 0x10
                 TypeInfo(c.type); BVarChar(c.name);
             }
         }
@@ -156,16 +171,17 @@ namespace SqlServerStandIn
         /// <summary>One value in the layout of its type (null, fixed or PLP).</summary>
         public void Value(ColType t, object v)
         {
-            bool isNull = v == null || v is DBNull;
+            bool isNull = v == null || v is DBNull, fx = Fixed(t) != 0;
+            if (fx && isNull) { Bytes(new byte[t.Tds == 0x68 ? 1 : t.Len]); return; }
             switch (t.Tds)
             {
                 case 0x26:
                     if (isNull) { Byte(0); return; }
-                    long l = Sql.ToLong(v); Byte(t.Len);
+                    long l = Sql.ToLong(v); if (!fx) Byte(t.Len);
                     if (t.Len == 8) I64(l); else if (t.Len == 4) I32((int)l); else if (t.Len == 2) U16((ushort)(short)l); else Byte((byte)l);
                     return;
-                case 0x68: if (isNull) Byte(0); else { Byte(1); Byte(Sql.ToLong(v) != 0 ? 1 : 0); } return;
-                case 0x6D: if (isNull) Byte(0); else { Byte(8); w.Write(Convert.ToDouble(v, CultureInfo.InvariantCulture)); } return;
+                case 0x68: if (isNull) Byte(0); else { if (!fx) Byte(1); Byte(Sql.ToLong(v) != 0 ? 1 : 0); } return;
+                case 0x6D: if (isNull) Byte(0); else { if (!fx) Byte(8); w.Write(Convert.ToDouble(v, CultureInfo.InvariantCulture)); } return;
                 case 0x6A:
                     if (isNull) { Byte(0); return; }
                     decimal d = Math.Round(Sql.ToDecimal(v), t.Scale, MidpointRounding.AwayFromZero);
@@ -177,7 +193,7 @@ namespace SqlServerStandIn
                 case 0x6F:
                     if (isNull) { Byte(0); return; }
                     DateTime dt = Sql.ToDate(v); TimeSpan tod = dt.TimeOfDay;
-                    Byte(8); I32((dt.Date - new DateTime(1900, 1, 1)).Days); I32((int)Math.Round(tod.TotalMilliseconds * 0.3));
+                    if (!fx) Byte(8); I32((dt.Date - new DateTime(1900, 1, 1)).Days); I32((int)Math.Round(tod.TotalMilliseconds * 0.3));
                     return;
                 case 0x24:
                     if (isNull) { Byte(0); return; }
@@ -267,26 +283,66 @@ namespace SqlServerStandIn
         public string LoginField(int at) { int off = BitConverter.ToUInt16(b, at), len = BitConverter.ToUInt16(b, at + 2); return Encoding.Unicode.GetString(b, off, len * 2); }
 
         /// <summary>Reads a TYPE_INFO and the value after it; gives the value as .NET object and the type.</summary>
-        public object TypedValue(out ColType type)
+        public object TypedValue(out ColType type) { var raw = TypeInfo(out type); return Value(raw); }
+
+        /// <summary>Reads a TYPE_INFO: the raw TDS type (with its max length and scale) and the type to answer with.</summary>
+        public ColType TypeInfo(out ColType type)
         {
-            byte t = Byte();
+            byte t = Byte(); int max = 0; byte prec = 0, scale = 0;
             switch (t)
             {
-                case 0x30: type = ColType.Of(0x26, 1); return (long)Byte();
-                case 0x32: type = ColType.Of(0x68, 1); return (long)Byte();
-                case 0x34: type = ColType.Of(0x26, 2); return (long)(short)U16();
-                case 0x38: type = ColType.Of(0x26, 4); return (long)I32();
-                case 0x7F: type = ColType.Of(0x26, 8); return I64();
-                case 0x3B: type = ColType.Of(0x6D, 8); { float f = BitConverter.ToSingle(b, Pos); Pos += 4; return (double)f; }
-                case 0x3E: type = ColType.Of(0x6D, 8); { double d = BitConverter.ToDouble(b, Pos); Pos += 8; return d; }
-                case 0x3D: type = ColType.Of(0x6F, 8); return DateTimeValue(8);
-                case 0x3A: type = ColType.Of(0x6F, 8); return DateTimeValue(4);
-                case 0x3C: type = ColType.Of(0x6A, 17, 19, 4); return MoneyValue(8);
-                case 0x7A: type = ColType.Of(0x6A, 17, 10, 4); return MoneyValue(4);
+                case 0x30: type = ColType.Of(0x26, 1); max = 1; break;
+                case 0x32: type = ColType.Of(0x68, 1); max = 1; break;
+                case 0x34: type = ColType.Of(0x26, 2); max = 2; break;
+                case 0x38: type = ColType.Of(0x26, 4); max = 4; break;
+                case 0x7F: type = ColType.Of(0x26, 8); max = 8; break;
+                case 0x3B: type = ColType.Of(0x6D, 8); max = 4; break;
+                case 0x3E: type = ColType.Of(0x6D, 8); max = 8; break;
+                case 0x3D: type = ColType.Of(0x6F, 8); max = 8; break;
+                case 0x3A: type = ColType.Of(0x6F, 8); max = 4; break;
+                case 0x3C: type = ColType.Of(0x6A, 17, 19, 4); max = 8; break;
+                case 0x7A: type = ColType.Of(0x6A, 17, 10, 4); max = 4; break;
+                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
+                    max = Byte(); type = t == 0x6E ? ColType.Of(0x6A, 17, 19, 4) : ColType.Of(t, t == 0x6F ? 8 : max); break;
+                case 0x6A: case 0x6C: Byte(); prec = Byte(); scale = Byte(); type = ColType.Of(0x6A, 17, prec, scale); break;
+                case 0x28: type = ColType.Of(0x6F, 8); break;
+                case 0x29: case 0x2A: case 0x2B: scale = Byte(); type = ColType.Of(0x6F, 8); break;
+                case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF:
+                    {
+                        max = U16(); bool text = t >= 0xA7 && t != 0xAD;
+                        if (text) Bytes(5);
+                        type = text ? ColType.Of(0xE7, max == 0xFFFF ? 0xFFFF : Math.Min(8000, t == 0xE7 || t == 0xEF ? max : max * 2)) : ColType.Of(0xA5, max);
+                        break;
+                    }
+                case 0x22: case 0x23: case 0x63:
+                    max = I32(); if (t != 0x22) Bytes(5);
+                    type = t == 0x22 ? ColType.Of(0xA5, 0xFFFF) : ColType.Of(0xE7, 0xFFFF); break;
+                case 0xF1: if (Byte() != 0) { Chars(Byte()); Chars(Byte()); Chars(U16()); } type = ColType.Of(0xE7, 0xFFFF); break;
+                default: throw new NotSupportedException("TDS type 0x" + t.ToString("X2") + " is not supported");
+            }
+            return ColType.Of(t, max, prec, scale);
+        }
+
+        /// <summary>Reads one value of the raw type TypeInfo gave (as an RPC parameter or a bulk-load row has it).</summary>
+        public object Value(ColType raw, bool row = false)
+        {
+            byte t = raw.Tds; int max = raw.Len; byte scale = raw.Scale;
+            switch (t)
+            {
+                case 0x30: return (long)Byte();
+                case 0x32: return (long)Byte();
+                case 0x34: return (long)(short)U16();
+                case 0x38: return (long)I32();
+                case 0x7F: return I64();
+                case 0x3B: { float f = BitConverter.ToSingle(b, Pos); Pos += 4; return (double)f; }
+                case 0x3E: { double d = BitConverter.ToDouble(b, Pos); Pos += 8; return d; }
+                case 0x3D: return DateTimeValue(8);
+                case 0x3A: return DateTimeValue(4);
+                case 0x3C: return MoneyValue(8);
+                case 0x7A: return MoneyValue(4);
                 case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
                     {
-                        int max = Byte(); int len = Byte();
-                        type = t == 0x6E ? ColType.Of(0x6A, 17, 19, 4) : ColType.Of(t, t == 0x6F ? 8 : max);
+                        int len = Byte();
                         if (len == 0) return null;
                         switch (t)
                         {
@@ -300,17 +356,14 @@ namespace SqlServerStandIn
                     }
                 case 0x6A: case 0x6C:
                     {
-                        Byte(); byte prec = Byte(), scale = Byte(); int len = Byte();
-                        type = ColType.Of(0x6A, 17, prec, scale);
+                        int len = Byte();
                         if (len == 0) return null;
                         bool pos = Byte() == 1; byte[] m = Bytes(len - 1); Array.Resize(ref m, 16);
-                        decimal d = new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), !pos, scale);
-                        return d;
+                        return new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), !pos, scale);
                     }
                 case 0x28: case 0x29: case 0x2A: case 0x2B:
                     {
-                        int scale = t == 0x28 ? 0 : Byte(); int len = Byte();
-                        type = ColType.Of(0x6F, 8);
+                        int len = Byte();
                         if (len == 0) return null;
                         byte[] v = Bytes(len); int tl = t == 0x28 ? 0 : scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
                         long ticks = 0; for (int i = tl - 1; i >= 0; i--) ticks = ticks * 256 + v[i];
@@ -321,31 +374,21 @@ namespace SqlServerStandIn
                     }
                 case 0xA5: case 0xAD: case 0xA7: case 0xAF: case 0xE7: case 0xEF:
                     {
-                        int max = U16(); bool text = t >= 0xA7 && t != 0xAD;
-                        if (text) Bytes(5);
-                        type = text ? ColType.Of(0xE7, max == 0xFFFF ? 0xFFFF : Math.Min(8000, t == 0xE7 || t == 0xEF ? max : max * 2)) : ColType.Of(0xA5, max);
+                        bool text = t >= 0xA7 && t != 0xAD;
                         byte[] v;
                         if (max == 0xFFFF) v = Plp();
                         else { int len = U16(); v = len == 0xFFFF ? null : Bytes(len); }
-                        if (v == null) return null;
-                        if (!text) return v;
+                        if (v == null || !text) return v;
                         return t == 0xE7 || t == 0xEF ? Encoding.Unicode.GetString(v) : Encoding.Latin1.GetString(v);
                     }
                 case 0x22: case 0x23: case 0x63:
                     {
-                        I32(); if (t != 0x22) Bytes(5);
-                        type = t == 0x22 ? ColType.Of(0xA5, 0xFFFF) : ColType.Of(0xE7, 0xFFFF);
+                        if (row) { int tp = Byte(); if (tp == 0) return null; Bytes(tp + 8); }
                         int len = I32(); if (len == -1) return null;
                         byte[] v = Bytes(len);
                         return t == 0x22 ? v : t == 0x63 ? Encoding.Unicode.GetString(v) : (object)Encoding.Latin1.GetString(v);
                     }
-                case 0xF1:
-                    {
-                        if (Byte() != 0) { Chars(Byte()); Chars(Byte()); Chars(U16()); }
-                        type = ColType.Of(0xE7, 0xFFFF);
-                        byte[] v = Plp(); return v == null ? null : Encoding.Unicode.GetString(v);
-                    }
-                default: throw new NotSupportedException("TDS type 0x" + t.ToString("X2") + " is not supported");
+                default: { byte[] v = Plp(); return v == null ? null : Encoding.Unicode.GetString(v); }
             }
         }
 

@@ -38,7 +38,6 @@ namespace Janus.Windows.GridEX
         private GridEXSelectedItemCollection selectedItems;
         private GridEXLayoutCollection layouts;
         private GridEXLayout currentLayout;
-        private bool allowEditSet;
         #endregion
 
         public GridEX()
@@ -60,7 +59,7 @@ namespace Janus.Windows.GridEX
             view.CellFormatting += View_CellFormatting;
             view.RowPrePaint += View_RowPrePaint;
             view.SelectionChanged += (s, e) => OnSelectionChanged(EventArgs.Empty);
-            view.CurrentCellChanged += (s, e) => OnCurrentCellChanged(EventArgs.Empty);
+            view.CurrentCellChanged += (s, e) => { PushPosition(); OnCurrentCellChanged(EventArgs.Empty); };
             view.CellDoubleClick += View_CellDoubleClick;
             view.CellClick += View_CellClick;
             view.CellContentClick += View_CellContentClick;
@@ -70,9 +69,16 @@ namespace Janus.Windows.GridEX
             view.CellBeginEdit += View_CellBeginEdit;
             view.CurrentCellDirtyStateChanged += (s, e) => { if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             view.DataError += (s, e) => { e.ThrowException = false; };
-            view.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            view.MouseDown += (s, e) => { dragStart = e.Button == MouseButtons.Left ? view.HitTest(e.X, e.Y).RowIndex : -1; dragPoint = e.Location; OnMouseDown(Translate(e)); };
             view.MouseUp += (s, e) => OnMouseUp(Translate(e));
-            view.MouseMove += (s, e) => OnMouseMove(Translate(e));
+            view.MouseMove += View_MouseMove;
+            view.Scroll += (s, e) => LayoutFilterBoxes();
+            view.ColumnWidthChanged += (s, e) => LayoutFilterBoxes();
+            view.Resize += (s, e) => LayoutFilterBoxes();
+            view.DragEnter += (s, e) => OnDragEnter(e);
+            view.DragOver += (s, e) => OnDragOver(e);
+            view.DragDrop += (s, e) => OnDragDrop(e);
+            view.DragLeave += (s, e) => OnDragLeave(e);
             view.MouseClick += (s, e) => OnMouseClick(Translate(e));
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
             view.Click += (s, e) => OnClick(e);
@@ -97,25 +103,12 @@ namespace Janus.Windows.GridEX
             ColumnHeaders = InheritableBoolean.True;
             SelectionMode = SelectionMode.SingleSelection;
             RowFormatStyle = new GridEXFormatStyle();
-            SelectedFormatStyle = new GridEXFormatStyle();
             SelectedInactiveFormatStyle = new GridEXFormatStyle();
             AlternatingRowFormatStyle = new GridEXFormatStyle();
             HeaderFormatStyle = new GridEXFormatStyle();
             GroupRowFormatStyle = new GridEXFormatStyle();
-            FocusCellFormatStyle = new GridEXFormatStyle();
-            CardCaptionFormatStyle = new GridEXFormatStyle();
-            FilterRowFormatStyle = new GridEXFormatStyle();
-            GroupByBoxFormatStyle = new GridEXFormatStyle();
-            GroupByBoxInfoFormatStyle = new GridEXFormatStyle();
-            PreviewRowFormatStyle = new GridEXFormatStyle();
-            TotalRowFormatStyle = new GridEXFormatStyle();
-            EditorsControlStyle = new GridEXEditorsControlStyle();
             DefaultFormatStyles = new Dictionary<string, GridEXFormatStyle>();
-            FormatStyles = new GridEXFormatStyleCollection();
         }
-
-        /// <summary>The grid that carries the display (for tests and extensions).</summary>
-        internal DataGridView InnerGrid { get { return view; } }
 
         #region Binding
         [DefaultValue(null)]
@@ -136,6 +129,7 @@ namespace Janus.Windows.GridEX
         public void SetDataBinding(object pDataSource, string pDataMember)
         {
             if (bindingList != null) bindingList.ListChanged -= BindingList_ListChanged;
+            if (currency != null) { currency.PositionChanged -= Currency_PositionChanged; currency = null; }
             dataSource = pDataSource;
             dataMember = pDataMember ?? string.Empty;
             list = null;
@@ -157,6 +151,7 @@ namespace Janus.Windows.GridEX
                 if (RootTable.Columns.Count == 0 && properties != null && AutoRetrieveStructure) RetrieveStructure();
             }
             Rebuild();
+            if (Currency != null && currency.Position >= 0 && currency.Position < currency.Count) MoveTo(currency.Current);
             OnDataSourceChanged(EventArgs.Empty);
         }
 
@@ -175,6 +170,7 @@ namespace Janus.Windows.GridEX
             object o = pDataSource;
             DataSet ds = o as DataSet;
             if (ds != null && !string.IsNullOrEmpty(pDataMember) && ds.Tables.Contains(pDataMember)) return ds.Tables[pDataMember].DefaultView;
+            if (ds != null && string.IsNullOrEmpty(pDataMember)) return ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null;
             try { o = ListBindingHelper.GetList(pDataSource, pDataMember); }
             catch (Exception) { o = pDataSource is IListSource ? ((IListSource)pDataSource).GetList() : pDataSource; }
             return o as IList;
@@ -191,6 +187,50 @@ namespace Janus.Windows.GridEX
                     return TypeDescriptor.GetProperties(i.GetGenericArguments()[0]);
             if (pList.Count > 0 && pList[0] != null) return TypeDescriptor.GetProperties(pList[0]);
             return null;
+        }
+
+        private CurrencyManager currency;
+        private bool syncingPosition;
+
+        /// <summary>The currency manager of the bound list in the form's binding context, when it manages the same list.</summary>
+        private CurrencyManager Currency
+        {
+            get
+            {
+                CurrencyManager cm = null;
+                try { if (dataSource != null && list != null && BindingContext != null) cm = BindingContext[dataSource, dataMember] as CurrencyManager; }
+                catch (Exception) { cm = null; }
+                if (cm != null && !ReferenceEquals(cm.List, list)) cm = null;
+                if (cm != currency)
+                {
+                    if (currency != null) currency.PositionChanged -= Currency_PositionChanged;
+                    currency = cm;
+                    if (cm != null) cm.PositionChanged += Currency_PositionChanged;
+                }
+                return cm;
+            }
+        }
+
+        /// <summary>Moves the bound list's position to the current row, as a bound grid does.</summary>
+        private void PushPosition()
+        {
+            if (syncingPosition || rebuilding) return;
+            GridEXRow r = CurrentRow;
+            CurrencyManager cm = Currency;
+            if (cm == null || r == null || r.DataRow == null) return;
+            int i = list.IndexOf(r.DataRow);
+            if (i < 0 || i == cm.Position) return;
+            syncingPosition = true;
+            try { cm.Position = i; } finally { syncingPosition = false; }
+        }
+
+        private void Currency_PositionChanged(object sender, EventArgs e)
+        {
+            if (syncingPosition || rebuilding) return;
+            CurrencyManager cm = (CurrencyManager)sender;
+            if (cm.Position < 0 || cm.Position >= cm.Count) return;
+            syncingPosition = true;
+            try { MoveTo(cm.Current); } finally { syncingPosition = false; }
         }
 
         public event EventHandler DataSourceChanged;
@@ -223,7 +263,6 @@ namespace Janus.Windows.GridEX
 
         public void RetrieveStructure(bool pRetrieveChildTables) { RetrieveStructure(); }
 
-        public void ClearStructure() { RootTable.Columns.Clear(); RootTable.SortKeys.Clear(); RootTable.Groups.Clear(); }
 
         /// <summary>Reads the bound list again and redraws.</summary>
         public void Refetch() { Rebuild(); }
@@ -280,9 +319,25 @@ namespace Janus.Windows.GridEX
             view.Invalidate();
         }
 
+        private int inViewEvent;
+        private bool displayPending, columnsPending;
+
+        /// <summary>Runs a rebuild after the inner grid's event that asked for it has finished (the grid refuses re-entrant changes).</summary>
+        private void Defer(bool pColumns)
+        {
+            if (!IsHandleCreated || (pColumns ? columnsPending : displayPending)) return;
+            if (pColumns) columnsPending = true; else displayPending = true;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (pColumns) { columnsPending = false; BuildColumns(); }
+                else { displayPending = false; BuildDisplay(); }
+            });
+        }
+
         /// <summary>Filters, groups and sorts the records into the rows shown.</summary>
         private void BuildDisplay()
         {
+            if (inViewEvent > 0) { Defer(false); return; }
             GridEXRow current = rows.Count > 0 ? CurrentRow : null;
             rows.Clear();
             rowStyles.Clear();
@@ -337,14 +392,18 @@ namespace Janus.Windows.GridEX
             {
                 foreach (GridEXRow r in shown) { r.Parent = null; rows.Add(r); }
             }
-            int count = rows.Count;
-            if (view.RowCount != count)
-            {
-                if (count == 0) view.Rows.Clear();
-                else view.RowCount = count;
-            }
+            SyncRowCount();
             if (current != null && rows.Contains(current) && CurrentRow != current) MoveTo(current);
             view.Invalidate();
+        }
+
+        /// <summary>Gives the inner grid one row per shown row (none while it has no columns).</summary>
+        private void SyncRowCount()
+        {
+            int count = view.ColumnCount == 0 ? 0 : rows.Count;
+            if (view.RowCount == count) return;
+            if (count == 0) view.Rows.Clear();
+            else view.RowCount = count;
         }
 
         internal void ApplyFilterInternal()
@@ -369,13 +428,9 @@ namespace Janus.Windows.GridEX
         internal void DeleteRow(GridEXRow pRow)
         {
             if (pRow.DataRow == null || list == null) return;
-            RowActionCancelEventArgs e = new RowActionCancelEventArgs(pRow);
-            OnDeletingRecord(e);
-            if (e.Cancel) return;
             if (pRow.DataRow is DataRowView) ((DataRowView)pRow.DataRow).Delete();
             else if (!list.IsReadOnly && !list.IsFixedSize) list.Remove(pRow.DataRow);
             if (bindingList == null) Rebuild();
-            OnRecordsDeleted(EventArgs.Empty);
         }
 
         /// <summary>Number of rows shown (group headers included).</summary>
@@ -386,7 +441,6 @@ namespace Janus.Windows.GridEX
         [Browsable(false)]
         public int RecordCount { get { return records.Count; } }
 
-        public int GetTotalRowCount() { return rows.Count; }
 
         public GridEXRow GetRow() { return CurrentRow; }
 
@@ -435,20 +489,6 @@ namespace Janus.Windows.GridEX
             return all.ToArray();
         }
 
-        public GridEXRow[] GetCheckedRows()
-        {
-            List<GridEXRow> result = new List<GridEXRow>();
-            foreach (GridEXRow r in shownRecords) if (r.IsChecked) result.Add(r);
-            return result.ToArray();
-        }
-
-        public void CheckAllRecords() { SetAllChecked(true); }
-        public void UnCheckAllRecords() { SetAllChecked(false); }
-        private void SetAllChecked(bool pValue)
-        {
-            foreach (GridEXRow r in shownRecords) r.IsChecked = pValue;
-            view.Invalidate();
-        }
 
         public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
 
@@ -531,11 +571,7 @@ namespace Janus.Windows.GridEX
 
         public bool MoveTo(GridEXRow pRow) { return pRow != null && MoveToPosition(rows.IndexOf(pRow)); }
         public bool MoveTo(object pDataItem) { GridEXRow r = pDataItem as GridEXRow ?? GetRowByDataItem(pDataItem); return MoveTo(r); }
-        public bool MoveToRowIndex(int pRowIndex) { return MoveToPosition(pRowIndex); }
-        public bool MoveFirst() { return MoveToPosition(0); }
-        public bool MoveLast() { return MoveToPosition(rows.Count - 1); }
         public bool MoveNext() { return MoveToPosition(Row + 1); }
-        public bool MovePrevious() { return MoveToPosition(Row - 1); }
         public bool MoveToNewRecord() { return false; }
         public void EnsureVisible() { EnsureVisible(Row); }
         public void EnsureVisible(int pPosition) { if (pPosition >= 0 && pPosition < view.RowCount) try { view.FirstDisplayedScrollingRowIndex = pPosition; } catch (InvalidOperationException) { } }
@@ -563,13 +599,8 @@ namespace Janus.Windows.GridEX
             return n;
         }
 
-        public void ExpandGroups() { collapsedGroups.Clear(); BuildDisplay(); }
-        public void CollapseGroups() { foreach (GridEXRow r in groupHeaders) collapsedGroups.Add(r.GroupCaption); BuildDisplay(); }
-        public void ExpandRecords() { ExpandGroups(); }
-        public void CollapseRecords() { }
 
         public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
-        public void CancelCurrentEdit() { if (view.IsCurrentCellInEditMode) view.CancelEdit(); }
         public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
         public void AddItem() { }
         public void Delete() { foreach (GridEXRow r in new List<GridEXRow>(GetSelectedRows())) r.Delete(); }
@@ -659,6 +690,7 @@ namespace Janus.Windows.GridEX
         private void BuildColumns()
         {
             if (buildingColumns) return;
+            if (inViewEvent > 0) { Defer(true); return; }
             buildingColumns = true;
             try
             {
@@ -675,6 +707,13 @@ namespace Janus.Windows.GridEX
                     if (c.ColumnType == ColumnType.CheckBox || c.EditType == EditType.CheckBox) dc = new DataGridViewCheckBoxColumn();
                     else if (c.ColumnType == ColumnType.Image || c.ColumnType == ColumnType.Icon) dc = new DataGridViewImageColumn();
                     else if (c.ColumnType == ColumnType.Link) dc = new DataGridViewLinkColumn();
+                    else if (IsListEdit(c.EditType) && (c.HasValueList || c.DropDown != null))
+                    {
+                        DataGridViewComboBoxColumn cc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                        if (c.DropDown != null) foreach (GridEXRow r in c.DropDown.GetDataRows()) cc.Items.Add(c.DropDown.GetDisplayText(c.DropDown.ValueOf(r)) ?? string.Empty);
+                        else foreach (GridEXValueListItem i in c.ValueList) cc.Items.Add(i.Text ?? string.Empty);
+                        dc = cc;
+                    }
                     else dc = new DataGridViewTextBoxColumn();
                     dc.Name = c.Key;
                     dc.HeaderText = c.Caption;
@@ -693,6 +732,8 @@ namespace Janus.Windows.GridEX
                     if (i >= 0) view.Columns[i].HeaderCell.SortGlyphDirection = k.SortOrder == SortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.Ascending;
                 }
                 ApplyEditSettings();
+                SyncRowCount();
+                UpdateFilterPanel();
                 if (currentPosition >= 0 && currentPosition < view.RowCount && view.ColumnCount > 0)
                 {
                     int ci = currentColumn != null ? shownColumns.IndexOf(currentColumn) : -1;
@@ -711,6 +752,15 @@ namespace Janus.Windows.GridEX
             if (view.MultiSelect != multi) view.MultiSelect = multi;
             view.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False;
             view.RowHeadersVisible = RecordNavigator || ShowRowHeaders;
+            ApplyStyle(view.DefaultCellStyle, RowFormatStyle);
+            ApplyStyle(view.ColumnHeadersDefaultCellStyle, HeaderFormatStyle);
+            if (AlternatingColors) ApplyStyle(view.AlternatingRowsDefaultCellStyle, AlternatingRowFormatStyle);
+            view.CellBorderStyle = GridLines == GridLines.None ? DataGridViewCellBorderStyle.None : GridLines == GridLines.Horizontal ? DataGridViewCellBorderStyle.SingleHorizontal : GridLines == GridLines.Vertical ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.Single;
+        }
+
+        private static bool IsListEdit(EditType pType)
+        {
+            return pType == EditType.Combo || pType == EditType.DropDownList || pType == EditType.MultiColumnCombo || pType == EditType.MultiColumnDropDown;
         }
 
         internal void AutoSizeColumn(GridEXColumn pColumn)
@@ -801,7 +851,12 @@ namespace Janus.Windows.GridEX
             else if (dc is DataGridViewImageColumn)
                 e.Value = value as Image ?? (r.Cells[c].Image);
             else
-                e.Value = FormatValue(c, value);
+            {
+                string text = FormatValue(c, value);
+                DataGridViewComboBoxColumn cc = dc as DataGridViewComboBoxColumn;
+                if (cc != null && !cc.Items.Contains(text)) cc.Items.Add(text);
+                e.Value = text;
+            }
         }
 
         private static bool IsTrue(GridEXColumn c, object value)
@@ -814,45 +869,50 @@ namespace Janus.Windows.GridEX
 
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            GridEXColumn c = shownColumns[e.ColumnIndex];
-            if (r.RowType != RowType.Record) return;
-            object initial = r.GetValue(c);
-            object value = e.Value;
-            if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            inViewEvent++;
+            try
             {
-                bool b = value is bool && (bool)value;
-                object tv = c.CheckBoxTrueValue, fv = c.CheckBoxFalseValue;
-                value = b ? (tv ?? true) : (fv ?? false);
-            }
-            else if (c.HasValueList)
-            {
-                foreach (GridEXValueListItem i in c.ValueList) if (string.Equals(i.Text, Convert.ToString(value), StringComparison.CurrentCultureIgnoreCase)) { value = i.Value; break; }
-            }
-            else if (c.DropDown != null && value is string)
-            {
-                object v;
-                if (c.DropDown.TryGetValue((string)value, out v)) value = v;
-            }
-            else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
-            {
-                Type t = initial.GetType();
-                try
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                GridEXColumn c = shownColumns[e.ColumnIndex];
+                if (r.RowType != RowType.Record) return;
+                object initial = r.GetValue(c);
+                object value = e.Value;
+                if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
                 {
-                    if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
-                    else value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+                    bool b = value is bool && (bool)value;
+                    object tv = c.CheckBoxTrueValue, fv = c.CheckBoxFalseValue;
+                    value = b ? (tv ?? true) : (fv ?? false);
                 }
-                catch (FormatException) { }
+                else if (c.HasValueList)
+                {
+                    foreach (GridEXValueListItem i in c.ValueList) if (string.Equals(i.Text, Convert.ToString(value), StringComparison.CurrentCultureIgnoreCase)) { value = i.Value; break; }
+                }
+                else if (c.DropDown != null && value is string)
+                {
+                    object v;
+                    if (c.DropDown.TryGetValue((string)value, out v)) value = v;
+                }
+                else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
+                {
+                    Type t = initial.GetType();
+                    try
+                    {
+                        if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
+                        else value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+                    }
+                    catch (FormatException) { }
+                }
+                UpdatingCellEventArgs u = new UpdatingCellEventArgs(c, initial, value);
+                OnUpdatingCell(u);
+                if (u.Cancel) return;
+                try { r.SetValue(c, u.Value); }
+                catch (Exception ex) { OnCellEditError(ex); return; }
+                rowStyles.Remove(r);
+                OnCellUpdated(new ColumnActionEventArgs(c));
+                OnCellValueChanged(new ColumnActionEventArgs(c));
             }
-            UpdatingCellEventArgs u = new UpdatingCellEventArgs(c, initial, value);
-            OnUpdatingCell(u);
-            if (u.Cancel) return;
-            try { r.SetValue(c, u.Value); }
-            catch (Exception ex) { OnCellEditError(ex); return; }
-            rowStyles.Remove(r);
-            OnCellUpdated(new ColumnActionEventArgs(c));
-            OnCellValueChanged(new ColumnActionEventArgs(c));
+            finally { inViewEvent--; }
         }
 
         protected virtual void OnCellEditError(Exception ex) { MessageBox.Show(this, ex.Message); }
@@ -927,26 +987,30 @@ namespace Janus.Windows.GridEX
 
         private void View_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.RowIndex < rows.Count) OnRowDoubleClick(new RowActionEventArgs(rows[e.RowIndex]));
+            inViewEvent++;
+            try
+            {
+                if (e.RowIndex >= 0 && e.RowIndex < rows.Count) OnRowDoubleClick(new RowActionEventArgs(rows[e.RowIndex]));
+            }
+            finally { inViewEvent--; }
         }
 
         private void View_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
-            if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
+            inViewEvent++;
+            try
             {
-                GridEXColumn c = shownColumns[e.ColumnIndex];
-                if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
-                if (c.ActAsSelector || c.UseHeaderSelector)
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
+                if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
                 {
-                    r.IsChecked = !r.IsChecked;
-                    OnRowCheckStateChanged(new RowCheckStateChangeEventArgs(r, r.CheckState));
-                    view.InvalidateRow(e.RowIndex);
+                    GridEXColumn c = shownColumns[e.ColumnIndex];
+                    if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
                 }
+                OnClickRow(new RowActionEventArgs(r));
             }
-            OnClickRow(new RowActionEventArgs(r));
+            finally { inViewEvent--; }
         }
 
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -984,7 +1048,6 @@ namespace Janus.Windows.GridEX
             buildingColumns = true;
             try { if (s.Cancel) e.Column.Width = c.Width; else c.Width = e.Column.Width; }
             finally { buildingColumns = false; }
-            OnColumnResized(new ColumnActionEventArgs(c));
         }
 
         private void View_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
@@ -1000,13 +1063,18 @@ namespace Janus.Windows.GridEX
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            GridEXColumn c = shownColumns[e.ColumnIndex];
-            if (r.RowType != RowType.Record) { e.Cancel = true; return; }
-            EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
-            OnEditingCell(ea);
-            e.Cancel = ea.Cancel;
+            inViewEvent++;
+            try
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                GridEXColumn c = shownColumns[e.ColumnIndex];
+                if (r.RowType != RowType.Record) { e.Cancel = true; return; }
+                EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
+                OnEditingCell(ea);
+                e.Cancel = ea.Cancel;
+            }
+            finally { inViewEvent--; }
         }
 
         private void View_KeyDown(object sender, KeyEventArgs e)
@@ -1030,6 +1098,31 @@ namespace Janus.Windows.GridEX
             FetchCellToolTipTextEventArgs a = new FetchCellToolTipTextEventArgs(r, c, text);
             OnFetchCellToolTipText(a);
             if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
+        }
+
+        /// <summary>Drops land on the rows; the grid raises the drag events.</summary>
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; view.AllowDrop = value; } }
+
+        private int dragStart = -1;
+        private Point dragPoint;
+
+        /// <summary>A left drag that starts on a record raises RowDrag once it leaves the drag box.</summary>
+        private void View_MouseMove(object sender, MouseEventArgs e)
+        {
+            OnMouseMove(Translate(e));
+            if (dragStart < 0 || e.Button != MouseButtons.Left) return;
+            Size box = SystemInformation.DragSize;
+            if (Math.Abs(e.X - dragPoint.X) < box.Width && Math.Abs(e.Y - dragPoint.Y) < box.Height) return;
+            GridEXRow r = GetRow(dragStart);
+            dragStart = -1;
+            if (r != null && r.RowType == RowType.Record) OnRowDrag(new RowDragEventArgs(r, e.Button));
+        }
+
+        /// <summary>The grid's context menu opens on the rows too.</summary>
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            view.ContextMenuStrip = ContextMenuStrip;
         }
 
         private MouseEventArgs Translate(MouseEventArgs e)
@@ -1093,7 +1186,6 @@ namespace Janus.Windows.GridEX
         public event ColumnActionEventHandler ColumnMoved;
         public event ColumnActionEventHandler ColumnVisibleChanged;
         public event ColumnActionEventHandler ColumnAutoSize;
-        public event ColumnActionEventHandler ColumnResized;
         public event ColumnActionEventHandler LinkClicked;
         public event ColumnActionEventHandler DropDown;
         public event SizingColumnEventHandler SizingColumn;
@@ -1103,16 +1195,10 @@ namespace Janus.Windows.GridEX
         public event CancelEventHandler ApplyingFilter;
         public event RowActionEventHandler RowExpanded;
         public event RowActionEventHandler RowCollapsed;
-        public event RowCheckStateChangeEventHandler RowCheckStateChanged;
-        public event RowActionCancelEventHandler DeletingRecord;
-        public event EventHandler RecordsDeleted;
-        public event EventHandler RecordAdded;
         public event RowDragEventHandler RowDrag;
-        public event InitCustomEditEventHandler InitCustomEdit;
         public event CancelEventHandler DeletingRecords;
         public event CancelEventHandler AddingRecord;
         public event FetchCellToolTipTextEventHandler FetchCellToolTipText;
-        public event EndCustomEditEventHandler EndCustomEdit;
 
         protected virtual void OnSelectionChanged(EventArgs e) { SelectionChanged?.Invoke(this, e); }
         protected virtual void OnCurrentCellChanged(EventArgs e) { CurrentCellChanged?.Invoke(this, e); }
@@ -1130,7 +1216,6 @@ namespace Janus.Windows.GridEX
         protected virtual void OnColumnMoved(ColumnActionEventArgs e) { ColumnMoved?.Invoke(this, e); }
         protected virtual void OnColumnVisibleChanged(ColumnActionEventArgs e) { ColumnVisibleChanged?.Invoke(this, e); }
         protected virtual void OnColumnAutoSize(ColumnActionEventArgs e) { ColumnAutoSize?.Invoke(this, e); }
-        protected virtual void OnColumnResized(ColumnActionEventArgs e) { ColumnResized?.Invoke(this, e); }
         protected virtual void OnLinkClicked(ColumnActionEventArgs e) { LinkClicked?.Invoke(this, e); }
         protected virtual void OnDropDown(ColumnActionEventArgs e) { DropDown?.Invoke(this, e); }
         protected virtual void OnSizingColumn(SizingColumnEventArgs e) { SizingColumn?.Invoke(this, e); }
@@ -1140,16 +1225,10 @@ namespace Janus.Windows.GridEX
         protected virtual void OnApplyingFilter(CancelEventArgs e) { ApplyingFilter?.Invoke(this, e); }
         protected virtual void OnRowExpanded(RowActionEventArgs e) { RowExpanded?.Invoke(this, e); }
         protected virtual void OnRowCollapsed(RowActionEventArgs e) { RowCollapsed?.Invoke(this, e); }
-        protected virtual void OnRowCheckStateChanged(RowCheckStateChangeEventArgs e) { RowCheckStateChanged?.Invoke(this, e); }
-        protected virtual void OnDeletingRecord(RowActionCancelEventArgs e) { DeletingRecord?.Invoke(this, e); }
-        protected virtual void OnRecordsDeleted(EventArgs e) { RecordsDeleted?.Invoke(this, e); }
-        protected virtual void OnRecordAdded(EventArgs e) { RecordAdded?.Invoke(this, e); }
         protected virtual void OnRowDrag(RowDragEventArgs e) { RowDrag?.Invoke(this, e); }
-        protected virtual void OnInitCustomEdit(InitCustomEditEventArgs e) { InitCustomEdit?.Invoke(this, e); }
         protected virtual void OnDeletingRecords(CancelEventArgs e) { DeletingRecords?.Invoke(this, e); }
         protected virtual void OnAddingRecord(CancelEventArgs e) { AddingRecord?.Invoke(this, e); }
         protected virtual void OnFetchCellToolTipText(FetchCellToolTipTextEventArgs e) { FetchCellToolTipText?.Invoke(this, e); }
-        protected virtual void OnEndCustomEdit(EndCustomEditEventArgs e) { EndCustomEdit?.Invoke(this, e); }
         #endregion
 
         #region ISupportInitialize
@@ -1162,6 +1241,93 @@ namespace Janus.Windows.GridEX
         }
         #endregion
 
+        #region Filter row
+        private Panel filterPanel;
+        private readonly Dictionary<GridEXColumn, TextBox> filterBoxes = new Dictionary<GridEXColumn, TextBox>();
+        private bool settingFilterText;
+
+        private void UpdateFilterPanel()
+        {
+            if (filterMode == FilterMode.None)
+            {
+                if (filterPanel != null) filterPanel.Visible = false;
+                return;
+            }
+            if (filterPanel == null)
+            {
+                filterPanel = new Panel { Dock = DockStyle.Top, Height = 22 };
+                Controls.Add(filterPanel);
+            }
+            filterPanel.Visible = true;
+            foreach (GridEXColumn c in new List<GridEXColumn>(filterBoxes.Keys))
+                if (!shownColumns.Contains(c)) { filterPanel.Controls.Remove(filterBoxes[c]); filterBoxes.Remove(c); }
+            foreach (GridEXColumn c in shownColumns)
+            {
+                if (filterBoxes.ContainsKey(c)) continue;
+                GridEXColumn col = c;
+                TextBox box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+                box.TextChanged += (s, e) => { if (!settingFilterText && filterMode == FilterMode.Automatic) ApplyFilterRow(); };
+                box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { ApplyFilterRow(); e.Handled = true; } };
+                box.Leave += (s, e) => { if (!settingFilterText) ApplyFilterRow(); };
+                filterBoxes[col] = box;
+                filterPanel.Controls.Add(box);
+            }
+            LayoutFilterBoxes();
+        }
+
+        /// <summary>Puts each filter box above its column.</summary>
+        private void LayoutFilterBoxes()
+        {
+            if (filterPanel == null || !filterPanel.Visible) return;
+            for (int i = 0; i < shownColumns.Count && i < view.ColumnCount; i++)
+            {
+                TextBox box;
+                if (!filterBoxes.TryGetValue(shownColumns[i], out box)) continue;
+                Rectangle r = view.GetColumnDisplayRectangle(i, false);
+                box.Visible = r.Width > 0;
+                if (r.Width > 0) box.SetBounds(r.X, 0, r.Width, filterPanel.Height);
+            }
+        }
+
+        /// <summary>The filter of the texts typed into the filter row: *x* contains, x* begins, *x ends; else equal (contains for text).</summary>
+        private void ApplyFilterRow()
+        {
+            GridEXFilterCondition root = null;
+            foreach (KeyValuePair<GridEXColumn, TextBox> kv in filterBoxes)
+            {
+                string t = kv.Value.Text.Trim();
+                if (t.Length == 0) continue;
+                ConditionOperator op;
+                if (t.Length > 1 && t.StartsWith("*") && t.EndsWith("*")) { op = ConditionOperator.Contains; t = t.Trim('*'); }
+                else if (t.EndsWith("*")) { op = ConditionOperator.StartsWith; t = t.TrimEnd('*'); }
+                else if (t.StartsWith("*")) { op = ConditionOperator.EndsWith; t = t.TrimStart('*'); }
+                else op = kv.Key.Type == typeof(string) || kv.Key.HasValueList || kv.Key.DropDown != null ? ConditionOperator.Contains : ConditionOperator.Equal;
+                if (root == null) root = new GridEXFilterCondition();
+                root.AddCondition(LogicalOperator.And, new GridEXFilterCondition(kv.Key, op, t));
+            }
+            string before = DescribeFilter(RootTable.FilterCondition), after = DescribeFilter(root);
+            if (before != after) RootTable.FilterCondition = root;
+        }
+
+        private static string DescribeFilter(GridEXFilterCondition pCondition)
+        {
+            if (pCondition == null) return string.Empty;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (GridEXFilterCondition c in pCondition.Conditions) sb.Append(c.Column != null ? c.Column.Key : "").Append(c.ConditionOperator).Append(c.Value1).Append('|');
+            return sb.ToString();
+        }
+
+        /// <summary>Shows a value in a filter box without filtering again (the filter row's cells).</summary>
+        internal void SetFilterText(GridEXColumn pColumn, object pValue)
+        {
+            TextBox box;
+            if (pColumn == null || !filterBoxes.TryGetValue(pColumn, out box)) return;
+            settingFilterText = true;
+            try { box.Text = Convert.ToString(pValue, CultureInfo.CurrentCulture); }
+            finally { settingFilterText = false; }
+        }
+        #endregion
+
         #region Layouts
         public GridEXLayoutCollection Layouts { get { return layouts; } }
 
@@ -1169,11 +1335,8 @@ namespace Janus.Windows.GridEX
         public GridEXLayout CurrentLayout
         {
             get { return currentLayout; }
-            set { currentLayout = value; if (value != null) value.Apply(this); OnCurrentLayoutChanged(EventArgs.Empty); }
         }
 
-        public event EventHandler CurrentLayoutChanged;
-        protected virtual void OnCurrentLayoutChanged(EventArgs e) { CurrentLayoutChanged?.Invoke(this, e); }
 
         public GridEXLayout DesignTimeLayout
         {
@@ -1216,7 +1379,6 @@ namespace Janus.Windows.GridEX
         public GridEXTable CurrentTable { get { return RootTable; } }
         public InheritableBoolean ColumnHeaders { get; set; }
         public bool ColumnAutoResize { get { return view.AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; } set { view.AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; } }
-        public InheritableBoolean HideColumnsWhenGrouped { get; set; }
         public InheritableBoolean RowHeaders { get { return ShowRowHeaders ? InheritableBoolean.True : InheritableBoolean.False; } set { ShowRowHeaders = value == InheritableBoolean.True; if (view != null) ApplyEditSettings(); } }
         public bool ShowRowHeaders { get; set; }
         public bool RecordNavigator { get; set; }
@@ -1225,35 +1387,23 @@ namespace Janus.Windows.GridEX
         public bool GroupByBoxVisible { get; set; }
         public string GroupByBoxInfoText { get; set; }
         public bool AlternatingColors { get; set; }
-        public bool AutoEdit { get; set; }
         public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
-        public bool ExpandableCards { get; set; }
-        public bool FocusCellDisplayMode { get; set; }
-        public bool RepeatHeaders { get; set; }
-        public bool HideSelectionOnLostFocus { get; set; }
-        public bool TotalRow { get; set; }
-        public bool ContinuousScroll { get; set; }
-        public bool DynamicFiltering { get; set; }
         public bool WordWrap { get; set; }
-        public bool ExpandableGroups { get; set; }
         private SelectionMode selectionMode;
         public SelectionMode SelectionMode { get { return selectionMode; } set { selectionMode = value; if (view != null) ApplyEditSettings(); } }
         public View View { get; set; }
         public GridLines GridLines { get; set; }
-        public Color GridLineColor { get { return view.GridColor; } set { view.GridColor = value; } }
         public new BorderStyle BorderStyle { get; set; }
         public VisualStyle VisualStyle { get; set; }
-        public Janus.Windows.Common.JanusColorScheme ColorScheme { get; set; }
-        public Janus.Windows.Common.Office2007ColorScheme Office2007ColorScheme { get; set; }
         public Color Office2007CustomColor { get; set; }
         public HideSelection HideSelection { get; set; }
         public CellToolTip CellToolTip { get; set; }
-        public FilterMode FilterMode { get; set; }
+        /// <summary>With a filter mode the filter row shows above the rows: a box per column whose text filters it.</summary>
+        public FilterMode FilterMode { get { return filterMode; } set { filterMode = value; UpdateFilterPanel(); } }
+        private FilterMode filterMode;
         public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
         public EnterKeyBehavior EnterKeyBehavior { get; set; }
-        public GroupByBoxVisibility GroupByBoxVisibility { get; set; }
         public SelectableCells SelectableCells { get; set; }
-        public int DefaultColumnWidth { get; set; } = 100;
         public int RowHeight { get { return view.RowTemplate.Height; } set { if (value > 0) view.RowTemplate.Height = value; } }
         public int FrozenColumns { get; set; }
         public int ImageSize { get; set; }
@@ -1262,34 +1412,21 @@ namespace Janus.Windows.GridEX
         public int Indent { get; set; }
         public ImageList ImageList { get; set; }
         public BackgroundImageDrawMode BackgroundImageDrawMode { get; set; }
-        public Color BackColorRowGroup { get; set; }
-        public Color BlendColor { get; set; }
-        public ContextMenu HeaderContextMenu { get; set; }
         public GridEXFormatStyle RowFormatStyle { get; set; }
-        public GridEXFormatStyle SelectedFormatStyle { get; set; }
         public GridEXFormatStyle SelectedInactiveFormatStyle { get; set; }
         public GridEXFormatStyle AlternatingRowFormatStyle { get; set; }
         public GridEXFormatStyle HeaderFormatStyle { get; set; }
         public GridEXFormatStyle GroupRowFormatStyle { get; set; }
-        public GridEXFormatStyle FocusCellFormatStyle { get; set; }
-        public GridEXFormatStyle CardCaptionFormatStyle { get; set; }
-        public GridEXFormatStyle FilterRowFormatStyle { get; set; }
-        public GridEXFormatStyle GroupByBoxFormatStyle { get; set; }
-        public GridEXFormatStyle GroupByBoxInfoFormatStyle { get; set; }
-        public GridEXFormatStyle PreviewRowFormatStyle { get; set; }
-        public GridEXFormatStyle TotalRowFormatStyle { get; set; }
-        public GridEXFormatStyleCollection FormatStyles { get; private set; }
         public GridEXDropDownCollection DropDowns { get { return dropDowns ?? (dropDowns = new GridEXDropDownCollection()); } }
         private GridEXDropDownCollection dropDowns;
         public Dictionary<string, GridEXFormatStyle> DefaultFormatStyles { get; private set; }
-        public GridEXEditorsControlStyle EditorsControlStyle { get; set; }
         public GridLineStyle GridLineStyle { get; set; }
         public ThemedArea ThemedAreas { get; set; }
         public bool Hierarchical { get; set; }
         public bool UpdateOnLeave { get; set; } = true;
         public int VisibleRows { get; set; }
-        public Dictionary<GridEXBuiltInText, string> BuiltInTexts { get { return builtInTexts; } }
-        private readonly Dictionary<GridEXBuiltInText, string> builtInTexts = new Dictionary<GridEXBuiltInText, string>();
+        public GridEXBuiltInTexts BuiltInTexts { get { return builtInTexts; } }
+        private readonly GridEXBuiltInTexts builtInTexts = new GridEXBuiltInTexts();
 
         /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
         public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
@@ -1297,15 +1434,15 @@ namespace Janus.Windows.GridEX
         #endregion
     }
 
-    public class GridEXFormatStyleCollection : GridEXKeyedCollection<GridEXFormatStyle>
-    {
-        protected override string KeyOf(GridEXFormatStyle item) { return item.Key; }
-    }
 
-    /// <summary>Look of the edit controls inside the grid (designer only).</summary>
-    public class GridEXEditorsControlStyle
+    /// <summary>The texts the grid shows for its own parts (group-by box, total row, filter bar); empty until set.</summary>
+    public class GridEXBuiltInTexts
     {
-        public ButtonAppearance ButtonAppearance { get; set; }
-        public ButtonAppearance DropDownButtonAppearance { get; set; }
+        private readonly Dictionary<GridEXBuiltInText, string> texts = new Dictionary<GridEXBuiltInText, string>();
+        public string this[GridEXBuiltInText key]
+        {
+            get { string t; return texts.TryGetValue(key, out t) ? t : string.Empty; }
+            set { texts[key] = value; }
+        }
     }
 }

@@ -102,16 +102,10 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowGroup { get; set; }
         public InheritableBoolean AllowSort { get; set; }
         public InheritableBoolean AllowCardSizing { get; set; }
-        public InheritableBoolean CellLayoutMode { get; set; }
-        public InheritableBoolean HideColumnSet { get; set; }
         public InheritableBoolean ColumnHeaders { get; set; }
-        public int PreviewRow { get; set; }
-        public int PreviewRowLines { get; set; }
-        public string PreviewRowMember { get; set; }
         public int RowHeight { get; set; }
         public int CardWidth { get; set; }
         public string CardCaptionPrefix { get; set; }
-        public int HierarchicalMode { get; set; }
         public object Tag { get; set; }
         public SelectionMode SelectionMode { get; set; }
 
@@ -164,8 +158,8 @@ namespace Janus.Windows.GridEX
             CheckBoxTrueValue = true;
             CheckBoxFalseValue = false;
             ValueList = new GridEXValueListItemCollection();
+            ValueList.Changed = Changed;
             HeaderStyle = new GridEXFormatStyle();
-            FilterEditType = FilterEditType.Default;
         }
 
         public GridEXColumn(string key) : this() { Key = key; }
@@ -185,8 +179,10 @@ namespace Janus.Windows.GridEX
         public int Width { get { return width; } set { if (width != value) { width = value; Changed(); } } }
         public int Position { get { return position < 0 ? Index : position; } set { position = value; Changed(); } }
         public string FormatString { get { return formatString; } set { formatString = value; Changed(); } }
-        public ColumnType ColumnType { get; set; }
-        public EditType EditType { get; set; }
+        public ColumnType ColumnType { get { return columnType; } set { if (columnType != value) { columnType = value; Changed(); } } }
+        public EditType EditType { get { return editType; } set { if (editType != value) { editType = value; Changed(); } } }
+        private ColumnType columnType;
+        private EditType editType;
         /// <summary>The type of the values; taken from the bound field unless set.</summary>
         public Type Type { get { return type ?? typeof(string); } set { type = value; typeSet = value != null; } }
         private Type type;
@@ -200,28 +196,18 @@ namespace Janus.Windows.GridEX
         public InheritableBoolean AllowRemove { get; set; }
         public bool Selectable { get; set; }
         public bool ShowInFieldChooser { get; set; }
-        public bool ShowRowSelector { get; set; }
-        public bool UseHeaderSelector { get; set; }
-        public bool ActAsSelector { get; set; }
         public bool Bound { get; set; }
         public ColumnBoundMode BoundMode { get; set; }
         public string EmptyStringValue { get; set; }
-        public object NullText { get; set; }
         public object CheckBoxTrueValue { get; set; }
         public object CheckBoxFalseValue { get; set; }
         public object DefaultValue { get; set; }
-        public bool CheckBoxTriState { get; set; }
         public ColumnCompareTarget CompareTarget { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public TextAlignment HeaderAlignment { get; set; }
         public ButtonStyle ButtonStyle { get; set; }
-        public ButtonDisplayMode ButtonDisplayMode { get; set; }
-        public string ButtonText { get; set; }
-        public Image ButtonImage { get; set; }
         public string HeaderToolTip { get; set; }
         public string Description { get; set; }
         public bool WordWrap { get; set; }
-        public int MaxLines { get; set; }
         public int MinWidth { get; set; }
         public ColumnAutoSizeMode AutoSizeMode { get; set; }
         public GroupInterval GroupInterval { get; set; }
@@ -230,24 +216,19 @@ namespace Janus.Windows.GridEX
         public int ImageIndex { get; set; }
         public string ImageKey { get; set; }
         public Image HeaderImage { get; set; }
-        public int SortIndicator { get; set; }
-        public bool HasValueList { get { return ValueList != null && ValueList.Count > 0; } }
+        /// <summary>Whether the column shows its values through ValueList.</summary>
+        public bool HasValueList { get { return hasValueList || (ValueList != null && ValueList.Count > 0); } set { hasValueList = value; } }
+        private bool hasValueList;
         public GridEXValueListItemCollection ValueList { get; private set; }
         public GridEXDropDown DropDown { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public CharacterCasing CharacterCasing { get; set; }
-        public FilterEditType FilterEditType { get; set; }
-        public ColumnFilterRowCondition FilterRowComparison { get; set; }
-        public AggregateFunction AggregateFunction { get; set; }
-        public string TotalFormatString { get; set; }
         public object Tag { get; set; }
         public SelectableCells SelectableCells { get; set; }
         public CellToolTip CellToolTip { get; set; }
         public string CellToolTipText { get; set; }
         public Image Image { get; set; }
         public bool CardIcon { get; set; }
-        public string InputMask { get; set; }
         public GridEXFormatStyle HeaderStyle { get; set; }
         public GridEXFormatStyle CellStyle { get { return cellStyle ?? (cellStyle = new GridEXFormatStyle()); } set { cellStyle = value; } }
         public GridEXFormatStyle FormatStyle { get { return CellStyle; } set { CellStyle = value; } }
@@ -257,7 +238,6 @@ namespace Janus.Windows.GridEX
 
         public void AutoSize() { GridEX?.AutoSizeColumn(this); }
 
-        public GridEXValueListItemCollection EditValueList { get { return ValueList; } }
 
         public object Clone() { return MemberwiseClone(); }
 
@@ -266,8 +246,6 @@ namespace Janus.Windows.GridEX
         public override string ToString() { return Key; }
     }
 
-    public enum FilterEditType { Default, NoEdit, TextBox, Combo, DropDownList, CalendarCombo, CheckBox, MultiColumnCombo }
-    public enum ColumnFilterRowCondition { Default, Equal, Contains, BeginsWith }
 
     public class GridEXColumnCollection : GridEXKeyedCollection<GridEXColumn>
     {
@@ -322,7 +300,6 @@ namespace Janus.Windows.GridEX
         public GridEXColumn Column { get; set; }
         public SortOrder SortOrder { get; set; }
         public string HeaderCaption { get; set; }
-        public bool Collapsed { get; set; }
         public string Key { get { return Column != null ? Column.Key : null; } }
     }
 
@@ -346,7 +323,6 @@ namespace Janus.Windows.GridEX
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
         public Color BackColorGradient { get; set; }
-        public Color BackColorAlphaMode { get; set; }
         public Font Font { get; set; }
         public TriState FontBold { get; set; }
         public TriState FontItalic { get; set; }
@@ -355,12 +331,9 @@ namespace Janus.Windows.GridEX
         public float FontSize { get; set; }
         public string FontName { get; set; }
         public TextAlignment TextAlignment { get; set; }
-        public TextAlignment LineAlignment { get; set; }
         public Image Image { get; set; }
-        public Image BackgroundImage { get; set; }
         public BackgroundImageDrawMode BackgroundImageDrawMode { get; set; }
         public TriState WordWrap { get; set; }
-        public Color ForeColorDisabled { get; set; }
         public int Blend { get; set; }
 
         /// <summary>Back to the empty style (inherits everything).</summary>
@@ -441,8 +414,13 @@ namespace Janus.Windows.GridEX
         private bool Test(GridEXRow pRow)
         {
             object value = pRow.GetValue(Column);
-            string text = Convert.ToString(value);
+            string text = Column.HasValueList || Column.DropDown != null || !string.IsNullOrEmpty(Column.FormatString) ? pRow.GetText(Column) : Convert.ToString(value);
             string v1 = Convert.ToString(Value1);
+            if (Value1 is string && value != null && !(value is string) && (ConditionOperator == ConditionOperator.Equal || ConditionOperator == ConditionOperator.NotEqual))
+            {
+                bool same = string.Equals(text, v1, StringComparison.CurrentCultureIgnoreCase) || Compare(value, Value1) == 0;
+                return ConditionOperator == ConditionOperator.Equal ? same : !same;
+            }
             switch (ConditionOperator)
             {
                 case ConditionOperator.Equal: return Compare(value, Value1) == 0;
@@ -526,7 +504,6 @@ namespace Janus.Windows.GridEX
             return c;
         }
         public GridEXFilterCondition FilterCondition { get; set; }
-        public bool AllowMerge { get; set; }
     }
 
     public class GridEXFormatConditionCollection : GridEXKeyedCollection<GridEXFormatCondition>
