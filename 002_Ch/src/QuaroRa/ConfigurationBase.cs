@@ -557,13 +557,7 @@ namespace Ch.QuaroRa
                 }
             }
 
-            // AppSettings itself is read-only, so the value goes into the application's config
-            // file, and the section is read again so GetFromConfig sees it at once.
-            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings.Remove(pAppKeyOrAttrName);
-            config.AppSettings.Settings.Add(pAppKeyOrAttrName, pValue);
-            config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+            ConfigurationManager.AppSettings.Set(pAppKeyOrAttrName, pValue);
         }
         public static string GetDeCrypted(string pValue, bool pStrong)
         {
