@@ -1134,6 +1134,11 @@ namespace Ch.Norrolix.Services
             /// intact.
             /// </summary>
             ECase_LeistungsOptionen,
+            RedemtionFileDllCallString,
+            Outlookoptionen = OutlookOptions,
+            OUTLOOK = OutlookOptions,
+            C_ALScope_Tut_OutlookBez = OutlookOptions,
+            SecurityPasswordAlgorithmVersion = UserPasswortCryptVersion
     };
 
         /// <summary>
@@ -1152,12 +1157,7 @@ namespace Ch.Norrolix.Services
             IEImportFolder,
             ExportFolder,
             UseInboxToDossier,
-            CheckAxiomaFKKeys,
-            RedemtionFileDllCallString,
-            Outlookoptionen = InitSchluessel.OutlookOptions,
-            OUTLOOK = InitSchluessel.OutlookOptions,
-            C_ALScope_Tut_OutlookBez = InitSchluessel.OutlookOptions,
-            SecurityPasswordAlgorithmVersion = InitSchluessel.UserPasswortCryptVersion
+            CheckAxiomaFKKeys
         }
 
         /// <summary>
