@@ -59,7 +59,14 @@ namespace Janus.Windows.GridEX
             view.CellFormatting += View_CellFormatting;
             view.RowPrePaint += View_RowPrePaint;
             view.SelectionChanged += (s, e) => OnSelectionChanged(EventArgs.Empty);
-            view.CurrentCellChanged += (s, e) => { PushPosition(); OnCurrentCellChanged(EventArgs.Empty); };
+            view.CurrentCellChanged += (s, e) =>
+            {
+                GridEXRow now = CurrentRow;
+                if (lastCurrentRow != null && lastCurrentRow == newRecordRow && now != newRecordRow) CommitNewRecord();
+                lastCurrentRow = now;
+                PushPosition();
+                OnCurrentCellChanged(EventArgs.Empty);
+            };
             view.CellDoubleClick += View_CellDoubleClick;
             view.CellClick += View_CellClick;
             view.CellContentClick += View_CellContentClick;
@@ -102,6 +109,7 @@ namespace Janus.Windows.GridEX
             GroupByBoxVisible = true;
             ColumnHeaders = InheritableBoolean.True;
             SelectionMode = SelectionMode.SingleSelection;
+            NewRowPosition = NewRowPosition.BottomRow;
             RowFormatStyle = new GridEXFormatStyle();
             SelectedInactiveFormatStyle = new GridEXFormatStyle();
             AlternatingRowFormatStyle = new GridEXFormatStyle();
@@ -148,7 +156,7 @@ namespace Janus.Windows.GridEX
                 }
                 bindingList = list as IBindingList;
                 if (bindingList != null) bindingList.ListChanged += BindingList_ListChanged;
-                if (RootTable.Columns.Count == 0 && properties != null && AutoRetrieveStructure) RetrieveStructure();
+                if (RootTable.Columns.Count == 0 && properties != null) RetrieveStructure();
             }
             Rebuild();
             if (Currency != null && currency.Position >= 0 && currency.Position < currency.Count) MoveTo(currency.Current);
@@ -236,10 +244,9 @@ namespace Janus.Windows.GridEX
         public event EventHandler DataSourceChanged;
         protected virtual void OnDataSourceChanged(EventArgs e) { DataSourceChanged?.Invoke(this, e); }
 
-        public bool AutoRetrieveStructure { get; set; } = true;
 
         /// <summary>Creates a column for every field of the bound items.</summary>
-        public void RetrieveStructure()
+        private void RetrieveStructure()
         {
             if (properties == null && list != null) properties = ItemProperties(list);
             BeginInit();
@@ -260,9 +267,6 @@ namespace Janus.Windows.GridEX
             }
             finally { EndInit(); }
         }
-
-        public void RetrieveStructure(bool pRetrieveChildTables) { RetrieveStructure(); }
-
 
         /// <summary>Reads the bound list again and redraws.</summary>
         public void Refetch() { Rebuild(); }
@@ -392,6 +396,11 @@ namespace Janus.Windows.GridEX
             {
                 foreach (GridEXRow r in shown) { r.Parent = null; rows.Add(r); }
             }
+            if (AddAllowed)
+            {
+                if (newRecordRow == null) newRecordRow = new GridEXRow(this, null, RowType.NewRecord);
+                if (NewRowPosition == NewRowPosition.TopRow) rows.Insert(0, newRecordRow); else rows.Add(newRecordRow);
+            }
             SyncRowCount();
             if (current != null && rows.Contains(current) && CurrentRow != current) MoveTo(current);
             view.Invalidate();
@@ -418,8 +427,11 @@ namespace Janus.Windows.GridEX
 
         internal int IndexOfRow(GridEXRow pRow) { return rows.IndexOf(pRow); }
 
+        private bool formattingRow;
+
         internal void InvalidateRow(GridEXRow pRow)
         {
+            if (formattingRow) return;
             rowStyles.Remove(pRow);
             int i = rows.IndexOf(pRow);
             if (i >= 0 && i < view.RowCount) view.InvalidateRow(i);
@@ -435,12 +447,11 @@ namespace Janus.Windows.GridEX
 
         /// <summary>Number of rows shown (group headers included).</summary>
         [Browsable(false)]
-        public int RowCount { get { return rows.Count; } }
+        public int RowCount { get { return rows.Count - (newRecordRow != null && rows.Contains(newRecordRow) ? 1 : 0); } }
 
         /// <summary>Number of bound records, before the filter.</summary>
         [Browsable(false)]
         public int RecordCount { get { return records.Count; } }
-
 
         public GridEXRow GetRow() { return CurrentRow; }
 
@@ -489,8 +500,7 @@ namespace Janus.Windows.GridEX
             return all.ToArray();
         }
 
-
-        public GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
+        internal GridEXRow GetRowByDataItem(object pItem) { GridEXRow r; return pItem != null && rowByItem.TryGetValue(ItemKey(pItem), out r) ? r : null; }
 
         /// <summary>What identifies a bound item across list changes: the DataRow behind a DataRowView, else the item.</summary>
         private static object ItemKey(object pItem) { DataRowView v = pItem as DataRowView; return v != null ? (object)v.Row : pItem; }
@@ -571,34 +581,9 @@ namespace Janus.Windows.GridEX
 
         public bool MoveTo(GridEXRow pRow) { return pRow != null && MoveToPosition(rows.IndexOf(pRow)); }
         public bool MoveTo(object pDataItem) { GridEXRow r = pDataItem as GridEXRow ?? GetRowByDataItem(pDataItem); return MoveTo(r); }
-        public bool MoveNext() { return MoveToPosition(Row + 1); }
         public bool MoveToNewRecord() { return false; }
         public void EnsureVisible() { EnsureVisible(Row); }
         public void EnsureVisible(int pPosition) { if (pPosition >= 0 && pPosition < view.RowCount) try { view.FirstDisplayedScrollingRowIndex = pPosition; } catch (InvalidOperationException) { } }
-
-        /// <summary>Moves to the first row whose column value meets the condition, starting after the start row.</summary>
-        public bool Find(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1, object pValue2, int pStartRow, int pDirection)
-        {
-            GridEXFilterCondition cond = new GridEXFilterCondition(pColumn, pOperator, pValue1, pValue2);
-            int step = pDirection < 0 ? -1 : 1;
-            for (int i = pStartRow < 0 ? 0 : pStartRow; i >= 0 && i < rows.Count; i += step)
-                if (rows[i].RowType == RowType.Record && cond.Evaluate(rows[i])) return MoveToPosition(i);
-            return false;
-        }
-
-        public bool Find(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1, int pStartRow, int pDirection)
-        { return Find(pColumn, pOperator, pValue1, null, pStartRow, pDirection); }
-
-        public int FindAll(GridEXColumn pColumn, ConditionOperator pOperator, object pValue1)
-        {
-            GridEXFilterCondition cond = new GridEXFilterCondition(pColumn, pOperator, pValue1);
-            int n = 0;
-            view.ClearSelection();
-            for (int i = 0; i < rows.Count; i++)
-                if (rows[i].RowType == RowType.Record && cond.Evaluate(rows[i])) { view.Rows[i].Selected = true; n++; }
-            return n;
-        }
-
 
         public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
         public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
@@ -747,7 +732,7 @@ namespace Janus.Windows.GridEX
 
         private void ApplyEditSettings()
         {
-            view.ReadOnly = AllowEdit != InheritableBoolean.True && RootTable.AllowEdit != InheritableBoolean.True;
+            view.ReadOnly = !EditAllowed && !AddAllowed;
             bool multi = SelectionMode != SelectionMode.SingleSelection;
             if (view.MultiSelect != multi) view.MultiSelect = multi;
             view.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False;
@@ -801,7 +786,6 @@ namespace Janus.Windows.GridEX
         }
 
         public void ShowFieldChooser(Form pOwner, string pCaption) { ShowFieldChooser(pOwner, pCaption, RootTable, true); }
-        public void ShowFieldChooser(Form pOwner) { ShowFieldChooser(pOwner, null, RootTable, true); }
 
         public void HideFieldChooser() { if (fieldChooser != null) { fieldChooser.Close(); fieldChooser = null; } }
 
@@ -875,7 +859,7 @@ namespace Janus.Windows.GridEX
                 if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
                 GridEXRow r = rows[e.RowIndex];
                 GridEXColumn c = shownColumns[e.ColumnIndex];
-                if (r.RowType != RowType.Record) return;
+                if (r.RowType != RowType.Record && r.RowType != RowType.NewRecord) return;
                 object initial = r.GetValue(c);
                 object value = e.Value;
                 if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
@@ -931,7 +915,9 @@ namespace Janus.Windows.GridEX
                     bool ok = fc.FilterCondition != null ? fc.FilterCondition.Evaluate(r) : fc.Evaluate(r);
                     if (ok && fc.TargetColumn == null) Merge(style, fc.FormatStyle);
                 }
-                OnFormattingRow(new RowLoadEventArgs(r));
+                formattingRow = true;
+                try { OnFormattingRow(new RowLoadEventArgs(r)); }
+                finally { formattingRow = false; }
                 if (r.HasRowStyle) Merge(style, r.RowStyle);
             }
             else Merge(style, GroupRowFormatStyle);
@@ -1069,7 +1055,7 @@ namespace Janus.Windows.GridEX
                 if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
                 GridEXRow r = rows[e.RowIndex];
                 GridEXColumn c = shownColumns[e.ColumnIndex];
-                if (r.RowType != RowType.Record) { e.Cancel = true; return; }
+                if (r.RowType == RowType.NewRecord ? !AddAllowed : (r.RowType != RowType.Record || !EditAllowed)) { e.Cancel = true; return; }
                 EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
                 OnEditingCell(ea);
                 e.Cancel = ea.Cancel;
@@ -1080,6 +1066,13 @@ namespace Janus.Windows.GridEX
         private void View_KeyDown(object sender, KeyEventArgs e)
         {
             OnKeyDown(e);
+            if (!e.Handled && e.KeyCode == Keys.Enter && CurrentRow != null && CurrentRow == newRecordRow)
+            {
+                if (view.IsCurrentCellInEditMode) view.EndEdit();
+                CommitNewRecord();
+                e.Handled = true;
+                return;
+            }
             if (e.Handled || e.KeyCode != Keys.Delete || view.IsCurrentCellInEditMode) return;
             if (AllowDelete != InheritableBoolean.True && RootTable.AllowDelete != InheritableBoolean.True) return;
             CancelEventArgs c = new CancelEventArgs();
@@ -1098,6 +1091,41 @@ namespace Janus.Windows.GridEX
             FetchCellToolTipTextEventArgs a = new FetchCellToolTipTextEventArgs(r, c, text);
             OnFetchCellToolTipText(a);
             if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
+        }
+
+        private GridEXRow newRecordRow, lastCurrentRow;
+        private bool committing;
+
+        private bool EditAllowed { get { return AllowEdit == InheritableBoolean.True || RootTable.AllowEdit == InheritableBoolean.True; } }
+        private bool AddAllowed { get { return allowAddNew == InheritableBoolean.True || (rootTable != null && rootTable.AllowAddNew == InheritableBoolean.True); } }
+
+        /// <summary>Turns the values typed into the new-record row into a record: AddingRecord may cancel (the handler
+        /// then adds it itself); else a new item of a list that allows it gets the values. The row is emptied.</summary>
+        private void CommitNewRecord()
+        {
+            GridEXRow r = newRecordRow;
+            if (r == null || committing || !r.HasValues) return;
+            committing = true;
+            try
+            {
+                CancelEventArgs e = new CancelEventArgs();
+                OnAddingRecord(e);
+                if (!e.Cancel && bindingList != null && bindingList.AllowNew)
+                {
+                    object item = bindingList.AddNew();
+                    foreach (GridEXColumn c in RootTable.Columns)
+                        if (r.HasValue(c))
+                        {
+                            PropertyDescriptor pd = GetProperty(c.FieldName, item);
+                            if (pd != null && !pd.IsReadOnly) try { pd.SetValue(item, r.GetValue(c) ?? DBNull.Value); } catch (Exception) { }
+                        }
+                    (item as IEditableObject)?.EndEdit();
+                    (bindingList as ICancelAddNew)?.EndNew(bindingList.IndexOf(item));
+                }
+                r.ClearValues();
+            }
+            finally { committing = false; }
+            view.Invalidate();
         }
 
         /// <summary>Drops land on the rows; the grid raises the drag events.</summary>
@@ -1159,14 +1187,6 @@ namespace Janus.Windows.GridEX
 
         public int RowPositionFromPoint() { Point p = PointToClient(Cursor.Position); return RowPositionFromPoint(p.X, p.Y); }
 
-        public GridEXColumn ColumnFromPoint(int x, int y)
-        {
-            Point p = view.PointToClient(PointToScreen(new Point(x, y)));
-            DataGridView.HitTestInfo hit = view.HitTest(p.X, p.Y);
-            return hit.ColumnIndex >= 0 && hit.ColumnIndex < shownColumns.Count ? shownColumns[hit.ColumnIndex] : null;
-        }
-
-        public GridEXColumn ColumnFromPoint() { Point p = PointToClient(Cursor.Position); return ColumnFromPoint(p.X, p.Y); }
         #endregion
 
         #region Events
@@ -1337,7 +1357,6 @@ namespace Janus.Windows.GridEX
             get { return currentLayout; }
         }
 
-
         public GridEXLayout DesignTimeLayout
         {
             get { return GridEXLayout.FromGrid(this); }
@@ -1364,7 +1383,8 @@ namespace Janus.Windows.GridEX
         private InheritableBoolean allowEdit;
         public InheritableBoolean AllowEdit { get { return allowEdit; } set { allowEdit = value; if (view != null && !buildingColumns) ApplyEditSettings(); } }
         public InheritableBoolean AllowDelete { get; set; }
-        public InheritableBoolean AllowAddNew { get; set; }
+        public InheritableBoolean AllowAddNew { get { return allowAddNew; } set { allowAddNew = value; if (view != null && rootTable != null) { ApplyEditSettings(); BuildDisplay(); } } }
+        private InheritableBoolean allowAddNew;
         public bool AllowColumnDrag { get { return view.AllowUserToOrderColumns; } set { view.AllowUserToOrderColumns = value; } }
         public InheritableBoolean AllowRemoveColumns { get; set; }
         public bool AllowCardSizing { get; set; }
@@ -1433,7 +1453,6 @@ namespace Janus.Windows.GridEX
         private GridEXRow filterRow;
         #endregion
     }
-
 
     /// <summary>The texts the grid shows for its own parts (group-by box, total row, filter bar); empty until set.</summary>
     public class GridEXBuiltInTexts
