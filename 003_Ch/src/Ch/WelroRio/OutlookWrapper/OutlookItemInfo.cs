@@ -346,7 +346,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
 		#endregion
 
-		public bool IsProcessResponsibleForInfo(object pItem, bool pFromOutlookDialog)
+		public bool IsProcessResponsibleForInfo(object pItem, bool pFromOutlookDialog = false)
 		{
 			try
 			{

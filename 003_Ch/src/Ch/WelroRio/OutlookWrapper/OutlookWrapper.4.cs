@@ -242,7 +242,7 @@ namespace Ch.WelroRio.OutlookWrapper
             return _App;
         }
 
-        internal static TaskItem GetTaskFromObj(object pObject, string pEntryID)
+        internal static TaskItem GetTaskFromObj(object pObject, string pEntryID = null)
         {
             TaskItem _Task = null;
 
@@ -278,7 +278,7 @@ namespace Ch.WelroRio.OutlookWrapper
             return _Task;
         }
 
-        internal static MailItem GetMailFromObj(object pObject, string pEntryID)
+        internal static MailItem GetMailFromObj(object pObject, string pEntryID = null)
         {
             MailItem _Mail = null;
 

@@ -84,7 +84,7 @@ namespace Ch.WelroRio.OutlookWrapper
                         // the path may already be set even though no PDF was written, because the
                         // assignment comes before SaveAs.
                         pPfad_PDF = Path.ChangeExtension(outTempFilePath, ".pdf");
-                        wl.SaveAs(pPfad_PDF, Common.IGWordEnums.SaveFormat.PDF);
+                        wl.SaveAs(pPfad_PDF, IGWordEnums.SaveFormat.PDF);
                     }
                     catch { }
                 }

@@ -232,7 +232,7 @@ namespace Ch.WelroRio.OutlookWrapper {
             return pApp;
 
         }
-        public static ITSItem FillService(ITSItem pService, AppointmentItem pApp, Boolean pWriteFile) {
+        public static ITSItem FillService(ITSItem pService, AppointmentItem pApp, Boolean pWriteFile = false) {
             try {
                 // A null record is replaced by a new one seeded with the appointment's start, end
                 // and subject.

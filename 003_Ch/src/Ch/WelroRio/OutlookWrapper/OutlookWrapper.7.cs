@@ -528,7 +528,7 @@ namespace Ch.WelroRio.OutlookWrapper
         /// <param name="pMail">MailItem von der das ServiceItem gefuellt werden soll.</param>
         /// <param name="pWriteFile">Write MSG file.</param>
         /// <returns>Das gefuellte ServiceItem.</returns>
-        public static ITSItem FillService(ITSItem pService, MailItem pMail, bool pWriteFile)
+        public static ITSItem FillService(ITSItem pService, MailItem pMail, bool pWriteFile = false)
         {
             try
             {

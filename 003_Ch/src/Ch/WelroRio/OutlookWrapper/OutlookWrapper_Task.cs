@@ -234,7 +234,7 @@ namespace Ch.WelroRio.OutlookWrapper
 		/// Copies the task fields onto the record and returns it; on failure the error is logged
 		/// and the partly filled record is still returned.
 		/// </summary>
-		public static ITSItem FillService(ITSItem pService, TaskItem pTask, bool pWriteFile)
+		public static ITSItem FillService(ITSItem pService, TaskItem pTask, bool pWriteFile = false)
 		{
 			try
 			{

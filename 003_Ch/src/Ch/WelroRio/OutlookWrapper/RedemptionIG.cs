@@ -1026,7 +1026,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (pItem.UserProperties[pPropName] != null)
             {
-                return pItem.UserProperties[pPropName].Value;
+                return (string)pItem.UserProperties[pPropName].Value;
             }
             return null;
         }
@@ -1034,7 +1034,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (pItem.UserProperties[pPropName] != null)
             {
-                return pItem.UserProperties[pPropName].Value;
+                return (string)pItem.UserProperties[pPropName].Value;
             }
             return null;
         }
@@ -1042,7 +1042,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (pItem.UserProperties[pPropName] != null)
             {
-                return pItem.UserProperties[pPropName].Value;
+                return (string)pItem.UserProperties[pPropName].Value;
             }
             return null;
         }

@@ -70,7 +70,7 @@ namespace Ch.WelroRio.WordMerger
         // Lower-casing makes the check case-insensitive, so "Brief.OWS" is handled as well.
         if (template.ToLower ().EndsWith (".ows"))
         {
-          template = Common.StringHandler.TruncAfter (template, ".", false, false, false);
+          template = Ch.QuaroRa.StringHandler.TruncAfter (template, ".", false, false, false);
         }
         return template;
       }
