@@ -38,7 +38,6 @@ namespace Janus.Windows.GridEX
         private GridEXSelectedItemCollection selectedItems;
         private GridEXLayoutCollection layouts;
         private GridEXLayout currentLayout;
-        private bool allowEditSet;
         #endregion
 
         public GridEX()
@@ -70,9 +69,16 @@ namespace Janus.Windows.GridEX
             view.CellBeginEdit += View_CellBeginEdit;
             view.CurrentCellDirtyStateChanged += (s, e) => { if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             view.DataError += (s, e) => { e.ThrowException = false; };
-            view.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            view.MouseDown += (s, e) => { dragStart = e.Button == MouseButtons.Left ? view.HitTest(e.X, e.Y).RowIndex : -1; dragPoint = e.Location; OnMouseDown(Translate(e)); };
             view.MouseUp += (s, e) => OnMouseUp(Translate(e));
-            view.MouseMove += (s, e) => OnMouseMove(Translate(e));
+            view.MouseMove += View_MouseMove;
+            view.Scroll += (s, e) => LayoutFilterBoxes();
+            view.ColumnWidthChanged += (s, e) => LayoutFilterBoxes();
+            view.Resize += (s, e) => LayoutFilterBoxes();
+            view.DragEnter += (s, e) => OnDragEnter(e);
+            view.DragOver += (s, e) => OnDragOver(e);
+            view.DragDrop += (s, e) => OnDragDrop(e);
+            view.DragLeave += (s, e) => OnDragLeave(e);
             view.MouseClick += (s, e) => OnMouseClick(Translate(e));
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
             view.Click += (s, e) => OnClick(e);
@@ -103,9 +109,6 @@ namespace Janus.Windows.GridEX
             GroupRowFormatStyle = new GridEXFormatStyle();
             DefaultFormatStyles = new Dictionary<string, GridEXFormatStyle>();
         }
-
-        /// <summary>The grid that carries the display (for tests and extensions).</summary>
-        internal DataGridView InnerGrid { get { return view; } }
 
         #region Binding
         [DefaultValue(null)]
@@ -316,9 +319,25 @@ namespace Janus.Windows.GridEX
             view.Invalidate();
         }
 
+        private int inViewEvent;
+        private bool displayPending, columnsPending;
+
+        /// <summary>Runs a rebuild after the inner grid's event that asked for it has finished (the grid refuses re-entrant changes).</summary>
+        private void Defer(bool pColumns)
+        {
+            if (!IsHandleCreated || (pColumns ? columnsPending : displayPending)) return;
+            if (pColumns) columnsPending = true; else displayPending = true;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (pColumns) { columnsPending = false; BuildColumns(); }
+                else { displayPending = false; BuildDisplay(); }
+            });
+        }
+
         /// <summary>Filters, groups and sorts the records into the rows shown.</summary>
         private void BuildDisplay()
         {
+            if (inViewEvent > 0) { Defer(false); return; }
             GridEXRow current = rows.Count > 0 ? CurrentRow : null;
             rows.Clear();
             rowStyles.Clear();
@@ -373,14 +392,18 @@ namespace Janus.Windows.GridEX
             {
                 foreach (GridEXRow r in shown) { r.Parent = null; rows.Add(r); }
             }
-            int count = rows.Count;
-            if (view.RowCount != count)
-            {
-                if (count == 0) view.Rows.Clear();
-                else view.RowCount = count;
-            }
+            SyncRowCount();
             if (current != null && rows.Contains(current) && CurrentRow != current) MoveTo(current);
             view.Invalidate();
+        }
+
+        /// <summary>Gives the inner grid one row per shown row (none while it has no columns).</summary>
+        private void SyncRowCount()
+        {
+            int count = view.ColumnCount == 0 ? 0 : rows.Count;
+            if (view.RowCount == count) return;
+            if (count == 0) view.Rows.Clear();
+            else view.RowCount = count;
         }
 
         internal void ApplyFilterInternal()
@@ -667,6 +690,7 @@ namespace Janus.Windows.GridEX
         private void BuildColumns()
         {
             if (buildingColumns) return;
+            if (inViewEvent > 0) { Defer(true); return; }
             buildingColumns = true;
             try
             {
@@ -683,6 +707,13 @@ namespace Janus.Windows.GridEX
                     if (c.ColumnType == ColumnType.CheckBox || c.EditType == EditType.CheckBox) dc = new DataGridViewCheckBoxColumn();
                     else if (c.ColumnType == ColumnType.Image || c.ColumnType == ColumnType.Icon) dc = new DataGridViewImageColumn();
                     else if (c.ColumnType == ColumnType.Link) dc = new DataGridViewLinkColumn();
+                    else if (IsListEdit(c.EditType) && (c.HasValueList || c.DropDown != null))
+                    {
+                        DataGridViewComboBoxColumn cc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                        if (c.DropDown != null) foreach (GridEXRow r in c.DropDown.GetDataRows()) cc.Items.Add(c.DropDown.GetDisplayText(c.DropDown.ValueOf(r)) ?? string.Empty);
+                        else foreach (GridEXValueListItem i in c.ValueList) cc.Items.Add(i.Text ?? string.Empty);
+                        dc = cc;
+                    }
                     else dc = new DataGridViewTextBoxColumn();
                     dc.Name = c.Key;
                     dc.HeaderText = c.Caption;
@@ -701,6 +732,8 @@ namespace Janus.Windows.GridEX
                     if (i >= 0) view.Columns[i].HeaderCell.SortGlyphDirection = k.SortOrder == SortOrder.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.Ascending;
                 }
                 ApplyEditSettings();
+                SyncRowCount();
+                UpdateFilterPanel();
                 if (currentPosition >= 0 && currentPosition < view.RowCount && view.ColumnCount > 0)
                 {
                     int ci = currentColumn != null ? shownColumns.IndexOf(currentColumn) : -1;
@@ -719,6 +752,15 @@ namespace Janus.Windows.GridEX
             if (view.MultiSelect != multi) view.MultiSelect = multi;
             view.ColumnHeadersVisible = ColumnHeaders != InheritableBoolean.False;
             view.RowHeadersVisible = RecordNavigator || ShowRowHeaders;
+            ApplyStyle(view.DefaultCellStyle, RowFormatStyle);
+            ApplyStyle(view.ColumnHeadersDefaultCellStyle, HeaderFormatStyle);
+            if (AlternatingColors) ApplyStyle(view.AlternatingRowsDefaultCellStyle, AlternatingRowFormatStyle);
+            view.CellBorderStyle = GridLines == GridLines.None ? DataGridViewCellBorderStyle.None : GridLines == GridLines.Horizontal ? DataGridViewCellBorderStyle.SingleHorizontal : GridLines == GridLines.Vertical ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.Single;
+        }
+
+        private static bool IsListEdit(EditType pType)
+        {
+            return pType == EditType.Combo || pType == EditType.DropDownList || pType == EditType.MultiColumnCombo || pType == EditType.MultiColumnDropDown;
         }
 
         internal void AutoSizeColumn(GridEXColumn pColumn)
@@ -809,7 +851,12 @@ namespace Janus.Windows.GridEX
             else if (dc is DataGridViewImageColumn)
                 e.Value = value as Image ?? (r.Cells[c].Image);
             else
-                e.Value = FormatValue(c, value);
+            {
+                string text = FormatValue(c, value);
+                DataGridViewComboBoxColumn cc = dc as DataGridViewComboBoxColumn;
+                if (cc != null && !cc.Items.Contains(text)) cc.Items.Add(text);
+                e.Value = text;
+            }
         }
 
         private static bool IsTrue(GridEXColumn c, object value)
@@ -822,45 +869,50 @@ namespace Janus.Windows.GridEX
 
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            GridEXColumn c = shownColumns[e.ColumnIndex];
-            if (r.RowType != RowType.Record) return;
-            object initial = r.GetValue(c);
-            object value = e.Value;
-            if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+            inViewEvent++;
+            try
             {
-                bool b = value is bool && (bool)value;
-                object tv = c.CheckBoxTrueValue, fv = c.CheckBoxFalseValue;
-                value = b ? (tv ?? true) : (fv ?? false);
-            }
-            else if (c.HasValueList)
-            {
-                foreach (GridEXValueListItem i in c.ValueList) if (string.Equals(i.Text, Convert.ToString(value), StringComparison.CurrentCultureIgnoreCase)) { value = i.Value; break; }
-            }
-            else if (c.DropDown != null && value is string)
-            {
-                object v;
-                if (c.DropDown.TryGetValue((string)value, out v)) value = v;
-            }
-            else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
-            {
-                Type t = initial.GetType();
-                try
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                GridEXColumn c = shownColumns[e.ColumnIndex];
+                if (r.RowType != RowType.Record) return;
+                object initial = r.GetValue(c);
+                object value = e.Value;
+                if (view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
                 {
-                    if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
-                    else value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+                    bool b = value is bool && (bool)value;
+                    object tv = c.CheckBoxTrueValue, fv = c.CheckBoxFalseValue;
+                    value = b ? (tv ?? true) : (fv ?? false);
                 }
-                catch (FormatException) { }
+                else if (c.HasValueList)
+                {
+                    foreach (GridEXValueListItem i in c.ValueList) if (string.Equals(i.Text, Convert.ToString(value), StringComparison.CurrentCultureIgnoreCase)) { value = i.Value; break; }
+                }
+                else if (c.DropDown != null && value is string)
+                {
+                    object v;
+                    if (c.DropDown.TryGetValue((string)value, out v)) value = v;
+                }
+                else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
+                {
+                    Type t = initial.GetType();
+                    try
+                    {
+                        if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
+                        else value = Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
+                    }
+                    catch (FormatException) { }
+                }
+                UpdatingCellEventArgs u = new UpdatingCellEventArgs(c, initial, value);
+                OnUpdatingCell(u);
+                if (u.Cancel) return;
+                try { r.SetValue(c, u.Value); }
+                catch (Exception ex) { OnCellEditError(ex); return; }
+                rowStyles.Remove(r);
+                OnCellUpdated(new ColumnActionEventArgs(c));
+                OnCellValueChanged(new ColumnActionEventArgs(c));
             }
-            UpdatingCellEventArgs u = new UpdatingCellEventArgs(c, initial, value);
-            OnUpdatingCell(u);
-            if (u.Cancel) return;
-            try { r.SetValue(c, u.Value); }
-            catch (Exception ex) { OnCellEditError(ex); return; }
-            rowStyles.Remove(r);
-            OnCellUpdated(new ColumnActionEventArgs(c));
-            OnCellValueChanged(new ColumnActionEventArgs(c));
+            finally { inViewEvent--; }
         }
 
         protected virtual void OnCellEditError(Exception ex) { MessageBox.Show(this, ex.Message); }
@@ -935,20 +987,30 @@ namespace Janus.Windows.GridEX
 
         private void View_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0 && e.RowIndex < rows.Count) OnRowDoubleClick(new RowActionEventArgs(rows[e.RowIndex]));
+            inViewEvent++;
+            try
+            {
+                if (e.RowIndex >= 0 && e.RowIndex < rows.Count) OnRowDoubleClick(new RowActionEventArgs(rows[e.RowIndex]));
+            }
+            finally { inViewEvent--; }
         }
 
         private void View_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
-            if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
+            inViewEvent++;
+            try
             {
-                GridEXColumn c = shownColumns[e.ColumnIndex];
-                if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                if (r.RowType == RowType.GroupHeader) { if (e.ColumnIndex <= 0) r.Expanded = !r.Expanded; return; }
+                if (e.ColumnIndex >= 0 && e.ColumnIndex < shownColumns.Count)
+                {
+                    GridEXColumn c = shownColumns[e.ColumnIndex];
+                    if (c.ButtonStyle != ButtonStyle.NoButton) OnColumnButtonClick(new ColumnActionEventArgs(c));
+                }
+                OnClickRow(new RowActionEventArgs(r));
             }
-            OnClickRow(new RowActionEventArgs(r));
+            finally { inViewEvent--; }
         }
 
         private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1001,13 +1063,18 @@ namespace Janus.Windows.GridEX
 
         private void View_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
-            GridEXRow r = rows[e.RowIndex];
-            GridEXColumn c = shownColumns[e.ColumnIndex];
-            if (r.RowType != RowType.Record) { e.Cancel = true; return; }
-            EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
-            OnEditingCell(ea);
-            e.Cancel = ea.Cancel;
+            inViewEvent++;
+            try
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
+                GridEXRow r = rows[e.RowIndex];
+                GridEXColumn c = shownColumns[e.ColumnIndex];
+                if (r.RowType != RowType.Record) { e.Cancel = true; return; }
+                EditingCellEventArgs ea = new EditingCellEventArgs(c, r.GetValue(c)) { EditType = c.EditType };
+                OnEditingCell(ea);
+                e.Cancel = ea.Cancel;
+            }
+            finally { inViewEvent--; }
         }
 
         private void View_KeyDown(object sender, KeyEventArgs e)
@@ -1031,6 +1098,31 @@ namespace Janus.Windows.GridEX
             FetchCellToolTipTextEventArgs a = new FetchCellToolTipTextEventArgs(r, c, text);
             OnFetchCellToolTipText(a);
             if (!string.IsNullOrEmpty(a.ToolTipText)) e.ToolTipText = a.ToolTipText;
+        }
+
+        /// <summary>Drops land on the rows; the grid raises the drag events.</summary>
+        public override bool AllowDrop { get { return base.AllowDrop; } set { base.AllowDrop = value; view.AllowDrop = value; } }
+
+        private int dragStart = -1;
+        private Point dragPoint;
+
+        /// <summary>A left drag that starts on a record raises RowDrag once it leaves the drag box.</summary>
+        private void View_MouseMove(object sender, MouseEventArgs e)
+        {
+            OnMouseMove(Translate(e));
+            if (dragStart < 0 || e.Button != MouseButtons.Left) return;
+            Size box = SystemInformation.DragSize;
+            if (Math.Abs(e.X - dragPoint.X) < box.Width && Math.Abs(e.Y - dragPoint.Y) < box.Height) return;
+            GridEXRow r = GetRow(dragStart);
+            dragStart = -1;
+            if (r != null && r.RowType == RowType.Record) OnRowDrag(new RowDragEventArgs(r, e.Button));
+        }
+
+        /// <summary>The grid's context menu opens on the rows too.</summary>
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            view.ContextMenuStrip = ContextMenuStrip;
         }
 
         private MouseEventArgs Translate(MouseEventArgs e)
@@ -1149,6 +1241,93 @@ namespace Janus.Windows.GridEX
         }
         #endregion
 
+        #region Filter row
+        private Panel filterPanel;
+        private readonly Dictionary<GridEXColumn, TextBox> filterBoxes = new Dictionary<GridEXColumn, TextBox>();
+        private bool settingFilterText;
+
+        private void UpdateFilterPanel()
+        {
+            if (filterMode == FilterMode.None)
+            {
+                if (filterPanel != null) filterPanel.Visible = false;
+                return;
+            }
+            if (filterPanel == null)
+            {
+                filterPanel = new Panel { Dock = DockStyle.Top, Height = 22 };
+                Controls.Add(filterPanel);
+            }
+            filterPanel.Visible = true;
+            foreach (GridEXColumn c in new List<GridEXColumn>(filterBoxes.Keys))
+                if (!shownColumns.Contains(c)) { filterPanel.Controls.Remove(filterBoxes[c]); filterBoxes.Remove(c); }
+            foreach (GridEXColumn c in shownColumns)
+            {
+                if (filterBoxes.ContainsKey(c)) continue;
+                GridEXColumn col = c;
+                TextBox box = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+                box.TextChanged += (s, e) => { if (!settingFilterText && filterMode == FilterMode.Automatic) ApplyFilterRow(); };
+                box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { ApplyFilterRow(); e.Handled = true; } };
+                box.Leave += (s, e) => { if (!settingFilterText) ApplyFilterRow(); };
+                filterBoxes[col] = box;
+                filterPanel.Controls.Add(box);
+            }
+            LayoutFilterBoxes();
+        }
+
+        /// <summary>Puts each filter box above its column.</summary>
+        private void LayoutFilterBoxes()
+        {
+            if (filterPanel == null || !filterPanel.Visible) return;
+            for (int i = 0; i < shownColumns.Count && i < view.ColumnCount; i++)
+            {
+                TextBox box;
+                if (!filterBoxes.TryGetValue(shownColumns[i], out box)) continue;
+                Rectangle r = view.GetColumnDisplayRectangle(i, false);
+                box.Visible = r.Width > 0;
+                if (r.Width > 0) box.SetBounds(r.X, 0, r.Width, filterPanel.Height);
+            }
+        }
+
+        /// <summary>The filter of the texts typed into the filter row: *x* contains, x* begins, *x ends; else equal (contains for text).</summary>
+        private void ApplyFilterRow()
+        {
+            GridEXFilterCondition root = null;
+            foreach (KeyValuePair<GridEXColumn, TextBox> kv in filterBoxes)
+            {
+                string t = kv.Value.Text.Trim();
+                if (t.Length == 0) continue;
+                ConditionOperator op;
+                if (t.Length > 1 && t.StartsWith("*") && t.EndsWith("*")) { op = ConditionOperator.Contains; t = t.Trim('*'); }
+                else if (t.EndsWith("*")) { op = ConditionOperator.StartsWith; t = t.TrimEnd('*'); }
+                else if (t.StartsWith("*")) { op = ConditionOperator.EndsWith; t = t.TrimStart('*'); }
+                else op = kv.Key.Type == typeof(string) || kv.Key.HasValueList || kv.Key.DropDown != null ? ConditionOperator.Contains : ConditionOperator.Equal;
+                if (root == null) root = new GridEXFilterCondition();
+                root.AddCondition(LogicalOperator.And, new GridEXFilterCondition(kv.Key, op, t));
+            }
+            string before = DescribeFilter(RootTable.FilterCondition), after = DescribeFilter(root);
+            if (before != after) RootTable.FilterCondition = root;
+        }
+
+        private static string DescribeFilter(GridEXFilterCondition pCondition)
+        {
+            if (pCondition == null) return string.Empty;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (GridEXFilterCondition c in pCondition.Conditions) sb.Append(c.Column != null ? c.Column.Key : "").Append(c.ConditionOperator).Append(c.Value1).Append('|');
+            return sb.ToString();
+        }
+
+        /// <summary>Shows a value in a filter box without filtering again (the filter row's cells).</summary>
+        internal void SetFilterText(GridEXColumn pColumn, object pValue)
+        {
+            TextBox box;
+            if (pColumn == null || !filterBoxes.TryGetValue(pColumn, out box)) return;
+            settingFilterText = true;
+            try { box.Text = Convert.ToString(pValue, CultureInfo.CurrentCulture); }
+            finally { settingFilterText = false; }
+        }
+        #endregion
+
         #region Layouts
         public GridEXLayoutCollection Layouts { get { return layouts; } }
 
@@ -1219,7 +1398,9 @@ namespace Janus.Windows.GridEX
         public Color Office2007CustomColor { get; set; }
         public HideSelection HideSelection { get; set; }
         public CellToolTip CellToolTip { get; set; }
-        public FilterMode FilterMode { get; set; }
+        /// <summary>With a filter mode the filter row shows above the rows: a box per column whose text filters it.</summary>
+        public FilterMode FilterMode { get { return filterMode; } set { filterMode = value; UpdateFilterPanel(); } }
+        private FilterMode filterMode;
         public NewRowEnterKeyBehavior NewRowEnterKeyBehavior { get; set; }
         public EnterKeyBehavior EnterKeyBehavior { get; set; }
         public SelectableCells SelectableCells { get; set; }
@@ -1244,8 +1425,8 @@ namespace Janus.Windows.GridEX
         public bool Hierarchical { get; set; }
         public bool UpdateOnLeave { get; set; } = true;
         public int VisibleRows { get; set; }
-        public Dictionary<GridEXBuiltInText, string> BuiltInTexts { get { return builtInTexts; } }
-        private readonly Dictionary<GridEXBuiltInText, string> builtInTexts = new Dictionary<GridEXBuiltInText, string>();
+        public GridEXBuiltInTexts BuiltInTexts { get { return builtInTexts; } }
+        private readonly GridEXBuiltInTexts builtInTexts = new GridEXBuiltInTexts();
 
         /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
         public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
@@ -1253,4 +1434,15 @@ namespace Janus.Windows.GridEX
         #endregion
     }
 
+
+    /// <summary>The texts the grid shows for its own parts (group-by box, total row, filter bar); empty until set.</summary>
+    public class GridEXBuiltInTexts
+    {
+        private readonly Dictionary<GridEXBuiltInText, string> texts = new Dictionary<GridEXBuiltInText, string>();
+        public string this[GridEXBuiltInText key]
+        {
+            get { string t; return texts.TryGetValue(key, out t) ? t : string.Empty; }
+            set { texts[key] = value; }
+        }
+    }
 }
