@@ -1161,7 +1161,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
 				if (item != null && !item.PIsCurrentUserOwner)
 				{
-					itemButton1.TooltipText = ResourceManagerIG.GetString("IC_Take", StringStyle.Normal, null);
+					itemButton1.TooltipText = ResourceManagerIG.GetString("IC_Take", StringStyle.Normal, (string)null);
 
 					string msg = string.Format("{0} {1}: {2}",
 						ResourceManagerIG.GetString("IC_SaveNotPossible"),

@@ -570,7 +570,7 @@ namespace Ch.WelroRio.OutlookWrapper
                 // Subtracting a negative five-second span adds five seconds, so a stored date of
                 // 10:00:00 gives 10:00:05. A client item counts as changed only if it was modified
                 // more than five seconds after the application last saved it.
-                _LastMDate = pItem.PMDate.Value.Subtract(new TimeSpan(0, 0, 0, -5));
+                _LastMDate = ((DateTime)pItem.PMDate).Subtract(new TimeSpan(0, 0, 0, -5));
             }
             // This is the cutoff for how far back to look. With pDaysBack 30 and now at 1 March
             // 12:00, items last modified before 30 January 12:00 are never reported as changed.
@@ -632,7 +632,7 @@ namespace Ch.WelroRio.OutlookWrapper
                 // This uses the same five-second margin as NeedsSync: a stored date of 10:00:00
                 // gives 10:00:05. Keep both methods in step so that a changed item is also one
                 // that gets synced.
-                _LastMDate = pItem.PMDate.Value.Subtract(new TimeSpan(0, 0, 0, -5));
+                _LastMDate = ((DateTime)pItem.PMDate).Subtract(new TimeSpan(0, 0, 0, -5));
             }
             DateTime _PrefDate = DateTime.Now.Subtract(new TimeSpan(pDaysBack, 0, 0, 0));
 
