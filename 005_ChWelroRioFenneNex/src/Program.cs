@@ -4,9 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 
-using Ch.Norrolix.Services.TSServices;
+using static Ch.Norrolix.Services.TSServices;
 using Ch.QuaroRa;
 using Ch.Norrolix.Windows.Common;
+using Interop.Redemption;
 
 namespace Ch.WelroRio.FenneNex
 {
@@ -46,10 +47,10 @@ namespace Ch.WelroRio.FenneNex
                         DataRowWriter dataWriter = new DataRowWriter();
                         dataWriter.PTable = dataSet.Tables.Add();
                         dataWriter.AddRow(dataWriter.PTable.NewRow());
-                        dataWriter.SetInt32(InterComFields.Error.ToString(), 3);
-                        dataWriter.SetString(InterComFields.Func.ToString(), IntercomFunc.Booking.ToString());
+                        dataWriter.SetInt32(InterComFields.ItemTyp.ToString(), 3);
+                        dataWriter.SetString(InterComFields.Function.ToString(), IntercomFunc.GetAllFields.ToString());
                         string resTicket = "00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
-                        dataWriter.SetString(InterComFields.DataXml.ToString(), resTicket);
+                        dataWriter.SetString(InterComFields.OutlookEntryID.ToString(), resTicket);
                         // The sample replaces the missing path, letting the second check below
                         // pass.
                         inputXml = Path.Combine(ConfigurationBase.PInstance.PUserLocalTempFolder.FullName, "RedempCom.xml");

@@ -7,11 +7,11 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using Ch.QuaroRa;
-using Ch.QuaroRa.GuiHelper;
-using Ch.Norrolix.Database;
 using Ch.Norrolix.Services;
-using Ch.Norrolix.Services.TSServices;
+using static Ch.Norrolix.Services.TSServices;
 using Microsoft.Office.Interop.Outlook;
+using Interop.Redemption;
+using Exception = System.Exception;
 
 namespace Ch.WelroRio.FenneNex
 {
@@ -24,7 +24,7 @@ namespace Ch.WelroRio.FenneNex
 		/// Static, so one logged-on RDO session is shared by every handler in the process until
 		/// Release clears it.
 		/// </summary>
-		private static Ch.Norrolix.Interop.Redemption.RDOSession session = null;
+		private static Interop.Redemption.RDOSession session = null;
 
         // Set the xml-parameter file
 		private FileInfo xmlFile = null;
@@ -34,11 +34,11 @@ namespace Ch.WelroRio.FenneNex
 		private Microsoft.Office.Interop.Outlook.Application oApp = null;
 		
 		// Set the SafeAppointmentItem-object
-		private Ch.Norrolix.Interop.Redemption.SafeAppointmentItem sAppItem = null;
+		private Interop.Redemption.SafeAppointmentItem sAppItem = null;
 		// Set the SafeTaskItem-object
-		private Ch.Norrolix.Interop.Redemption.SafeTaskItem sTaskItem = null;
+		private Interop.Redemption.SafeTaskItem sTaskItem = null;
 		// Set the SafeMailItem-object
-		private Ch.Norrolix.Interop.Redemption.SafeMailItem sMailItem = null;
+		private Interop.Redemption.SafeMailItem sMailItem = null;
 		// Userproperty als Text-Feld
 		private string userPropTSItemID = "{79e070b8-6cff-4c2e-9fd5-a35ec3c3a3b5}";
 
@@ -156,7 +156,7 @@ namespace Ch.WelroRio.FenneNex
             {
                 // A missing type becomes -1. Enum.Parse then accepts it as an undefined numeric
                 // value, so none of the type switches matches it.
-                int iTyp = PReader.GetInt32(InterComFields.InterComTyp.ToString(), -1);
+                int iTyp = PReader.GetInt32(InterComFields.ItemTyp.ToString(), -1);
                 InterComTyp typ = (InterComTyp)Enum.Parse(typeof(InterComTyp), iTyp.ToString());
                 return typ;
             }
@@ -170,7 +170,7 @@ namespace Ch.WelroRio.FenneNex
             {
                 // This reads drrParam directly, so PReader must have been accessed first.
                 // AnalyseXML does that before any action runs.
-                string sEntryID = drrParam.GetString(InterComFields.InterComEntryID.ToString(), null);
+                string sEntryID = drrParam.GetString(InterComFields.OutlookEntryID.ToString(), null);
                 return sEntryID;
             }
         }
@@ -591,7 +591,7 @@ namespace Ch.WelroRio.FenneNex
         /// </summary>
         /// <param name="pItem"></param>
         /// <returns></returns>
-        private Ch.Norrolix.Interop.Redemption.SafeAppointmentItem OpenRedemption(AppointmentItem pItem)
+        private Interop.Redemption.SafeAppointmentItem OpenRedemption(AppointmentItem pItem)
         {
             // The Redemption wrapper is created once per handler and bound to the first item
             // passed in. Later calls return the same wrapper even for a different item, so each
@@ -610,7 +610,7 @@ namespace Ch.WelroRio.FenneNex
         /// </summary>
         /// <param name="pItem"></param>
         /// <returns></returns>
-        private Ch.Norrolix.Interop.Redemption.SafeTaskItem OpenRedemption(TaskItem pItem)
+        private Interop.Redemption.SafeTaskItem OpenRedemption(TaskItem pItem)
         {
             // The wrapper is created once and bound to the first task passed in; later calls with
             // another task return the same wrapper.
@@ -628,7 +628,7 @@ namespace Ch.WelroRio.FenneNex
         /// </summary>
         /// <param name="pItem"></param>
         /// <returns></returns>
-        private Ch.Norrolix.Interop.Redemption.SafeMailItem OpenRedemption(Microsoft.Office.Interop.Outlook.MailItem pItem)
+        private Interop.Redemption.SafeMailItem OpenRedemption(Microsoft.Office.Interop.Outlook.MailItem pItem)
         {
             // The wrapper is created once and bound to the first mail passed in; later calls with
             // another mail return the same wrapper.
@@ -646,7 +646,7 @@ namespace Ch.WelroRio.FenneNex
         /// closes given instance of SafeAppointmentItem
         /// </summary>
         /// <param name="pItem"></param>
-        public static void CloseRedemption(Ch.Norrolix.Interop.Redemption.SafeAppointmentItem pItem)
+        public static void CloseRedemption(Interop.Redemption.SafeAppointmentItem pItem)
         {
             LoggerIG.Debug(typeof(RedemptionHandler), "Close Redemption");
 
@@ -671,7 +671,7 @@ namespace Ch.WelroRio.FenneNex
         /// closes given instance of SafeTaskItem
         /// </summary>
         /// <param name="pItem"></param>
-        public static void CloseRedemption(Ch.Norrolix.Interop.Redemption.SafeTaskItem pItem)
+        public static void CloseRedemption(Interop.Redemption.SafeTaskItem pItem)
 		{
             if (pItem == null)
             {
@@ -690,7 +690,7 @@ namespace Ch.WelroRio.FenneNex
         /// closes given instance of SafeMailItem
         /// </summary>
         /// <param name="pItem"></param>
-        public static void CloseRedemption(Ch.Norrolix.Interop.Redemption.SafeMailItem pItem)
+        public static void CloseRedemption(Interop.Redemption.SafeMailItem pItem)
 		{
             if (pItem == null)
             {
@@ -715,29 +715,29 @@ namespace Ch.WelroRio.FenneNex
             LoggerIG.Debug(this, "AnalyseXML");
 
             // Read the function from the parameter-file
-            string functionString = PReader.GetString(InterComFields.InterComFunction.ToString(), "");
+            string functionString = PReader.GetString(InterComFields.Function.ToString(), "");
 
             IntercomFunc func = (IntercomFunc)Enum.Parse(typeof(IntercomFunc), functionString);
             LoggerIG.Debug(this, "Function: {0}", func);
 
             switch (func)
             {
-                case IntercomFunc.GetFields:
+                case IntercomFunc.GetAllFields:
                     GetFields();
                     break;
                 case IntercomFunc.SaveAs:
                     SaveAs();
                     break;
-                case IntercomFunc.Send:
+                case IntercomFunc.SendMail:
                     SendMail();
                     break;
-                case IntercomFunc.SetTerminRecipient:
+                case IntercomFunc.SetTerminRecipients:
                     SetTerminRecipients();
                     break;
-                case IntercomFunc.SetMailRecipient:
+                case IntercomFunc.SetMailRecipients:
                     SetMailRecipients();
                     break;
-                case IntercomFunc.SetUserProps:
+                case IntercomFunc.SetUserProp:
                     SetUserProps();
                     break;
                 default:
@@ -762,7 +762,7 @@ namespace Ch.WelroRio.FenneNex
 
             switch (PTyp)
             {
-                case InterComTyp.Appointment:
+                case InterComTyp.App:
                     GetFieldsApp(sEntryID);
                     break;
                 case InterComTyp.Task:
@@ -786,7 +786,7 @@ namespace Ch.WelroRio.FenneNex
                 try
                 {
                     // get redemption object
-                    Ch.Norrolix.Interop.Redemption.SafeAppointmentItem sApp = OpenRedemption(oAppointment);
+                    Interop.Redemption.SafeAppointmentItem sApp = OpenRedemption(oAppointment);
 					
                     try
                     {
@@ -797,7 +797,7 @@ namespace Ch.WelroRio.FenneNex
                             // Attachment names are joined with ';', and the trailing separator is
                             // trimmed. For example "a.pdf;b.doc;" becomes "a.pdf;b.doc", and no
                             // attachments gives "".
-                            foreach (Ch.Norrolix.Interop.Redemption.Attachment Attach in sApp.Attachments)
+                            foreach (Interop.Redemption.Attachment Attach in sApp.Attachments)
                             {
                                 sAttNames += Attach.DisplayName;
                                 sAttNames += ";";
@@ -814,7 +814,7 @@ namespace Ch.WelroRio.FenneNex
                         {
                             // Recipient names are joined with ", ", and trailing commas and spaces
                             // are trimmed. For example "Ann, Bob, " becomes "Ann, Bob".
-                            foreach (Ch.Norrolix.Interop.Redemption.SafeRecipient oRecip in sApp.Recipients)
+                            foreach (Interop.Redemption.SafeRecipient oRecip in sApp.Recipients)
                             {
                                 sRecipients += oRecip.Name;
                                 sRecipients += ", ";
@@ -828,49 +828,49 @@ namespace Ch.WelroRio.FenneNex
                         // read does not stop the others from being written.
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComAttachment.ToString(), sAttNames);
+                            PWriter.SetString(InterComFields.Attachments.ToString(), sAttNames);
                         }
                         catch { }
 
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComOrganiser.ToString(), sApp.Organizer);
+                            PWriter.SetString(InterComFields.Organizer.ToString(), sApp.Organizer);
                         }
                         catch { }
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComResponsiblePerson.ToString(), sApp.NetMeetingOrganizerAlias);
+                            PWriter.SetString(InterComFields.MeetingOrganizer.ToString(), sApp.NetMeetingOrganizerAlias);
                         }
                         catch { }
                        
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComAttendees.ToString(), sRecipients);
+                            PWriter.SetString(InterComFields.TerminRecipients.ToString(), sRecipients);
                         }
                         catch { }
 					
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComBody.ToString(), sApp.Body);
+                            PWriter.SetString(InterComFields.Body.ToString(), sApp.Body);
                         }
                         catch { }
                        
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComHTMLBody.ToString(), sApp.HTMLBody);
+                            PWriter.SetString(InterComFields.HtmlBody.ToString(), sApp.HTMLBody);
                         }
                         catch { }
                         
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComRTFBody.ToString(), sApp.RTFBody);
+                            PWriter.SetString(InterComFields.RtfBody.ToString(), sApp.RTFBody);
                         }
                         catch { }
                                                 
                         try
                         {
                             // get userpropertie
-                            PWriter.SetString(InterComFields.InterComUserProp.ToString(), GetUserProp(sApp));
+                            PWriter.SetString(InterComFields.UserProps.ToString(), GetUserProp(sApp));
                         }
                         catch { }
                     }
@@ -893,7 +893,7 @@ namespace Ch.WelroRio.FenneNex
                 try
                 {
                     // get redemption object
-                    Ch.Norrolix.Interop.Redemption.SafeTaskItem sTask = OpenRedemption(oTask);
+                    Interop.Redemption.SafeTaskItem sTask = OpenRedemption(oTask);
 					
                     try
                     {				
@@ -904,7 +904,7 @@ namespace Ch.WelroRio.FenneNex
 					
 						try 
 						{					
-							foreach (Ch.Norrolix.Interop.Redemption.Attachment Attach in sTask.Attachments)
+							foreach (Interop.Redemption.Attachment Attach in sTask.Attachments)
 							{
 								sAttNames += Attach.DisplayName;
 								sAttNames += ";";
@@ -916,38 +916,38 @@ namespace Ch.WelroRio.FenneNex
 				
 						// Unlike the appointment case, this write is not guarded. If it throws,
 						// the remaining task fields are skipped.
-						PWriter.SetString(InterComFields.InterComAttachment.ToString(), sAttNames);		
+						PWriter.SetString(InterComFields.Attachments.ToString(), sAttNames);		
 
 						#endregion RDO-Atttachments
 
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComOwner.ToString(), sTask.Owner);
+                            PWriter.SetString(InterComFields.Owner.ToString(), sTask.Owner);
                         }
                         catch { }
 
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComBody.ToString(), sTask.Body);
+                            PWriter.SetString(InterComFields.Body.ToString(), sTask.Body);
                         }
                         catch { }
 
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComHTMLBody.ToString(), sTask.HTMLBody);
+                            PWriter.SetString(InterComFields.HtmlBody.ToString(), sTask.HTMLBody);
                         }
                         catch { }
 
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComRTFBody.ToString(), sTask.RTFBody);
+                            PWriter.SetString(InterComFields.RtfBody.ToString(), sTask.RTFBody);
                         }
                         catch { }
                         
                         try
                         {
                             // get userpropertie
-                            PWriter.SetString(InterComFields.InterComUserProp.ToString(), GetUserProp(sTask));
+                            PWriter.SetString(InterComFields.UserProps.ToString(), GetUserProp(sTask));
                         }
                         catch { }
                     }
@@ -970,7 +970,7 @@ namespace Ch.WelroRio.FenneNex
                 try
                 {
                     // get redemption object
-                    Ch.Norrolix.Interop.Redemption.SafeMailItem sMail = OpenRedemption(oMail);
+                    Interop.Redemption.SafeMailItem sMail = OpenRedemption(oMail);
 					
                     try
                     {
@@ -980,7 +980,7 @@ namespace Ch.WelroRio.FenneNex
   
                         try
                         {
-							foreach (Ch.Norrolix.Interop.Redemption.Attachment Attach in sMail.Attachments)
+							foreach (Interop.Redemption.Attachment Attach in sMail.Attachments)
 							{
 								sAttNames += Attach.DisplayName;
 								sAttNames += ";";
@@ -990,7 +990,7 @@ namespace Ch.WelroRio.FenneNex
                         catch
                         { }
 					
-						PWriter.SetString(InterComFields.InterComAttachment.ToString(), sAttNames);
+						PWriter.SetString(InterComFields.Attachments.ToString(), sAttNames);
 
 						#endregion RDO-Atttachments
 
@@ -998,7 +998,7 @@ namespace Ch.WelroRio.FenneNex
 
                         try
 						{
-							foreach (Ch.Norrolix.Interop.Redemption.SafeRecipient Recip in sMail.Recipients)
+							foreach (Interop.Redemption.SafeRecipient Recip in sMail.Recipients)
 							{										
 								sRecipients += Recip.Name + ", ";
 							}
@@ -1011,66 +1011,66 @@ namespace Ch.WelroRio.FenneNex
 						sRecipients = sRecipients.TrimEnd(new char[] { ',', ' ' });
 
 				
-						PWriter.SetString(InterComFields.InterComRecipients.ToString(), sRecipients);
+						PWriter.SetString(InterComFields.MailRecipients.ToString(), sRecipients);
 					
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComTo.ToString(), sMail.To);
+                            PWriter.SetString(InterComFields.MailTo.ToString(), sMail.To);
                         }
                         catch { }
                        
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComCC.ToString(), sMail.CC);
+                            PWriter.SetString(InterComFields.MailCC.ToString(), sMail.CC);
                         }
                         catch { }
                         
                         try
                         {
-							PWriter.SetString(InterComFields.InterComBCC.ToString(), sMail.BCC);
+							PWriter.SetString(InterComFields.MailBCC.ToString(), sMail.BCC);
                         }
                         catch { }
                        
                         try
                         {
-                            PWriter.SetString(InterComFields.InterComReceivedOnBehalfOfName.ToString(), sMail.ReceivedOnBehalfOfName);
+                            PWriter.SetString(InterComFields.MailReceivedOnBehalfOfName.ToString(), sMail.ReceivedOnBehalfOfName);
                         }
                         catch { }
 
                         try
                         {
-							PWriter.SetString(InterComFields.InterComSenderEmailAddress.ToString(), sMail.SenderEmailAddress);
+							PWriter.SetString(InterComFields.MailSenderEmailAddress.ToString(), sMail.SenderEmailAddress);
                         }
                         catch { }
 
                         try
                         {
-							PWriter.SetString(InterComFields.InterComSender.ToString(), sMail.SenderName);
+							PWriter.SetString(InterComFields.MailSenderName.ToString(), sMail.SenderName);
                         }
                         catch { }
 
                         try
                         {
-							PWriter.SetString(InterComFields.InterComBody.ToString(), sMail.Body);
+							PWriter.SetString(InterComFields.Body.ToString(), sMail.Body);
                         }
                         catch { }
 
                         try
                         {
-							PWriter.SetString(InterComFields.InterComHTMLBody.ToString(), sMail.HTMLBody);
+							PWriter.SetString(InterComFields.HtmlBody.ToString(), sMail.HTMLBody);
                         }
                         catch { }
 
                         try
                         {
-							PWriter.SetString(InterComFields.InterComRTFBody.ToString(), sMail.RTFBody);
+							PWriter.SetString(InterComFields.RtfBody.ToString(), sMail.RTFBody);
                         }
                         catch { }
                        
                         try
                         {
                             // get userpropertie
-                            PWriter.SetString(InterComFields.InterComUserProp.ToString(), GetUserProp(sMail));
+                            PWriter.SetString(InterComFields.UserProps.ToString(), GetUserProp(sMail));
                         }
                         catch { }
                     }
@@ -1097,7 +1097,7 @@ namespace Ch.WelroRio.FenneNex
             if (!StringHandler.IsFilled(sEntryID)) return;
 			
 			// Get the FileInfo
-            string sPath = drrParam.GetString(InterComFields.InterComFile.ToString(), null);
+            string sPath = drrParam.GetString(InterComFields.FilePath.ToString(), null);
             if (StringHandler.NotIsFilled(sPath))
 			{
 				return;
@@ -1105,7 +1105,7 @@ namespace Ch.WelroRio.FenneNex
 
             switch (PTyp)
             {
-                case InterComTyp.Appointment:
+                case InterComTyp.App:
                     {
                         SaveAsApp(sEntryID, sPath);
                     }
@@ -1135,7 +1135,7 @@ namespace Ch.WelroRio.FenneNex
 			
             try 
 			{
-                Ch.Norrolix.Interop.Redemption.SafeAppointmentItem sApp = OpenRedemption(oAppointment);
+                Interop.Redemption.SafeAppointmentItem sApp = OpenRedemption(oAppointment);
 				
                 try
                 {
@@ -1164,7 +1164,7 @@ namespace Ch.WelroRio.FenneNex
 
             try
             {
-                Ch.Norrolix.Interop.Redemption.SafeTaskItem sTask = OpenRedemption(oTask);
+                Interop.Redemption.SafeTaskItem sTask = OpenRedemption(oTask);
 
                 try
                 {
@@ -1191,7 +1191,7 @@ namespace Ch.WelroRio.FenneNex
 			
             try 
 			{
-                Ch.Norrolix.Interop.Redemption.SafeMailItem sApp = OpenRedemption(oMail);
+                Interop.Redemption.SafeMailItem sApp = OpenRedemption(oMail);
 				
                 try
                 {
@@ -1220,7 +1220,7 @@ namespace Ch.WelroRio.FenneNex
 		
             try 
 			{
-                Ch.Norrolix.Interop.Redemption.SafeMailItem sMail = OpenRedemption(oMail);
+                Interop.Redemption.SafeMailItem sMail = OpenRedemption(oMail);
 
                 try
                 {
@@ -1244,10 +1244,10 @@ namespace Ch.WelroRio.FenneNex
 			
             try
             {
-                Ch.Norrolix.Interop.Redemption.SafeAppointmentItem appItem = OpenRedemption(oAppointment);
+                Interop.Redemption.SafeAppointmentItem appItem = OpenRedemption(oAppointment);
 				
 				
-                String sRecipients = PReader.GetString(InterComFields.InterComAttendees.ToString(), null);
+                String sRecipients = PReader.GetString(InterComFields.TerminRecipients.ToString(), null);
                 // One trailing ';' is trimmed from the attendee string before it is added. A null
                 // value throws here, and the exception is logged as fatal.
                 appItem.Recipients.Add(sRecipients.TrimEnd(new char[] { ';' }));
@@ -1255,7 +1255,7 @@ namespace Ch.WelroRio.FenneNex
                 // added recipients.
                 oAppointment.Save();
 
-                string sAs = PReader.GetString(InterComFields.InterComNewFileName.ToString(), null);
+                string sAs = PReader.GetString(InterComFields.MsgPath.ToString(), null);
                 appItem.SaveAs(sAs);
 
             }
@@ -1284,16 +1284,16 @@ namespace Ch.WelroRio.FenneNex
 			
             try
             {
-                Ch.Norrolix.Interop.Redemption.SafeMailItem mailItem = OpenRedemption(oMail);
+                Interop.Redemption.SafeMailItem mailItem = OpenRedemption(oMail);
 				
 				
-                String sRecipients = PReader.GetString(InterComFields.InterComRecipients.ToString(), null);
+                String sRecipients = PReader.GetString(InterComFields.MailRecipients.ToString(), null);
                 // A trailing ';' is trimmed from the recipient string, and the remaining string is
                 // added as a single entry.
                 mailItem.Recipients.Add(sRecipients.TrimEnd(new char[] { ';' }));
                 oMail.Save();
 
-                string sAs = PReader.GetString(InterComFields.InterComNewFileName.ToString(), null);
+                string sAs = PReader.GetString(InterComFields.MsgPath.ToString(), null);
                 mailItem.SaveAs(sAs);
 
             }
@@ -1320,7 +1320,7 @@ namespace Ch.WelroRio.FenneNex
         {
             // The raw type numbers 1, 2 and 3 select appointment, task and mail. Any other value,
             // including a missing type (-1), does nothing.
-            switch (PReader.GetInt32(InterComFields.InterComTyp.ToString(), -1))
+            switch (PReader.GetInt32(InterComFields.ItemTyp.ToString(), -1))
             {
                 case 1:
                     {
@@ -1331,17 +1331,17 @@ namespace Ch.WelroRio.FenneNex
                         {
                             // get the userproperties
 				
-                            string sUserProps = PReader.GetString(InterComFields.InterComUserProp.ToString(), null);
+                            string sUserProps = PReader.GetString(InterComFields.UserProps.ToString(), null);
 
-                            Ch.Norrolix.Interop.Redemption.SafeAppointmentItem appItem = OpenRedemption(oAppointment);
+                            Interop.Redemption.SafeAppointmentItem appItem = OpenRedemption(oAppointment);
                             // Verweis UserPropTSItemID in der Tabelle der Property-ID und der Property-Liste
-                            int iPropID = appItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.InterComUserProp.ToString());
+                            int iPropID = appItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
                             appItem[iPropID] = sUserProps;
                             // The item is saved before SaveAs, so the written file contains the
                             // new property value.
                             oAppointment.Save();
 
-                            string sAs = PReader.GetString(InterComFields.InterComNewFileName.ToString(), null);
+                            string sAs = PReader.GetString(InterComFields.MsgPath.ToString(), null);
                             appItem.SaveAs(sAs);
 
                         }
@@ -1373,15 +1373,15 @@ namespace Ch.WelroRio.FenneNex
                         try
                         {
                             // get the userproperties
-                            string sUserProps = PReader.GetString(InterComFields.InterComUserProp.ToString(), null);
+                            string sUserProps = PReader.GetString(InterComFields.UserProps.ToString(), null);
 
-                            Ch.Norrolix.Interop.Redemption.SafeTaskItem taskItem = OpenRedemption(oTask);
+                            Interop.Redemption.SafeTaskItem taskItem = OpenRedemption(oTask);
                             // Verweis UserPropTSItemID in der Tabelle der Property-ID und der Property-Liste
-                            int iPropID = taskItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.InterComUserProp.ToString());
+                            int iPropID = taskItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
                             taskItem[iPropID] = sUserProps;
                             oTask.Save();
 
-                            string sAs = PReader.GetString(InterComFields.InterComNewFileName.ToString(), null);
+                            string sAs = PReader.GetString(InterComFields.MsgPath.ToString(), null);
                             taskItem.SaveAs(sAs);
 
                         }
@@ -1411,15 +1411,15 @@ namespace Ch.WelroRio.FenneNex
                         {
                             // get the userproperties
 				
-                            string sUserProps = PReader.GetString(InterComFields.InterComUserProp.ToString(), null);
+                            string sUserProps = PReader.GetString(InterComFields.UserProps.ToString(), null);
 
-                            Ch.Norrolix.Interop.Redemption.SafeMailItem appItem = OpenRedemption(oMail);
+                            Interop.Redemption.SafeMailItem appItem = OpenRedemption(oMail);
                             // Verweis UserPropTSItemID in der Tabelle der Property-ID und der Property-Liste
-                            int iPropID = appItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.InterComUserProp.ToString());
+                            int iPropID = appItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
                             appItem[iPropID] = sUserProps;
                             oMail.Save();
 
-                            string sAs = PReader.GetString(InterComFields.InterComNewFileName.ToString(), null);
+                            string sAs = PReader.GetString(InterComFields.MsgPath.ToString(), null);
                             appItem.SaveAs(sAs);
 
                         }
@@ -1441,24 +1441,24 @@ namespace Ch.WelroRio.FenneNex
             }
         }
 
-        private string GetUserProp(Ch.Norrolix.Interop.Redemption.SafeAppointmentItem pApp)
+        private string GetUserProp(Interop.Redemption.SafeAppointmentItem pApp)
         {
             // The same GUID and name are used as in SetUserProps, so this reads back the value
             // written there. The cast throws on a non-string value, and the caller's catch then
             // leaves the field unset.
-            int iPropID = pApp.GetIDsFromNames(this.userPropTSItemID, InterComFields.InterComUserProp.ToString());
+            int iPropID = pApp.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
             string str = (string)pApp[iPropID];
             return str;
         }
-        private string GetUserProp(Ch.Norrolix.Interop.Redemption.SafeTaskItem pTask)
+        private string GetUserProp(Interop.Redemption.SafeTaskItem pTask)
         {
-            int iPropID = pTask.GetIDsFromNames(this.userPropTSItemID, InterComFields.InterComUserProp.ToString());
+            int iPropID = pTask.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
             string str = (string)pTask[iPropID];
             return str;
         }
-        private string GetUserProp(Ch.Norrolix.Interop.Redemption.SafeMailItem pMail)
+        private string GetUserProp(Interop.Redemption.SafeMailItem pMail)
         {
-            int iPropID = pMail.GetIDsFromNames(this.userPropTSItemID, InterComFields.InterComUserProp.ToString());
+            int iPropID = pMail.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
             string str = (string)pMail[iPropID];
             return str;
         }

@@ -5,11 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Ch.QuaroRa;
-using Ch.Norrolix.Compression;
-using Ch.Norrolix.Crypto;
-using Ch.Norrolix.Misc;
-using Ch.Norrolix.Services.TSServices;
+using static Ch.Norrolix.Services.TSServices;
 using Ch.Norrolix.Windows.Common;
+using Interop.Redemption;
 
 namespace Ch.WelroRio.DorriLia
 {
@@ -47,10 +45,10 @@ namespace Ch.WelroRio.DorriLia
                         // it can be read back with the same column types.
                         lDataRowWriter.PTable = lRedemComDataSet.Tables.Add();
                         lDataRowWriter.AddRow(lDataRowWriter.PTable.NewRow());
-                        lDataRowWriter.SetInt32(InterComFields.Pid.ToString(), 3);
-                        lDataRowWriter.SetString(InterComFields.Function.ToString(), IntercomFunc.TestMail.ToString());
+                        lDataRowWriter.SetInt32(InterComFields.ItemTyp.ToString(), 3);
+                        lDataRowWriter.SetString(InterComFields.Function.ToString(), IntercomFunc.GetAllFields.ToString());
                         string lMessage = @"00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
-                        lDataRowWriter.SetString(InterComFields.Message.ToString(), lMessage);
+                        lDataRowWriter.SetString(InterComFields.OutlookEntryID.ToString(), lMessage);
                         lInputPath = Path.Combine(ConfigurationBase.PInstance.PUserLocalTempFolder.FullName, "RedempCom.xml");
                         lRedemComDataSet.WriteXml(lInputPath, XmlWriteMode.WriteSchema);
                     }

@@ -5,7 +5,7 @@ namespace Ch.WelroRio.DorriLia
 	using System.Text;
 	using System.IO;
 	using Ch.QuaroRa;
-	using Ch.Norrolix.Services.TSServices;
+	using static Ch.Norrolix.Services.TSServices;
 	using Ch.Norrolix.Services;
 	using System.Reflection;
 	using Interop.Redemption;
@@ -124,7 +124,7 @@ namespace Ch.WelroRio.DorriLia
 		{
 			get
 			{
-				int iTyp = PReader.GetInt32(InterComFields.TYP.ToString(), -1);
+				int iTyp = PReader.GetInt32(InterComFields.ItemTyp.ToString(), -1);
 				// A missing TYP gives -1. Enum.Parse turns a numeric string into the enum even
 				// when no member has that value, so an unknown type falls through every switch
 				// instead of throwing.
@@ -138,7 +138,7 @@ namespace Ch.WelroRio.DorriLia
 			{
 				// Reads drrParam directly instead of PReader, so it needs PReader to have been
 				// read first. AnalyseXML always does that before dispatching.
-				string ret = drrParam.GetString(InterComFields.ENTRYID.ToString());
+				string ret = drrParam.GetString(InterComFields.OutlookEntryID.ToString());
 				return ret;
 			}
 		}
@@ -564,7 +564,7 @@ namespace Ch.WelroRio.DorriLia
 		{
 			LoggerIG.Debug(this, "AnalyseXML", LoggerIG.Priority.MESSAGE);
 
-			string sFunct = PReader.GetString(InterComFields.FUNKT.ToString(), "");
+			string sFunct = PReader.GetString(InterComFields.Function.ToString(), "");
 			// Enum.Parse throws on an empty or unknown function name; that exception leaves the
 			// constructor, and the request file is then neither answered nor deleted.
 			IntercomFunc enumFunct = (IntercomFunc)Enum.Parse(typeof(IntercomFunc), sFunct);
@@ -574,7 +574,7 @@ namespace Ch.WelroRio.DorriLia
 			// rewritten below.
 			switch (enumFunct)
 			{
-				case IntercomFunc.GetFields:
+				case IntercomFunc.GetAllFields:
 					GetFields();
 					break;
 				case IntercomFunc.SaveAs:
@@ -589,7 +589,7 @@ namespace Ch.WelroRio.DorriLia
 				case IntercomFunc.SetMailRecipients:
 					SetMailRecipients();
 					break;
-				case IntercomFunc.SetUserProps:
+				case IntercomFunc.SetUserProp:
 					SetUserProps();
 					break;
 
@@ -610,7 +610,7 @@ namespace Ch.WelroRio.DorriLia
 			string entryID = this.PEntryID;
 			switch (PTyp)
 			{
-				case InterComTyp.Appointment:
+				case InterComTyp.App:
 					GetFieldsApp(entryID);
 					break;
 				case InterComTyp.Task:
@@ -666,43 +666,43 @@ namespace Ch.WelroRio.DorriLia
 					// leaves only that field unwritten.
 					try
 					{
-						PWriter.SetString(InterComFields.ATTACHMENTS.ToString(), attachments);
+						PWriter.SetString(InterComFields.Attachments.ToString(), attachments);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.ORGANIZERMAIL.ToString(), objAppointmentItem.Organizer);
+						PWriter.SetString(InterComFields.Organizer.ToString(), objAppointmentItem.Organizer);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.ORGANIZER.ToString(), objAppointmentItem.NetMeetingOrganizerAlias);
+						PWriter.SetString(InterComFields.MeetingOrganizer.ToString(), objAppointmentItem.NetMeetingOrganizerAlias);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.TERMINRECIPENTS.ToString(), recipents);
+						PWriter.SetString(InterComFields.TerminRecipients.ToString(), recipents);
 					}
 					catch { }
 
 					try
 					{
-						PWriter.SetString(InterComFields.BODY.ToString(), objAppointmentItem.Body);
+						PWriter.SetString(InterComFields.Body.ToString(), objAppointmentItem.Body);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.HTMLBODY.ToString(), objAppointmentItem.HTMLBody);
+						PWriter.SetString(InterComFields.HtmlBody.ToString(), objAppointmentItem.HTMLBody);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.RTFBODY.ToString(), objAppointmentItem.RTFBody);
+						PWriter.SetString(InterComFields.RtfBody.ToString(), objAppointmentItem.RTFBody);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.TSUSERPROPS.ToString(), GetUserProp(objAppointmentItem));
+						PWriter.SetString(InterComFields.UserProps.ToString(), GetUserProp(objAppointmentItem));
 					}
 					catch { }
 
@@ -741,30 +741,30 @@ namespace Ch.WelroRio.DorriLia
 					catch { }
 					// This write has no try block of its own; if it throws, the outer catch skips
 					// every field after it.
-					PWriter.SetString(InterComFields.ATTACHMENTS.ToString(), attachments);
+					PWriter.SetString(InterComFields.Attachments.ToString(), attachments);
 					try
 					{
-						PWriter.SetString(InterComFields.RECIPENTS.ToString(), objTaskItem.Owner);
+						PWriter.SetString(InterComFields.Owner.ToString(), objTaskItem.Owner);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.BODY.ToString(), objTaskItem.Body);
+						PWriter.SetString(InterComFields.Body.ToString(), objTaskItem.Body);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.HTMLBODY.ToString(), objTaskItem.HTMLBody);
+						PWriter.SetString(InterComFields.HtmlBody.ToString(), objTaskItem.HTMLBody);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.RTFBODY.ToString(), objTaskItem.RTFBody);
+						PWriter.SetString(InterComFields.RtfBody.ToString(), objTaskItem.RTFBody);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.TSUSERPROPS.ToString(), GetUserProp(objTaskItem));
+						PWriter.SetString(InterComFields.UserProps.ToString(), GetUserProp(objTaskItem));
 					}
 					catch { }
 
@@ -801,7 +801,7 @@ namespace Ch.WelroRio.DorriLia
 						attachments = attachments.TrimEnd(';');
 					}
 					catch { }
-					PWriter.SetString(InterComFields.ATTACHMENTS.ToString(), attachments);
+					PWriter.SetString(InterComFields.Attachments.ToString(), attachments);
 
 					string recipents = "";
 					try
@@ -819,57 +819,57 @@ namespace Ch.WelroRio.DorriLia
 					// The trim runs even after a failed loop, so any names collected before the
 					// error are still written.
 					recipents = recipents.TrimEnd(',', ' ');
-					PWriter.SetString(InterComFields.MAILRECIPENTS.ToString(), recipents);
+					PWriter.SetString(InterComFields.MailRecipients.ToString(), recipents);
 					
 					try
 					{
-						PWriter.SetString(InterComFields.TO.ToString(), objMailItem.To);
+						PWriter.SetString(InterComFields.MailTo.ToString(), objMailItem.To);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.CC.ToString(), objMailItem.CC);
+						PWriter.SetString(InterComFields.MailCC.ToString(), objMailItem.CC);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.BCC.ToString(), objMailItem.BCC);
+						PWriter.SetString(InterComFields.MailBCC.ToString(), objMailItem.BCC);
 					}
 					catch { }
 				
 					try
 					{
-						PWriter.SetString(InterComFields.RECEIVEDONBEHALFOF.ToString(), objMailItem.ReceivedOnBehalfOfName);
+						PWriter.SetString(InterComFields.MailReceivedOnBehalfOfName.ToString(), objMailItem.ReceivedOnBehalfOfName);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.SENDEREMAIL.ToString(), objMailItem.SenderEmailAddress);
+						PWriter.SetString(InterComFields.MailSenderEmailAddress.ToString(), objMailItem.SenderEmailAddress);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.SENDERNAME.ToString(), objMailItem.SenderName);
+						PWriter.SetString(InterComFields.MailSenderName.ToString(), objMailItem.SenderName);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.BODY.ToString(), objMailItem.Body);
+						PWriter.SetString(InterComFields.Body.ToString(), objMailItem.Body);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.HTMLBODY.ToString(), objMailItem.HTMLBody);
+						PWriter.SetString(InterComFields.HtmlBody.ToString(), objMailItem.HTMLBody);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.RTFBODY.ToString(), objMailItem.RTFBody);
+						PWriter.SetString(InterComFields.RtfBody.ToString(), objMailItem.RTFBody);
 					}
 					catch { }
 					try
 					{
-						PWriter.SetString(InterComFields.TSUSERPROPS.ToString(), GetUserProp(objMailItem));
+						PWriter.SetString(InterComFields.UserProps.ToString(), GetUserProp(objMailItem));
 					}
 					catch { }
 
@@ -894,12 +894,12 @@ namespace Ch.WelroRio.DorriLia
 			// answered unchanged.
 			if (!entryID.IsFilled())
 				return;
-			string path = drrParam.GetString(InterComFields.PATH.ToString());
+			string path = drrParam.GetString(InterComFields.FilePath.ToString());
 			if (!path.IsFilled())
 				return;
 			switch (PTyp)
 			{
-				case InterComTyp.Appointment:
+				case InterComTyp.App:
 					SaveAsApp(entryID, path);
 					break;
 				case InterComTyp.Task:
@@ -1019,14 +1019,14 @@ namespace Ch.WelroRio.DorriLia
 			try
 			{
 				SafeAppointmentItem objAppointmentItem = OpenRedemption(oItem);
-				string recivent = this.PReader.GetString(InterComFields.TERMINRECIPENTS.ToString());
+				string recivent = this.PReader.GetString(InterComFields.TerminRecipients.ToString());
 				// One trailing ';' run is trimmed from the request value; the whole remaining
 				// string is passed to Recipients.Add as one entry.
 				objAppointmentItem.Recipients.Add(recivent.TrimEnd(';'));
 				// The change is saved in Outlook before the item is written to TEMPPATH, so the
 				// file holds the new recipient.
 				oItem.Save();
-				string path = this.PReader.GetString(InterComFields.TEMPPATH.ToString());
+				string path = this.PReader.GetString(InterComFields.MsgPath.ToString());
 				objAppointmentItem.SaveAs(path, Type.Missing);
 			}
 			catch (Exception ex)
@@ -1055,10 +1055,10 @@ namespace Ch.WelroRio.DorriLia
 			try
 			{
 				SafeMailItem objMailItem = OpenRedemption(oItem);
-				string recivent = this.PReader.GetString(InterComFields.MAILRECIPENTS.ToString());
+				string recivent = this.PReader.GetString(InterComFields.MailRecipients.ToString());
 				objMailItem.Recipients.Add(recivent.TrimEnd(';'));
 				oItem.Save();
-				string path = this.PReader.GetString(InterComFields.TEMPPATH.ToString());
+				string path = this.PReader.GetString(InterComFields.MsgPath.ToString());
 				objMailItem.SaveAs(path, Type.Missing);
 			}
 			catch (Exception ex)
@@ -1082,25 +1082,25 @@ namespace Ch.WelroRio.DorriLia
 		/// </summary>
 		void SetUserProps()
 		{
-			int iType = this.PReader.GetInt32(InterComFields.TYP.ToString(), -1);
+			int iType = this.PReader.GetInt32(InterComFields.ItemTyp.ToString(), -1);
 			// The type is switched on as a raw int here, unlike PTyp elsewhere, so an unknown
 			// value simply matches no case.
 			switch (iType)
 			{
-				case (int)InterComTyp.Appointment:
+				case (int)InterComTyp.App:
 					{
 						AppointmentItem oItem = GetAppointmentItem(this.PEntryID, false);
 						try
 						{
-							string propValue = this.PReader.GetString(InterComFields.TSUSERPROPS.ToString());
+							string propValue = this.PReader.GetString(InterComFields.UserProps.ToString());
 							SafeAppointmentItem objAppointmentItem = OpenRedemption(oItem);
 							// The named property is resolved through the fixed GUID in
-							// userPropTSItemID with the name TSUSERPROPS. GetUserProp must use the
+							// userPropTSItemID with the name UserProps. GetUserProp must use the
 							// same pair, or the value written here cannot be read back.
-							int fieldnumber = objAppointmentItem.GetIDsFromNames(userPropTSItemID, InterComFields.TSUSERPROPS.ToString());
+							int fieldnumber = objAppointmentItem.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
 							objAppointmentItem.Fields[fieldnumber] = propValue;
 							oItem.Save();
-							string path = this.PReader.GetString(InterComFields.TEMPPATH.ToString());
+							string path = this.PReader.GetString(InterComFields.MsgPath.ToString());
 							objAppointmentItem.SaveAs(path, Type.Missing);
 						}
 						catch (Exception ex)
@@ -1125,12 +1125,12 @@ namespace Ch.WelroRio.DorriLia
 						TaskItem oItem = GetTaskItem(this.PEntryID, false);
 						try
 						{
-							string propValue = this.PReader.GetString(InterComFields.TSUSERPROPS.ToString());
+							string propValue = this.PReader.GetString(InterComFields.UserProps.ToString());
 							SafeTaskItem objTaskItem = OpenRedemption(oItem);
-							int fieldnumber = objTaskItem.GetIDsFromNames(userPropTSItemID, InterComFields.TSUSERPROPS.ToString());
+							int fieldnumber = objTaskItem.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
 							objTaskItem.Fields[fieldnumber] = propValue;
 							oItem.Save();
-							string path = this.PReader.GetString(InterComFields.TEMPPATH.ToString());
+							string path = this.PReader.GetString(InterComFields.MsgPath.ToString());
 							objTaskItem.SaveAs(path, Type.Missing);
 						}
 						catch (Exception ex)
@@ -1155,12 +1155,12 @@ namespace Ch.WelroRio.DorriLia
 						MailItem oItem = GetMailItem(this.PEntryID, false);
 						try
 						{
-							string propValue = this.PReader.GetString(InterComFields.TSUSERPROPS.ToString());
+							string propValue = this.PReader.GetString(InterComFields.UserProps.ToString());
 							SafeMailItem objMailItem = OpenRedemption(oItem);
-							int fieldnumber = objMailItem.GetIDsFromNames(userPropTSItemID, InterComFields.TSUSERPROPS.ToString());
+							int fieldnumber = objMailItem.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
 							objMailItem.Fields[fieldnumber] = propValue;
 							oItem.Save();
-							string path = this.PReader.GetString(InterComFields.TEMPPATH.ToString());
+							string path = this.PReader.GetString(InterComFields.MsgPath.ToString());
 							objMailItem.SaveAs(path, Type.Missing);
 						}
 						catch (Exception ex)
@@ -1186,23 +1186,23 @@ namespace Ch.WelroRio.DorriLia
 
 		private string GetUserProp( SafeAppointmentItem pApp)
 		{
-			int fieldnumber = pApp.GetIDsFromNames(userPropTSItemID, InterComFields.TSUSERPROPS.ToString());
+			int fieldnumber = pApp.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
 			// The cast assumes the property holds a string; any other content throws, and
-			// GetFields leaves TSUSERPROPS unwritten.
+			// GetFields leaves UserProps unwritten.
 			String tsinfo = (String)pApp.Fields[fieldnumber];
 			return tsinfo;
 		}
 
 		private string GetUserProp(SafeTaskItem pTask)
 		{
-			int fieldnumber = pTask.GetIDsFromNames(userPropTSItemID, InterComFields.TSUSERPROPS.ToString());
+			int fieldnumber = pTask.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
 			String tsinfo = (String)pTask.Fields[fieldnumber];
 			return tsinfo;
 		}
 
 		private string GetUserProp(SafeMailItem pMail)
 		{
-			int fieldnumber = pMail.GetIDsFromNames(userPropTSItemID, InterComFields.TSUSERPROPS.ToString());
+			int fieldnumber = pMail.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
 			String tsinfo = (String)pMail.Fields[fieldnumber];
 			return tsinfo;
 		}

@@ -50,6 +50,7 @@ namespace Ch.Norrolix.Services
         {
             Function,
             OutlookEntryID,
+            EntryID = OutlookEntryID,
             ItemTyp,
             Subject,
             HtmlBody,
@@ -70,7 +71,14 @@ namespace Ch.Norrolix.Services
             FilePath,
             MsgPath,
             NorrolixID,
-            DeleteMailFromSentFolder
+            FieldNameForNorrolixID = NorrolixID,
+            NorrolixEntryID = NorrolixID,
+            PID = NorrolixID,
+            DeleteMailFromSentFolder,
+            FieldNameForMoveFromSentbox = DeleteMailFromSentFolder,
+            SentFromProduct = DeleteMailFromSentFolder,
+            Added_NorrolixEmail,
+            UserProps
         }
 
         /// <summary>
@@ -83,7 +91,8 @@ namespace Ch.Norrolix.Services
 
         public enum InterComTyp
         {
-            App = 1, Task = 2, Mail = 3
+            OUTLOOK = 0, App = 1, Task = 2, Mail = 3,
+            Termin = App, Aufgabe = Task, EMail = Mail
         }
 
         public enum OutlookDataAction : short

@@ -502,7 +502,7 @@ namespace Ch.WelroRio.OutlookWrapper
             {
                 if (drr == null)
                 {
-                    DataRowWriter drw = CreateWriter(IntercomFunc.GetProperties);
+                    DataRowWriter drw = CreateWriter(IntercomFunc.GetAllFields);
                     StartProc(drw);
                     DataSet ds = new DataSet();
                     ds.ReadXml(PPathXml, XmlReadMode.Auto);
@@ -1391,7 +1391,7 @@ namespace Ch.WelroRio.OutlookWrapper
             string val = "";
             if (PUseProc)
             {
-                val = PReader.GetString(InterComFields.HTMLBody.ToString(), "");
+                val = PReader.GetString(InterComFields.HtmlBody.ToString(), "");
             }
             else
             {
@@ -1422,7 +1422,7 @@ namespace Ch.WelroRio.OutlookWrapper
             string val = "";
             if (PUseProc)
             {
-                val = PReader.GetString(InterComFields.RTFBody.ToString(), "");
+                val = PReader.GetString(InterComFields.RtfBody.ToString(), "");
             }
             else
             {
@@ -1490,7 +1490,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                return PReader.GetString(InterComFields.TaskOwner.ToString(), "");
+                return PReader.GetString(InterComFields.Owner.ToString(), "");
             }
             else
             {
@@ -1737,10 +1737,10 @@ namespace Ch.WelroRio.OutlookWrapper
                 appItem.Start = new DateTime(2032,1,1,23,0,0);
                 appItem.Save();
 
-                DataRowWriter drw = CreateWriter(IntercomFunc.SetAttendees);
+                DataRowWriter drw = CreateWriter(IntercomFunc.SetTerminRecipients);
                 SetValue(drw, InterComFields.TerminRecipients, pItem.PTerminRecipients.TrimEnd(new char[] { ';' }));
                 SetValue(drw, InterComFields.EntryID, appItem.EntryID);
-                SetValue(drw, InterComFields.Filepath, file);
+                SetValue(drw, InterComFields.MsgPath, file);
                 StartProc(drw);
 
                 appItem = OutlookWrapper.CreateFromTemplateAppointment(file);
@@ -1802,10 +1802,10 @@ namespace Ch.WelroRio.OutlookWrapper
                 string file = PPathMsg;
                 mailItem.Save();
 
-                DataRowWriter drw = CreateWriter(IntercomFunc.SetRecipients);
+                DataRowWriter drw = CreateWriter(IntercomFunc.SetMailRecipients);
                 SetValue(drw, InterComFields.MailRecipients, pItem.PMailRecipients.TrimEnd(new char[] { ';' }));
                 SetValue(drw, InterComFields.EntryID, mailItem.EntryID);
-                SetValue(drw, InterComFields.Filepath, file);
+                SetValue(drw, InterComFields.MsgPath, file);
                 StartProc(drw);
 
                 mailItem = OutlookWrapper.CreateFromTemplateMail(file);
@@ -1853,7 +1853,7 @@ namespace Ch.WelroRio.OutlookWrapper
             if (PUseProc)
             {
                 DataRowWriter drw = CreateWriter(IntercomFunc.SaveAs);
-                SetValue(drw, InterComFields.SavePath, pSavePath);
+                SetValue(drw, InterComFields.FilePath, pSavePath);
                 StartProc(drw, true);
             }
             else
@@ -1904,7 +1904,7 @@ namespace Ch.WelroRio.OutlookWrapper
                     {
                         return false;
                     }
-                    DataRowWriter drw = CreateWriter(IntercomFunc.Send);
+                    DataRowWriter drw = CreateWriter(IntercomFunc.SendMail);
                     StartProc(drw, true);
                     return true;
                 }
