@@ -125,7 +125,7 @@ namespace Ch.WelroRio.DorriLia
 			get
 			{
 				int iTyp = PReader.GetInt32(InterComFields.ItemTyp.ToString(), -1);
-				// A missing TYP gives -1. Enum.Parse turns a numeric string into the enum even
+				// A missing ItemTyp gives -1. Enum.Parse turns a numeric string into the enum even
 				// when no member has that value, so an unknown type falls through every switch
 				// instead of throwing.
 				InterComTyp ret = (InterComTyp)Enum.Parse(typeof(InterComTyp), ((int)iTyp).ToString());
@@ -1023,7 +1023,7 @@ namespace Ch.WelroRio.DorriLia
 				// One trailing ';' run is trimmed from the request value; the whole remaining
 				// string is passed to Recipients.Add as one entry.
 				objAppointmentItem.Recipients.Add(recivent.TrimEnd(';'));
-				// The change is saved in Outlook before the item is written to TEMPPATH, so the
+				// The change is saved in Outlook before the item is written to MsgPath, so the
 				// file holds the new recipient.
 				oItem.Save();
 				string path = this.PReader.GetString(InterComFields.MsgPath.ToString());

@@ -494,7 +494,7 @@ namespace Ch.WelroRio.OutlookWrapper
         /// <returns></returns>
         private DataRowReader PReader
         {
-            // One GetProperties round trip per instance. The whole answer is cached in drr and
+            // One GetAllFields round trip per instance. The whole answer is cached in drr and
             // every later getter reads from it, so values reflect the item as it was at the first
             // read. The answer file is then deleted and pathXml reset, so the next request gets a
             // fresh name.
