@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Configuration;
 using System.Collections;
 using System.Data;
@@ -489,7 +490,7 @@ namespace Ch.QuaroRa
                 return retStr;
             }
 
-            retStr = ConfigurationManager.AppSettings.Get(pAppKeyOrAttrName);
+            retStr = setValues.Get(pAppKeyOrAttrName) ?? ConfigurationManager.AppSettings.Get(pAppKeyOrAttrName);
             if (!StringHandler.IsFilled(retStr))
             {
                 // Only null is replaced; whitespace or empty values pass through unchanged.
@@ -548,7 +549,7 @@ namespace Ch.QuaroRa
         {
             if (pIgnoreIfExists)
             {
-                foreach (string key in ConfigurationManager.AppSettings.AllKeys)
+                foreach (string key in ConfigurationManager.AppSettings.AllKeys.Concat(setValues.AllKeys))
                 {
                     if (key.ToLower() == pAppKeyOrAttrName.ToLower())
                     {
@@ -557,8 +558,18 @@ namespace Ch.QuaroRa
                 }
             }
 
-            ConfigurationManager.AppSettings.Set(pAppKeyOrAttrName, pValue);
+            try
+            {
+                ConfigurationManager.AppSettings.Set(pAppKeyOrAttrName, pValue);
+            }
+            catch (NotSupportedException)
+            {
+                // Mono hands out a new, read-only copy of the app settings on every access, where
+                // .NET Framework lets them be set in memory; the value is kept here instead.
+                setValues.Set(pAppKeyOrAttrName, pValue);
+            }
         }
+        private static readonly System.Collections.Specialized.NameValueCollection setValues = new System.Collections.Specialized.NameValueCollection();
         public static string GetDeCrypted(string pValue, bool pStrong)
         {
             if (pStrong)
