@@ -101,5 +101,36 @@ namespace Enterprise.Tests.SqlServer
             Assert.False(handler.PHasTransaction);
             Assert.Equal(2, DataBaseFactory.GetScalar(NewHandler(), "select count(*) from Auftrag"));
         }
+
+        [Fact]
+        public void TheCatalogSeesTheNewTableItsColumnsAndKey()
+        {
+            DataBaseHandler handler = NewHandler();
+            Assert.False(DataBaseFactory.Exists(handler, "Vertrag"));
+            CreateTable(handler, "Vertrag");
+
+            Assert.True(DataBaseFactory.Exists(handler, "Vertrag"));
+            Assert.True(DataBaseFactory.Exists(handler, "Vertrag", "Betrag"));
+            Assert.False(DataBaseFactory.Exists(handler, "Vertrag", "Fehlt"));
+            Assert.Equal(new[] { "ID" }, DataBaseFactory.GetPks(handler, "Vertrag"));
+            DataTable schema = DataBaseFactory.GetSchema(handler, "Vertrag");
+            Assert.Equal(4, schema.Columns.Count);
+            Assert.True(schema.Columns["ID"].AutoIncrement);
+            Assert.Equal(typeof(byte[]), schema.Columns["rowid"].DataType);
+            Assert.Equal("ID", schema.PrimaryKey[0].ColumnName);
+        }
+
+        [Fact]
+        public void AServerErrorComesAsSqlExceptionAndTheTransactionStillRollsBack()
+        {
+            DataBaseHandler handler = NewHandler();
+            CreateTable(handler, "Rechnung");
+            handler.BeginTransaction();
+            Insert(handler, "Rechnung", "erste");
+            Assert.Throws<System.Data.SqlClient.SqlException>(
+                () => DataBaseFactory.ExecuteCommand(handler, "insert into RechnungFehlt (Name) values ('weg')"));
+            handler.Rollback();
+            Assert.Equal(0, DataBaseFactory.GetScalar(NewHandler(), "select count(*) from Rechnung"));
+        }
     }
 }
