@@ -158,6 +158,7 @@ namespace Janus.Windows.GridEX
             CheckBoxTrueValue = true;
             CheckBoxFalseValue = false;
             ValueList = new GridEXValueListItemCollection();
+            ValueList.Changed = Changed;
             HeaderStyle = new GridEXFormatStyle();
         }
 
@@ -178,8 +179,10 @@ namespace Janus.Windows.GridEX
         public int Width { get { return width; } set { if (width != value) { width = value; Changed(); } } }
         public int Position { get { return position < 0 ? Index : position; } set { position = value; Changed(); } }
         public string FormatString { get { return formatString; } set { formatString = value; Changed(); } }
-        public ColumnType ColumnType { get; set; }
-        public EditType EditType { get; set; }
+        public ColumnType ColumnType { get { return columnType; } set { if (columnType != value) { columnType = value; Changed(); } } }
+        public EditType EditType { get { return editType; } set { if (editType != value) { editType = value; Changed(); } } }
+        private ColumnType columnType;
+        private EditType editType;
         /// <summary>The type of the values; taken from the bound field unless set.</summary>
         public Type Type { get { return type ?? typeof(string); } set { type = value; typeSet = value != null; } }
         private Type type;
@@ -411,8 +414,13 @@ namespace Janus.Windows.GridEX
         private bool Test(GridEXRow pRow)
         {
             object value = pRow.GetValue(Column);
-            string text = Convert.ToString(value);
+            string text = Column.HasValueList || Column.DropDown != null || !string.IsNullOrEmpty(Column.FormatString) ? pRow.GetText(Column) : Convert.ToString(value);
             string v1 = Convert.ToString(Value1);
+            if (Value1 is string && value != null && !(value is string) && (ConditionOperator == ConditionOperator.Equal || ConditionOperator == ConditionOperator.NotEqual))
+            {
+                bool same = string.Equals(text, v1, StringComparison.CurrentCultureIgnoreCase) || Compare(value, Value1) == 0;
+                return ConditionOperator == ConditionOperator.Equal ? same : !same;
+            }
             switch (ConditionOperator)
             {
                 case ConditionOperator.Equal: return Compare(value, Value1) == 0;

@@ -244,26 +244,26 @@ namespace Ch.WelroRio.OutlookWrapper
                     {
                         // Configured DLL paths that do not exist are replaced by the copies in the
                         // product folder; existing paths are kept.
-                        if (!File.Exists(RedemptionLoader.DllLocation64Bit))
+                        if (!File.Exists(Interop.Redemption.RedemptionLoader.DllLocation64Bit))
                         {
-                            RedemptionLoader.DllLocation64Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption64.dll");
+                            Interop.Redemption.RedemptionLoader.DllLocation64Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption64.dll");
                         }
-                        if (!File.Exists(RedemptionLoader.DllLocation32Bit))
+                        if (!File.Exists(Interop.Redemption.RedemptionLoader.DllLocation32Bit))
                         {
-                            RedemptionLoader.DllLocation32Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption.dll");
+                            Interop.Redemption.RedemptionLoader.DllLocation32Bit = Path.Combine(ConfigurationBase.PInstance.PProdFolder.FullName, "Redemption.dll");
                         }
 
                         if (NorrolixDevCheck.PIsNorrolixDeveloper || NorrolixDevCheck.PIsInNorrolixNetwork)
                         {
-                            LoggerIG.Info(typeof(RedemptionIG), "Redemption32: {0}", RedemptionLoader.DllLocation32Bit);
-                            LoggerIG.Info(typeof(RedemptionIG), "Redemption64: {0}", RedemptionLoader.DllLocation64Bit);
+                            LoggerIG.Info(typeof(RedemptionIG), "Redemption32: {0}", Interop.Redemption.RedemptionLoader.DllLocation32Bit);
+                            LoggerIG.Info(typeof(RedemptionIG), "Redemption64: {0}", Interop.Redemption.RedemptionLoader.DllLocation64Bit);
                         }
 
                         // Logs on with the default profile first. If that throws, it logs on to
                         // the Exchange mailbox of the Windows user on the configured server. If
                         // both fail, control lands in the catch below and moves on to the helper
                         // exes.
-                        session = RedemptionLoader.new_RDOSession();
+                        session = Interop.Redemption.RedemptionLoader.new_RDOSession();
                         try { session.Logon(); }
                         catch
                         {
@@ -274,7 +274,7 @@ namespace Ch.WelroRio.OutlookWrapper
                         // Creating a safe item as well checks that the safe-item classes load
                         // in-process before Direct is chosen. Returning here still runs the
                         // finally block, which logs Direct and stores no user setting.
-                        Interop.Redemption.SafeAppointmentItem app = RedemptionLoader.new_SafeAppointmentItem();
+                        Interop.Redemption.SafeAppointmentItem app = Interop.Redemption.RedemptionLoader.new_SafeAppointmentItem();
                         LoggerIG.Info(typeof(RedemptionIG), "Redemption via direct", LoggerIG.Priority.ALERT);
                         callMode = CallMode.Direct;
                         return;
@@ -494,7 +494,7 @@ namespace Ch.WelroRio.OutlookWrapper
         /// <returns></returns>
         private DataRowReader PReader
         {
-            // One GetProperties round trip per instance. The whole answer is cached in drr and
+            // One GetAllFields round trip per instance. The whole answer is cached in drr and
             // every later getter reads from it, so values reflect the item as it was at the first
             // read. The answer file is then deleted and pathXml reset, so the next request gets a
             // fresh name.
@@ -502,7 +502,7 @@ namespace Ch.WelroRio.OutlookWrapper
             {
                 if (drr == null)
                 {
-                    DataRowWriter drw = CreateWriter(IntercomFunc.GetProperties);
+                    DataRowWriter drw = CreateWriter(IntercomFunc.GetAllFields);
                     StartProc(drw);
                     DataSet ds = new DataSet();
                     ds.ReadXml(PPathXml, XmlReadMode.Auto);
@@ -546,7 +546,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (sAppItem == null)
             {
-                sAppItem = RedemptionLoader.new_SafeAppointmentItem();
+                sAppItem = Interop.Redemption.RedemptionLoader.new_SafeAppointmentItem();
                 sAppItem.Item = pItem;
             }
             return sAppItem;
@@ -556,7 +556,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (sTaskItem == null)
             {
-                sTaskItem = RedemptionLoader.new_SafeTaskItem();
+                sTaskItem = Interop.Redemption.RedemptionLoader.new_SafeTaskItem();
                 sTaskItem.Item = pItem;
             }
             return sTaskItem;
@@ -566,7 +566,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (sMailItem == null)
             {
-                sMailItem = RedemptionLoader.new_SafeMailItem();
+                sMailItem = Interop.Redemption.RedemptionLoader.new_SafeMailItem();
                 sMailItem.Item = pItem;
             }
             return sMailItem;
@@ -1026,7 +1026,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (pItem.UserProperties[pPropName] != null)
             {
-                return pItem.UserProperties[pPropName].Value;
+                return (string)pItem.UserProperties[pPropName].Value;
             }
             return null;
         }
@@ -1034,7 +1034,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (pItem.UserProperties[pPropName] != null)
             {
-                return pItem.UserProperties[pPropName].Value;
+                return (string)pItem.UserProperties[pPropName].Value;
             }
             return null;
         }
@@ -1042,7 +1042,7 @@ namespace Ch.WelroRio.OutlookWrapper
         {
             if (pItem.UserProperties[pPropName] != null)
             {
-                return pItem.UserProperties[pPropName].Value;
+                return (string)pItem.UserProperties[pPropName].Value;
             }
             return null;
         }
@@ -1391,7 +1391,7 @@ namespace Ch.WelroRio.OutlookWrapper
             string val = "";
             if (PUseProc)
             {
-                val = PReader.GetString(InterComFields.HTMLBody.ToString(), "");
+                val = PReader.GetString(InterComFields.HtmlBody.ToString(), "");
             }
             else
             {
@@ -1422,7 +1422,7 @@ namespace Ch.WelroRio.OutlookWrapper
             string val = "";
             if (PUseProc)
             {
-                val = PReader.GetString(InterComFields.RTFBody.ToString(), "");
+                val = PReader.GetString(InterComFields.RtfBody.ToString(), "");
             }
             else
             {
@@ -1490,7 +1490,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                return PReader.GetString(InterComFields.TaskOwner.ToString(), "");
+                return PReader.GetString(InterComFields.Owner.ToString(), "");
             }
             else
             {
@@ -1737,10 +1737,10 @@ namespace Ch.WelroRio.OutlookWrapper
                 appItem.Start = new DateTime(2032,1,1,23,0,0);
                 appItem.Save();
 
-                DataRowWriter drw = CreateWriter(IntercomFunc.SetAttendees);
+                DataRowWriter drw = CreateWriter(IntercomFunc.SetTerminRecipients);
                 SetValue(drw, InterComFields.TerminRecipients, pItem.PTerminRecipients.TrimEnd(new char[] { ';' }));
                 SetValue(drw, InterComFields.EntryID, appItem.EntryID);
-                SetValue(drw, InterComFields.Filepath, file);
+                SetValue(drw, InterComFields.MsgPath, file);
                 StartProc(drw);
 
                 appItem = OutlookWrapper.CreateFromTemplateAppointment(file);
@@ -1802,10 +1802,10 @@ namespace Ch.WelroRio.OutlookWrapper
                 string file = PPathMsg;
                 mailItem.Save();
 
-                DataRowWriter drw = CreateWriter(IntercomFunc.SetRecipients);
+                DataRowWriter drw = CreateWriter(IntercomFunc.SetMailRecipients);
                 SetValue(drw, InterComFields.MailRecipients, pItem.PMailRecipients.TrimEnd(new char[] { ';' }));
                 SetValue(drw, InterComFields.EntryID, mailItem.EntryID);
-                SetValue(drw, InterComFields.Filepath, file);
+                SetValue(drw, InterComFields.MsgPath, file);
                 StartProc(drw);
 
                 mailItem = OutlookWrapper.CreateFromTemplateMail(file);
@@ -1853,7 +1853,7 @@ namespace Ch.WelroRio.OutlookWrapper
             if (PUseProc)
             {
                 DataRowWriter drw = CreateWriter(IntercomFunc.SaveAs);
-                SetValue(drw, InterComFields.SavePath, pSavePath);
+                SetValue(drw, InterComFields.FilePath, pSavePath);
                 StartProc(drw, true);
             }
             else
@@ -1904,7 +1904,7 @@ namespace Ch.WelroRio.OutlookWrapper
                     {
                         return false;
                     }
-                    DataRowWriter drw = CreateWriter(IntercomFunc.Send);
+                    DataRowWriter drw = CreateWriter(IntercomFunc.SendMail);
                     StartProc(drw, true);
                     return true;
                 }
