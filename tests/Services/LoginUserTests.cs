@@ -41,5 +41,16 @@ namespace Enterprise.Tests.Services
             Assert.Equal(17, clone.PBenutzerID);
             LoginUser.PUserInfo = null;
         }
+
+        [Fact]
+        public void SuperAdminIdGetsItsFixedDataButNoPasswordOpensIt()
+        {
+            UserInfo admin = ISServices.GetUserInfo(int.MaxValue);
+
+            Assert.Equal("s", admin.PLogin);
+            Assert.Equal("SuperAdmin SuperAdmin", admin.PBenutzerNameVorname);
+            Assert.True(admin.PIsSuperAdmin);
+            Assert.False(ISServices.VerifyPassword("s", admin));
+        }
     }
 }
