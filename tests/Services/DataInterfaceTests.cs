@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using Ch.Norrolix.Services;
+using Xunit;
+
+namespace Enterprise.Tests.Services
+{
+    public class DataInterfaceTests
+    {
+        [Fact]
+        public void SavedFileLoadsBackWithParametersIdAndKeysButNotTheUnsavedOnes()
+        {
+            DataInterface di = new DataInterface();
+            di.PParamString1 = "Dossier";
+            di.PParamInt2 = 42;
+            di.PParamBool3 = true;
+            di.PNonSerializedParamString1 = "not saved";
+            di.AddKey(new PDKey(1, 12, 3));
+            FileInfo file = new FileInfo(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "di.xml"));
+
+            di.WriteTo(file);
+            DataInterface back = DataInterface.GetFrom(file);
+
+            Assert.Equal("Dossier", back.PParamString1);
+            Assert.Equal(42, back.PParamInt2);
+            Assert.True(back.PParamBool3);
+            Assert.Equal(-1, back.PParamInt1);
+            Assert.Equal(di.PID, back.PID);
+            Assert.Equal("", back.PNonSerializedParamString1);
+            Assert.Equal(12, back.GetLastPDKey(1).PObjTypNr);
+            file.Directory.Delete(true);
+        }
+    }
+}

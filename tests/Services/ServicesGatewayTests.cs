@@ -1,0 +1,38 @@
+using Ch.Norrolix.Services;
+using Xunit;
+
+namespace Enterprise.Tests.Services
+{
+    public class ServicesGatewayTests
+    {
+        [Fact]
+        public void GatewayWithoutItsModuleAnswersNeutralValues()
+        {
+            Assert.False(FDServices.PConnected);
+            Assert.Empty(FDServices.GetAllThemen());
+            Assert.Empty(FDServices.GetVerlaufForPartner(new IGKeyInt(1000, 5)));
+        }
+
+        [Fact]
+        public void CreatorWithoutItsModuleHandsBackADummyOfTheInterface()
+        {
+            IPDDokTyp dokTyp = IPDServiceCreator.CreateIPDDokTyp();
+
+            Assert.NotNull(dokTyp);
+            Assert.IsAssignableFrom<IPDDokTypBase>(dokTyp);
+        }
+
+        [Fact]
+        public void StartUseCaseDispatchesByPrefix()
+        {
+            UseCaseStartInfo rp = new UseCaseStartInfo(IGUseCaseName.RP_CrystalReportDrucken_Print, ProcessTyp.Print);
+            UseCaseStartInfo unknown = new UseCaseStartInfo(IGUseCaseName.PRINT1, ProcessTyp.Print);
+
+            // RP goes to RPServices, which hands the start info back while no report module runs.
+            Assert.Same(rp, ISServices.StartUseCase(null, rp, new DataInterface()));
+            UseCaseStartInfo none = ISServices.StartUseCase(null, unknown, new DataInterface());
+            Assert.NotSame(unknown, none);
+            Assert.Equal(IGUseCaseName.None, none.PUseCaseName);
+        }
+    }
+}
