@@ -49,7 +49,7 @@ namespace Janus.Windows.GridEX
         public int ChildRowCount { get { return children == null ? 0 : children.Count; } }
         public int Children { get { return ChildRowCount; } }
         public string CardCaptionText { get; set; }
-        public GridEXFormatStyle RowStyle { get { return rowStyle ?? (rowStyle = new GridEXFormatStyle()); } set { rowStyle = value; } }
+        public GridEXFormatStyle RowStyle { get { return rowStyle; } set { rowStyle = value; grid.InvalidateRow(this); } }
         internal bool HasRowStyle { get { return rowStyle != null && !rowStyle.IsEmpty; } }
 
         public GridEXCellCollection Cells { get { return cells ?? (cells = new GridEXCellCollection(this)); } }
@@ -59,6 +59,10 @@ namespace Janus.Windows.GridEX
         public bool BeginEdit() { (dataRow as IEditableObject)?.BeginEdit(); return true; }
         public void EndEdit() { (dataRow as IEditableObject)?.EndEdit(); grid.InvalidateRow(this); }
         public void Delete() { grid.DeleteRow(this); }
+
+        internal bool HasValues { get { return unbound != null && unbound.Count > 0; } }
+        internal bool HasValue(GridEXColumn pColumn) { return unbound != null && unbound.ContainsKey(pColumn); }
+        internal void ClearValues() { unbound = null; }
 
         /// <summary>The value of the column in this row: from the bound item, or the unbound store.</summary>
         internal object GetValue(GridEXColumn pColumn)
@@ -125,7 +129,7 @@ namespace Janus.Windows.GridEX
         public int ImageIndex { get; set; }
         public System.Drawing.Image Image { get; set; }
         public bool Selected { get { return row.Selected; } }
-        public GridEXFormatStyle FormatStyle { get { return formatStyle ?? (formatStyle = new GridEXFormatStyle()); } set { formatStyle = value; } }
+        public GridEXFormatStyle FormatStyle { get { return formatStyle; } set { formatStyle = value; row.GridEX.InvalidateRow(row); } }
         internal bool HasFormatStyle { get { return formatStyle != null && !formatStyle.IsEmpty; } }
         public override string ToString() { return Text; }
     }
