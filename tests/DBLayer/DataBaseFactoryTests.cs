@@ -94,5 +94,36 @@ namespace Enterprise.Tests.DBLayer
             Assert.Equal("dbo.", DataBaseFactory.GetDBO(handler));
             Assert.Equal("[dbo].", DataBaseFactory.GetDBO(handler, true));
         }
+        [Fact]
+        public void SchemaQueriesSeeTheTableItsKeyAndColumns()
+        {
+            DataBaseHandler handler = new DataBaseHandler(StandIn.NewDatabase());
+            DataBaseFactory.ExecuteCommand(handler, "create table Person (ID int not null primary key, Name varchar(50) null)");
+
+            Assert.True(DataBaseFactory.Exists(handler, "Person"));
+            Assert.True(DataBaseFactory.Exists(handler, "Person", "Name"));
+            Assert.False(DataBaseFactory.Exists(handler, "Person", "Ort"));
+            Assert.Equal(new[] { "ID" }, DataBaseFactory.GetPks(handler, "Person").ToArray());
+            DataTable schema = DataBaseFactory.GetSchema(handler, "Person");
+            Assert.Equal("Person", schema.TableName);
+            Assert.Equal(50, schema.Columns["Name"].MaxLength);
+        }
+
+        [Fact]
+        public void StreamingReaderWalksTheRowsOnTheHandlersConnection()
+        {
+            DataBaseHandler handler = new DataBaseHandler(StandIn.NewDatabase());
+            DataBaseFactory.ExecuteCommand(handler, "create table Person (ID int not null primary key, Name varchar(50) null)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into Person (ID, Name) values (1, 'Muster')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into Person (ID, Name) values (2, 'Meier')");
+
+            DataRowReader reader = new DataRowReader("Person", handler, "order by ID");
+            string names = "";
+            while (reader.Next())
+            {
+                names += reader.GetString("Name", "") + ";";
+            }
+            Assert.Equal("Muster;Meier;", names);
+        }
     }
 }
