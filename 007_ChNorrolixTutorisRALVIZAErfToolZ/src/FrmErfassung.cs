@@ -11,9 +11,7 @@ using Janus.Windows.GridEX;
 using Ch.QuaroRa;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Common.Report;
-using Ch.Norrolix.Config;
 using System.IO;
-using Ch.Norrolix.Windows.Common.Interface;
 
 namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
 {

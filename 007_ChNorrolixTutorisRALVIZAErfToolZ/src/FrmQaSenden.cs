@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Ch.QuaroRa;
-using Ch.Norrolix.Services.TSServices;
+using static Ch.Norrolix.Services.TSServices;
 using Ch.WelroRio;
 using Ch.Norrolix.Windows.Common.Report;
 using Ch.Norrolix.Windows.Forms;
