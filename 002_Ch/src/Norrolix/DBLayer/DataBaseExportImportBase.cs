@@ -2244,7 +2244,10 @@ namespace Ch.Norrolix.DBLayer
 			NoInput = 1,
 			Ignored = 2,
 			Cancelled = 4,
-			Abort = 5
+			Abort = 5,
+			// Namen, unter denen der Import seinen Status setzt: nichts zu importieren, Fehler
+			exit = NoInput,
+			exception = Failed
 		}
 
 		public class ExportImportInfo

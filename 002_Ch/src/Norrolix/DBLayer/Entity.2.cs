@@ -652,6 +652,17 @@ namespace Ch.Norrolix.DBLayer
         /// </summary>
         public class ColumnInfo : IComparable
         {
+            /// <summary>
+            /// Form der älteren Entities ohne das Journal-Flag; die Spalte wird nicht ins Journal geschrieben.
+            /// </summary>
+            public ColumnInfo(int pIndex, string pColumnName, string pPropertyName, Type pPropertyType, Type pColumnType, SqlDbType pSqlType, int pSize, int pScale, string pFormat, int pEditSize, string pGridexPropNameView, string pGridexPropNameEntity,
+                bool pIsKey, bool pIsTimeStamp, bool pIsFK, bool pIsCUser, bool pIsMUser, bool pIsCDate, bool pIsMDate, bool pIsReleaseGuid, bool pIsBooleanProperty, bool pIsBooleanTextProperty, bool pIsNameVornameProperty, bool pIsFormattedDateProperty, bool pIsDateTimeValueProperty, bool pHasSharedColumn, bool pIsSetServiceObjectProperty, bool pIsGetServiceObjectProperty,
+                bool pIsVirtual, bool pNoUpdateDataRow, bool pAlwaysUpdateToFromDataRow, bool pOnImportIgnoreIfDateChanged, bool pOnImportIgnoreAlways, TableInfo pTableInfo)
+                : this(pIndex, pColumnName, pPropertyName, pPropertyType, pColumnType, pSqlType, pSize, pScale, pFormat, pEditSize, pGridexPropNameView, pGridexPropNameEntity,
+                pIsKey, pIsTimeStamp, pIsFK, pIsCUser, pIsMUser, pIsCDate, pIsMDate, pIsReleaseGuid, pIsBooleanProperty, pIsBooleanTextProperty, pIsNameVornameProperty, pIsFormattedDateProperty, pIsDateTimeValueProperty, pHasSharedColumn, pIsSetServiceObjectProperty, pIsGetServiceObjectProperty,
+                pIsVirtual, pNoUpdateDataRow, pAlwaysUpdateToFromDataRow, pOnImportIgnoreIfDateChanged, pOnImportIgnoreAlways, false, pTableInfo)
+            { }
+
             public ColumnInfo(int pIndex, string pColumnName, string pPropertyName, Type pPropertyType, Type pColumnType, SqlDbType pSqlType, int pSize, int pScale, string pFormat, int pEditSize, string pGridexPropNameView, string pGridexPropNameEntity,
                 bool pIsKey, bool pIsTimeStamp, bool pIsFK, bool pIsCUser, bool pIsMUser, bool pIsCDate, bool pIsMDate, bool pIsReleaseGuid, bool pIsBooleanProperty, bool pIsBooleanTextProperty, bool pIsNameVornameProperty, bool pIsFormattedDateProperty, bool pIsDateTimeValueProperty, bool pHasSharedColumn, bool pIsSetServiceObjectProperty, bool pIsGetServiceObjectProperty,
                 bool pIsVirtual, bool pNoUpdateDataRow, bool pAlwaysUpdateToFromDataRow, bool pOnImportIgnoreIfDateChanged, bool pOnImportIgnoreAlways, bool pWriteToJournal, TableInfo pTableInfo)

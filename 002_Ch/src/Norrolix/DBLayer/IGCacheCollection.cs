@@ -17,6 +17,11 @@ namespace Ch.Norrolix.DBLayer
 	/// </summary>
 	public class IGCacheCollection
 	{
+		/// <summary>
+		/// Cache-Typ, dessen Einträge nach einer Frist ohne Zugriff verfallen; jeder Zugriff
+		/// verlängert sie (SmartCache).
+		/// </summary>
+		public const IGCache.IGCacheTyp CCacheTypExtendLimited = IGCache.IGCacheTyp.SmartCache;
 
 		#region singleton
 
@@ -165,7 +170,7 @@ namespace Ch.Norrolix.DBLayer
 		/// and load arguments then have no effect. A new cache takes a stored setting of the same
 		/// name at once, so configuration loaded before creation still applies.
 		/// </summary>
-		public IGCache CreateCache(Type pEntityType, Type pEntitySetType, IGCache.IGCacheTyp pCacheType, int pSize, bool pLoadOnGetById)
+		public IGCache CreateCache(Type pEntityType, Type pEntitySetType, IGCache.IGCacheTyp pCacheType, int pSize = 500, bool pLoadOnGetById = false)
 		{
 			IGCache cache = null;
 			if (!caches.ContainsKey(pEntityType))
