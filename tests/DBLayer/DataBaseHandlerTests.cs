@@ -63,5 +63,17 @@ namespace Enterprise.Tests.DBLayer
             outer.Rollback();
             Assert.Equal(0, Count(conn));
         }
+        [Fact]
+        public void ExecuteTransactionCommitsByItselfAndEndsItsTransactionOnError()
+        {
+            ConnectionStringHandler conn;
+            DataBaseHandler handler = NewTable(out conn);
+
+            DataBaseFactory.ExecuteTransaction(conn, "insert into Person (ID, Name) values (1, 'Muster')");
+            Assert.Equal(1, Count(conn));
+
+            Assert.ThrowsAny<System.Exception>(() => DataBaseFactory.ExecuteTransaction(handler, "insert into Nirgends (ID) values (1)"));
+            Assert.False(handler.PHasTransaction);
+        }
     }
 }
