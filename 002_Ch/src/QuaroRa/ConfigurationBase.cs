@@ -753,7 +753,7 @@ namespace Ch.QuaroRa
                 if (StringHandler.IsFilled(cnn))
                 {
                     PDbConName = aktName;
-                    SetConnectionStringHandler();
+                    connHandler = new ConnectionStringHandler(cnn, aktType);
                 }
                 else
                     connHandler = new ConnectionStringHandler(aktName, aktType);

@@ -9,7 +9,7 @@ namespace Ch.QuaroRa
 	/// <summary>
 	/// Summary description for DataHelper.
 	/// </summary>
-	public class DataHelper
+	public static class DataHelper
 	{
 		/// <summary>
 		/// removes all errors in DataRows of all tables in the DataSet
@@ -361,7 +361,7 @@ namespace Ch.QuaroRa
 			AddNewColumn(table,pNewColumnName, pType);
 		}
 
-		public static void AddNewColumn(DataTable pTable, string pNewColumnName)
+		public static void AddNewColumn(this DataTable pTable, string pNewColumnName)
 		{
 			AddNewColumn(pTable, pNewColumnName, null);
 		}
@@ -385,7 +385,7 @@ namespace Ch.QuaroRa
 			}
 		}
 
-		public static void AddNewColumn(DataTable pTable, string pNewColumnName, Type pType)
+		public static void AddNewColumn(this DataTable pTable, string pNewColumnName, Type pType)
 		{
 			// if allready exists, skipp
 			if(pTable.Columns.Contains(pNewColumnName))
