@@ -671,6 +671,26 @@ namespace Ch.Norrolix.DBLayer
                 pNoUpdateDataRow, pAlwaysUpdateToFromDataRow, pOnImportIgnoreIfDateChanged, pOnImportIgnoreAlways, pWriteToJournal, pTableInfo)
             { }
 
+            /// <summary>
+            /// Form neuerer Entities mit einem bzw. zwei weiteren Flags hinter dem Journal-Flag; die Klasse wertet sie nicht aus
+            /// (die generierten Aufrufe übergeben dort immer false).
+            /// </summary>
+            public ColumnInfo(int pIndex, string pColumnName, string pPropertyName, Type pPropertyType, Type pColumnType, SqlDbType pSqlType, int pSize, int pScale, string pFormat, int pEditSize, string pGridexPropNameView, string pGridexPropNameEntity,
+                bool pIsKey, bool pIsTimeStamp, bool pIsFK, bool pIsCUser, bool pIsMUser, bool pIsCDate, bool pIsMDate, bool pIsReleaseGuid, bool pIsCaptionKeyCol, bool pIsBooleanProperty, bool pIsBooleanTextProperty, bool pIsNameVornameProperty, bool pIsFormattedDateProperty, bool pIsDateTimeValueProperty, bool pHasSharedColumn, bool pIsSetServiceObjectProperty, bool pIsGetServiceObjectProperty,
+                bool pIsVirtual, bool pNoUpdateDataRow, bool pAlwaysUpdateToFromDataRow, bool pOnImportIgnoreIfDateChanged, bool pOnImportIgnoreAlways, bool pWriteToJournal, bool pZusatzFlag1, TableInfo pTableInfo)
+                : this(pIndex, pColumnName, pPropertyName, pPropertyType, pColumnType, pSqlType, pSize, pScale, pFormat, pEditSize, pGridexPropNameView, pGridexPropNameEntity,
+                pIsKey, pIsTimeStamp, pIsFK, pIsCUser, pIsMUser, pIsCDate, pIsMDate, pIsReleaseGuid, pIsCaptionKeyCol, pIsBooleanProperty, pIsBooleanTextProperty, pIsNameVornameProperty, pIsFormattedDateProperty, pIsDateTimeValueProperty, pHasSharedColumn, pIsSetServiceObjectProperty, pIsGetServiceObjectProperty, pIsVirtual,
+                pNoUpdateDataRow, pAlwaysUpdateToFromDataRow, pOnImportIgnoreIfDateChanged, pOnImportIgnoreAlways, pWriteToJournal, pTableInfo)
+            { }
+
+            public ColumnInfo(int pIndex, string pColumnName, string pPropertyName, Type pPropertyType, Type pColumnType, SqlDbType pSqlType, int pSize, int pScale, string pFormat, int pEditSize, string pGridexPropNameView, string pGridexPropNameEntity,
+                bool pIsKey, bool pIsTimeStamp, bool pIsFK, bool pIsCUser, bool pIsMUser, bool pIsCDate, bool pIsMDate, bool pIsReleaseGuid, bool pIsCaptionKeyCol, bool pIsBooleanProperty, bool pIsBooleanTextProperty, bool pIsNameVornameProperty, bool pIsFormattedDateProperty, bool pIsDateTimeValueProperty, bool pHasSharedColumn, bool pIsSetServiceObjectProperty, bool pIsGetServiceObjectProperty,
+                bool pIsVirtual, bool pNoUpdateDataRow, bool pAlwaysUpdateToFromDataRow, bool pOnImportIgnoreIfDateChanged, bool pOnImportIgnoreAlways, bool pWriteToJournal, bool pZusatzFlag1, bool pZusatzFlag2, TableInfo pTableInfo)
+                : this(pIndex, pColumnName, pPropertyName, pPropertyType, pColumnType, pSqlType, pSize, pScale, pFormat, pEditSize, pGridexPropNameView, pGridexPropNameEntity,
+                pIsKey, pIsTimeStamp, pIsFK, pIsCUser, pIsMUser, pIsCDate, pIsMDate, pIsReleaseGuid, pIsCaptionKeyCol, pIsBooleanProperty, pIsBooleanTextProperty, pIsNameVornameProperty, pIsFormattedDateProperty, pIsDateTimeValueProperty, pHasSharedColumn, pIsSetServiceObjectProperty, pIsGetServiceObjectProperty, pIsVirtual,
+                pNoUpdateDataRow, pAlwaysUpdateToFromDataRow, pOnImportIgnoreIfDateChanged, pOnImportIgnoreAlways, pWriteToJournal, pTableInfo)
+            { }
+
             public ColumnInfo(int pIndex, string pColumnName, string pPropertyName, Type pPropertyType, Type pColumnType, SqlDbType pSqlType, int pSize, int pScale, string pFormat, int pEditSize, string pGridexPropNameView, string pGridexPropNameEntity,
                 bool pIsKey, bool pIsTimeStamp, bool pIsFK, bool pIsCUser, bool pIsMUser, bool pIsCDate, bool pIsMDate, bool pIsReleaseGuid, bool pIsCaptionKeyCol, bool pIsBooleanProperty, bool pIsBooleanTextProperty, bool pIsNameVornameProperty, bool pIsFormattedDateProperty, bool pIsDateTimeValueProperty, bool pHasSharedColumn, bool pIsSetServiceObjectProperty, bool pIsGetServiceObjectProperty,
                 bool pIsVirtual, bool pNoUpdateDataRow, bool pAlwaysUpdateToFromDataRow, bool pOnImportIgnoreIfDateChanged, bool pOnImportIgnoreAlways, bool pWriteToJournal, TableInfo pTableInfo)
