@@ -2062,7 +2062,7 @@ namespace Ch.Norrolix.Windows.Forms
 
             AddColumns(columnArray);
         }
-        public void AddColumns(Janus.Windows.GridEX.GridEXColumn[] pColumns)
+        public void AddColumns(params Janus.Windows.GridEX.GridEXColumn[] pColumns)
         {
             this.AddColumns(new ArrayList(pColumns));
         }
@@ -6326,6 +6326,13 @@ namespace Ch.Norrolix.Windows.Forms
         private void GridExIG_FormattingRow(object sender, RowLoadEventArgs e)
         {
             SetErrorFormat(e.Row);
+            foreach (GridEXColumn col in this.RootTable.Columns)
+            {
+                if (col is GridExColumnIconIG)
+                {
+                    e.Row.Cells[col].Image = ((GridExColumnIconIG)col).PImage;
+                }
+            }
         }
         #endregion
 
