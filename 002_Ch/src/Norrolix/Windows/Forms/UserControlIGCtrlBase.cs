@@ -6,7 +6,7 @@ namespace Ch.Norrolix.Windows.Forms
     /// <summary>
     /// Base of the composite input controls (a few controls that edit one value together).
     /// </summary>
-    public class UserControlIGCtrlBase : UserControlIG
+    public class UserControlIGCtrlBase : UserControlIGBase
     {
         public UserControlIGCtrlBase()
             : base()
