@@ -355,7 +355,7 @@ namespace Ch.Norrolix.Windows.Common
                 try
                 {
                     // attach to a running instance (does not open a new instance)...
-                    excel = (Excel.Application)System.Runtime.InteropServices.Marshal.GetActiveObject("Excel.Application");
+                    excel = (Excel.Application)WindowsAPI.GetActiveComObject("Excel.Application");
 
                     if (excel.Workbooks.Count == 0 && !checkedNoVisible.Contains(excel))
                     {
@@ -579,7 +579,7 @@ namespace Ch.Norrolix.Windows.Common
 
                 try
                 {
-                    Excel.Application app = (Excel.Application)System.Runtime.InteropServices.Marshal.GetActiveObject("Excel.Application");
+                    Excel.Application app = (Excel.Application)WindowsAPI.GetActiveComObject("Excel.Application");
                     if ((app != null) && (!instances.Contains(app)))
                     {
                         instances.Add(app);
@@ -704,9 +704,7 @@ namespace Ch.Norrolix.Windows.Common
             {
                 instWaitAfter = 5000;
             }
-            Type t = System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
-                new Guid("00024500-0000-0000-C000-000000000046"));
-            excelInst = (Excel.Application)Activator.CreateInstance(t);
+            excelInst = (Excel.Application)WindowsAPI.CreateComObject("00024500-0000-0000-C000-000000000046");
             // Blocks the calling thread for the whole wait.
             System.Threading.Thread.Sleep(instWaitAfter);
 

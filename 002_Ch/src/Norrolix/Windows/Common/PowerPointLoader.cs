@@ -194,7 +194,7 @@ namespace Ch.Norrolix.Windows.Common
         {
             // Creates the application object through COM from its CLSID. It is registered right
             // away, so it is handled on application exit even if this loader is never disposed.
-            ppInstance = (Microsoft.Office.Interop.PowerPoint.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("91493441-5A91-11CF-8700-00AA0060263B")));
+            ppInstance = (Microsoft.Office.Interop.PowerPoint.Application)WindowsAPI.CreateComObject("91493441-5A91-11CF-8700-00AA0060263B");
             pptCreaded = true;
             Register(ppInstance);
         }

@@ -906,7 +906,15 @@ namespace Ch.Norrolix.Windows.Common
       Dictionary<object, string> windowHandles = new Dictionary<object, string>();
       IMoniker[] monikers = new IMoniker[1];
 
-      GetRunningObjectTable(0, out runningObjectTable);
+      try
+      {
+        GetRunningObjectTable(0, out runningObjectTable);
+      }
+      catch (DllNotFoundException)
+      {
+        // No COM (Mono): the table of running objects is empty.
+        return windowHandles;
+      }
       runningObjectTable.EnumRunning(out monikerEnumerator);
 
       monikerEnumerator.Reset();
@@ -941,6 +949,92 @@ namespace Ch.Norrolix.Windows.Common
       }
 
       return windowHandles;
+    }
+
+    /// <summary>
+    /// Objects that CreateComObject made where the platform has no COM (Mono); GetActiveComObject
+    /// finds them there as Windows finds a running program.
+    /// </summary>
+    private static readonly List<object> createdComObjects = new List<object>();
+    private static readonly Dictionary<string, Type> comClasses = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>
+    /// Creates the COM class named by its class id or ProgID, as CreateObject does. Where the
+    /// platform has no COM (Mono), the loaded class carrying that [Guid] or [ProgId] is created.
+    /// </summary>
+    public static object CreateComObject(string pClassIdOrProgId)
+    {
+      Guid clsid;
+      try
+      {
+        return Activator.CreateInstance(Guid.TryParse(pClassIdOrProgId, out clsid) ? Marshal.GetTypeFromCLSID(clsid) : Type.GetTypeFromProgID(pClassIdOrProgId, true));
+      }
+      catch (Exception ex) when (ex is PlatformNotSupportedException || ex is NotImplementedException)
+      {
+        Type comClass = GetComClass(pClassIdOrProgId);
+        if (comClass == null) { throw new COMException("Class not registered: " + pClassIdOrProgId, unchecked((int)0x80040154)); }
+        object comObject = Activator.CreateInstance(comClass);
+        lock (createdComObjects) { createdComObjects.Add(comObject); }
+        return comObject;
+      }
+    }
+
+    /// <summary>
+    /// Marshal.GetActiveObject. Where the platform has no COM, the object of that class that
+    /// CreateComObject made last, else the COMException Windows gives when the program does not run.
+    /// </summary>
+    public static object GetActiveComObject(string pProgId)
+    {
+      try
+      {
+        return Marshal.GetActiveObject(pProgId);
+      }
+      catch (Exception ex) when (ex is PlatformNotSupportedException || ex is NotImplementedException)
+      {
+        Type comClass = GetComClass(pProgId);
+        lock (createdComObjects)
+        {
+          object comObject = createdComObjects.FindLast(o => comClass != null && comClass.IsInstanceOfType(o));
+          if (comObject != null) { return comObject; }
+        }
+        throw new COMException("Operation unavailable: " + pProgId, unchecked((int)0x800401E3));
+      }
+    }
+
+    /// <summary>
+    /// The class of the loaded (or referenced) assemblies that carries the [ProgId] or, for a
+    /// class id, the [Guid] pClassIdOrProgId; null when there is none.
+    /// </summary>
+    private static Type GetComClass(string pClassIdOrProgId)
+    {
+      lock (comClasses)
+      {
+        Type comClass;
+        if (comClasses.TryGetValue(pClassIdOrProgId, out comClass)) { return comClass; }
+        Guid clsid;
+        bool isClassId = Guid.TryParse(pClassIdOrProgId, out clsid);
+        foreach (System.Reflection.AssemblyName name in typeof(WindowsAPI).Assembly.GetReferencedAssemblies())
+        {
+          try { System.Reflection.Assembly.Load(name); } catch { }
+        }
+        foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+        {
+          Type[] types;
+          try { types = assembly.GetExportedTypes(); } catch { continue; }
+          foreach (Type type in types)
+          {
+            ProgIdAttribute progId = type.IsClass && !type.IsAbstract ? (ProgIdAttribute)Attribute.GetCustomAttribute(type, typeof(ProgIdAttribute), false) : null;
+            if (progId != null && (isClassId ? type.GUID == clsid : string.Equals(progId.Value, pClassIdOrProgId, StringComparison.OrdinalIgnoreCase)))
+            {
+              comClass = type;
+              break;
+            }
+          }
+          if (comClass != null) { break; }
+        }
+        comClasses[pClassIdOrProgId] = comClass;
+        return comClass;
+      }
     }
     #endregion
     #region commands

@@ -499,12 +499,11 @@ namespace Ch.Norrolix.Windows.Common
             {
                 Process.Start("WinWord.exe", "/a");
                 System.Threading.Thread.Sleep(pSleepMilliseconds);
-                pWord = (Microsoft.Office.Interop.Word.Application)Marshal.GetActiveObject("Word.Application");
+                pWord = (Microsoft.Office.Interop.Word.Application)WindowsAPI.GetActiveComObject("Word.Application");
             }
             else
             {
-                Type wordType = Marshal.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046"));
-                pWord = (Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(wordType);
+                pWord = (Microsoft.Office.Interop.Word.Application)WindowsAPI.CreateComObject("000209FF-0000-0000-C000-000000000046");
                 // The sleep runs after CreateInstance on every call, so each new instance costs
                 // the configured wait, 5 seconds by default.
                 System.Threading.Thread.Sleep(pSleepMilliseconds);
@@ -546,7 +545,7 @@ namespace Ch.Norrolix.Windows.Common
 
                     try
                     {
-                        Microsoft.Office.Interop.Word.Application word = (Microsoft.Office.Interop.Word.Application)Marshal.GetActiveObject("Word.Application");
+                        Microsoft.Office.Interop.Word.Application word = (Microsoft.Office.Interop.Word.Application)WindowsAPI.GetActiveComObject("Word.Application");
 
                         if ((word != null) && !list.Contains(word))
                         {
@@ -785,7 +784,7 @@ namespace Ch.Norrolix.Windows.Common
 
             try
             {
-                pWord = (Microsoft.Office.Interop.Word.Application)Marshal.GetActiveObject("Word.Application");
+                pWord = (Microsoft.Office.Interop.Word.Application)WindowsAPI.GetActiveComObject("Word.Application");
             }
             catch
             {
