@@ -177,6 +177,8 @@ namespace Microsoft.Office.Interop.Excel
                     break;
             }
         }
+        /// <summary>ExportAsFixedFormat (0 = PDF) as a late-bound (dynamic) caller names it.</summary>
+        public void ExportAsFixedFormat(object Type, object Filename) { SaveAs(Filename, XlFileFormat.xlTypePDF); }
         /// <summary>Prints the active sheet as a PDF file.</summary>
         public void PrintOut(object From = null, object To = null, object Copies = null, object Preview = null, object ActivePrinter = null, object PrintToFile = null, object Collate = null, object PrToFileName = null, object IgnorePrintAreas = null)
         {

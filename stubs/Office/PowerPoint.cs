@@ -40,6 +40,8 @@ namespace Microsoft.Office.Interop.PowerPoint
             PList.Add(p);
             return p;
         }
+        /// <summary>Open as a late-bound (dynamic) caller names it, the tri-states as numbers (-1 true, 0 false).</summary>
+        public Presentation Open(string FileName, int ReadOnly, int Untitled, int WithWindow) { return Open(FileName, (MsoTriState)ReadOnly, (MsoTriState)Untitled, (MsoTriState)WithWindow); }
     }
 
     public class Presentation
@@ -72,6 +74,8 @@ namespace Microsoft.Office.Interop.PowerPoint
             if (FileFormat == PpSaveAsFileType.ppSaveAsPDF || FileFormat == PpSaveAsFileType.ppSaveAsXPS || Path.GetExtension(FileName).ToLowerInvariant() == ".pdf") OfficeFiles.WritePdf(FileName, slides);
             else if (!string.Equals(Path.GetFullPath(FileName), file, StringComparison.OrdinalIgnoreCase)) File.Copy(file, FileName, true);
         }
+        /// <summary>SaveAs as a late-bound (dynamic) caller names it, the file type as a number.</summary>
+        public void SaveAs(string FileName, int FileFormat) { SaveAs(FileName, (PpSaveAsFileType)FileFormat); }
         /// <summary>Prints slides From to To as a PDF file.</summary>
         public void PrintOut(int From = -1, int To = -1, string PrintToFile = "", int Copies = 0, MsoTriState Collate = MsoTriState.msoTriStateMixed)
         {

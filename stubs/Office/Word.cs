@@ -101,6 +101,12 @@ namespace Microsoft.Office.Interop.Word
             object m = Type.Missing;
             return Open(ref FileName, ref ConfirmConversions, ref ReadOnly, ref AddToRecentFiles, ref PasswordDocument, ref PasswordTemplate, ref Revert, ref WritePasswordDocument, ref WritePasswordTemplate, ref Format, ref Encoding, ref Visible, ref OpenAndRepair, ref DocumentDirection, ref NoEncodingDialog, ref m);
         }
+        /// <summary>Open as a late-bound (dynamic) caller names it: the file and the first options only.</summary>
+        public Document Open(string FileName, object ConfirmConversions, object ReadOnly)
+        {
+            object f = FileName, m = Type.Missing;
+            return Open(ref f, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m);
+        }
         /// <summary>A new document, blank or a copy of the template's content.</summary>
         public Document Add(ref object Template, ref object NewTemplate, ref object DocumentType, ref object Visible)
         {
@@ -302,6 +308,9 @@ namespace Microsoft.Office.Interop.Word
             if (Application.Documents.Count > 0) Application.ActiveDocument = Application.Documents.PList.Last(); else Application.ActiveDocument = null;
         }
         public void Close() { object m = Type.Missing; Close(ref m, ref m, ref m); }
+        /// <summary>Close and ExportAsFixedFormat (17 = PDF) as late-bound (dynamic) callers name them.</summary>
+        public void Close(object SaveChanges) { object m = Type.Missing; Close(ref SaveChanges, ref m, ref m); }
+        public void ExportAsFixedFormat(string OutputFileName, object ExportFormat) { object f = OutputFileName; SaveAs(ref f, WdSaveFormat.wdFormatPDF); }
         #endregion
     }
 

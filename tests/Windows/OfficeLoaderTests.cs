@@ -85,6 +85,27 @@ namespace Enterprise.Tests.Windows
         }
 
         [Fact]
+        public void CreatePDFOrXPSConvertsAWordDocumentThroughWord()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string docxFile = Path.Combine(dir, "Protokoll.docx");
+            using (WordprocessingDocument docx = WordprocessingDocument.Create(docxFile, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                docx.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.Paragraph(new W.Run(new W.Text("Sitzung vom 7. Juni")))));
+            }
+            try
+            {
+                string pdf = FileHandler.CreatePDFOrXPS(docxFile, Path.Combine(dir, "Protokoll.pdf"));
+                Assert.Equal(Path.Combine(dir, "Protokoll.pdf"), pdf);
+                Assert.Contains("Sitzung vom 7. Juni", File.ReadAllText(pdf));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void PowerPointLoaderOpensAPresentationAndSavesItAsPdf()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
