@@ -549,7 +549,8 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         private void cmbLeistErbr_Leave(object sender, EventArgs e)
         {
             // CausesValidation is off for this combo, so the typed provider is committed here when
-            // focus leaves.
+            // focus leaves; WriteValue pushes the text, since EndEdit alone does not read the controls on Mono.
+            cmbLeistErbr.DataBindings["Text"].WriteValue();
             bsQaPos.EndEdit();
         }
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Ch.QuaroRa;
 using static Ch.Norrolix.Services.TSServices;
 using Ch.WelroRio;
+using OutlookWrapper = Ch.WelroRio.OutlookWrapper;
 using Ch.Norrolix.Windows.Common.Report;
 using Ch.Norrolix.Windows.Forms;
 
