@@ -469,7 +469,10 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         private void cmbBeginn_ValueChanged(object sender, EventArgs e)
         {
             EndCurrentEdit();
+            cmbBeginn.DataBindings["BindableValue"].WriteValue();
             BerechnenAnzTagePauschale();
+            // As in cbOhnePausch_CheckedChanged: shows the new days and amounts, so the stale ones are not written back.
+            bsQaPos.ResetBindings(false);
         }
 
         private void cmbEnde_ValueChanged(object sender, EventArgs e)
@@ -485,6 +488,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 pos.PEnde = cmbEnde.Value;
             }
             BerechnenAnzTagePauschale();
+            bsQaPos.ResetBindings(false);
         }
 
         private void AusEinschaltenEvents(bool pEinschalten)
@@ -557,6 +561,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         private void btnBerechnen_Click(object sender, EventArgs e)
         {
             BerechnenAnzTagePauschale();
+            bsQaPos.ResetBindings(false);
         }
 
         protected override void Dispose(bool disposing)
