@@ -30,7 +30,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 pReportDialog.AddParameter("Bereich", code == "A" ? "Asyl" : "Nothilfe");
                 pReportDialog.AddDataSource(new ReportDataSourceIG("QaPos",
                     (code == "A" ? dsQaPos.PListQaPosAsyl : dsQaPos.PListQaPosNoth).OrderBy(p => p.PNNummer)
-                        .Select(p => new { p.PNNummerFormatiert, p.PName, p.PVorname, p.PBeginn, p.PEnde, p.PAnzTage, p.PBeitragProPers,
+                        .Select(p => new { p.PNNummerFormatiert, p.PName, p.PVorname, PBeginn = Datum(p.PBeginn), PEnde = Datum(p.PEnde), p.PAnzTage, p.PBeitragProPers,
                                            p.PGesKosten, p.PTransportKosten, p.PAndereKosten, p.PTotalAusgaben, p.PEigenLeist }).ToList()));
                 return true;
             }
@@ -39,6 +39,11 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 LoggerIG.FatalEx(typeof(ReportStarter), exc);
                 return false;
             }
+        }
+
+        private static string Datum(object pDatum)
+        {
+            return pDatum == null ? "" : ((System.DateTime)pDatum).ToString("dd.MM.yyyy");
         }
     }
 }
