@@ -241,6 +241,24 @@ namespace SqlServerStandIn
 
         static bool Fail(TdsWriter w, int nr, string msg) { Console.Error.WriteLine("error " + nr + ": " + msg); w.Error(nr, msg); return false; }
         void Plain(string sql) { using var c = db.CreateCommand(); c.CommandText = sql; c.ExecuteNonQuery(); }
+
+        /// <summary>ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY (cols): SQLite can't add a constraint, so the table is
+        /// rebuilt with it (new table, rows copied, old one dropped, new one renamed) and its indexes and triggers made again.</summary>
+        void AddPrimaryKey(string t, string name, string cols)
+        {
+            vars["__t"] = t;
+            string sql = Scalar("SELECT sql FROM main.sqlite_master WHERE type = 'table' AND lower(name) = lower(@__t)") as string
+                ?? throw new InvalidOperationException("Invalid object name '" + t + "'.");
+            var others = new List<string>();
+            using (var c = Command("SELECT sql FROM main.sqlite_master WHERE type IN ('index','trigger') AND lower(tbl_name) = lower(@__t) AND sql IS NOT NULL"))
+            using (var r = c.ExecuteReader()) while (r.Read()) others.Add(r.GetString(0));
+            int open = sql.IndexOf('('), close = sql.LastIndexOf(')');
+            Plain($"CREATE TABLE \"{t}__pk\" {sql.Substring(open, close - open)}, CONSTRAINT \"{name}\" PRIMARY KEY ({cols}))");
+            Plain($"INSERT INTO \"{t}__pk\" SELECT * FROM \"{t}\"");
+            Plain($"DROP TABLE \"{t}\"");
+            Plain($"ALTER TABLE \"{t}__pk\" RENAME TO \"{t}\"");
+            foreach (string o in others) Plain(o);
+        }
         #endregion
 
         #region statements
@@ -301,6 +319,11 @@ namespace SqlServerStandIn
                         case "insert" when (m = Regex.Match(st, @"^insert\s+bulk\s+(\x01\d+\x02|\S+)", I)).Success:
                             bulkTable = Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.", "");
                             continue;
+                        case "alter" when (m = Regex.Match(st, @"^alter\s+table\s+(\S+)\s+add\s+constraint\s+(\S+)\s+primary\s+key\s+((non)?clustered\s*)?\((.*)\)\s*$", I)).Success:
+                            AddPrimaryKey(Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.|[\[\]]", ""), Sql.Name(m.Groups[2].Value, lits).Trim('[', ']'), Sql.Restore(m.Groups[5].Value, lits));
+                            continue;
+                        // the stand-in's own triggers (identity, timestamp) keep running: ENABLE/DISABLE TRIGGER ALL changes nothing
+                        case "alter" when Regex.IsMatch(st, @"^alter\s+table\s+\S+\s+(enable|disable)\s+trigger\s+all\s*$", I):
                         case "print": case "alter" when Regex.IsMatch(st, @"^alter\s+database\b", I): case "dbcc": case "grant": case "revoke": case "deny": case "checkpoint": continue;
                         case "select" when (m = Regex.Match(st, @"^select\s+@(\w+)\s*=\s*(.*)$", I)).Success:
                             vars[m.Groups[1].Value] = Scalar(Sql.Rewrite("SELECT " + m.Groups[2].Value, lits));

@@ -370,8 +370,15 @@ CREATE TEMP VIEW IF NOT EXISTS sysforeignkeys AS SELECT objid(fkname(m.sql, m.na
   (SELECT cid + 1 FROM pragma_table_info(m.name) WHERE name = f.""from"") AS fkey, (SELECT cid + 1 FROM pragma_table_info(f.""table"") WHERE name = f.""to"") AS rkey,
   f.seq + 1 AS keyno FROM main.sqlite_master m JOIN pragma_foreign_key_list(m.name) f WHERE m.type = 'table';
 CREATE TEMP VIEW IF NOT EXISTS syscolumns AS SELECT objid(m.name) AS id, c.name AS name, c.cid + 1 AS colid, c.cid + 1 AS colorder, typeid(c.type) AS xtype,
-  typeid(c.type) AS xusertype, typeid(c.type) AS type, typelen(c.type) AS length, typeprec(c.type) AS prec, typescale(c.type) AS scale,
-  CASE WHEN c.""notnull"" OR c.pk THEN 0 ELSE 1 END AS isnullable, 0 AS iscomputed FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type IN ('table','view');
+  typeid(c.type) AS xusertype, typeid(c.type) AS type, typelen(c.type) AS length,
+  CASE WHEN typeid(c.type) IN (167,175,231,239) THEN CASE WHEN typelen(c.type) < 0 THEN -1 ELSE typelen(c.type) / CASE WHEN typeid(c.type) IN (231,239) THEN 2 ELSE 1 END END
+    ELSE typeprec(c.type) END AS prec, typescale(c.type) AS scale,
+  CASE WHEN c.""notnull"" OR c.pk THEN 0 ELSE 1 END AS isnullable, 0 AS iscomputed, 0 AS typestat, typeprec(c.type) AS xprec, typescale(c.type) AS xscale,
+  0 AS cdefault, 0 AS number, typeid(c.type) AS usertype, 0 AS isoutparam,
+  (SELECT count(*) FROM main.sqlite_master t WHERE lower(t.name) = lower(m.name || '__identity__' || c.name)) * 128 AS status,
+  CASE WHEN typeid(c.type) IN (35,99,167,175,231,239) THEN 872468488 END AS collationid,
+  CASE WHEN typeid(c.type) IN (35,99,167,175,231,239) THEN 'SQL_Latin1_General_CP1_CI_AS' END AS collation
+  FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type IN ('table','view');
 CREATE TEMP VIEW IF NOT EXISTS sysindexes AS SELECT objid(m.name) AS id, CASE WHEN il.origin = 'pk' THEN 1 ELSE il.seq + 2 END AS indid,
   CASE WHEN il.origin = 'pk' THEN pkname(m.sql, m.name) ELSE il.name END AS name, (SELECT count(*) FROM pragma_index_info(il.name)) AS keycnt,
   CASE WHEN il.origin = 'pk' THEN 2050 WHEN il.""unique"" THEN 2 ELSE 0 END AS status FROM main.sqlite_master m JOIN pragma_index_list(m.name) il WHERE m.type = 'table';

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.DBLayer.Updater;
+using System.Reflection;
+using Ch.QuaroRa;
+using Xunit;
+
+namespace Enterprise.Tests.DBLayer
+{
+    /// <summary>
+    /// The schema updater against the SQL Server stand-in: an AL project reads AL_DBSchema.xml from
+    /// the updater folder (a DataSet of sysobjects, syscolumns, sysindexes, sysindexkeys and systypes,
+    /// as DBUpdaterFunctions.ExportSchema writes it), and its objects are checked in DoUpdate's order:
+    /// the tables first, then the other objects by create priority.
+    /// </summary>
+    public class UpdaterTests
+    {
+        private const string CTable = "UPD_KUNDE";
+
+        private class UpdaterConfiguration : ConfigurationBase
+        {
+            public UpdaterConfiguration()
+                : base("UpdTestDataBaseType", "UpdTestDBConnection")
+            {
+            }
+        }
+
+        private static void WriteSchema(string pFolder, bool pWithOrt)
+        {
+            DataSet ds = new DataSet("Schema");
+            DataTable obj = ds.Tables.Add("sysobjects");
+            obj.Columns.Add("name", typeof(string)); obj.Columns.Add("id", typeof(long));
+            obj.Columns.Add("pid", typeof(long)); obj.Columns.Add("xtype", typeof(string));
+            DataTable col = ds.Tables.Add("syscolumns");
+            col.Columns.Add("name", typeof(string)); col.Columns.Add("id", typeof(long));
+            col.Columns.Add("xtype", typeof(int)); col.Columns.Add("colid", typeof(int));
+            col.Columns.Add("prec", typeof(int)); col.Columns.Add("scale", typeof(int));
+            col.Columns.Add("isnullable", typeof(int)); col.Columns.Add("status", typeof(int));
+            DataTable idx = ds.Tables.Add("sysindexes");
+            idx.Columns.Add("name", typeof(string)); idx.Columns.Add("id", typeof(long));
+            idx.Columns.Add("indid", typeof(int)); idx.Columns.Add("isUQ", typeof(bool));
+            idx.Columns.Add("isPK", typeof(bool)); idx.Columns.Add("isUQConstr", typeof(bool));
+            idx.Columns.Add("ignDupKey", typeof(bool)); idx.Columns.Add("typeDesc", typeof(string));
+            DataTable keys = ds.Tables.Add("sysindexkeys");
+            keys.Columns.Add("id", typeof(long)); keys.Columns.Add("indid", typeof(int));
+            keys.Columns.Add("colid", typeof(int)); keys.Columns.Add("keyno", typeof(int));
+            ds.Tables.Add("sysconstraints").Columns.Add("constid", typeof(long));
+            ds.Tables.Add("sysforeignkeys").Columns.Add("constid", typeof(long));
+            DataTable comments = ds.Tables.Add("syscomments");
+            comments.Columns.Add("id", typeof(long)); comments.Columns.Add("text", typeof(string));
+            DataTable types = ds.Tables.Add("systypes");
+            types.Columns.Add("name", typeof(string)); types.Columns.Add("xtype", typeof(int));
+            types.Rows.Add("int", 56);
+            types.Rows.Add("nvarchar", 231);
+
+            obj.Rows.Add(CTable, 10L, 0L, "U");
+            obj.Rows.Add("PK_" + CTable, 11L, 10L, "PK");
+            col.Rows.Add("ID", 10L, 56, 1, 10, 0, 0, 0);
+            col.Rows.Add("NAME", 10L, 231, 2, 50, 0, 1, 0);
+            idx.Rows.Add("PK_" + CTable, 10L, 1, true, true, false, false, "CLUSTERED");
+            keys.Rows.Add(10L, 1, 1, 1);
+            idx.Rows.Add("IX_" + CTable + "_NAME", 10L, 2, false, false, false, false, "NONCLUSTERED");
+            keys.Rows.Add(10L, 2, 2, 1);
+            if (pWithOrt)
+            {
+                col.Rows.Add("ORT", 10L, 231, 3, 40, 0, 1, 0);
+                idx.Rows.Add("IX_" + CTable + "_ORT", 10L, 3, false, false, false, false, "NONCLUSTERED");
+                keys.Rows.Add(10L, 3, 3, 1);
+            }
+            ds.WriteXml(Path.Combine(pFolder, "AL_DBSchema.xml"), XmlWriteMode.WriteSchema);
+        }
+
+        /// <summary>The handler type's prefix "AL" puts it into the AL project, as LoadProjects does.</summary>
+        public class ALUpdTestHandler : DataBaseHandler
+        {
+            public ALUpdTestHandler()
+                : base(new UpdaterConfiguration())
+            {
+            }
+        }
+
+        private static void RunUpdater(DataBaseHandler pHandler)
+        {
+            // LoadProjects registers the projects of the handler types it finds in the program's
+            // assemblies; the test's handler is registered the same way by hand.
+            DBUpdaterFunctions.ClearSqlTypes();
+            DBUpdaterProject prj = new DBUpdaterProject();
+            prj.SetProjects(DBUpdaterProject.Prefered.AL, "AL", new List<DataBaseHandler> { pHandler }, "AL");
+            prj.PBez = "Test";
+            PropertyInfo registry = typeof(DBUpdaterBase).GetProperty("PHandlerProjects", BindingFlags.NonPublic | BindingFlags.Static);
+            ((Dictionary<DataBaseHandler, DBUpdaterProject>)registry.GetValue(null))[pHandler] = prj;
+
+            pHandler.BeginTransaction();
+            DBUpdaterBase.FindTable(pHandler, CTable).CheckSchema();
+            pHandler.Commit();
+            List<DBUpdaterObject> objList = DBUpdaterBase.GetObjectsExcluding(pHandler, typeof(DBUpdaterTable),
+                typeof(DBUpdaterView), typeof(DBUpdaterSproc), typeof(DBUpdaterFK));
+            objList.Sort(new DBUpdaterObject.SortCreatePrio());
+            foreach (DBUpdaterObject item in objList)
+            {
+                pHandler.BeginTransaction();
+                item.CheckSchema();
+                pHandler.Commit();
+            }
+        }
+
+        [Fact]
+        public void CreatesAndAltersATableFromTheSchemaFile()
+        {
+            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
+            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
+            string db = "U" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string prod = Path.Combine(Path.GetTempPath(), db);
+            Directory.CreateDirectory(Path.Combine(prod, "Updater"));
+            ConfigurationBase saveConfig = ConfigurationBase.PInstance;
+            string saveProd = ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.ProdFolderPath, false) ?? "";
+            try
+            {
+                string conn = string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, db);
+                ConfigurationBase.SetToConfig("UpdTestDBConnection", conn);
+                ConfigurationBase.SetToConfig("UpdTestDataBaseType", "mssql");
+                ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, prod);
+                ConfigurationBase.PInstance = new UpdaterConfiguration();
+                DataBaseHandler handler = new ALUpdTestHandler();
+
+                WriteSchema(Path.Combine(prod, "Updater"), false);
+                RunUpdater(handler);
+                Assert.Equal(new[] { "ID" }, DataBaseFactory.GetPks(handler, CTable));
+                Assert.True(DataBaseFactory.Exists(handler, CTable, "NAME"));
+                Assert.False(DataBaseFactory.Exists(handler, CTable, "ORT"));
+
+                WriteSchema(Path.Combine(prod, "Updater"), true);
+                RunUpdater(handler);
+                Assert.True(DataBaseFactory.Exists(handler, CTable, "ORT"));
+                List<string> indexes = new List<string>();
+                foreach (DataRowReader row in DataBaseFactory.GetResults(handler,
+                    "select i.name from sysindexes i join sysobjects o on o.id=i.id where o.name='" + CTable + "'"))
+                {
+                    indexes.Add(row.GetString("name", null));
+                }
+                Assert.Contains("IX_" + CTable + "_NAME", indexes);
+                Assert.Contains("IX_" + CTable + "_ORT", indexes);
+            }
+            finally
+            {
+                ConfigurationBase.PInstance = saveConfig;
+                ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, saveProd);
+                Directory.Delete(prod, true);
+            }
+        }
+    }
+}
