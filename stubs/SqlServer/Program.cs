@@ -242,9 +242,9 @@ namespace SqlServerStandIn
         static bool Fail(TdsWriter w, int nr, string msg) { Console.Error.WriteLine("error " + nr + ": " + msg); w.Error(nr, msg); return false; }
         void Plain(string sql) { using var c = db.CreateCommand(); c.CommandText = sql; c.ExecuteNonQuery(); }
 
-        /// <summary>ALTER TABLE t ADD CONSTRAINT n PRIMARY KEY (cols): SQLite can't add a constraint, so the table is
-        /// rebuilt with it (new table, rows copied, old one dropped, new one renamed) and its indexes and triggers made again.</summary>
-        void AddPrimaryKey(string t, string name, string cols)
+        /// <summary>SQLite can't add a constraint or change a column: the table is rebuilt with the edited
+        /// definitions (new table, rows copied, old one dropped, new one renamed) and its indexes and triggers made again.</summary>
+        void Rebuild(string t, Func<List<string>, IEnumerable<string>> edit)
         {
             vars["__t"] = t;
             string sql = Scalar("SELECT sql FROM main.sqlite_master WHERE type = 'table' AND lower(name) = lower(@__t)") as string
@@ -252,11 +252,10 @@ namespace SqlServerStandIn
             var others = new List<string>();
             using (var c = Command("SELECT sql FROM main.sqlite_master WHERE type IN ('index','trigger') AND lower(tbl_name) = lower(@__t) AND sql IS NOT NULL"))
             using (var r = c.ExecuteReader()) while (r.Read()) others.Add(r.GetString(0));
-            int open = sql.IndexOf('('), close = sql.LastIndexOf(')');
-            Plain($"CREATE TABLE \"{t}__pk\" {sql.Substring(open, close - open)}, CONSTRAINT \"{name}\" PRIMARY KEY ({cols}))");
-            Plain($"INSERT INTO \"{t}__pk\" SELECT * FROM \"{t}\"");
+            Plain($"CREATE TABLE \"{t}__new\" ({string.Join(", ", edit(Sql.Args(sql, sql.IndexOf('(') + 1, out _)))})");
+            Plain($"INSERT INTO \"{t}__new\" SELECT * FROM \"{t}\"");
             Plain($"DROP TABLE \"{t}\"");
-            Plain($"ALTER TABLE \"{t}__pk\" RENAME TO \"{t}\"");
+            Plain($"ALTER TABLE \"{t}__new\" RENAME TO \"{t}\"");
             foreach (string o in others) Plain(o);
         }
         #endregion
@@ -320,7 +319,14 @@ namespace SqlServerStandIn
                             bulkTable = Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.", "");
                             continue;
                         case "alter" when (m = Regex.Match(st, @"^alter\s+table\s+(\S+)\s+add\s+constraint\s+(\S+)\s+primary\s+key\s+((non)?clustered\s*)?\((.*)\)\s*$", I)).Success:
-                            AddPrimaryKey(Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.|[\[\]]", ""), Sql.Name(m.Groups[2].Value, lits).Trim('[', ']'), Sql.Restore(m.Groups[5].Value, lits));
+                            string pk = $"CONSTRAINT \"{Sql.Name(m.Groups[2].Value, lits).Trim('[', ']')}\" PRIMARY KEY ({Sql.Restore(m.Groups[5].Value, lits)})";
+                            Rebuild(Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.|[\[\]]", ""), d => d.Append(pk));
+                            continue;
+                        case "alter" when (m = Regex.Match(st, @"^alter\s+table\s+(\S+)\s+alter\s+column\s+(\S+)\s+(.*)$", I)).Success:
+                            string col = Sql.Name(m.Groups[2].Value, lits).Trim('[', ']'), def = Sql.Restore(m.Groups[3].Value, lits).Trim();
+                            def = $"\"{col}\" {def}{(Sql.TextType.IsMatch(def) ? " COLLATE CI" : "")}";
+                            Rebuild(Regex.Replace(Sql.Name(m.Groups[1].Value, lits), @"^.*\.|[\[\]]", ""),
+                                d => d.Select(x => Regex.IsMatch(x, "^[\"\\[]?" + Regex.Escape(col) + "[\"\\]]?\\s", I) ? def : x));
                             continue;
                         // the stand-in's own triggers (identity, timestamp) keep running: ENABLE/DISABLE TRIGGER ALL changes nothing
                         case "alter" when Regex.IsMatch(st, @"^alter\s+table\s+\S+\s+(enable|disable)\s+trigger\s+all\s*$", I):

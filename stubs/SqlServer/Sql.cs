@@ -127,6 +127,8 @@ namespace SqlServerStandIn
                         case "end": if (cases > 0) cases--; else cut = true; break;
                         case "drop": case "truncate": case "declare": case "exec": case "execute": case "create": case "alter": case "commit": case "rollback": case "print": case "if": case "use": cut = prev != "on"; break;
                     }
+                // ALTER TABLE t ALTER COLUMN / DROP COLUMN / DROP CONSTRAINT stay one statement
+                if (cut && (w == "alter" || w == "drop") && first == "alter" && Regex.IsMatch(code.Substring(m.Index + m.Length), @"^\s+(column|constraint)\b", I)) cut = false;
                 if (cut) { Add(list, code.Substring(start, m.Index - start)); start = m.Index; first = w; values = body = updSet = false; }
                 prev = w;
             }
@@ -211,7 +213,7 @@ namespace SqlServerStandIn
             return s;
         }
 
-        static List<string> Args(string s, int from, out int end)
+        internal static List<string> Args(string s, int from, out int end)
         {
             var args = new List<string>(); int depth = 0, st = from;
             for (end = from; end < s.Length; end++)
@@ -245,7 +247,7 @@ namespace SqlServerStandIn
             return s;
         }
 
-        static readonly Regex TextType = new Regex(@"^(n?(var)?char|n?text|sysname|xml|uniqueidentifier)\b", I);
+        internal static readonly Regex TextType = new Regex(@"^(n?(var)?char|n?text|sysname|xml|uniqueidentifier)\b", I);
 
         /// <summary>
         /// CREATE TABLE: IDENTITY columns get their value from the row id (a trigger fills it), timestamp

@@ -59,7 +59,8 @@ namespace Enterprise.Tests.DBLayer
             obj.Rows.Add(CTable, 10L, 0L, "U");
             obj.Rows.Add("PK_" + CTable, 11L, 10L, "PK");
             col.Rows.Add("ID", 10L, 56, 1, 10, 0, 0, 0);
-            col.Rows.Add("NAME", 10L, 231, 2, 50, 0, 1, 0);
+            // the second version widens NAME, adds ORT and an index on it
+            col.Rows.Add("NAME", 10L, 231, 2, pWithOrt ? 80 : 50, 0, 1, 0);
             idx.Rows.Add("PK_" + CTable, 10L, 1, true, true, false, false, "CLUSTERED");
             keys.Rows.Add(10L, 1, 1, 1);
             idx.Rows.Add("IX_" + CTable + "_NAME", 10L, 2, false, false, false, false, "NONCLUSTERED");
@@ -135,6 +136,8 @@ namespace Enterprise.Tests.DBLayer
                 WriteSchema(Path.Combine(prod, "Updater"), true);
                 RunUpdater(handler);
                 Assert.True(DataBaseFactory.Exists(handler, CTable, "ORT"));
+                Assert.Equal(80, DataBaseFactory.GetResult(handler, "select c.prec from syscolumns c join sysobjects o on o.id=c.id where o.name='"
+                    + CTable + "' and c.name='NAME'").GetInt32("prec", -1));
                 List<string> indexes = new List<string>();
                 foreach (DataRowReader row in DataBaseFactory.GetResults(handler,
                     "select i.name from sysindexes i join sysobjects o on o.id=i.id where o.name='" + CTable + "'"))
