@@ -75,12 +75,28 @@ namespace Enterprise.Tests.DBLayer
         }
 
         /// <summary>The handler type's prefix "AL" puts it into the AL project, as LoadProjects does.</summary>
-        public class ALUpdTestHandler : DataBaseHandler
+        private class ALUpdTestHandler : DataBaseHandler
         {
             public ALUpdTestHandler()
                 : base(new UpdaterConfiguration())
             {
             }
+        }
+
+        private static Dictionary<DataBaseHandler, DBUpdaterProject> PRegistry
+        {
+            get
+            {
+                PropertyInfo registry = typeof(DBUpdaterBase).GetProperty("PHandlerProjects", BindingFlags.NonPublic | BindingFlags.Static);
+                return (Dictionary<DataBaseHandler, DBUpdaterProject>)registry.GetValue(null);
+            }
+        }
+
+        private static List<DataRowReader> Catalog(DataBaseHandler pHandler, string pSql)
+        {
+            IDbCommand cmd = DataBaseFactory.CreateTextCommand(pHandler, pSql);
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pTable", SqlDbType.NVarChar, 128, CTable);
+            return DataBaseFactory.GetResults(pHandler, cmd);
         }
 
         private static void RunUpdater(DataBaseHandler pHandler)
@@ -91,8 +107,7 @@ namespace Enterprise.Tests.DBLayer
             DBUpdaterProject prj = new DBUpdaterProject();
             prj.SetProjects(DBUpdaterProject.Prefered.AL, "AL", new List<DataBaseHandler> { pHandler }, "AL");
             prj.PBez = "Test";
-            PropertyInfo registry = typeof(DBUpdaterBase).GetProperty("PHandlerProjects", BindingFlags.NonPublic | BindingFlags.Static);
-            ((Dictionary<DataBaseHandler, DBUpdaterProject>)registry.GetValue(null))[pHandler] = prj;
+            PRegistry[pHandler] = prj;
 
             pHandler.BeginTransaction();
             DBUpdaterBase.FindTable(pHandler, CTable).CheckSchema();
@@ -118,6 +133,7 @@ namespace Enterprise.Tests.DBLayer
             Directory.CreateDirectory(Path.Combine(prod, "Updater"));
             ConfigurationBase saveConfig = ConfigurationBase.PInstance;
             string saveProd = ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.ProdFolderPath, false) ?? "";
+            DataBaseHandler handler = null;
             try
             {
                 string conn = string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, db);
@@ -125,7 +141,7 @@ namespace Enterprise.Tests.DBLayer
                 ConfigurationBase.SetToConfig("UpdTestDataBaseType", "mssql");
                 ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, prod);
                 ConfigurationBase.PInstance = new UpdaterConfiguration();
-                DataBaseHandler handler = new ALUpdTestHandler();
+                handler = new ALUpdTestHandler();
 
                 WriteSchema(Path.Combine(prod, "Updater"), false);
                 RunUpdater(handler);
@@ -136,11 +152,9 @@ namespace Enterprise.Tests.DBLayer
                 WriteSchema(Path.Combine(prod, "Updater"), true);
                 RunUpdater(handler);
                 Assert.True(DataBaseFactory.Exists(handler, CTable, "ORT"));
-                Assert.Equal(80, DataBaseFactory.GetResult(handler, "select c.prec from syscolumns c join sysobjects o on o.id=c.id where o.name='"
-                    + CTable + "' and c.name='NAME'").GetInt32("prec", -1));
+                Assert.Equal(80, Catalog(handler, "select c.prec from syscolumns c join sysobjects o on o.id=c.id where o.name=@pTable and c.name='NAME'")[0].GetInt32("prec", -1));
                 List<string> indexes = new List<string>();
-                foreach (DataRowReader row in DataBaseFactory.GetResults(handler,
-                    "select i.name from sysindexes i join sysobjects o on o.id=i.id where o.name='" + CTable + "'"))
+                foreach (DataRowReader row in Catalog(handler, "select i.name from sysindexes i join sysobjects o on o.id=i.id where o.name=@pTable"))
                 {
                     indexes.Add(row.GetString("name", null));
                 }
@@ -149,6 +163,10 @@ namespace Enterprise.Tests.DBLayer
             }
             finally
             {
+                if (handler != null)
+                {
+                    PRegistry.Remove(handler);
+                }
                 ConfigurationBase.PInstance = saveConfig;
                 ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, saveProd);
                 Directory.Delete(prod, true);
