@@ -102,12 +102,13 @@ namespace Enterprise.Tests.DBLayer
         private static void RunUpdater(DataBaseHandler pHandler)
         {
             // LoadProjects registers the projects of the handler types it finds in the program's
-            // assemblies; the test's handler is registered the same way by hand.
+            // assemblies and lets each make its log tables; the test's handler goes the same way by hand.
             DBUpdaterFunctions.ClearSqlTypes();
             DBUpdaterProject prj = new DBUpdaterProject();
             prj.SetProjects(DBUpdaterProject.Prefered.AL, "AL", new List<DataBaseHandler> { pHandler }, "AL");
             prj.PBez = "Test";
             PRegistry[pHandler] = prj;
+            prj.EnsureTables();
 
             pHandler.BeginTransaction();
             DBUpdaterBase.FindTable(pHandler, CTable).CheckSchema();
