@@ -253,7 +253,9 @@ namespace SqlServerStandIn
             using (var c = Command("SELECT sql FROM main.sqlite_master WHERE type IN ('index','trigger') AND lower(tbl_name) = lower(@__t) AND sql IS NOT NULL"))
             using (var r = c.ExecuteReader()) while (r.Read()) others.Add(r.GetString(0));
             Plain($"CREATE TABLE \"{t}__new\" ({string.Join(", ", edit(Sql.Args(sql, sql.IndexOf('(') + 1, out _)))})");
-            Plain($"INSERT INTO \"{t}__new\" SELECT * FROM \"{t}\"");
+            // the row ids go along: an identity column's next value comes from them
+            string cols = Scalar("SELECT group_concat('\"' || replace(name, '\"', '\"\"') || '\"', ', ') FROM pragma_table_info(@__t)") as string;
+            Plain($"INSERT INTO \"{t}__new\" (_rowid_, {cols}) SELECT _rowid_, {cols} FROM \"{t}\"");
             Plain($"DROP TABLE \"{t}\"");
             Plain($"ALTER TABLE \"{t}__new\" RENAME TO \"{t}\"");
             foreach (string o in others) Plain(o);

@@ -149,10 +149,15 @@ namespace Enterprise.Tests.DBLayer
                 Assert.Equal(new[] { "ID" }, DataBaseFactory.GetPks(handler, CTable));
                 Assert.True(DataBaseFactory.Exists(handler, CTable, "NAME"));
                 Assert.False(DataBaseFactory.Exists(handler, CTable, "ORT"));
+                IDbCommand insert = DataBaseFactory.CreateTextCommand(handler, "insert into " + CTable + " (ID, NAME) values (7, @pName)");
+                DataBaseFactory.AddInputParameter(insert, handler, "pName", SqlDbType.NVarChar, 50, "Muster");
+                DataBaseFactory.ExecuteCommand(handler, insert);
 
                 WriteSchema(Path.Combine(prod, "Updater"), true);
                 RunUpdater(handler);
                 Assert.True(DataBaseFactory.Exists(handler, CTable, "ORT"));
+                // the rows stay when the table is altered
+                Assert.Equal("Muster", DataBaseFactory.GetResult(handler, "select NAME from " + CTable + " where ID=7").GetString("NAME", null));
                 Assert.Equal(80, Catalog(handler, "select c.prec from syscolumns c join sysobjects o on o.id=c.id where o.name=@pTable and c.name='NAME'")[0].GetInt32("prec", -1));
                 List<string> indexes = new List<string>();
                 foreach (DataRowReader row in Catalog(handler, "select i.name from sysindexes i join sysobjects o on o.id=i.id where o.name=@pTable"))
