@@ -469,7 +469,10 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         private void cmbBeginn_ValueChanged(object sender, EventArgs e)
         {
             EndCurrentEdit();
+            cmbBeginn.DataBindings["BindableValue"].WriteValue();
             BerechnenAnzTagePauschale();
+            // As in cbOhnePausch_CheckedChanged: shows the new days and amounts, so the stale ones are not written back.
+            bsQaPos.ResetBindings(false);
         }
 
         private void cmbEnde_ValueChanged(object sender, EventArgs e)
@@ -485,6 +488,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 pos.PEnde = cmbEnde.Value;
             }
             BerechnenAnzTagePauschale();
+            bsQaPos.ResetBindings(false);
         }
 
         private void AusEinschaltenEvents(bool pEinschalten)
@@ -549,13 +553,15 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         private void cmbLeistErbr_Leave(object sender, EventArgs e)
         {
             // CausesValidation is off for this combo, so the typed provider is committed here when
-            // focus leaves.
+            // focus leaves; WriteValue pushes the text, since EndEdit alone does not read the controls on Mono.
+            cmbLeistErbr.DataBindings["Text"].WriteValue();
             bsQaPos.EndEdit();
         }
 
         private void btnBerechnen_Click(object sender, EventArgs e)
         {
             BerechnenAnzTagePauschale();
+            bsQaPos.ResetBindings(false);
         }
 
         protected override void Dispose(bool disposing)
