@@ -103,7 +103,8 @@ namespace Microsoft.Office.Interop.Outlook
         public Application Application { get; private set; }
         public string CurrentUserName { get { return Environment.UserName; } }
         public Recipient CurrentUser { get { return new Recipient(null, Environment.UserName); } }
-        internal static string NewID() { return Guid.NewGuid().ToString("N").ToUpperInvariant(); }
+        /// <summary>An EntryID as long as Outlook's own (a 24-byte store prefix and the item's id, in hex).</summary>
+        internal static string NewID() { return ("00000000" + Guid.NewGuid().ToString("N") + Guid.NewGuid().ToString("N")).ToUpperInvariant(); }
         public void Logon(object Profile = null, object Password = null, object ShowDialog = null, object NewSession = null) { }
         public void Logoff() { }
         public MAPIFolder GetDefaultFolder(OlDefaultFolders FolderType)
@@ -322,8 +323,13 @@ namespace Microsoft.Office.Interop.Outlook
             bool isNew = !File.Exists(file);
             ToXml().Save(file);
             saved = true;
-            if (isNew && PFolder.PItemAdd != null) PFolder.PItemAdd(this);
-            else if (!isNew && PFolder.PItemChange != null) PFolder.PItemChange(this);
+            // As with COM event sinks, a handler's exception does not reach the caller of Save.
+            try
+            {
+                if (isNew && PFolder.PItemAdd != null) PFolder.PItemAdd(this);
+                else if (!isNew && PFolder.PItemChange != null) PFolder.PItemChange(this);
+            }
+            catch (System.Exception) { }
         }
         public void Delete()
         {

@@ -1688,6 +1688,9 @@ namespace Ch.QuaroRa
 			Outlook,
 			Tutoris,
 			eCase,
+			eOutlook = Outlook,
+			outlook = Outlook,
+			CreateActionOnSave = Outlook,
 		}
 
 		public class RegisterInfo : IComparable

@@ -1898,6 +1898,10 @@ namespace Ch.Norrolix.Windows.Common
             {
                 return this.PWordInstance.Visible;
             }
+            set
+            {
+                this.PWordInstance.Visible = value;
+            }
         }
 
         public bool Visible
