@@ -229,11 +229,11 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         }
 
         /// <summary>
-        /// Rendert den Report des Bereichs pCode ("A" oder "N") als PDF neben die QA-Datei und gibt den Pfad zurück
+        /// Rendert den Report des Bereichs pCode ("A" oder "N") als PDF in den Temp-Ordner und gibt den Pfad zurück
         /// </summary>
         public string ExportReport(Reporttyp pReporttyp, string pCode)
         {
-            string pdf = Path.Combine(Path.GetDirectoryName(PFileName), Path.GetFileNameWithoutExtension(PFileName) + "_" + pCode + ".pdf");
+            string pdf = Path.Combine(ConfigurationBase.PInstance.PUserLocalTempFolder.FullName, Path.GetFileNameWithoutExtension(PFileName) + "_" + pCode + ".pdf");
             DataInterface di = new DataInterface();
             di.AddKey(new IGKeyString(1, PFileName));
             di.PAktObject = pCode;
