@@ -75,7 +75,7 @@ namespace Enterprise.Tests.DBLayer
         }
 
         /// <summary>The handler type's prefix "AL" puts it into the AL project, as LoadProjects does.</summary>
-        public class ALUpdTestHandler : DataBaseHandler
+        private class ALUpdTestHandler : DataBaseHandler
         {
             public ALUpdTestHandler()
                 : base(new UpdaterConfiguration())
@@ -83,16 +83,32 @@ namespace Enterprise.Tests.DBLayer
             }
         }
 
+        private static Dictionary<DataBaseHandler, DBUpdaterProject> PRegistry
+        {
+            get
+            {
+                PropertyInfo registry = typeof(DBUpdaterBase).GetProperty("PHandlerProjects", BindingFlags.NonPublic | BindingFlags.Static);
+                return (Dictionary<DataBaseHandler, DBUpdaterProject>)registry.GetValue(null);
+            }
+        }
+
+        private static List<DataRowReader> Catalog(DataBaseHandler pHandler, string pSql)
+        {
+            IDbCommand cmd = DataBaseFactory.CreateTextCommand(pHandler, pSql);
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pTable", SqlDbType.NVarChar, 128, CTable);
+            return DataBaseFactory.GetResults(pHandler, cmd);
+        }
+
         private static void RunUpdater(DataBaseHandler pHandler)
         {
             // LoadProjects registers the projects of the handler types it finds in the program's
-            // assemblies; the test's handler is registered the same way by hand.
+            // assemblies and lets each make its log tables; the test's handler goes the same way by hand.
             DBUpdaterFunctions.ClearSqlTypes();
             DBUpdaterProject prj = new DBUpdaterProject();
             prj.SetProjects(DBUpdaterProject.Prefered.AL, "AL", new List<DataBaseHandler> { pHandler }, "AL");
             prj.PBez = "Test";
-            PropertyInfo registry = typeof(DBUpdaterBase).GetProperty("PHandlerProjects", BindingFlags.NonPublic | BindingFlags.Static);
-            ((Dictionary<DataBaseHandler, DBUpdaterProject>)registry.GetValue(null))[pHandler] = prj;
+            PRegistry[pHandler] = prj;
+            prj.EnsureTables();
 
             pHandler.BeginTransaction();
             DBUpdaterBase.FindTable(pHandler, CTable).CheckSchema();
@@ -118,6 +134,7 @@ namespace Enterprise.Tests.DBLayer
             Directory.CreateDirectory(Path.Combine(prod, "Updater"));
             ConfigurationBase saveConfig = ConfigurationBase.PInstance;
             string saveProd = ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.ProdFolderPath, false) ?? "";
+            DataBaseHandler handler = null;
             try
             {
                 string conn = string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, db);
@@ -125,22 +142,25 @@ namespace Enterprise.Tests.DBLayer
                 ConfigurationBase.SetToConfig("UpdTestDataBaseType", "mssql");
                 ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, prod);
                 ConfigurationBase.PInstance = new UpdaterConfiguration();
-                DataBaseHandler handler = new ALUpdTestHandler();
+                handler = new ALUpdTestHandler();
 
                 WriteSchema(Path.Combine(prod, "Updater"), false);
                 RunUpdater(handler);
                 Assert.Equal(new[] { "ID" }, DataBaseFactory.GetPks(handler, CTable));
                 Assert.True(DataBaseFactory.Exists(handler, CTable, "NAME"));
                 Assert.False(DataBaseFactory.Exists(handler, CTable, "ORT"));
+                IDbCommand insert = DataBaseFactory.CreateTextCommand(handler, "insert into " + CTable + " (ID, NAME) values (7, @pName)");
+                DataBaseFactory.AddInputParameter(insert, handler, "pName", SqlDbType.NVarChar, 50, "Muster");
+                DataBaseFactory.ExecuteCommand(handler, insert);
 
                 WriteSchema(Path.Combine(prod, "Updater"), true);
                 RunUpdater(handler);
                 Assert.True(DataBaseFactory.Exists(handler, CTable, "ORT"));
-                Assert.Equal(80, DataBaseFactory.GetResult(handler, "select c.prec from syscolumns c join sysobjects o on o.id=c.id where o.name='"
-                    + CTable + "' and c.name='NAME'").GetInt32("prec", -1));
+                // the rows stay when the table is altered
+                Assert.Equal("Muster", DataBaseFactory.GetResult(handler, "select NAME from " + CTable + " where ID=7").GetString("NAME", null));
+                Assert.Equal(80, Catalog(handler, "select c.prec from syscolumns c join sysobjects o on o.id=c.id where o.name=@pTable and c.name='NAME'")[0].GetInt32("prec", -1));
                 List<string> indexes = new List<string>();
-                foreach (DataRowReader row in DataBaseFactory.GetResults(handler,
-                    "select i.name from sysindexes i join sysobjects o on o.id=i.id where o.name='" + CTable + "'"))
+                foreach (DataRowReader row in Catalog(handler, "select i.name from sysindexes i join sysobjects o on o.id=i.id where o.name=@pTable"))
                 {
                     indexes.Add(row.GetString("name", null));
                 }
@@ -149,6 +169,10 @@ namespace Enterprise.Tests.DBLayer
             }
             finally
             {
+                if (handler != null)
+                {
+                    PRegistry.Remove(handler);
+                }
                 ConfigurationBase.PInstance = saveConfig;
                 ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, saveProd);
                 Directory.Delete(prod, true);
