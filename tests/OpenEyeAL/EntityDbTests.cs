@@ -1,4 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text;
+using Ch.Norrolix.OpenEyeAL.Common;
+using Ch.Norrolix.Services;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 using Ch.QuaroRa;
@@ -22,6 +28,27 @@ namespace Enterprise.Tests.OpenEyeAL
             ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
             ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
             return new ALDataBaseHandler();
+        }
+
+
+        /// <summary>
+        /// The table as the entity's own column infos describe it (each database column once).
+        /// </summary>
+        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
+        {
+            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
+            List<string> done = new List<string>();
+            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
+            {
+                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
+                    continue;
+                done.Add(col.PColumnName);
+                string typ = col.PSqlType.ToString().ToLower();
+                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
+                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
+                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
+            }
+            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
         }
 
         [Fact]
@@ -65,6 +92,37 @@ namespace Enterprise.Tests.OpenEyeAL
             gelesen.PIsToDelete = true;
             Assert.Equal(1, gelesen.Save(handler));
             Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from PostLaenderCodes"));
+        }
+
+        [Fact]
+        public void ALServicesAnswersThroughTheModulesServiceInterfaceFoundInOpenEyeAL()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            CreateTable(handler, ALTextverzBase.GetTableInfo());
+            // ALTextverz's own insert first draws its number from NUMMERATOR and INIT; the row goes in directly.
+            IDbCommand cmd = DataBaseFactory.CreateTextCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH, MAND_HERK) values (0, @pTextNr, 1, 0, @pText, 0)");
+            DataBaseFactory.AddInputParameter(cmd, handler, "pTextNr", SqlDbType.Int, -1, 4711);
+            DataBaseFactory.AddInputParameter(cmd, handler, "pText", SqlDbType.VarChar, 50, "Adresse");
+            Assert.Equal(1, DataBaseFactory.ExecuteCommand(handler, cmd));
+
+            // In the program the production folder is the one of the exe (bin/) unless the setting
+            // ProdFolderPath names another; the test runner starts elsewhere, so the setting names bin/.
+            string bin = Path.GetDirectoryName(typeof(ALServiceInterface).Assembly.Location);
+            ConfigurationBase.PInstance.PProdFolder = new DirectoryInfo(bin);
+            try
+            {
+                Assert.Equal(Path.Combine(bin, "OpenEyeAL.dll"), AssemblyHandler.PInstance.GetAssemblyPath("ALdll"));
+
+                IALTextverz found = ALServices.GetTextverz(4711, 1, 0, 0);
+                Assert.IsType<ALServiceInterface>(ALServices.PHelper.PService);
+                Assert.IsType<ALTextverz>(found);
+                Assert.Equal("Adresse", ((ALTextverz)found).PTextInh);
+                Assert.Null(ALServices.GetTextverz(4712, 1, 0, 0));
+            }
+            finally
+            {
+                ConfigurationBase.PInstance.PProdFolder = null;
+            }
         }
     }
 }
