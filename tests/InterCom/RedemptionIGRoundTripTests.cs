@@ -23,6 +23,9 @@ namespace Enterprise.Tests.InterCom
 
         public void Dispose()
         {
+            // back to the in-process route, which the other tests take
+            typeof(Ch.WelroRio.OutlookWrapper.OutlookWrapper).Assembly.GetType("Ch.WelroRio.OutlookWrapper.RedemptionIG", true)
+                .GetMethod("SetRedemptionCaller", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { 2 });
             Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", oldStore);
             try { Directory.Delete(folder, true); }
             catch { }
