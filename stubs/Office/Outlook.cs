@@ -346,7 +346,12 @@ namespace Microsoft.Office.Interop.Outlook
                 if (PFolder.PItemRemove != null) PFolder.PItemRemove();
             }
         }
-        public void Display(object Modal = null) { }
+        /// <summary>No window is shown: a modal mail window stands for the user pressing Send in it.</summary>
+        public void Display(object Modal = null)
+        {
+            MailItem mail = this as MailItem;
+            if (mail != null && Modal is bool && (bool)Modal) mail.Send();
+        }
         public void Close(object SaveMode = null) { bool cancel = false; if (close != null) close(ref cancel); }
         public object Copy()
         {

@@ -1,17 +1,20 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Ch.QuaroRa;
 using Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018;
 using Ch.Norrolix.Windows.Common.Report;
 using Xunit;
+using Outlook = Microsoft.Office.Interop.Outlook;
 
 namespace Enterprise.Tests.RALVIZA
 {
     public class ExportReportTests
     {
-        /// <summary>The mail's PDF attachments: one report per area, rendered by the tool's ReportStarter.</summary>
+        /// <summary>The mail's PDF attachments: one report per area, rendered by the tool's ReportStarter; the mail sent with them and the CSV.</summary>
         [Fact]
-        public void EachAreaIsRenderedAsPdfForTheMail()
+        public void EachAreaIsRenderedAsPdfAndSentWithTheCsv()
         {
             string folder = Path.Combine(Path.GetTempPath(), "ralviza" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -34,9 +37,24 @@ namespace Enterprise.Tests.RALVIZA
                 Assert.Equal("MD_QA_03_2019_N.pdf", Path.GetFileName(pdf));
                 byte[] bytes = File.ReadAllBytes(pdf);
                 Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(bytes, 0, 4));
+
+                // the mail: sent through the Outlook stand-in with the area's PDF and the CSV attached
+                Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", Path.Combine(folder, "store"));
+                Assert.True(ds.ExportierenDatei(folder, "MD"));
+                FrmQaSenden senden = new FrmQaSenden { PDsQA = ds, PeMailAdr = "gemeinde@example.ch" };
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((CheckBox)typeof(FrmQaSenden).GetField("cbCsvDatei", flags).GetValue(senden)).Checked = true;
+                typeof(FrmQaSenden).GetMethod("FrmQaSenden_Load", flags).Invoke(senden, new object[] { senden, EventArgs.Empty });
+                typeof(FrmQaSenden).GetMethod("tsbSenden_Click", flags).Invoke(senden, new object[] { senden, EventArgs.Empty });
+
+                Assert.True(senden.PSendenOK);
+                Outlook.MailItem sent = (Outlook.MailItem)((Outlook.Application)Ch.WelroRio.OutlookWrapper.OutlookWrapper.POutlookApplication).Session.GetDefaultFolder(Outlook.OlDefaultFolders.olFolderSentMail).Items.Restrict("[To] = 'gemeinde@example.ch'")[1];
+                Assert.Equal("gemeinde@example.ch", sent.To);
+                Assert.Equal(2, sent.Attachments.Count);
             }
             finally
             {
+                Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", null);
                 ConfigurationBase.PInstance.PProdFolder = prodFolder;
             }
         }

@@ -50,7 +50,8 @@ namespace Enterprise.Tests.WelroRio
 
                 // mail sent
                 Assert.True(Wrapper.SendMail(new MailItemIG("kunde@example.ch", "", "", "Bestaetigung", "Danke", null), false));
-                Assert.Contains(Directory.GetFiles(Path.Combine(store, "Sent Items")), f => File.ReadAllText(f).Contains("Bestaetigung"));
+                Items sentItems = Wrapper.POutlookApplication.Session.GetDefaultFolder(OlDefaultFolders.olFolderSentMail).Items;
+                Assert.Single(sentItems.Restrict("[Subject] = 'Bestaetigung'"));
             }
             finally
             {
