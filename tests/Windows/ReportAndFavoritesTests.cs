@@ -1,9 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.OpenEyeAL.Common;
+using Ch.Norrolix.OpenEyeAL.DbObjects;
 using Ch.Norrolix.Services;
+using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Windows.Common.Report;
+using Ch.QuaroRa;
 using Xunit;
 
 namespace Enterprise.Tests.Windows
@@ -11,7 +18,8 @@ namespace Enterprise.Tests.Windows
     /// <summary>
     /// A report started as the program starts one: a ReportStarterBase loads the report dialog with
     /// the layout, its parameters and its data, and the dialog renders it through the ReportViewer
-    /// stand-in and saves it as PDF.
+    /// stand-in and saves it as PDF. Favourites saved and read back through FavoritenIG, which reaches
+    /// the module's ALServiceInterface and the SQL Server stand-in that .ci/test starts.
     /// </summary>
     public class ReportAndFavoritesTests
     {
@@ -75,6 +83,67 @@ namespace Enterprise.Tests.Windows
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>The table as the entity's own column infos describe it (each database column once).</summary>
+        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
+        {
+            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
+            List<string> done = new List<string>();
+            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
+            {
+                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
+                    continue;
+                done.Add(col.PColumnName);
+                string typ = col.PSqlType.ToString().ToLower();
+                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
+                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
+                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
+            }
+            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
+        }
+
+        [Fact]
+        public void FavouritesAreSavedForTheUserAndReadBack()
+        {
+            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
+            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
+            string database = "FAV" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            // The program's single database connection: its name is set for this test only
+            // (a temporary connection), its settings hold the connection string and the type.
+            ConfigurationBase.SetToConfig("FavTestDBConnection", string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, database));
+            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, database));
+            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
+            RuntimeInfoIG.SetAktDBConnExtension("", "FavTestDBConnection", false, true);
+            ConfigurationBase.PInstance.PProdFolder = new DirectoryInfo(Path.GetDirectoryName(typeof(ALServiceInterface).Assembly.Location));
+            try
+            {
+                ALDataBaseHandler handler = new ALDataBaseHandler();
+                CreateTable(handler, ALInitBase.GetTableInfo());
+                CreateTable(handler, ALInitMaBase.GetTableInfo());
+
+                UserInfo user = new UserInfo();
+                user.PBenutzerID = 17;
+                FavoritenIG favoriten = new FavoritenIG(user);
+                Assert.True(favoriten.PAvailable);
+                Assert.Empty(favoriten.PFavoritenForUser);
+                favoriten.AddFavorit(new FavoritIG("Kundenliste", "app://Kunden", true, 2));
+                Assert.True(favoriten.PIsDirty);
+                favoriten.SaveFavoriten(user);
+                Assert.False(favoriten.PIsDirty);
+
+                FavoritIG[] gelesen = new FavoritenIG(user).PFavoritenForUser;
+                Assert.Single(gelesen);
+                Assert.Equal("Kundenliste", gelesen[0].PBez);
+                Assert.Equal("app://Kunden", gelesen[0].PLink);
+                Assert.Equal(2, gelesen[0].PPrio);
+                Assert.Empty(new FavoritenIG(user).PFavoritenForAll);
+            }
+            finally
+            {
+                ConfigurationBase.PInstance.PProdFolder = null;
+                RuntimeInfoIG.ResetTempConnection();
             }
         }
     }
