@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.OpenEyeAL.Business;
+using Ch.Norrolix.OpenEyeAL.Common;
+using Ch.Norrolix.OpenEyeAL.DbObjects;
+using Ch.Norrolix.Services;
+using Ch.QuaroRa;
+using Xunit;
+
+namespace Enterprise.Tests.OpenEyeAL
+{
+    /// <summary>
+    /// Rules of the module's business objects that rest on the database, against the SQL Server
+    /// stand-in that .ci/test starts.
+    /// </summary>
+    public class BusinessRuleTests
+    {
+        private static readonly string CDatabase = "BO" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        private static ALDataBaseHandler NewHandler()
+        {
+            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
+            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
+            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
+            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
+            return new ALDataBaseHandler();
+        }
+
+        /// <summary>
+        /// The table as the entity's own column infos describe it (each database column once).
+        /// </summary>
+        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
+        {
+            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
+            List<string> done = new List<string>();
+            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
+            {
+                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
+                    continue;
+                done.Add(col.PColumnName);
+                string typ = col.PSqlType.ToString().ToLower();
+                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
+                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
+                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
+            }
+            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
+        }
+
+        private static void InsertKompetenz(DataBaseHandler pHandler, int pId, int pOrga, int pPartner, string pStelle)
+        {
+            IDbCommand cmd = DataBaseFactory.CreateTextCommand(pHandler, "insert into Kompetenzen (KompetenzID, OrgaStrukturNr, PartnerNr, StellenBez, IsAktiv, Mandant, Modul)"
+                + " values (@pId, @pOrga, @pPartner, @pStelle, 1, 0, 0)");
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pId", SqlDbType.Int, -1, pId);
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pOrga", SqlDbType.Int, -1, pOrga);
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pPartner", SqlDbType.Int, -1, pPartner);
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pStelle", SqlDbType.VarChar, 50, pStelle);
+            Assert.Equal(1, DataBaseFactory.ExecuteCommand(pHandler, cmd));
+        }
+
+        [Fact]
+        public void DeletingAJobRoleDeletesTheCompetencesWithTheSameJobTitle()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            CreateTable(handler, ALKompetenzenBase.GetTableInfo());
+            InsertKompetenz(handler, 1, 0, 0, "Sachbearbeiter");   // the job role itself
+            InsertKompetenz(handler, 2, 5, 9, "Sachbearbeiter");   // a competence of that role
+            InsertKompetenz(handler, 3, 5, 9, "Leiter");           // another role's competence
+
+            ALKompetenzenBase.ClearCache();
+            ALKompetenzen stelle = ALKompetenzenBase.GetById(handler, 1, 0, 0);
+            stelle.PIsToDelete = true;
+            ALKompetenzenBO bo = new ALKompetenzenBO();
+            bo.PALKompetenzen = stelle;
+            bo.PIsStelle = true;
+
+            Assert.True(bo.Save());
+            Assert.Equal(3, DataBaseFactory.GetScalar(handler, "select KompetenzID from Kompetenzen"));
+            Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from Kompetenzen"));
+        }
+    }
+}
