@@ -19,6 +19,7 @@ namespace Enterprise.Tests.OpenEyeAL
     public class BusinessRuleTests
     {
         private static readonly string CDatabase = "BO" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        private static bool kompetenzenDa;
 
         private static ALDataBaseHandler NewHandler()
         {
@@ -49,6 +50,19 @@ namespace Enterprise.Tests.OpenEyeAL
             DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
         }
 
+        /// <summary>
+        /// An empty Kompetenzen table (created once, emptied for each further test).
+        /// </summary>
+        private static void NewKompetenzenTable(DataBaseHandler pHandler)
+        {
+            if (kompetenzenDa)
+                DataBaseFactory.ExecuteCommand(pHandler, "delete from Kompetenzen");
+            else
+                CreateTable(pHandler, ALKompetenzenBase.GetTableInfo());
+            kompetenzenDa = true;
+            ALKompetenzenBase.ClearCache();
+        }
+
         private static void InsertKompetenz(DataBaseHandler pHandler, int pId, int pOrga, int pPartner, string pStelle)
         {
             IDbCommand cmd = DataBaseFactory.CreateTextCommand(pHandler, "insert into Kompetenzen (KompetenzID, OrgaStrukturNr, PartnerNr, StellenBez, IsAktiv, Mandant, Modul)"
@@ -64,12 +78,11 @@ namespace Enterprise.Tests.OpenEyeAL
         public void DeletingAJobRoleDeletesTheCompetencesWithTheSameJobTitle()
         {
             ALDataBaseHandler handler = NewHandler();
-            CreateTable(handler, ALKompetenzenBase.GetTableInfo());
+            NewKompetenzenTable(handler);
             InsertKompetenz(handler, 1, 0, 0, "Sachbearbeiter");   // the job role itself
             InsertKompetenz(handler, 2, 5, 9, "Sachbearbeiter");   // a competence of that role
             InsertKompetenz(handler, 3, 5, 9, "Leiter");           // another role's competence
 
-            ALKompetenzenBase.ClearCache();
             ALKompetenzen stelle = ALKompetenzenBase.GetById(handler, 1, 0, 0);
             stelle.PIsToDelete = true;
             ALKompetenzenBO bo = new ALKompetenzenBO();
@@ -79,6 +92,43 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.True(bo.Save());
             Assert.Equal(3, DataBaseFactory.GetScalar(handler, "select KompetenzID from Kompetenzen"));
             Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from Kompetenzen"));
+        }
+
+        [Fact]
+        public void RenamingAJobRoleRenamesTheCompetencesWithTheOldJobTitle()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            NewKompetenzenTable(handler);
+            InsertKompetenz(handler, 1, 0, 0, "Sachbearbeiter");   // the job role itself
+            InsertKompetenz(handler, 2, 5, 9, "Sachbearbeiter");   // a competence of that role
+            InsertKompetenz(handler, 3, 5, 9, "Leiter");           // another role's competence
+
+            // The BO reads the stored role under the logged-in user's client and module.
+            UserInfo user = LoginUser.PUserInfo;
+            int mandant = user.PMandant, modul = user.PModul;
+            user.PMandant = 0;
+            user.PModul = 0;
+            // The edit happens on a copy, as a screen does, so the cached row keeps the old title.
+            ALKompetenzen gespeichert = ALKompetenzenBase.GetById(handler, 1, 0, 0);
+            ALKompetenzen stelle = gespeichert.CloneEntity(false);
+            stelle.PIsNew = false;
+            stelle.PRowID = gespeichert.PRowID;
+            stelle.PStellenBez = "Fachspezialist";
+            ALKompetenzenBO bo = new ALKompetenzenBO();
+            bo.PALKompetenzen = stelle;
+            bo.PIsStelle = true;
+
+            try
+            {
+                Assert.True(bo.Save());
+            }
+            finally
+            {
+                user.PMandant = mandant;
+                user.PModul = modul;
+            }
+            Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select count(*) from Kompetenzen where StellenBez = 'Fachspezialist'"));
+            Assert.Equal("Leiter", DataBaseFactory.GetResult(handler, "select StellenBez from Kompetenzen where KompetenzID = 3").GetString("StellenBez", null));
         }
     }
 }
