@@ -17,7 +17,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// GetTableInfo builds, so a new column needs a new slot, a ColumnInfo entry and a higher
     /// CColumnCount.
     /// </summary>
-    public class ALAbfrageBase : Entity
+    public class ALAbfrageBase : Entity, IEntity
     {
         #region members
 

@@ -23,7 +23,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// Do not make any changes here, inherit from <see cref="ALAltersGrp"/> instead.
     /// </summary>
     [Serializable()]
-    public class ALAltersGrpBase : Entity, IConcurrentEntity
+    public class ALAltersGrpBase : Entity, IConcurrentEntity, IEntity
     {
         #region Class constants
         /// <summary>

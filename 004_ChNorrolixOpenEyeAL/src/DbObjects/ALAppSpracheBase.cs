@@ -16,7 +16,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// Klasse zur Datenhaltung und ggf. Mutation einer Entität der Tabellen: APP_SPRACHE
 	/// In der abgeleiteten Klasse 'ALAppSprache' sind allenfalls eigene Implementationen zu machen: z.B. Methoden für Master/Detail.
 	/// </summary>
-	public  class ALAppSpracheBase : Entity, IConcurrentEntity
+	public  class ALAppSpracheBase : Entity, IConcurrentEntity, IEntity
 	{
 	#region class members
 		private static TableInfo sTableInfo = null;

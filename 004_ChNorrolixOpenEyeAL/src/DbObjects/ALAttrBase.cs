@@ -19,7 +19,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>	
 	/// Generated Class. Contains properties defining Table 'ATTR'
 	/// </summary>	
-    public class ALAttrBase : Entity, IConcurrentEntity
+    public class ALAttrBase : Entity, IConcurrentEntity, IEntity
     {
         #region constants
         /// <summary>

@@ -13,7 +13,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 	// BERECHT_OBJ_TYP_BaseClass
     // Do not modify this class. If you want to make your own changes then add your code to my class.
-	public class ALBerechtObjTypBase : Entity, IConcurrentEntity
+	public class ALBerechtObjTypBase : Entity, IConcurrentEntity, IEntity
 	{
 		#region constants
 

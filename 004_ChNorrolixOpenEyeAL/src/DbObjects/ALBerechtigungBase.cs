@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// Base record for table BERECHTIGUNG; rows are keyed by BER_NR, MANDANT and MODUL together, and
 	/// the cache key, the where clause and every stored procedure call use that triple.
 	/// </summary>
-	public class ALBerechtigungBase : Entity, IConcurrentEntity, IALBerechtigungBase
+	public class ALBerechtigungBase : Entity, IConcurrentEntity, IALBerechtigungBase, IEntity
 	{
 
 		#region typische Konstanten 

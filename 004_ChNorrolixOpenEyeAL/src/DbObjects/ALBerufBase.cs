@@ -12,7 +12,7 @@ using Ch.Norrolix.DBLayer;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
-    public partial class ALBerufBase : Entity, IConcurrentEntity
+    public partial class ALBerufBase : Entity, IConcurrentEntity, IEntity
     {
         #region Class constants and Class properties
 

@@ -13,7 +13,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// Base-Entity abteilungsberufe
     /// </summary>
     [Serializable]
-    public class ALBfsBerufeBase : Entity, IConcurrentEntity
+    public class ALBfsBerufeBase : Entity, IConcurrentEntity, IEntity
     {
         #region json
         

@@ -6,7 +6,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     using Ch.Norrolix.Services;
 	
     #region ALBildobjektBase
-    public class ALBildobjektBase : Ch.Norrolix.DBLayer.Entity, Ch.Norrolix.DBLayer.IConcurrentEntity
+    public class ALBildobjektBase : Ch.Norrolix.DBLayer.Entity, Ch.Norrolix.DBLayer.IConcurrentEntity, IEntity
     {
 		#region Constants
         public const string txtMarkenPrefix="";

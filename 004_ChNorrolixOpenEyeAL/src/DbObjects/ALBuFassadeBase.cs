@@ -13,7 +13,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// <summary>
     /// ALBuFassade
     /// </summary>
-    public class ALBuFassadeBase : Entity, IConcurrentEntity
+    public class ALBuFassadeBase : Entity, IConcurrentEntity, IEntity
     {
         #region Constructors and Destructors 
 

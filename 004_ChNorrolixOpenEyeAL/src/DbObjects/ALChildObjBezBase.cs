@@ -24,7 +24,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// </remarks>
     [Serializable]
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
-    public class ALChildObjBezBase : Entity, IConcurrentEntity
+    public class ALChildObjBezBase : Entity, IConcurrentEntity, IEntity
     {
 		/// <summary>
 		/// Textmarks prefix for document creation

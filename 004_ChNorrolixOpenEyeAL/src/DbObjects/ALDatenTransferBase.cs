@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// This is a generated base entity object class that represents a row in the DatenTransfer table. <br/>
 	/// This is a F140310 Generated Wrapper Class
 	/// </summary>
-	public class ALDatenTransferBase : Entity
+	public class ALDatenTransferBase : Entity, IEntity
         {
         public const string txtMarkenPrefix = "";
 		public const string CTableName = "DATEN_TRANSFER";

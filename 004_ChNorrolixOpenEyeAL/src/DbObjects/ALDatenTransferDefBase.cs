@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	///	Base class for ALDatenTransferDef.
 	/// </summary>
 	//'-----------------------------------------------------------------------------
-	public class ALDatenTransferDefBase : Entity, IConcurrentEntity
+	public class ALDatenTransferDefBase : Entity, IConcurrentEntity, IEntity
 	{
 		/// <remarks>
 		///	Definition and Implementation of columns byte[] ROWID

@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// Base class for Entities.
     /// </summary>
     [Serializable]
-    public class ALFachBereichBase : Entity, IConcurrentEntity
+    public class ALFachBereichBase : Entity, IConcurrentEntity, IEntity
     {
         #region Constants of TableModel
 

@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	///Die Entity ALFachBereichMitarbeiterBezBase repräsentiert eine Zeile der Datenbank Tabelle FachBereichMitarbeiterBez
 	///</summary>
  
-public class ALFachBereichMitarbeiterBezBase : Entity, IConcurrentEntity
+public class ALFachBereichMitarbeiterBezBase : Entity, IConcurrentEntity, IEntity
 {
 	/// <summary>Falls Textmarken für Relationen verwendet werden, kann hier ein PREFIX angegeben
 	/// werden um die eigene Relation zu erhalten.

@@ -15,7 +15,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     /// MODUL and MANDANT. Changes are written through the ALe0070 stored procedures, and the rowid
     /// column is used to detect concurrent changes.
     /// </summary>
-    public class ALFeldVerzBezBase : Entity, IConcurrentEntity {
+    public class ALFeldVerzBezBase : Entity, IConcurrentEntity, IEntity {
         private JournalKeyInterface journalKeyInterface = null;
         private IGKeyBase igKeyBase = null;
         /// <summary>

@@ -6,7 +6,7 @@ using Ch.Norrolix.Services;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
-	public partial class ALFremdFeldBezBase : Entity, IConcurrentEntity
+	public partial class ALFremdFeldBezBase : Entity, IConcurrentEntity, IEntity
 	{
 		public const string txtMarkenPrefix = "";
 

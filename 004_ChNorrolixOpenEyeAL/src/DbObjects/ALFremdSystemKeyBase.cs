@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     //    by the code generator. 
 
     [Serializable]
-    public class ALFremdSystemKeyBase : Entity, IConcurrentEntity , IALFremdSystemKeyBase
+    public class ALFremdSystemKeyBase : Entity, IConcurrentEntity , IALFremdSystemKeyBase, IEntity
     {
         public const string txtMarkenPrefix  ="";
         public const string CTableName = "FremdSystemKey";

@@ -15,7 +15,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	/// Function
 	/// </summary>
-	public class ALFunktionBase : Ch.Norrolix.DBLayer.Entity
+	public class ALFunktionBase : Ch.Norrolix.DBLayer.Entity, IEntity
 	{
 
 		#region TableName

@@ -28,7 +28,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// are readonly and cannot be updated.
     /// 
     /// </summary>
-    public class ALGrpMenFuBezBase : Entity, IConcurrentEntity
+    public class ALGrpMenFuBezBase : Entity, IConcurrentEntity, IEntity
     {
 		public const string txtMarkenPrefix = "";
 		

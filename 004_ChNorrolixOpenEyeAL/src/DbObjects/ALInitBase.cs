@@ -28,7 +28,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// End CPAbtutversionMaxLength
     /// 
     /// </summary>
-    public class ALInitBase : Entity, IConcurrentEntity, IALInitBase
+    public class ALInitBase : Entity, IConcurrentEntity, IALInitBase, IEntity
     {
         // NotifyBeginOfAddedExtraCode
 

@@ -28,7 +28,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// This class and the derived class ALInitMa defines 
 	/// specific methods to modify the records from INIT_MA.
 	/// </remarks>
-	public class ALInitMaBase : Entity, IConcurrentEntity, IALInitMaBase
+	public class ALInitMaBase : Entity, IConcurrentEntity, IALInitMaBase, IEntity
 	{
 #region Textmarkenprefix
 

@@ -12,7 +12,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using Ch.Norrolix.DBLayer;
 
 
-	public class ALMaGrpBezBase : Ch.Norrolix.DBLayer.Entity, IALMaGrpBezBase
+	public class ALMaGrpBezBase : Ch.Norrolix.DBLayer.Entity, IALMaGrpBezBase, IEntity
 	{
 		static Entity.TableInfo sTableInfo = null;
 		static string pmutdatetimeDateFormat = "dd.MM.yyyy HH:mm:ss";

@@ -13,7 +13,7 @@ using Ch.Norrolix.OpenEyeAL.DbObjects;
 
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
-	public class ALMaGruppeBase : Entity, IConcurrentEntity, IALMaGruppeBase
+	public class ALMaGruppeBase : Entity, IConcurrentEntity, IALMaGruppeBase, IEntity
 	{
 		#region constants
 		public const string txtMarkenPrefix = "";

@@ -20,7 +20,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// Table ALMandant contains information about all mandants (clients).<br/> 
     /// <br/>           
     /// </summary>
-    public class ALMandantBase : Entity, IConcurrentEntity
+    public class ALMandantBase : Entity, IConcurrentEntity, IEntity
     {
 
        #region member variables

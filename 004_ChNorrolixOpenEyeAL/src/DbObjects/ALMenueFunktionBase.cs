@@ -16,7 +16,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// Datebank Layer Implementation for MENUE_FUNKTION
 	/// 
 	/// </summary>
-	public class ALMenueFunktionBase : Entity, IConcurrentEntity
+	public class ALMenueFunktionBase : Entity, IConcurrentEntity, IEntity
 	{
 		private static TableInfo sTableInfo = null;
 

@@ -28,7 +28,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// This is a generated base-class for DB business entity access. 
     /// </remarks>
     [Serializable]
-    public class ALModulBase : Ch.Norrolix.DBLayer.Entity, IConcurrentEntity
+    public class ALModulBase : Ch.Norrolix.DBLayer.Entity, IConcurrentEntity, IEntity
     {
         #region public constants
 

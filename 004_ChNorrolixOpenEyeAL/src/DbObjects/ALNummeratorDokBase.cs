@@ -20,7 +20,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
   /// Beschreibung: ALNummeratorDok
   /// </para>
   /// </summary>
-  public class ALNummeratorDokBase : Entity, IConcurrentEntity
+  public class ALNummeratorDokBase : Entity, IConcurrentEntity, IEntity
   {
     #region properties
     //--- Misc Zugriff

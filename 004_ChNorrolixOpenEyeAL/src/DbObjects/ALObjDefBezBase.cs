@@ -17,7 +17,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// Implementiere ALObjDefBezBase und die zugehörige Geschäftslogik in der partiellen Klasse (wird nie generiert).
 	/// </summary>
 	[Serializable()]
-	public class ALObjDefBezBase : Entity, IConcurrentEntity
+	public class ALObjDefBezBase : Entity, IConcurrentEntity, IEntity
 	{
 	#region Class Members
 

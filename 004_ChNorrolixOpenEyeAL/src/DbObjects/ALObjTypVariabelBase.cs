@@ -24,7 +24,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// </summary>
     /// 
     [Serializable]
-    public class ALObjTypVariabelBase : Entity, IConcurrentEntity
+    public class ALObjTypVariabelBase : Entity, IConcurrentEntity, IEntity
     {
         #region Constructors/Destructor
         protected ALObjTypVariabelBase() 

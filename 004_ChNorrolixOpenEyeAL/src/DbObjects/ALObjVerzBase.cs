@@ -21,7 +21,7 @@ using System.Text;
 /// @version      1.0 
 /// </summary>
 [Serializable()]
-public class ALObjVerzBase : Entity, IConcurrentEntity
+public class ALObjVerzBase : Entity, IConcurrentEntity, IEntity
 {
 	// --------------------------------------------------
 	// additional (customer specific user defined fields) 

@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 
     [Serializable()]
     [IGMetaData(PFkModul = "11", PCode = "ALOrgaStruktur")]
-    public class ALOrgaStrukturBase : Entity, IConcurrentEntity, IALOrgaStrukturBase {
+    public class ALOrgaStrukturBase : Entity, IConcurrentEntity, IALOrgaStrukturBase, IEntity {
 
 		/// <summary>
 		/// Empty prefix for text marks of this entity.

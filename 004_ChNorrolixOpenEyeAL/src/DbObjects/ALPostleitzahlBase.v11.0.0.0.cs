@@ -11,7 +11,7 @@ using Ch.Norrolix.Services;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
   ///<summary> ALPostleitzahlBase</summary>
-  public class ALPostleitzahlBase : Entity, IConcurrentEntity, IALPostleitzahlBase
+  public class ALPostleitzahlBase : Entity, IConcurrentEntity, IALPostleitzahlBase, IEntity
   {
     public const string txtMarkenPrefix = "";
 

@@ -13,7 +13,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// Die visuelle Klasse für IG-OpenEye.SCHRITT_BESCHR.
     /// </summary>
     /// $8.1.0$
-    public class ALSchrittBeschrBase : Entity, IConcurrentEntity
+    public class ALSchrittBeschrBase : Entity, IConcurrentEntity, IEntity
     {
         /// <summary>
         /// Text-Marken können eventuell einen Prefix besitzen.

@@ -10,7 +10,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 {
 	[Serializable]
 
-	public class ALSchrittStatuBase : Entity, IConcurrentEntity
+	public class ALSchrittStatuBase : Entity, IConcurrentEntity, IEntity
 	{
 		#region defines
 		

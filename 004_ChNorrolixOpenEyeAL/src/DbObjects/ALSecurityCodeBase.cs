@@ -12,7 +12,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 
 //  ####################################################################################################
 /// <summary>entity type to represent a row in the SecurityCodes</summary>
-	public class ALSecurityCodeBase : Entity, IConcurrentEntity
+	public class ALSecurityCodeBase : Entity, IConcurrentEntity, IEntity
 	{
 		public const string txtMarkenPrefix = "" ; 
 		public  const string  CTableName = "SecurityCodes";

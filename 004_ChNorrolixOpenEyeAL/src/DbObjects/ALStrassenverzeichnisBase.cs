@@ -15,7 +15,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
     /// Base class for a <see cref="Ch.Norrolix.DBLayer.Entity"/> that represents the er_stras table.<br></br>
     /// NOTE: this class is partly generated, to refresh them generate from schema with 'Refresh partly'<br></br>
     /// </summary>
-    public class ALStrassenverzeichnisBase : Entity, IConcurrentEntity
+    public class ALStrassenverzeichnisBase : Entity, IConcurrentEntity, IEntity
     {
 	
         /// <summary>

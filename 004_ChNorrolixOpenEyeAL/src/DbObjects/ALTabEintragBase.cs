@@ -11,7 +11,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using Ch.Norrolix.DBLayer;
 	using Ch.Norrolix.Services;
 
-public class ALTabEintragBase : Entity, IConcurrentEntity
+public class ALTabEintragBase : Entity, IConcurrentEntity, IEntity
 {
 
 	public const string txtMarkenPrefix = "";

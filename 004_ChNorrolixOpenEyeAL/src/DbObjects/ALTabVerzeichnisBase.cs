@@ -17,7 +17,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
   /// Template MetaDBObjectsSharpOutput_E.stg Date: 27.09.2011 13:14 
   /// </history>
   [Serializable()]
-  public class ALTabVerzeichnisBase : Ch.Norrolix.DBLayer.Entity, IConcurrentEntity, Ch.Norrolix.Services.IALTabVerzeichnisBase
+  public class ALTabVerzeichnisBase : Ch.Norrolix.DBLayer.Entity, IConcurrentEntity, Ch.Norrolix.Services.IALTabVerzeichnisBase, IEntity
   {
     private static DBLayer.Entity.TableInfo sTableInfo = null;	
 

@@ -18,7 +18,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// and concurrent changes are detected by comparing ROWID values.
 	/// </summary>
 	public class ALTextKonserveBase 
-		: Ch.Norrolix.DBLayer.Entity, IConcurrentEntity 
+		: Ch.Norrolix.DBLayer.Entity, IConcurrentEntity, IEntity 
 	{
 	
 

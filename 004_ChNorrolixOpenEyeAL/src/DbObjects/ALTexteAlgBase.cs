@@ -15,7 +15,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
     /// slots 0 to 8 hold RowID, TextID, SpracheID, Text, BezugZuTabelle, CUser, CDate, MUser and
     /// MDate, so every index used below must keep that order.
     /// </summary>
-    public class ALTexteAlgBase : Entity, Ch.Norrolix.DBLayer.IConcurrentEntity {
+    public class ALTexteAlgBase : Entity, Ch.Norrolix.DBLayer.IConcurrentEntity, IEntity {
         protected ALTexteAlgBase() {
             // Sizes the field storage to the nine stored columns; the user-name and formatted-date
             // properties reuse slots 5 to 8 and need no storage of their own.

@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	///<summary>
 	///ALTextverzBase does not contain any logic and may be overwritten by the generator.
 	///</summary>
-	public class ALTextverzBase : Entity, IConcurrentEntity, IALTextverzBase
+	public class ALTextverzBase : Entity, IConcurrentEntity, IALTextverzBase, IEntity
 	{
 		//Constants and Variables
 		#region constant declarations

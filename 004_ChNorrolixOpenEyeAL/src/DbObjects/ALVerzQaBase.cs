@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// Base record for table VERZ_QA; rows are keyed by VERZ_QA_NR, MODUL and MANDANT together, and
 	/// the cache key, the where clause and every stored procedure call use that triple.
 	/// </summary>
-	public class ALVerzQaBase : Entity, IConcurrentEntity
+	public class ALVerzQaBase : Entity, IConcurrentEntity, IEntity
 	{
 
 		#region typische Konstanten 

@@ -8,7 +8,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	using Ch.QuaroRa;
 	using Ch.Norrolix.DBLayer;
 
-	public class ALWhereZusatzBase : Ch.Norrolix.DBLayer.Entity, IConcurrentEntity
+	public class ALWhereZusatzBase : Ch.Norrolix.DBLayer.Entity, IConcurrentEntity, IEntity
 	{
 		#region members
 		#region protected const members

@@ -12,7 +12,7 @@ using Janus.Windows.GridEX;
 namespace Ch.Norrolix.OpenEyeAL.DbObjects
 { 
 	// Die hier generierte Datenklassse repräsentiert die Datenbanktabelle ALXmlAblage.
-	public class ALXmlAblageBase : Entity, IConcurrentEntity
+	public class ALXmlAblageBase : Entity, IConcurrentEntity, IEntity
 	{
 		public const string txtMarkenPrefix = "";
 

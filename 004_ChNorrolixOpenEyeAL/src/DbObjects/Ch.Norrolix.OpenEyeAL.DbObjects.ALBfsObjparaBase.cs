@@ -14,7 +14,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	/// Data object Baseclass Ch.Norrolix.OpenEyeAL.DbObjects.ALBfsObjpara
 	/// </summary>
-	public class ALBfsObjparaBase : Entity, IConcurrentEntity
+	public class ALBfsObjparaBase : Entity, IConcurrentEntity, IEntity
 	{
 		public const string txtMarkenPrefix = "";
 		public const string CTableName = "BFS_OBJPARA";
