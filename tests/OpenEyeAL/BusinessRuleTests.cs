@@ -130,5 +130,38 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select count(*) from Kompetenzen where StellenBez = 'Fachspezialist'"));
             Assert.Equal("Leiter", DataBaseFactory.GetResult(handler, "select StellenBez from Kompetenzen where KompetenzID = 3").GetString("StellenBez", null));
         }
+
+        [Fact]
+        public void DeletingAnOrgUnitDeletesItsCompetences()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            NewKompetenzenTable(handler);
+            CreateTable(handler, ALOrgaStrukturBase.GetTableInfo());
+            ALOrgaStrukturBase.ClearCache();
+            DataBaseFactory.ExecuteCommand(handler, "insert into ORGA_STRUKTUR (OS_NR, MANDANT) values (5, 0)");
+            InsertKompetenz(handler, 1, 5, 9, "Sachbearbeiter");   // a competence of the unit
+            InsertKompetenz(handler, 2, 6, 9, "Leiter");           // another unit's competence
+
+            // The BO reads the unit and its competences under the logged-in user's client and module.
+            UserInfo user = LoginUser.PUserInfo;
+            int mandant = user.PMandant, modul = user.PModul;
+            user.PMandant = 0;
+            user.PModul = 0;
+            try
+            {
+                // Deleted as a screen does: marked, then saved through the entity's own SaveOrgaStruk.
+                ALOrgaStruktur einheit = ALOrgaStrukturBase.GetById(handler, 5, 0);
+                einheit.PIsToDelete = true;
+                Assert.True(einheit.SaveOrgaStruk());
+            }
+            finally
+            {
+                user.PMandant = mandant;
+                user.PModul = modul;
+            }
+            Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from ORGA_STRUKTUR"));
+            Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select KompetenzID from Kompetenzen"));
+            Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from Kompetenzen"));
+        }
     }
 }
