@@ -118,16 +118,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         {
             get
             {
-                // With code 0 there is nothing to look up, so the text last set from outside is
-                // returned.
-                if (this.POsBezCode == 0)
+                // With code 0 there is nothing to look up, and a text already set or read is
+                // kept, so the text last set from outside is returned (ALOrgaStrukturBO saves it).
+                if (this.POsBezCode == 0 || !string.IsNullOrEmpty(this.osCodeText))
                 {
                     return this.osCodeText;
                 }
                 else
                 {
-                    // Any non-zero code is looked up again on every read and overwrites the cached
-                    // text, so a value set from outside is lost here.
+                    // Otherwise the text of the code is looked up.
                     this.osCodeText = ALTextverz.GetText(this.POsBezCode, this.PMandantKey, this.PUserInfo.PModul);
                     return this.osCodeText;
                 }

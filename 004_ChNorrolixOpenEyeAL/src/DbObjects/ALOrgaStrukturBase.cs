@@ -1415,7 +1415,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 				DataSet aDataSet = new DataSet();
 				aDataSet.Tables.Add("RefreshTimeStampOrgaStruktur");
 				ALDataSetHelper.FillSchemaForALe0037RefTime(aDataSet.Tables["RefreshTimeStampOrgaStruktur"], "");
-				aDataSet = ALStoredProcCallBase.ALe0037RefTime(pHandler, aDataSet.Tables["RefreshTimeStampOrgaStruktur"], POsNrKey, PMandantKey);
+				aDataSet = ALStoredProcCallBase.ALe0037RefTime(pHandler, aDataSet.Tables[0], POsNrKey, PMandantKey);
 				// Assumes the procedure returns at least one row; an empty result throws here,
 				// after the write already succeeded.
 				this[0] = aDataSet.Tables[0].Rows[0][0];

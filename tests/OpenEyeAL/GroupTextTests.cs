@@ -1,0 +1,205 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.OpenEyeAL.Business;
+using Ch.Norrolix.OpenEyeAL.Common;
+using Ch.Norrolix.OpenEyeAL.DbObjects;
+using Ch.Norrolix.Services;
+using Ch.QuaroRa;
+using Xunit;
+
+namespace Enterprise.Tests.OpenEyeAL
+{
+    /// <summary>
+    /// Staff groups and org units saved with their texts (TEXTVERZ, numbered from NUMMERATOR),
+    /// against the SQL Server stand-in that .ci/test starts.
+    /// </summary>
+    public class GroupTextTests : IDisposable
+    {
+        private static readonly string CDatabase = "GT" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        private readonly List<string> angelegt = new List<string>();
+        private ALDataBaseHandler handler;
+
+        /// <summary>
+        /// A handler on the test database, with empty TEXTVERZ, NUMMERATOR, INIT, APP_SPRACHE (no
+        /// rows: the default languages), MA_GRUPPE and ORGA_STRUKTUR tables. The module's
+        /// configuration keeps the first connection string of the process, so the test classes
+        /// share one database: a table missing there is created from the entity's column infos
+        /// and dropped again after the test (Dispose).
+        /// </summary>
+        private ALDataBaseHandler NewHandler()
+        {
+            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
+            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
+            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
+            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
+            handler = new ALDataBaseHandler();
+            Entity.TableInfo[] tables = { ALTextverzBase.GetTableInfo(), ALNummeratorBase.GetTableInfo(), ALInitBase.GetTableInfo(),
+                ALAppSpracheBase.GetTableInfo(), ALMaGruppeBase.GetTableInfo(), ALOrgaStrukturBase.GetTableInfo() };
+            foreach (Entity.TableInfo table in tables)
+            {
+                try
+                {
+                    DataBaseFactory.ExecuteCommand(handler, "delete from " + table.PTableName);
+                }
+                catch (Exception)
+                {
+                    CreateTable(handler, table);
+                    angelegt.Add(table.PTableName);
+                }
+            }
+            ClearCaches();
+            return handler;
+        }
+
+        private static void ClearCaches()
+        {
+            ALTextverzBase.ClearCache();
+            ALMaGruppeBase.ClearCache();
+            ALOrgaStrukturBase.ClearCache();
+        }
+
+        public void Dispose()
+        {
+            foreach (string table in angelegt)
+                DataBaseFactory.ExecuteCommand(handler, "drop table " + table);
+            ClearCaches();
+        }
+
+        /// <summary>
+        /// The table as the entity's own column infos describe it (each database column once).
+        /// </summary>
+        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
+        {
+            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
+            List<string> done = new List<string>();
+            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
+            {
+                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
+                    continue;
+                done.Add(col.PColumnName);
+                string typ = col.PSqlType.ToString().ToLower();
+                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
+                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
+                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
+            }
+            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
+        }
+
+        private static ALTextverz NewText(int pSprache, string pText)
+        {
+            ALTextverz text = new ALTextverz();
+            text.PMandantKey = 0;
+            text.PModulKey = 0;
+            text.PSpracheKey = pSprache;
+            text.PTextInh = pText;
+            return text;
+        }
+
+        private static void InsertText(DataBaseHandler pHandler, int pTextNr, int pSprache, string pText)
+        {
+            IDbCommand cmd = DataBaseFactory.CreateTextCommand(pHandler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH, MAND_HERK) values (0, @pTextNr, @pSprache, 0, @pText, 0)");
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pTextNr", SqlDbType.Int, -1, pTextNr);
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pSprache", SqlDbType.Int, -1, pSprache);
+            DataBaseFactory.AddInputParameter(cmd, pHandler, "pText", SqlDbType.VarChar, 50, pText);
+            Assert.Equal(1, DataBaseFactory.ExecuteCommand(pHandler, cmd));
+        }
+
+        /// <summary>
+        /// Runs pAction as the logged-in user of client and module 0 with language 1.
+        /// </summary>
+        private static void AsUserOfModul0(Action pAction)
+        {
+            UserInfo user = LoginUser.PUserInfo;
+            int mandant = user.PMandant, modul = user.PModul, sprache = user.PSprache;
+            user.PMandant = 0;
+            user.PModul = 0;
+            user.PSprache = 1;
+            try
+            {
+                pAction();
+            }
+            finally
+            {
+                user.PMandant = mandant;
+                user.PModul = modul;
+                user.PSprache = sprache;
+            }
+        }
+
+        [Fact]
+        public void AStaffGroupIsSavedWithItsTextsUnderOneTextNumber()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            // The first number a process draws for a table reserves a block in NUMMERATOR on a
+            // connection of its own; drawn here, before the save's transaction, the save's numbers
+            // come from that block (the stand-in lets only one connection write at a time).
+            int vorherText = ALNummerator.GetNextNr(handler, ALTextverzBase.CTableName);
+            int vorherGruppe = ALNummerator.GetNextNr(handler, ALMaGruppeBase.CTableName);
+            ALMaGruppe gruppe = new ALMaGruppe();
+            gruppe.PMandantKey = 0;
+            gruppe.PModulKey = 0;
+            gruppe.PPrio = 1;
+            ALTextverz deutsch = NewText(1, "Sekretariat");
+            ALTextverz franz = NewText(3, "Secretariat");
+            ALMaGruppeBO bo = new ALMaGruppeBO();
+            bo.PALMaGruppe = gruppe;
+            bo.AddSubDbObject(deutsch);
+            bo.AddSubDbObject(franz);
+
+            // Saved without warnings, as ALServiceInterface.UpdateMaGruppe saves a group.
+            AsUserOfModul0(() => Assert.True(bo.Save(true)));
+
+            int textNr = deutsch.PTextNrKey;
+            Assert.Equal(vorherText + 1, textNr);
+            Assert.Equal(textNr, franz.PTextNrKey);
+            Assert.Equal(vorherGruppe + 1, gruppe.PMaGrpNrKey);
+            Assert.Equal(textNr, DataBaseFactory.GetScalar(handler, "select MA_GRP_BEZ from MA_GRUPPE where MA_GRP_NR = " + gruppe.PMaGrpNrKey));
+            Assert.Equal("Sekretariat", DataBaseFactory.GetResult(handler, "select TEXT_INH from TEXTVERZ where SPRACHE = 1 and TEXT_NR = " + textNr).GetString("TEXT_INH", null));
+            Assert.Equal("Secretariat", DataBaseFactory.GetResult(handler, "select TEXT_INH from TEXTVERZ where SPRACHE = 3 and TEXT_NR = " + textNr).GetString("TEXT_INH", null));
+        }
+
+        [Fact]
+        public void DeletingAStaffGroupDeletesItsTexts()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            DataBaseFactory.ExecuteCommand(handler, "insert into MA_GRUPPE (MA_GRP_NR, PRIO, MA_GRP_BEZ, MANDANT, MODUL) values (7, 1, 8811, 0, 0)");
+            InsertText(handler, 8811, 1, "Sekretariat");
+            InsertText(handler, 8811, 3, "Secretariat");
+            InsertText(handler, 8812, 1, "Leitung");   // another group's text
+
+            ALMaGruppe gruppe = ALMaGruppeBase.GetById(handler, 7, 0, 0);
+            gruppe.PIsToDelete = true;
+            ALMaGruppeBO bo = new ALMaGruppeBO();
+            bo.PALMaGruppe = gruppe;
+
+            AsUserOfModul0(() => Assert.True(bo.Save(true)));
+
+            Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from MA_GRUPPE"));
+            Assert.Equal(8812, DataBaseFactory.GetScalar(handler, "select TEXT_NR from TEXTVERZ"));
+            Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from TEXTVERZ"));
+        }
+
+        [Fact]
+        public void RenamingAnOrgUnitRewritesItsText()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            DataBaseFactory.ExecuteCommand(handler, "insert into ORGA_STRUKTUR (OS_NR, OS_BEZ_CODE, MANDANT) values (5, 8811, 0)");
+            InsertText(handler, 8811, 1, "Buchhaltung");
+
+            AsUserOfModul0(() =>
+            {
+                // Renamed as a screen does: the label text edited on the unit, then SaveOrgaStruk.
+                ALOrgaStruktur einheit = ALOrgaStrukturBase.GetById(handler, 5, 0);
+                Assert.Equal("Buchhaltung", einheit.POsBezCodeText);
+                einheit.POsBezCodeText = "Finanzen";
+                Assert.True(einheit.SaveOrgaStruk());
+            });
+
+            Assert.Equal("Finanzen", DataBaseFactory.GetResult(handler, "select TEXT_INH from TEXTVERZ where TEXT_NR = 8811 and SPRACHE = 1").GetString("TEXT_INH", null));
+            Assert.Equal(8811, DataBaseFactory.GetScalar(handler, "select OS_BEZ_CODE from ORGA_STRUKTUR"));
+        }
+    }
+}
