@@ -21,35 +21,6 @@ namespace Enterprise.Tests.OpenEyeAL
         private static readonly string CDatabase = "BO" + Guid.NewGuid().ToString("N").Substring(0, 12);
         private static bool kompetenzenDa;
 
-        private static ALDataBaseHandler NewHandler()
-        {
-            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
-            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
-            return new ALDataBaseHandler();
-        }
-
-        /// <summary>
-        /// The table as the entity's own column infos describe it (each database column once).
-        /// </summary>
-        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
-        {
-            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
-            List<string> done = new List<string>();
-            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
-            {
-                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                    continue;
-                done.Add(col.PColumnName);
-                string typ = col.PSqlType.ToString().ToLower();
-                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-            }
-            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
-        }
-
         /// <summary>
         /// An empty Kompetenzen table (created once, emptied for each further test).
         /// </summary>
@@ -58,7 +29,7 @@ namespace Enterprise.Tests.OpenEyeAL
             if (kompetenzenDa)
                 DataBaseFactory.ExecuteCommand(pHandler, "delete from Kompetenzen");
             else
-                CreateTable(pHandler, ALKompetenzenBase.GetTableInfo());
+                ALStandIn.CreateTable(pHandler, ALKompetenzenBase.GetTableInfo());
             kompetenzenDa = true;
             ALKompetenzenBase.ClearCache();
         }
@@ -77,7 +48,7 @@ namespace Enterprise.Tests.OpenEyeAL
         [Fact]
         public void DeletingAJobRoleDeletesTheCompetencesWithTheSameJobTitle()
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             NewKompetenzenTable(handler);
             InsertKompetenz(handler, 1, 0, 0, "Sachbearbeiter");   // the job role itself
             InsertKompetenz(handler, 2, 5, 9, "Sachbearbeiter");   // a competence of that role
@@ -97,7 +68,7 @@ namespace Enterprise.Tests.OpenEyeAL
         [Fact]
         public void RenamingAJobRoleRenamesTheCompetencesWithTheOldJobTitle()
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             NewKompetenzenTable(handler);
             InsertKompetenz(handler, 1, 0, 0, "Sachbearbeiter");   // the job role itself
             InsertKompetenz(handler, 2, 5, 9, "Sachbearbeiter");   // a competence of that role
@@ -134,9 +105,9 @@ namespace Enterprise.Tests.OpenEyeAL
         [Fact]
         public void DeletingAnOrgUnitDeletesItsCompetences()
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             NewKompetenzenTable(handler);
-            CreateTable(handler, ALOrgaStrukturBase.GetTableInfo());
+            ALStandIn.CreateTable(handler, ALOrgaStrukturBase.GetTableInfo());
             ALOrgaStrukturBase.ClearCache();
             DataBaseFactory.ExecuteCommand(handler, "insert into ORGA_STRUKTUR (OS_NR, MANDANT) values (5, 0)");
             InsertKompetenz(handler, 1, 5, 9, "Sachbearbeiter");   // a competence of the unit

@@ -21,40 +21,10 @@ namespace Enterprise.Tests.OpenEyeAL
     {
         private static readonly string CDatabase = "AL" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
-        private static ALDataBaseHandler NewHandler()
-        {
-            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
-            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
-            return new ALDataBaseHandler();
-        }
-
-
-        /// <summary>
-        /// The table as the entity's own column infos describe it (each database column once).
-        /// </summary>
-        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
-        {
-            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
-            List<string> done = new List<string>();
-            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
-            {
-                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                    continue;
-                done.Add(col.PColumnName);
-                string typ = col.PSqlType.ToString().ToLower();
-                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-            }
-            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
-        }
-
         [Fact]
         public void PostLaenderCodeIsCreatedReadUpdatedUnderTheRowidCheckAndDeleted()
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             // The table as the entity's insert, update and RefTime SQL (ALe0116*) use it.
             DataBaseFactory.ExecuteCommand(handler, "create table PostLaenderCodes (LandCodeID int not null, LandCode varchar(10) not null primary key,"
                 + " LandTextID int not null, PLZCheck bit not null, PLZFormatCheck bit not null, PLZFormat varchar(50) null,"
@@ -97,8 +67,8 @@ namespace Enterprise.Tests.OpenEyeAL
         [Fact]
         public void ALServicesAnswersThroughTheModulesServiceInterfaceFoundInOpenEyeAL()
         {
-            ALDataBaseHandler handler = NewHandler();
-            CreateTable(handler, ALTextverzBase.GetTableInfo());
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
+            ALStandIn.CreateTable(handler, ALTextverzBase.GetTableInfo());
             // ALTextverz's own insert first draws its number from NUMMERATOR and INIT; the row goes in directly.
             IDbCommand cmd = DataBaseFactory.CreateTextCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH, MAND_HERK) values (0, @pTextNr, 1, 0, @pText, 0)");
             DataBaseFactory.AddInputParameter(cmd, handler, "pTextNr", SqlDbType.Int, -1, 4711);

@@ -11,6 +11,7 @@ using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Windows.Common.Report;
 using Ch.QuaroRa;
+using Enterprise.Tests.OpenEyeAL;
 using Xunit;
 
 namespace Enterprise.Tests.Windows
@@ -86,24 +87,6 @@ namespace Enterprise.Tests.Windows
             }
         }
 
-        /// <summary>The table as the entity's own column infos describe it (each database column once).</summary>
-        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
-        {
-            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
-            List<string> done = new List<string>();
-            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
-            {
-                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                    continue;
-                done.Add(col.PColumnName);
-                string typ = col.PSqlType.ToString().ToLower();
-                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-            }
-            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
-        }
-
         [Fact]
         public void FavouritesAreSavedForTheUserAndReadBack()
         {
@@ -120,8 +103,8 @@ namespace Enterprise.Tests.Windows
             try
             {
                 ALDataBaseHandler handler = new ALDataBaseHandler();
-                CreateTable(handler, ALInitBase.GetTableInfo());
-                CreateTable(handler, ALInitMaBase.GetTableInfo());
+                ALStandIn.CreateTable(handler, ALInitBase.GetTableInfo());
+                ALStandIn.CreateTable(handler, ALInitMaBase.GetTableInfo());
 
                 UserInfo user = new UserInfo();
                 user.PBenutzerID = 17;
