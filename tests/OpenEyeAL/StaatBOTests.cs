@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
-using System.Text;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
@@ -15,8 +13,9 @@ using Xunit;
 namespace Enterprise.Tests.OpenEyeAL
 {
     /// <summary>
-    /// Deleting a country through ALStaatBO (main row marked for delete, its other language rows as
-    /// sub objects, then Save), against the SQL Server stand-in that .ci/test starts. Whether the
+    /// Deleting a country through ALStaatBO (no screen of the module deletes one: the BO is used
+    /// as the screens use theirs, main row marked for delete, its other language rows as sub
+    /// objects, then Save), against the SQL Server stand-in that .ci/test starts. Whether the
     /// country is still in use is asked of the PD module through PDServices.
     /// </summary>
     public class StaatBOTests
@@ -45,15 +44,6 @@ namespace Enterprise.Tests.OpenEyeAL
             }
         }
 
-        private static ALDataBaseHandler NewHandler()
-        {
-            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
-            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
-            return new ALDataBaseHandler();
-        }
-
         /// <summary>
         /// A STAAT table as the entity's own column infos describe it, holding country 41 in German
         /// (1) and French (2).
@@ -66,19 +56,7 @@ namespace Enterprise.Tests.OpenEyeAL
             }
             else
             {
-                StringBuilder sql = new StringBuilder("create table STAAT (");
-                List<string> done = new List<string>();
-                foreach (Entity.ColumnInfo col in ALStaatBase.GetTableInfo().PColumnInfos)
-                {
-                    if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                        continue;
-                    done.Add(col.PColumnName);
-                    string typ = col.PSqlType.ToString().ToLower();
-                    if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                        typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                    sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-                }
-                DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
+                ALStandIn.CreateTable(pHandler, ALStaatBase.GetTableInfo());
                 staatDa = true;
             }
             DataBaseFactory.ExecuteCommand(pHandler, "insert into STAAT (STAATCD, SPRACHE, STAATBEZ, AKTIV) values (41, 1, 'Schweiz', 1)");
@@ -105,7 +83,7 @@ namespace Enterprise.Tests.OpenEyeAL
         [Fact]
         public void ACountryStillInUseIsRefusedForDeleteWithTheUsageMessages()
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             NewStaatTable(handler);
 
             // The PD module is handed in on PDServices' own helper, before anything asked it for
@@ -134,7 +112,7 @@ namespace Enterprise.Tests.OpenEyeAL
         [Fact]
         public void ACountryIsDeletedInAllLanguagesWhenThePDModuleIsNotConnected()
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             NewStaatTable(handler);
             Assert.False(PDServices.PConnected);
 
