@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
-using System.Text;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.Common;
@@ -25,39 +23,13 @@ namespace Enterprise.Tests.OpenEyeAL
         private const int CTabVerz = 130;
         private static bool tablesDa;
 
-        private static ALDataBaseHandler NewHandler()
-        {
-            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
-            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
-            return new ALDataBaseHandler();
-        }
-
-        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
-        {
-            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
-            List<string> done = new List<string>();
-            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
-            {
-                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                    continue;
-                done.Add(col.PColumnName);
-                string typ = col.PSqlType.ToString().ToLower();
-                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-            }
-            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
-        }
-
         /// <summary>
         /// Empty TAB_EINTRAG and TAB_VERZEICHNIS, the modules 0, 1, 2 of client 0 and 1 of client 1,
         /// and a PARTNER table with the column that stores directory 130's entry numbers.
         /// </summary>
         private static ALDataBaseHandler NewTables(bool pModulUnabh)
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             if (tablesDa)
             {
                 foreach (string table in new string[] { "TAB_EINTRAG", "TAB_VERZEICHNIS", "MODUL", "PARTNER" })
@@ -65,9 +37,9 @@ namespace Enterprise.Tests.OpenEyeAL
             }
             else
             {
-                CreateTable(handler, ALTabEintragBase.GetTableInfo());
-                CreateTable(handler, ALTabVerzeichnisBase.GetTableInfo());
-                CreateTable(handler, ALModulBase.GetTableInfo());
+                ALStandIn.CreateTable(handler, ALTabEintragBase.GetTableInfo());
+                ALStandIn.CreateTable(handler, ALTabVerzeichnisBase.GetTableInfo());
+                ALStandIn.CreateTable(handler, ALModulBase.GetTableInfo());
                 DataBaseFactory.ExecuteCommand(handler, "create table PARTNER (PA_NR int not null, MANDANT int not null, PA_SEX_CD int null)");
             }
             tablesDa = true;
