@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Text;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.DBLayer.Updater;
 using Ch.Norrolix.OpenEyeAL.Common;
@@ -36,26 +34,6 @@ namespace Enterprise.Tests.DBLayer
             return new ALDataBaseHandler();
         }
 
-        /// <summary>
-        /// The table as the entity's own column infos describe it (each database column once).
-        /// </summary>
-        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
-        {
-            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
-            List<string> done = new List<string>();
-            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
-            {
-                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                    continue;
-                done.Add(col.PColumnName);
-                string typ = col.PSqlType.ToString().ToLower();
-                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-            }
-            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
-        }
-
         private static void SaveInit(DataBaseHandler pHandler, string pSchluessel, string pWert)
         {
             ALInit init = new ALInit();
@@ -80,7 +58,7 @@ namespace Enterprise.Tests.DBLayer
             if (initDa)
                 DataBaseFactory.ExecuteCommand(handler, "delete from INIT");
             else
-                CreateTable(handler, ALInitBase.GetTableInfo());
+                Enterprise.Tests.OpenEyeAL.ALStandIn.CreateTable(handler, ALInitBase.GetTableInfo());
             initDa = true;
             SaveInit(handler, "Farbe", "rot");
             SaveInit(handler, "Groesse", "gross");
