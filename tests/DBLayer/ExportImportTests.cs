@@ -22,18 +22,6 @@ namespace Enterprise.Tests.DBLayer
         private static readonly string CDatabase = "EI" + Guid.NewGuid().ToString("N").Substring(0, 12);
         private static bool initDa;
 
-        private static ALDataBaseHandler NewHandler()
-        {
-            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
-            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
-            // The module's configuration keeps the connection it resolved first; the program drops
-            // it this way when the database changes (RuntimeInfoIG.SetAktDBConnExtension).
-            Configuration.PInstance.ReconnectConnection();
-            return new ALDataBaseHandler();
-        }
-
         private static void SaveInit(DataBaseHandler pHandler, string pSchluessel, string pWert)
         {
             ALInit init = new ALInit();
@@ -54,7 +42,7 @@ namespace Enterprise.Tests.DBLayer
         /// </summary>
         private static ALDataBaseHandler NewInitTable()
         {
-            ALDataBaseHandler handler = NewHandler();
+            ALDataBaseHandler handler = Enterprise.Tests.OpenEyeAL.ALStandIn.NewHandler(CDatabase);
             if (initDa)
                 DataBaseFactory.ExecuteCommand(handler, "delete from INIT");
             else

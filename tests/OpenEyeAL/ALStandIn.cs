@@ -23,6 +23,9 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
             ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, pDatabase));
             ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
+            // The module's configuration keeps the connection it resolved first; the program drops
+            // it this way when the database changes (RuntimeInfoIG.SetAktDBConnExtension).
+            Configuration.PInstance.ReconnectConnection();
             return new ALDataBaseHandler();
         }
 
