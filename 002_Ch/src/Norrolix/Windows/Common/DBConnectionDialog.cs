@@ -1012,8 +1012,8 @@ namespace Ch.Norrolix.Windows.Common
             // 
             // bsConnections
             // 
-            bsConnections.DataMember = "Connections";
             bsConnections.DataSource = dsConnections;
+            bsConnections.DataMember = "Connections";
             // 
             // dsConnections
             // 
@@ -1255,8 +1255,8 @@ namespace Ch.Norrolix.Windows.Common
             // 
             // bsView
             // 
-            bsView.DataMember = "View";
             bsView.DataSource = dsConnections;
+            bsView.DataMember = "View";
             // 
             // splitContainer1
             // 
@@ -1474,8 +1474,8 @@ namespace Ch.Norrolix.Windows.Common
             // 
             // bsUpdates
             // 
-            bsUpdates.DataMember = "Updates";
             bsUpdates.DataSource = dsConnections;
+            bsUpdates.DataMember = "Updates";
             // 
             // panel5
             // 
