@@ -1,10 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Text;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
-using Ch.Norrolix.OpenEyeAL.Common;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 using Ch.Norrolix.Services;
 using Ch.QuaroRa;
@@ -19,37 +16,26 @@ namespace Enterprise.Tests.OpenEyeAL
     public class GroupTextTests : IDisposable
     {
         private static readonly string CDatabase = "GT" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        private readonly List<string> angelegt = new List<string>();
-        private ALDataBaseHandler handler;
+        private static bool tablesDa;
 
         /// <summary>
-        /// A handler on the test database, with empty TEXTVERZ, NUMMERATOR, INIT, APP_SPRACHE (no
-        /// rows: the default languages), MA_GRUPPE and ORGA_STRUKTUR tables. The module's
-        /// configuration keeps the first connection string of the process, so the test classes
-        /// share one database: a table missing there is created from the entity's column infos
-        /// and dropped again after the test (Dispose).
+        /// A handler on this class's database, with empty TEXTVERZ, NUMMERATOR, INIT, APP_SPRACHE (no
+        /// rows: the default languages), MA_GRUPPE and ORGA_STRUKTUR tables (created once from the
+        /// entities' column infos).
         /// </summary>
-        private ALDataBaseHandler NewHandler()
+        private static ALDataBaseHandler NewHandler()
         {
-            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
-            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBConn, string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, CDatabase));
-            ConfigurationBase.SetToConfig(RuntimeInfoIG.PDDBType, "mssql");
-            handler = new ALDataBaseHandler();
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             Entity.TableInfo[] tables = { ALTextverzBase.GetTableInfo(), ALNummeratorBase.GetTableInfo(), ALInitBase.GetTableInfo(),
                 ALAppSpracheBase.GetTableInfo(), ALMaGruppeBase.GetTableInfo(), ALOrgaStrukturBase.GetTableInfo() };
             foreach (Entity.TableInfo table in tables)
             {
-                try
-                {
+                if (tablesDa)
                     DataBaseFactory.ExecuteCommand(handler, "delete from " + table.PTableName);
-                }
-                catch (Exception)
-                {
-                    CreateTable(handler, table);
-                    angelegt.Add(table.PTableName);
-                }
+                else
+                    ALStandIn.CreateTable(handler, table);
             }
+            tablesDa = true;
             ClearCaches();
             return handler;
         }
@@ -61,31 +47,12 @@ namespace Enterprise.Tests.OpenEyeAL
             ALOrgaStrukturBase.ClearCache();
         }
 
+        /// <summary>
+        /// The entities cached here are not left to other test classes.
+        /// </summary>
         public void Dispose()
         {
-            foreach (string table in angelegt)
-                DataBaseFactory.ExecuteCommand(handler, "drop table " + table);
             ClearCaches();
-        }
-
-        /// <summary>
-        /// The table as the entity's own column infos describe it (each database column once).
-        /// </summary>
-        private static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
-        {
-            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
-            List<string> done = new List<string>();
-            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
-            {
-                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                    continue;
-                done.Add(col.PColumnName);
-                string typ = col.PSqlType.ToString().ToLower();
-                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-            }
-            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
         }
 
         private static ALTextverz NewText(int pSprache, string pText)
