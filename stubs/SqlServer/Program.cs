@@ -42,6 +42,13 @@ namespace SqlServerStandIn
         int packetSize = 4096; string dbName = "master"; SqliteConnection db;
         Dictionary<string, object> vars = new Dictionary<string, object>();
         bool fmtOnly, noCount, noBrowse; int tranCount; long tranId; string bulkTable;
+        // SQLite has one writer a file: while a session's transaction is open, another session on the same
+        // database works inside it (its own transaction as a savepoint), as SQL Server's row locks let it.
+        static readonly Dictionary<string, Session> owners = new Dictionary<string, Session>();
+        static int sessions;
+        readonly int id = Interlocked.Increment(ref sessions);
+        string dbFile; Session host;
+        SqliteConnection Conn => host?.db ?? db;
 
         public Session(TcpClient c, string f) { client = c; ns = c.GetStream(); folder = f; }
 
@@ -55,6 +62,10 @@ namespace SqlServerStandIn
                     if (data == null) break;
                     if ((status & 0x18) != 0) Reset((status & 0x08) != 0);
                     var w = new TdsWriter();
+                    Session owner; lock (owners) owners.TryGetValue(dbFile ?? "", out owner);
+                    bool borrowed = host == null && owner != null && owner != this;
+                    if (borrowed) host = owner;
+                    lock ((object)Conn ?? this)
                     switch (type)
                     {
                         case 0x12: PreLogin(w); break;
@@ -66,12 +77,13 @@ namespace SqlServerStandIn
                         case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
                         default: w.Error(50000, "TDS message type " + type + " is not supported"); w.Done(0xFD, 2, 0, 0); break;
                     }
+                    if (borrowed && tranCount == 0) host = null;
                     TdsWriter.Send(ns, 0x04, w.ToArray(), packetSize);
                 }
             }
             catch (IOException) { }
             catch (Exception ex) { Console.Error.WriteLine(ex); }
-            finally { db?.Dispose(); client.Dispose(); }
+            finally { try { if (tranCount > 0) End("ROLLBACK"); } catch (Exception) { } db?.Dispose(); client.Dispose(); }
         }
 
         #region login
@@ -109,7 +121,7 @@ namespace SqlServerStandIn
             string file = Regex.Replace(name, @"[^\w.-]", "_");
             db?.Dispose();
             db = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = Path.Combine(folder, file + ".db"), Pooling = false, DefaultTimeout = 15 }.ToString());
-            db.Open();
+            db.Open(); dbFile = Path.GetFullPath(db.DataSource);
             using (var c = db.CreateCommand()) { c.CommandText = "PRAGMA journal_mode=WAL"; c.ExecuteNonQuery(); }
             Sql.Prepare(db, name, Directory.GetFiles(folder, "*.db").Select(Path.GetFileNameWithoutExtension).ToArray());
             dbName = name; tranCount = 0;
@@ -119,7 +131,7 @@ namespace SqlServerStandIn
         void Reset(bool endTransaction)
         {
             if (!endTransaction) { fmtOnly = noCount = noBrowse = false; return; }
-            if (tranCount > 0) Plain("ROLLBACK");
+            if (tranCount > 0) End("ROLLBACK");
             tranCount = 0; fmtOnly = noCount = noBrowse = false; vars.Clear();
         }
         #endregion
@@ -216,7 +228,12 @@ namespace SqlServerStandIn
         bool Begin(TdsWriter w)
         {
             if (tranCount++ > 0) return true;
-            Plain("BEGIN IMMEDIATE");
+            lock (owners)
+            {
+                owners.TryGetValue(dbFile, out Session owner);
+                if (owner != null && owner != this) host = owner; else owners[dbFile] = this;
+            }
+            Plain(host != null ? "SAVEPOINT g" + id : "BEGIN IMMEDIATE");
             w.EnvChangeBytes(8, BitConverter.GetBytes(++tranId), new byte[0]);
             return true;
         }
@@ -225,7 +242,7 @@ namespace SqlServerStandIn
         {
             if (tranCount == 0) return Fail(w, 3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
             if (--tranCount > 0) return true;
-            Plain("COMMIT");
+            End("COMMIT");
             w.EnvChangeBytes(9, new byte[0], BitConverter.GetBytes(tranId));
             return true;
         }
@@ -234,13 +251,23 @@ namespace SqlServerStandIn
         {
             if (tranCount == 0) return Fail(w, 3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
             tranCount = 0;
-            Plain("ROLLBACK");
+            End("ROLLBACK");
             w.EnvChangeBytes(10, new byte[0], BitConverter.GetBytes(tranId));
             return true;
         }
 
+        /// <summary>Ends the session's transaction, or its savepoint inside another session's.</summary>
+        void End(string how)
+        {
+            tranCount = 0;
+            if (host == null) { lock (owners) owners.Remove(dbFile); Plain(how); return; }
+            // the host may have ended its transaction first: the savepoint is gone with it
+            try { Plain((how == "ROLLBACK" ? "ROLLBACK TO g" + id + "; " : "") + "RELEASE g" + id); } catch (SqliteException) { }
+            host = null;
+        }
+
         static bool Fail(TdsWriter w, int nr, string msg) { Console.Error.WriteLine("error " + nr + ": " + msg); w.Error(nr, msg); return false; }
-        void Plain(string sql) { using var c = db.CreateCommand(); c.CommandText = sql; c.ExecuteNonQuery(); }
+        void Plain(string sql) { using var c = Conn.CreateCommand(); c.CommandText = sql; c.ExecuteNonQuery(); }
 
         /// <summary>SQLite can't add a constraint or change a column: the table is rebuilt with the edited
         /// definitions (new table, rows copied, old one dropped, new one renamed) and its indexes and triggers made again.</summary>
@@ -377,7 +404,7 @@ namespace SqlServerStandIn
 
         SqliteCommand Command(string sql)
         {
-            var c = db.CreateCommand(); c.CommandText = sql = Regex.Replace(sql, "@@TRANCOUNT", tranCount.ToString(), RegexOptions.IgnoreCase);
+            var c = Conn.CreateCommand(); c.CommandText = sql = Regex.Replace(sql, "@@TRANCOUNT", tranCount.ToString(), RegexOptions.IgnoreCase);
             foreach (string p in Regex.Matches(sql, @"(?<!@)@(\w+)").Select(m => m.Groups[1].Value).Distinct())
                 c.Parameters.AddWithValue("@" + p, vars.TryGetValue(p, out object v) ? Sql.ToSqlite(v) : DBNull.Value);
             return c;
@@ -459,7 +486,7 @@ namespace SqlServerStandIn
 
         (string type, bool notNull, bool pk, bool ident) Decl(string schema, string table, string col)
         {
-            using var c = db.CreateCommand();
+            using var c = Conn.CreateCommand();
             string info = string.IsNullOrEmpty(schema) ? "pragma_table_info(@t)" : "pragma_table_info(@t, @s)";
             c.CommandText = "SELECT type, \"notnull\", pk, (SELECT count(*) FROM (SELECT name FROM main.sqlite_master UNION ALL SELECT name FROM temp.sqlite_master) "
                 + "WHERE lower(name) = lower(@t || '__identity__' || @c)) FROM " + info + " WHERE name = @c";

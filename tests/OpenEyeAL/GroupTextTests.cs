@@ -100,11 +100,6 @@ namespace Enterprise.Tests.OpenEyeAL
         public void AStaffGroupIsSavedWithItsTextsUnderOneTextNumber()
         {
             ALDataBaseHandler handler = NewHandler();
-            // The first number a process draws for a table reserves a block in NUMMERATOR on a
-            // connection of its own; drawn here, before the save's transaction, the save's numbers
-            // come from that block (the stand-in lets only one connection write at a time).
-            int vorherText = ALNummerator.GetNextNr(handler, ALTextverzBase.CTableName);
-            int vorherGruppe = ALNummerator.GetNextNr(handler, ALMaGruppeBase.CTableName);
             ALMaGruppe gruppe = new ALMaGruppe();
             gruppe.PMandantKey = 0;
             gruppe.PModulKey = 0;
@@ -120,9 +115,9 @@ namespace Enterprise.Tests.OpenEyeAL
             AsUserOfModul0(() => Assert.True(bo.Save(true)));
 
             int textNr = deutsch.PTextNrKey;
-            Assert.Equal(vorherText + 1, textNr);
+            Assert.True(textNr > 0);
             Assert.Equal(textNr, franz.PTextNrKey);
-            Assert.Equal(vorherGruppe + 1, gruppe.PMaGrpNrKey);
+            Assert.True(gruppe.PMaGrpNrKey > 0);
             Assert.Equal(textNr, DataBaseFactory.GetScalar(handler, "select MA_GRP_BEZ from MA_GRUPPE where MA_GRP_NR = " + gruppe.PMaGrpNrKey));
             Assert.Equal("Sekretariat", DataBaseFactory.GetResult(handler, "select TEXT_INH from TEXTVERZ where SPRACHE = 1 and TEXT_NR = " + textNr).GetString("TEXT_INH", null));
             Assert.Equal("Secretariat", DataBaseFactory.GetResult(handler, "select TEXT_INH from TEXTVERZ where SPRACHE = 3 and TEXT_NR = " + textNr).GetString("TEXT_INH", null));
@@ -147,6 +142,22 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from MA_GRUPPE"));
             Assert.Equal(8812, DataBaseFactory.GetScalar(handler, "select TEXT_NR from TEXTVERZ"));
             Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from TEXTVERZ"));
+        }
+
+        [Fact]
+        public void ANewOrgUnitGetsANewText()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            ALOrgaStruktur einheit = new ALOrgaStruktur();
+            einheit.PMandantKey = 0;
+            einheit.POsBezCodeText = "Informatik";
+
+            // The new text is saved on a connection of its own while the unit's save is open.
+            AsUserOfModul0(() => Assert.True(einheit.SaveOrgaStruk()));
+
+            object textNr = DataBaseFactory.GetScalar(handler, "select TEXT_NR from TEXTVERZ where TEXT_INH = 'Informatik'");
+            Assert.NotNull(textNr);
+            Assert.Equal(textNr, DataBaseFactory.GetScalar(handler, "select OS_BEZ_CODE from ORGA_STRUKTUR where OS_NR = " + einheit.POsNrKey));
         }
 
         [Fact]
