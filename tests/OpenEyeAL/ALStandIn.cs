@@ -5,6 +5,7 @@ using System.Text;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Common;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
+using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Xunit;
 
@@ -47,6 +48,29 @@ namespace Enterprise.Tests.OpenEyeAL
                 sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
             }
             DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
+        }
+    
+        /// <summary>
+        /// Runs pAction with client 0 and module 0 logged in, in language 1 (the module reads its rows
+        /// and texts under them).
+        /// </summary>
+        internal static void AsClient0(Action pAction)
+        {
+            UserInfo user = LoginUser.PUserInfo;
+            int mandant = user.PMandant, modul = user.PModul, sprache = user.PSprache;
+            user.PMandant = 0;
+            user.PModul = 0;
+            user.PSprache = 1;
+            try
+            {
+                pAction();
+            }
+            finally
+            {
+                user.PMandant = mandant;
+                user.PModul = modul;
+                user.PSprache = sprache;
+            }
         }
     }
 }

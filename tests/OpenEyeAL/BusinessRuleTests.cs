@@ -6,7 +6,6 @@ using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.Common;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
-using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Xunit;
 
@@ -75,29 +74,19 @@ namespace Enterprise.Tests.OpenEyeAL
             InsertKompetenz(handler, 3, 5, 9, "Leiter");           // another role's competence
 
             // The BO reads the stored role under the logged-in user's client and module.
-            UserInfo user = LoginUser.PUserInfo;
-            int mandant = user.PMandant, modul = user.PModul;
-            user.PMandant = 0;
-            user.PModul = 0;
-            // The edit happens on a copy, as a screen does, so the cached row keeps the old title.
-            ALKompetenzen gespeichert = ALKompetenzenBase.GetById(handler, 1, 0, 0);
-            ALKompetenzen stelle = gespeichert.CloneEntity(false);
-            stelle.PIsNew = false;
-            stelle.PRowID = gespeichert.PRowID;
-            stelle.PStellenBez = "Fachspezialist";
-            ALKompetenzenBO bo = new ALKompetenzenBO();
-            bo.PALKompetenzen = stelle;
-            bo.PIsStelle = true;
-
-            try
+            ALStandIn.AsClient0(() =>
             {
+                // The edit happens on a copy, as a screen does, so the cached row keeps the old title.
+                ALKompetenzen gespeichert = ALKompetenzenBase.GetById(handler, 1, 0, 0);
+                ALKompetenzen stelle = gespeichert.CloneEntity(false);
+                stelle.PIsNew = false;
+                stelle.PRowID = gespeichert.PRowID;
+                stelle.PStellenBez = "Fachspezialist";
+                ALKompetenzenBO bo = new ALKompetenzenBO();
+                bo.PALKompetenzen = stelle;
+                bo.PIsStelle = true;
                 Assert.True(bo.Save());
-            }
-            finally
-            {
-                user.PMandant = mandant;
-                user.PModul = modul;
-            }
+            });
             Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select count(*) from Kompetenzen where StellenBez = 'Fachspezialist'"));
             Assert.Equal("Leiter", DataBaseFactory.GetResult(handler, "select StellenBez from Kompetenzen where KompetenzID = 3").GetString("StellenBez", null));
         }
@@ -114,22 +103,13 @@ namespace Enterprise.Tests.OpenEyeAL
             InsertKompetenz(handler, 2, 6, 9, "Leiter");           // another unit's competence
 
             // The BO reads the unit and its competences under the logged-in user's client and module.
-            UserInfo user = LoginUser.PUserInfo;
-            int mandant = user.PMandant, modul = user.PModul;
-            user.PMandant = 0;
-            user.PModul = 0;
-            try
+            ALStandIn.AsClient0(() =>
             {
                 // Deleted as a screen does: marked, then saved through the entity's own SaveOrgaStruk.
                 ALOrgaStruktur einheit = ALOrgaStrukturBase.GetById(handler, 5, 0);
                 einheit.PIsToDelete = true;
                 Assert.True(einheit.SaveOrgaStruk());
-            }
-            finally
-            {
-                user.PMandant = mandant;
-                user.PModul = modul;
-            }
+            });
             Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from ORGA_STRUKTUR"));
             Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select KompetenzID from Kompetenzen"));
             Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from Kompetenzen"));

@@ -3,7 +3,6 @@ using System.Data;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
-using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Xunit;
 
@@ -74,28 +73,6 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal(1, DataBaseFactory.ExecuteCommand(pHandler, cmd));
         }
 
-        /// <summary>
-        /// Runs pAction as the logged-in user of client and module 0 with language 1.
-        /// </summary>
-        private static void AsUserOfModul0(Action pAction)
-        {
-            UserInfo user = LoginUser.PUserInfo;
-            int mandant = user.PMandant, modul = user.PModul, sprache = user.PSprache;
-            user.PMandant = 0;
-            user.PModul = 0;
-            user.PSprache = 1;
-            try
-            {
-                pAction();
-            }
-            finally
-            {
-                user.PMandant = mandant;
-                user.PModul = modul;
-                user.PSprache = sprache;
-            }
-        }
-
         [Fact]
         public void AStaffGroupIsSavedWithItsTextsUnderOneTextNumber()
         {
@@ -112,7 +89,7 @@ namespace Enterprise.Tests.OpenEyeAL
             bo.AddSubDbObject(franz);
 
             // Saved without warnings, as ALServiceInterface.UpdateMaGruppe saves a group.
-            AsUserOfModul0(() => Assert.True(bo.Save(true)));
+            ALStandIn.AsClient0(() => Assert.True(bo.Save(true)));
 
             int textNr = deutsch.PTextNrKey;
             Assert.True(textNr > 0);
@@ -137,7 +114,7 @@ namespace Enterprise.Tests.OpenEyeAL
             ALMaGruppeBO bo = new ALMaGruppeBO();
             bo.PALMaGruppe = gruppe;
 
-            AsUserOfModul0(() => Assert.True(bo.Save(true)));
+            ALStandIn.AsClient0(() => Assert.True(bo.Save(true)));
 
             Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from MA_GRUPPE"));
             Assert.Equal(8812, DataBaseFactory.GetScalar(handler, "select TEXT_NR from TEXTVERZ"));
@@ -153,7 +130,7 @@ namespace Enterprise.Tests.OpenEyeAL
             einheit.POsBezCodeText = "Informatik";
 
             // The new text is saved on a connection of its own while the unit's save is open.
-            AsUserOfModul0(() => Assert.True(einheit.SaveOrgaStruk()));
+            ALStandIn.AsClient0(() => Assert.True(einheit.SaveOrgaStruk()));
 
             object textNr = DataBaseFactory.GetScalar(handler, "select TEXT_NR from TEXTVERZ where TEXT_INH = 'Informatik'");
             Assert.NotNull(textNr);
@@ -167,7 +144,7 @@ namespace Enterprise.Tests.OpenEyeAL
             DataBaseFactory.ExecuteCommand(handler, "insert into ORGA_STRUKTUR (OS_NR, OS_BEZ_CODE, MANDANT) values (5, 8811, 0)");
             InsertText(handler, 8811, 1, "Buchhaltung");
 
-            AsUserOfModul0(() =>
+            ALStandIn.AsClient0(() =>
             {
                 // Renamed as a screen does: the label text edited on the unit, then SaveOrgaStruk.
                 ALOrgaStruktur einheit = ALOrgaStrukturBase.GetById(handler, 5, 0);

@@ -5,7 +5,6 @@ using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.Common;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
-using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Xunit;
 
@@ -99,26 +98,6 @@ namespace Enterprise.Tests.OpenEyeAL
             return container;
         }
 
-        /// <summary>
-        /// Runs pAction with client 0 and module 0 logged in.
-        /// </summary>
-        private static void AsClient0(Action pAction)
-        {
-            UserInfo user = LoginUser.PUserInfo;
-            int mandant = user.PMandant, modul = user.PModul;
-            user.PMandant = 0;
-            user.PModul = 0;
-            try
-            {
-                pAction();
-            }
-            finally
-            {
-                user.PMandant = mandant;
-                user.PModul = modul;
-            }
-        }
-
         private static void Save(params ALTabEintrag[] pEintraege)
         {
             ALTabEintragBO bo = Container(pEintraege);
@@ -130,7 +109,7 @@ namespace Enterprise.Tests.OpenEyeAL
         public void SavingAnEntrySavesItAsGermanWithItsFrenchAndItalianSiblings()
         {
             ALDataBaseHandler handler = NewTables(false);
-            AsClient0(() => Save(NewEintrag(12, "2", "Ledig")));
+            ALStandIn.AsClient0(() => Save(NewEintrag(12, "2", "Ledig")));
 
             Assert.Equal(3, Scalar(handler, "select count(*) from TAB_EINTRAG where TAB_EINTR_NR = 12 and TAB_EINTR_CD = '2' and TAB_EINTR_AF = 2 and TAB_EINTR_STATUS = '1'"));
             Assert.Equal("Ledig", Bez(handler, 12, 1, 0));
@@ -142,7 +121,7 @@ namespace Enterprise.Tests.OpenEyeAL
         public void AnEntryWithoutDesignationIsRefused()
         {
             ALDataBaseHandler handler = NewTables(false);
-            AsClient0(() =>
+            ALStandIn.AsClient0(() =>
             {
                 Assert.False(Container(NewEintrag(12, "2", "")).Validate((Ch.Norrolix.Windows.Common.MessageProviderHandler)null));
                 ALTabEintragBO bo = Container(NewEintrag(12, "2", ""));
@@ -158,7 +137,7 @@ namespace Enterprise.Tests.OpenEyeAL
             ALDataBaseHandler handler = NewTables(false);
             Insert(handler, "insert into PARTNER (PA_NR, MANDANT, PA_SEX_CD) values (1, 0, @p0)", 12);
             Insert(handler, "insert into PARTNER (PA_NR, MANDANT, PA_SEX_CD) values (2, 1, @p0)", 12);   // another client's
-            AsClient0(() =>
+            ALStandIn.AsClient0(() =>
             {
                 Save(NewEintrag(12, "2", "Ledig"));
                 ALTabEintragBase.ClearCache();
@@ -181,7 +160,7 @@ namespace Enterprise.Tests.OpenEyeAL
         public void AnEntryOfAModuleIndependentDirectoryIsCopiedIntoTheClientsOtherModules()
         {
             ALDataBaseHandler handler = NewTables(true);
-            AsClient0(() => Save(NewEintrag(12, "2", "Ledig")));
+            ALStandIn.AsClient0(() => Save(NewEintrag(12, "2", "Ledig")));
 
             // Three languages in each of the client's three modules, none in the other client's.
             Assert.Equal(9, Scalar(handler, "select count(*) from TAB_EINTRAG where TAB_EINTR_NR = 12 and MANDANT = 0"));
@@ -194,7 +173,7 @@ namespace Enterprise.Tests.OpenEyeAL
         public void SavingAnEntryAgainRefreshesItsCopiesInTheOtherModules()
         {
             ALDataBaseHandler handler = NewTables(true);
-            AsClient0(() =>
+            ALStandIn.AsClient0(() =>
             {
                 Save(NewEintrag(12, "2", "Ledig"));
                 ALTabEintragBase.ClearCache();
@@ -218,7 +197,7 @@ namespace Enterprise.Tests.OpenEyeAL
         public void DeletingAnEntryOfAModuleIndependentDirectoryDeletesItsCopiesInTheOtherModules()
         {
             ALDataBaseHandler handler = NewTables(true);
-            AsClient0(() =>
+            ALStandIn.AsClient0(() =>
             {
                 Save(NewEintrag(12, "2", "Ledig"), NewEintrag(13, "3", "Verheiratet"));
                 ALTabEintragBase.ClearCache();
@@ -235,7 +214,7 @@ namespace Enterprise.Tests.OpenEyeAL
         public void AModuleIndependentDirectoryIsCopiedWithItsSiblingsAndEntriesIntoTheClientsOtherModules()
         {
             ALDataBaseHandler handler = NewTables(false);
-            AsClient0(() =>
+            ALStandIn.AsClient0(() =>
             {
                 ALTabVerzeichnis verz = new ALTabVerzeichnis();
                 verz.PTabVerzNrKey = 131;
@@ -263,7 +242,7 @@ namespace Enterprise.Tests.OpenEyeAL
             Insert(handler, "insert into PARTNER (PA_NR, MANDANT, PA_SEX_CD) values (1, 0, @p0)", 12);
             Insert(handler, "insert into PARTNER (PA_NR, MANDANT, PA_SEX_CD) values (2, 1, @p0)", 12);   // another client's
             Insert(handler, "insert into PARTNER (PA_NR, MANDANT, PA_SEX_CD) values (3, 0, @p0)", 13);
-            AsClient0(() =>
+            ALStandIn.AsClient0(() =>
             {
                 Save(NewEintrag(12, "2", "Ledig"), NewEintrag(13, "3", "Verheiratet"));
                 ALTabEintragBase.ClearCache();
