@@ -45,6 +45,14 @@ namespace Enterprise.Tests.DMS
         }
 
         [Fact]
+        public void CheckOutOfADocumentLockedByAnotherFailsWithTheServerError()
+        {
+            DMSAccessLayerException e = Assert.Throws<DMSAccessLayerException>(() => new CheckOutDocumentModule(Session, Settings).Execute(2));
+            Assert.Contains("checked out by jemand", e.Message);
+            Assert.Equal(LockStatus.LOCK_OTHER, LockOf(2));
+        }
+
+        [Fact]
         public void CheckInDocumentStoresTheChangedFileAndUnlocks()
         {
             FileInfo file = new CheckOutDocumentModule(Session, Settings).Execute(1);
@@ -113,6 +121,13 @@ namespace Enterprise.Tests.DMS
             Assert.False(tree.GetDocumentActivity(index));
             Assert.Equal("Inhalt 1", File.ReadAllText(new GetDocumentModule(Session, Settings).Execute(index).FullName));
             Assert.Equal("Vertrag", new GetDocumentInfoModule(Session, Settings).Execute(index).CustomProperties["TITEL"]);
+        }
+
+        [Fact]
+        public void NewDocumentVariantKeepsMarkupCharactersOfTheTitle()
+        {
+            int index = new NewDocumentVariantModule(Session, Settings).Execute(6, VariantLevel.MajorVariant);
+            Assert.Equal("Lageplan & Skizze <A>", new GetDocumentInfoModule(Session, Settings).Execute(index).CustomProperties["TITEL"]);
         }
 
         [Fact]

@@ -47,9 +47,10 @@ namespace DMS.Modules
 
         private void ValidateRequestOutput(OxSvrSpt.Job job)
         {
-            // Only statistics are logged; server errors are not checked here, unlike check-in and
-            // undo.
+            // Statistics are logged before the error check so a failed reply is still recorded.
             LogStatistics("DoCheckOut_Output.log", job);
+
+            CheckForServerErrors(job);
         }
     }
 }

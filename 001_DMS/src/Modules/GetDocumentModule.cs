@@ -46,7 +46,7 @@ namespace DMS.Modules
             // More than one file means the server returned the pages as separate files, and this
             // layer only hands back a single file.
             int file_count = (int)job.OutputParameters[OutputParameterIndex(job, "FileCount")].Value;
-            if(file_count != 1) throw new DMSAccessLayerException("Document '" + m_index + "' has multiple files assigned which couldn't be merged into Multipage TIFF: " + job.OutputParameters[OutputParameterIndex(job, "FileCount")] + " files.");
+            if(file_count != 1) throw new DMSAccessLayerException("Document '" + m_index + "' has multiple files assigned which couldn't be merged into Multipage TIFF: " + file_count + " files.");
             
             LogStatistics("GetDocument_Output.log", job);
 

@@ -89,9 +89,7 @@ namespace DMS.Modules
             CheckForServerErrors(job);
 
             int total_hits = (int)job.OutputParameters[OutputParameterIndex(job, "TotalHits")].Value;
-            // The message reads OutputParameters[2] by position, not by the TotalHits name used in
-            // the check.
-            if(total_hits != 1) throw new DMSAccessLayerException("Invalid number of database entries for index '" + m_index + "': " + job.OutputParameters[2]);
+            if(total_hits != 1) throw new DMSAccessLayerException("Invalid number of database entries for index '" + m_index + "': " + total_hits);
             
             LogStatistics("GetDocumentVariants_Output.log", job);
             LogBytes("GetDocumentVariants_OS5_Output.xml", job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[]);

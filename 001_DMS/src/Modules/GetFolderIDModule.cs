@@ -84,7 +84,7 @@ namespace DMS.Modules
             // Exactly one hit is required: zero means the folder is unknown and more than one
             // means the id would be ambiguous.
             int total_hits = (int)job.OutputParameters[OutputParameterIndex(job, "TotalHits")].Value;
-            if(total_hits != 1) throw new DMSAccessLayerException("Invalid number of database entries for folder name '" + m_folder + "': " + job.OutputParameters[OutputParameterIndex(job, "TotalHits")]);
+            if(total_hits != 1) throw new DMSAccessLayerException("Invalid number of database entries for folder name '" + m_folder + "': " + total_hits);
 
             LogStatistics("GetFolderID_Output.log", job);
             LogBytes("GetFolderID_OS5_Output.xml", job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[]);

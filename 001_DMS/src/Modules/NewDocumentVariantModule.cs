@@ -87,11 +87,10 @@ namespace DMS.Modules
       // attribute value
       fields.Append("<Field internal_name=\"" + Settings.CustomProperties[0] +
         "\">\n");
-      // The parent's attribute value is copied into the new variant. The value is inserted into
-      // the XML without escaping, so markup characters in it change the request.
-      fields.Append(m_parentInfo.CustomProperties[
+      // The parent's attribute value is copied into the new variant, escaped for the XML.
+      fields.Append(System.Security.SecurityElement.Escape(m_parentInfo.CustomProperties[
         Settings.GetConfigurationValue(
-          "InternalAttributeName")].ToString());
+          "InternalAttributeName")].ToString()));
       fields.Append("\n");
       fields.Append("</Field>\n");
 
