@@ -9,10 +9,23 @@ namespace Enterprise.Tests.QuaroRa
         [Fact]
         public void PasswordRoundTripsThroughCryptPwd()
         {
-            string crypted = "Geheim7".GetEnCryptPwd();
+            string crypted = "Pässwört7".GetEnCryptPwd();
             Assert.StartsWith("\\", crypted);
-            Assert.NotEqual("Geheim7", crypted);
-            Assert.Equal("Geheim7", crypted.GetDeCryptPwd());
+            Assert.NotEqual("Pässwört7", crypted);
+            Assert.Equal("Pässwört7", crypted.GetDeCryptPwd());
+        }
+
+        [Fact]
+        public void APasswordWithItsConfigPrefixIsDecrypted()
+        {
+            Assert.Equal("Geheim7", CryptPwd.GetPwdForConfig("Geheim7".GetEnCryptPwd()).GetDeCryptPwd());
+        }
+
+        [Fact]
+        public void StringRoundTripsThroughCryptorIGWithUmlauts()
+        {
+            Assert.Equal("Grüße aus Zürich", CryptorIG.DecryptDES(CryptorIG.CryptDES("Grüße aus Zürich")));
+            Assert.Equal("Grüße aus Zürich", CryptorIG.DecryptTDES64(CryptorIG.CryptTDES64("Grüße aus Zürich")));
         }
 
         [Fact]

@@ -29,6 +29,48 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void RangeFillsPutEachValueIntoItsOwnCell()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            try
+            {
+                ExcelWrapper excel = new ExcelWrapper(path);
+                excel.FillRange(2, 4, new object[,] { { "a", "b" }, { "c", "d" }, { "e", "f" } });
+                excel.FillRowRange(1, 2, new object[] { "w", "x", "y", "z" });
+                excel.SetRowValues(6, new object[] { "r", "s" });
+
+                int rowFrom, colFrom, rowTo, colTo;
+                excel.GetUsedRange(out rowFrom, out colFrom, out rowTo, out colTo);
+                Assert.Equal(new[] { 1, 1, 6, 5 }, new[] { rowFrom, colFrom, rowTo, colTo });
+                Assert.Equal("a|f|w|z|r|s", string.Join("|", excel.GetCell(2, 4), excel.GetCell(4, 5), excel.GetCell(1, 2), excel.GetCell(1, 5), excel.GetCell(6, 1), excel.GetCell(6, 2)));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void OpenCSVFileAddsASheetNamedAfterTheFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            string csv = Path.Combine(Path.GetTempPath(), "Zahlungen.csv");
+            File.WriteAllText(csv, "Name;Betrag\nMuster;12\n");
+            try
+            {
+                ExcelWrapper excel = new ExcelWrapper(path);
+                excel.OpenCSVFile(csv);
+                Assert.Equal("Zahlungen", excel.PWorkSheetName);
+                Assert.Equal("Betrag", excel.GetCell(2, 2));
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(csv);
+            }
+        }
+
+        [Fact]
         public void ALoaderRefusesANameThatIsNotXlsx()
         {
             Assert.ThrowsAny<System.Exception>(() => new ExcelLoader().AssertXlsxName("Tabelle.xls"));

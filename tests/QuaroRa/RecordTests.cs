@@ -36,5 +36,27 @@ namespace Enterprise.Tests.QuaroRa
                 file.Delete();
             }
         }
+
+        [Fact]
+        public void ALongerValueIsCutToItsColumn()
+        {
+            FileInfo file = new FileInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt"));
+            try
+            {
+                RecordWriter writer = new RecordWriter(file);
+                writer.AddColInfo("Name", 12);
+                writer.AddColInfo("Betrag", 5);
+                writer.WriteValue("Name", "Schnyder-Imboden");
+                writer.WriteValue("Betrag", "8");
+                writer.WriteRecord();
+                writer.Close();
+
+                Assert.Equal("Schnyder-Imb8    ", File.ReadAllLines(file.FullName)[0]);
+            }
+            finally
+            {
+                file.Delete();
+            }
+        }
     }
 }

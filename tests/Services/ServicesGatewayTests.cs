@@ -34,5 +34,12 @@ namespace Enterprise.Tests.Services
             Assert.NotSame(unknown, none);
             Assert.Equal(IGUseCaseName.None, none.PUseCaseName);
         }
+
+        [Fact]
+        public void StartUseCaseOfKOWithoutItsModuleHandsTheStartInfoBack()
+        {
+            UseCaseStartInfo ko = new UseCaseStartInfo(IGUseCaseName.KO_KostenkontrolleKostendach_New, ProcessTyp.New);
+            Assert.Same(ko, ISServices.StartUseCase(null, ko, new DataInterface()));
+        }
     }
 }

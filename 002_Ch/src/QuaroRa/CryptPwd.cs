@@ -48,7 +48,7 @@ namespace Ch.QuaroRa
 				if(!lString.StartsWith("\\"))
 				{
 					System.Text.StringBuilder lStringBuilder = new System.Text.StringBuilder();
-					Encoding lEncoding = System.Text.Encoding.GetEncoding(0);
+					Encoding lEncoding = System.Text.Encoding.GetEncoding(1252);
 
 					int lIndex = 0;
 					for(lIndex=0;lIndex < lString.Length;lIndex++)
@@ -120,14 +120,14 @@ namespace Ch.QuaroRa
 		private static string GetDeCryptPwdInternal(string pPwd)
 		{
 			string lString = GetRawPwd(pPwd);
-			if(!pPwd.StartsWith("\\")) {return lString;}
+			if(!lString.StartsWith("\\")) {return lString;}
 			
 			lString = lString.Replace("\\","");
 			if(!StringHandler.IsNumeric(lString)) {return lString;}
 			
 			lString = lString.ToString();
 
-			Encoding lEncoding = System.Text.Encoding.GetEncoding(0);
+			Encoding lEncoding = System.Text.Encoding.GetEncoding(1252);
 			ArrayList lArrayList = new ArrayList();
 			System.Text.StringBuilder lStringBuilder = new System.Text.StringBuilder();
 			int lIndex = 0;

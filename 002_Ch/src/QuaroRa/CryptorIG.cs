@@ -252,13 +252,13 @@ namespace Ch.QuaroRa
 			{
 				if(!pDecrypt)
 				{
-					byte[] lBytes = System.Text.Encoding.GetEncoding(0).GetBytes(pString);
+					byte[] lBytes = System.Text.Encoding.GetEncoding(1252).GetBytes(pString);
 					lString = Convert.ToBase64String(lBytes);
 				}
 				else
 				{
 					byte[] lBytes = Convert.FromBase64String(pString);
-					lString = System.Text.Encoding.GetEncoding(0).GetString(lBytes);
+					lString = System.Text.Encoding.GetEncoding(1252).GetString(lBytes);
 				}
 			} catch(Exception ex)
 			{
@@ -560,28 +560,28 @@ namespace Ch.QuaroRa
 				byte[] lString1Bytes = new byte[0];
 				if(pBase64 & pDecrypt)
 				{
-					lString1Bytes = System.Text.Encoding.GetEncoding(0).GetBytes(CryptorIG.DecryptBase64(pString));
+					lString1Bytes = System.Text.Encoding.GetEncoding(1252).GetBytes(CryptorIG.DecryptBase64(pString));
 				}
 				else
 				{
-					lString1Bytes = System.Text.Encoding.GetEncoding(0).GetBytes(pString);
+					lString1Bytes = System.Text.Encoding.GetEncoding(1252).GetBytes(pString);
 				}
 
 				if(!pTDES)
 				{
 					DESCryptoServiceProvider lBlowfish = new DESCryptoServiceProvider();
 					if(!pDecrypt)
-						lReturn = System.Text.Encoding.GetEncoding(0).GetString(lBlowfish.CreateEncryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
+						lReturn = System.Text.Encoding.GetEncoding(1252).GetString(lBlowfish.CreateEncryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
 					else
-						lReturn = System.Text.Encoding.GetEncoding(0).GetString(lBlowfish.CreateDecryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
+						lReturn = System.Text.Encoding.GetEncoding(1252).GetString(lBlowfish.CreateDecryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
 				}
 				else if(pTDES)
 				{
 					TripleDESCryptoServiceProvider lBlowfish = new TripleDESCryptoServiceProvider();
 					if(!pDecrypt)
-						lReturn = System.Text.Encoding.GetEncoding(0).GetString(lBlowfish.CreateEncryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
+						lReturn = System.Text.Encoding.GetEncoding(1252).GetString(lBlowfish.CreateEncryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
 					else
-						lReturn = System.Text.Encoding.GetEncoding(0).GetString(lBlowfish.CreateDecryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
+						lReturn = System.Text.Encoding.GetEncoding(1252).GetString(lBlowfish.CreateDecryptor(lByteArray, lIVArray).TransformFinalBlock(lString1Bytes, 0, lString1Bytes.Length));
 				}
 				if(pBase64 && !pDecrypt) {lReturn = CryptBase64(lReturn);}
 			} catch(Exception)

@@ -407,7 +407,7 @@ namespace Ch.QuaroRa
                 // The delimiter is chosen from semicolon, pipe, comma and space. Semicolon is the
                 // one passed to the constructor.
                 oCsvReader.AutoFindDelimiters(new char[] { ';', '|', ',', ' ' });
-                DataTable table = new DataTable();
+                DataTable table = new DataTable(StringHandler.Left(Path.GetFileNameWithoutExtension(pFilePath), 31));
                 while (oCsvReader.ReadNextRecord())
                 {
                     oCsvReader.CopyCurrentRecordTo(table);
@@ -857,7 +857,7 @@ namespace Ch.QuaroRa
         {
             if (values == null) return;
             SetRangeRow(pRow);
-            xlRange.Value = values.ToList();
+            for (int i = 0; i < values.Length; i++) xlRange.Cell(1, i + 1).Value = values[i];
         }
 
 		/// <summary>
@@ -1764,7 +1764,8 @@ namespace Ch.QuaroRa
             // The target range has the shape of the array. A 3×2 array placed at row 2, column 4
             // fills D2:E4.
             var range = xlWorksheet.Range(pRow, pCol, pRow + pData.GetLength(0) - 1, pCol + pData.GetLength(1) - 1); //Das ist effektiv der Bereich im 2D-Array.
-            range.Value = pData;
+            for (int i = 0; i < pData.GetLength(0); i++)
+                for (int j = 0; j < pData.GetLength(1); j++) range.Cell(i + 1, j + 1).Value = pData[i, j];
         }
 
 		/// <summary>
@@ -1776,7 +1777,7 @@ namespace Ch.QuaroRa
 			// Four elements placed at row 1, column 2 fill B1:E1. The array must hold at least one
 			// element, otherwise the end column lies before the start column.
 			var range = xlWorksheet.Range(pRow, pCol, pRow, pCol + pData.Length - 1); //Das ist effektiv der Bereich im Array.
-			range.Value = pData;
+			for (int i = 0; i < pData.Length; i++) range.Cell(1, i + 1).Value = pData[i];
 		}
 
 		/// <summary>

@@ -111,7 +111,7 @@ namespace Ch.QuaroRa
                 // The line is padded to the column's start and the value is fitted to its length.
                 // Columns are written in the order they were added.
                 sLine = StringHandler.SetFiller(sLine, col.PStart);
-                sLine += StringHandler.SetFiller(sValue, col.PLength);
+                sLine += StringHandler.Left(StringHandler.SetFiller(sValue, col.PLength), col.PLength);
             }
 
             sw.WriteLine(sLine);

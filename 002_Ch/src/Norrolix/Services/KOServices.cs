@@ -122,12 +122,16 @@ namespace Ch.Norrolix.Services
         }
 
         /// <summary>
-        /// Unlike the other methods, this has no PConnected check. If the module is not connected,
-        /// PService is used directly and the call depends on what the helper returns.
+        /// Starts the use case in the KO module; when not connected, the start info passed in is
+        /// returned unchanged, as in the other gateways.
         /// </summary>
         public static UseCaseStartInfo StartUseCase(UseCaseStartInfo pUseCaseStartInfo, DataInterface pDataInterface)
         {
-            return KOServices.PService.StartUseCase(pUseCaseStartInfo, pDataInterface);
+            if (PConnected)
+            {
+                return KOServices.PService.StartUseCase(pUseCaseStartInfo, pDataInterface);
+            }
+            return pUseCaseStartInfo;
         }
 
         /// <summary>
