@@ -75,7 +75,7 @@ namespace Ch.QuaroRa
 		public static string GetDeCryptPwdStrong(string pPwd)
 		{
 			string lString = GetRawPwd(pPwd);
-			if(!pPwd.StartsWith("\\")) {return lString;}
+			if(!lString.StartsWith("\\")) {return lString;}
 			
 			lString = lString.Replace("\\","");
 			if(!StringHandler.IsNumeric(lString)) {return lString;}
