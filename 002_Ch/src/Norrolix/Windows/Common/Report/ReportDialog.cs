@@ -74,6 +74,9 @@ namespace Ch.Norrolix.Windows.Common.Report
             // Same remove-then-add pattern as for the print button, so one click sends one mail.
             reportViewer.tsiButtonMail.Click -= new System.EventHandler(tsiButtonMail_Click);
             reportViewer.tsiButtonMail.Click += new System.EventHandler(tsiButtonMail_Click);
+
+            // The viewer's refresh reaches the starter (RefreshAppliedEvent), which reloads the report.
+            reportViewer.ReportRefresh += new CancelEventHandler(reportViewer_ReportRefresh);
         } 
 
         #endregion

@@ -20,7 +20,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
     private Int32 nr = -1;
     /// <summary>
     /// Each instance gets its own id at construction, so two entries with equal names still differ
-    /// by PId.
+    /// by PId; a clone of a content (MainApplInfoContent.Clone) keeps the id of its original.
     /// </summary>
     private Guid id = Guid.NewGuid();
     private MainApplInfo.Typ typ = Typ.None;
@@ -83,6 +83,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
 
     internal Guid PId
     {
+      set { id = value; }
       get { return id; }
     }
 

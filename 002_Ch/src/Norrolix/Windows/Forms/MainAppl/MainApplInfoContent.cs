@@ -45,11 +45,12 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
     }
 
     /// <summary>
-    /// Kopie für einen eigenen Tab; das Control wird nur bei pReuseControl geteilt
+    /// Kopie für einen eigenen Tab, mit derselben Id; das Control wird nur bei pReuseControl geteilt
     /// </summary>
     public MainApplInfoContent Clone()
     {
       MainApplInfoContent lClone = new MainApplInfoContent(PName, PImage, controlType, reuseControl, multiTabMode);
+      lClone.PId = PId;
       lClone.iManager = iManager;
       lClone.PTitle = PTitle;
       lClone.dataInterface = dataInterface;

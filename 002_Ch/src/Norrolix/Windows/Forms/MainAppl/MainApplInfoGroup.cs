@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Janus.Windows.UI.Dock;
+using Ch.QuaroRa;
 
 namespace Ch.Norrolix.Windows.Forms.MainAppl
 {
@@ -23,6 +24,38 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
     /// </summary>
     public MainApplInfoGroup()
       : base(MainApplInfo.Typ.Group)
+    {
+    }
+
+    /// <summary>
+    /// Erstellen mit Name, Bild und Inhalt
+    /// </summary>
+    public MainApplInfoGroup(string pName, IconTyp pImage, MainApplInfoContent pContentInfo)
+      : base(MainApplInfo.Typ.Group, pName, pImage, pContentInfo)
+    {
+    }
+
+    /// <summary>
+    /// Erstellen mit Name, Bild und dem Namen des Inhalts (mit AddContent hinzugefügt)
+    /// </summary>
+    public MainApplInfoGroup(string pName, IconTyp pImage, string pContentInfoName)
+      : base(MainApplInfo.Typ.Group, pName, pImage, pContentInfoName)
+    {
+    }
+
+    /// <summary>
+    /// Erstellen mit Name, Bild und Inhalt
+    /// </summary>
+    public MainApplInfoGroup(string pName, Image pImage, MainApplInfoContent pContentInfo)
+      : base(MainApplInfo.Typ.Group, pName, pImage, pContentInfo)
+    {
+    }
+
+    /// <summary>
+    /// Erstellen mit Name, Bild und dem Namen des Inhalts (mit AddContent hinzugefügt)
+    /// </summary>
+    public MainApplInfoGroup(string pName, Image pImage, string pContentInfoName)
+      : base(MainApplInfo.Typ.Group, pName, pImage, pContentInfoName)
     {
     }
 

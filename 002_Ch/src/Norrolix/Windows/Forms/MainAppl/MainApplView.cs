@@ -60,7 +60,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
     {
       if (topInfo != null && topInfo.PHasControl && topInfo.PUcMainApplBase != null)
       {
-        topInfo.PUcMainApplBase.RefreshData(pDataInterface);
+        topInfo.PUcMainApplBase.RefreshData(pDataInterface ?? topInfo.PUcMainApplBase.PDataInterface);
       }
     }
 
