@@ -39,6 +39,9 @@ namespace Ch.Norrolix.Windows.Forms
             try
             {
                 InitializeComponent();
+                // btnCancel closes the form in btnCancel_Click, after its question; with a
+                // DialogResult of its own the form would go on closing and FormClosing ask again.
+                this.btnCancel.DialogResult = DialogResult.None;
 
 
 
@@ -841,6 +844,11 @@ namespace Ch.Norrolix.Windows.Forms
                     {
                         this.PMessageProvider.Show();
                     }
+                }
+                // Closes a dialog as the button's DialogResult did, unless BtnCancelClicked closed it.
+                if (this.DialogResult == DialogResult.None)
+                {
+                    this.DialogResult = DialogResult.Cancel;
                 }
             }
             catch (Exception ex)
