@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Common;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
@@ -33,6 +34,7 @@ namespace Enterprise.Tests.Windows
         private class TestReportStarter : ReportStarterBase
         {
             public string PLayout;
+            public string PKunde = "Muster AG";
 
             protected override bool OpenOrRefreshReport(Reporttyp pReporttyp, ReportDialog pReportDialog, DataInterface pDataInterface)
             {
@@ -41,7 +43,7 @@ namespace Enterprise.Tests.Windows
                 table.Rows.Add("Ordner blau");
                 table.Rows.Add("Mappe rot");
                 pReportDialog.ClearDataSources();
-                pReportDialog.AddParameter("pKunde", "Muster AG");
+                pReportDialog.AddParameter("pKunde", PKunde);
                 pReportDialog.AddDataSource(new ReportDataSourceIG("Positionen", table));
                 return pReportDialog.LoadData("Quartal", pReporttyp, PLayout);
             }
@@ -83,6 +85,36 @@ namespace Enterprise.Tests.Windows
             }
             finally
             {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void TheViewersRefreshReloadsTheReportThroughTheStarter()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string layout = Path.Combine(folder, "Quartalsliste.rdlc");
+            string pdf = Path.Combine(folder, "Quartal.pdf");
+            File.WriteAllText(layout, CDefinition);
+            TestReportStarter starter = new TestReportStarter { PLayout = layout };
+            ReportDialog dialog = starter.StartReport(Reporttyp.RpQuartalsabrechnung, null, null, null, false);
+            try
+            {
+                starter.PKunde = "Beispiel GmbH";
+                // The viewer's refresh button.
+                foreach (Control control in CommonHelper.GetAllControls(dialog, false))
+                {
+                    if (control is ToolStrip)
+                        foreach (ToolStripItem item in ((ToolStrip)control).Items)
+                            if (item.Text == "Aktualisieren")
+                                item.PerformClick();
+                }
+                dialog.SaveAs(pdf);
+                Assert.Contains("Kunde: Beispiel GmbH", PdfText(pdf));
+            }
+            finally
+            {
+                dialog.Close();
                 Directory.Delete(folder, true);
             }
         }
