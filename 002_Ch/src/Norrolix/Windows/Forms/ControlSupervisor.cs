@@ -351,7 +351,9 @@ namespace Ch.Norrolix.Windows.Forms
                 switch (ControlHelperIG.GetCTRLName((Control)sender))
                 {
                     case ControlHelperIG.CTRLName.ComboBox:
-                        ((ComboBox)sender).Select();
+                        // SelectAll marks the text without focusing again; Select() raised Enter
+                        // anew inside nested split containers under Mono, without end.
+                        ((ComboBox)sender).SelectAll();
                         break;
                     case ControlHelperIG.CTRLName.MultiColumnComboJanus:
                         ((Janus.Windows.GridEX.EditControls.MultiColumnCombo)sender).SelectAll();
