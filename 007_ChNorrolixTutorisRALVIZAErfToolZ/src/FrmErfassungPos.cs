@@ -167,8 +167,9 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
 
                 bsQaPos.DataSource = pos;
 
-                // A stored row with zero days reopens as without flat rate.
-                if (pos.PAnzTage == 0)
+                // A stored row with zero days reopens as without flat rate; a new row (still
+                // detached) has no days yet and starts with the flat rate counted.
+                if (pos.PAnzTage == 0 && pos.RowState != DataRowState.Detached)
                 {
                     cbOhnePausch.Checked = true;
                 }
