@@ -61,6 +61,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         private DsMandant dsMandant = null;
         private DsMandant.MandantRow mandant = null;
         private bool hasMandant = false;
+        private BindingSource bsMandant = new BindingSource();
 
         #endregion
 
@@ -119,7 +120,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 if (dsMandant.Mandant.Count == 0)
                 {
                     mandant = dsMandant.Mandant.NewMandantRow();
-                    tbKanton.Text = "ZH";
+                    mandant.PKanton = "ZH";
                     hasMandant = true;
                 }
                 else
@@ -150,44 +151,32 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 if (mandant != null)
                 {
 
-                    // Evtl. vorhandene Bindungen entfernen ...
-                    cmbGemeinde.DataBindings.Clear();
-                    tbZusatz.DataBindings.Clear();
-                    tbZusatz2.DataBindings.Clear();
-                    tbStrasse.DataBindings.Clear();
-                    tbPlz.DataBindings.Clear();
-                    tbPlzZus.DataBindings.Clear();
-                    tbOrt.DataBindings.Clear();
-                    tbKanton.DataBindings.Clear();
+                    // Die Controls sind einmal an bsMandant gebunden, gewechselt wird nur der
+                    // Mandant darunter (eine entfernte Bindung schreibt unter Mono weiter)
+                    bsMandant.DataSource = mandant;
+                    if (cmbGemeinde.DataBindings.Count > 0)
+                    {
+                        return;
+                    }
 
-                    tbPauschAsyl.DataBindings.Clear();
-                    tbPauschNoth.DataBindings.Clear();
-                    tbGemPrefix.DataBindings.Clear();
+                    cmbGemeinde.DataBindings.Add("Text", bsMandant, "PName");
+                    tbZusatz.DataBindings.Add("Text", bsMandant, "PZusatz");
+                    tbZusatz2.DataBindings.Add("Text", bsMandant, "PZusatz2");
+                    tbStrasse.DataBindings.Add("Text", bsMandant, "PStrasse");
+                    tbPlz.DataBindings.Add("Text", bsMandant, "PPlz");
+                    tbPlzZus.DataBindings.Add("Text", bsMandant, "PPlzZus");
+                    tbOrt.DataBindings.Add("Text", bsMandant, "POrt");
+                    tbKanton.DataBindings.Add("Text", bsMandant, "PKanton");
 
-                    tbOrdnerSave.DataBindings.Clear();
-                    tbOrdnerExport.DataBindings.Clear();
+                    tbPauschAsyl.DataBindings.Add("Value", bsMandant, "PPauschaleAsyl");
+                    tbPauschNoth.DataBindings.Add("Value", bsMandant, "PPauschaleNoth");
 
-                    tbMailAdresse.DataBindings.Clear();
+                    tbGemPrefix.DataBindings.Add("Text", bsMandant, "PDateiPrefix");
 
-                    // ... und nue aufbauen
-                    cmbGemeinde.DataBindings.Add("Text", mandant, "PName");
-                    tbZusatz.DataBindings.Add("Text", mandant, "PZusatz");
-                    tbZusatz2.DataBindings.Add("Text", mandant, "PZusatz2");
-                    tbStrasse.DataBindings.Add("Text", mandant, "PStrasse");
-                    tbPlz.DataBindings.Add("Text", mandant, "PPlz");
-                    tbPlzZus.DataBindings.Add("Text", mandant, "PPlzZus");
-                    tbOrt.DataBindings.Add("Text", mandant, "POrt");
-                    tbKanton.DataBindings.Add("Text", mandant, "PKanton");
+                    tbOrdnerSave.DataBindings.Add("Text", bsMandant, "POrdnerSave");
+                    tbOrdnerExport.DataBindings.Add("Text", bsMandant, "POrdnerExport");
 
-                    tbPauschAsyl.DataBindings.Add("Value", mandant, "PPauschaleAsyl");
-                    tbPauschNoth.DataBindings.Add("Value", mandant, "PPauschaleNoth");
-
-                    tbGemPrefix.DataBindings.Add("Text", mandant, "PDateiPrefix");
-
-                    tbOrdnerSave.DataBindings.Add("Text", mandant, "POrdnerSave");
-                    tbOrdnerExport.DataBindings.Add("Text", mandant, "POrdnerExport");
-
-                    tbMailAdresse.DataBindings.Add("Text", mandant, "PMailAdresseKanton");
+                    tbMailAdresse.DataBindings.Add("Text", bsMandant, "PMailAdresseKanton");
                 }
             }
             catch (System.Exception ex)
@@ -201,11 +190,11 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
         #region --> Eventhandler
 
         /// <summary>
-        /// Only hides the form and saves nothing.
+        /// Closes the form and saves nothing.
         /// </summary>
         private void tsbExit_Click(object sender, System.EventArgs e)
         {
-            this.Hide();
+            this.Close();
         }
 
         private void tsbSave_Click(object sender, System.EventArgs e)
