@@ -1,7 +1,8 @@
 // Stand-in for Microsoft Word (Microsoft.Office.Interop.Word): documents are .docx files edited through
-// DocumentFormat.OpenXml. SaveAs writes .docx, .pdf (plain text pages), .html or .txt; PrintOut writes a
-// PDF into OutputFileName, or else into the folder named by the environment variable OFFICE_PRINT_FOLDER
-// (default <temp>/OfficePrint). Word is reachable as "Word.Application" and by its class id.
+// DocumentFormat.OpenXml; an HTML or text file opens as its text. SaveAs writes .docx, .pdf (plain text
+// pages), .html or .txt; PrintOut writes a PDF into OutputFileName, or else into the folder named by the
+// environment variable OFFICE_PRINT_FOLDER (default <temp>/OfficePrint). Word is reachable as
+// "Word.Application" and by its class id.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -92,7 +93,24 @@ namespace Microsoft.Office.Interop.Word
             ref object Revert, ref object WritePasswordDocument, ref object WritePasswordTemplate, ref object Format, ref object Encoding, ref object Visible,
             ref object OpenAndRepair, ref object DocumentDirection, ref object NoEncodingDialog, ref object XMLTransform)
         {
-            return Attach(new Document(app, File.ReadAllBytes((string)FileName), Path.GetFullPath((string)FileName)));
+            byte[] content = File.ReadAllBytes((string)FileName);
+            if (content.Length > 1 && content[0] == 'P' && content[1] == 'K') return Attach(new Document(app, content, Path.GetFullPath((string)FileName)));
+            // not a .docx package: an HTML or text file (whatever its extension), opened as its text
+            Document doc = new Document(app, null, Path.GetFullPath((string)FileName));
+            doc.PBody.RemoveAllChildren<W.Paragraph>();
+            foreach (string line in TextOf(File.ReadAllText((string)FileName))) doc.PBody.AppendChild(new W.Paragraph(new W.Run(new W.Text(line) { Space = SpaceProcessingModeValues.Preserve })));
+            return Attach(doc);
+        }
+        /// <summary>The lines of an HTML file as a browser shows them (head, styles and scripts left out), or of a plain text file.</summary>
+        private static IEnumerable<string> TextOf(string pContent)
+        {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(pContent, @"<(html|body|p|div|br)\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase)) return pContent.Replace("\r\n", "\n").Split('\n');
+            string t = System.Text.RegularExpressions.Regex.Replace(pContent, @"<(head|style|script)\b.*?</\1\s*>|<!--.*?-->", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+            t = System.Text.RegularExpressions.Regex.Replace(t, @"\s+", " ");
+            t = System.Text.RegularExpressions.Regex.Replace(t, @"<br\s*/?>|</(p|div|tr|li|h[1-6]|table)\s*>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            t = System.Text.RegularExpressions.Regex.Replace(t, @"</t[dh]\s*>", "\t", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            t = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(t, @"<[^>]*>", ""));
+            return t.Split('\n').Select(l => l.Trim(' ')).ToList();
         }
         public Document Open2002(ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles, ref object PasswordDocument, ref object PasswordTemplate,
             ref object Revert, ref object WritePasswordDocument, ref object WritePasswordTemplate, ref object Format, ref object Encoding, ref object Visible,
@@ -487,10 +505,12 @@ namespace Microsoft.Office.Interop.Word
             {
                 var list = new List<Range>();
                 string t = Text;
-                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(t, @"\S+\s*")) list.Add(new Range(Document, PScope, Start + m.Index, Start + m.Index + m.Length));
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(t, @"\S+\s*")) list.Add(WordAt(Start + m.Index, Start + m.Index + m.Length));
                 return new Words(list);
             }
         }
+        /// <summary>The range of one word of this range.</summary>
+        internal virtual Range WordAt(int pStart, int pEnd) { return new Range(Document, PScope, pStart, pEnd); }
         public WdLanguageID LanguageID
         {
             get
@@ -746,16 +766,40 @@ namespace Microsoft.Office.Interop.Word
         public int Count { get { return List().Count; } }
         public Field this[int Index] { get { return List()[Index - 1]; } }
         public IEnumerator GetEnumerator() { return List().GetEnumerator(); }
-        /// <summary>Fills REF fields with the text of their bookmark.</summary>
+        /// <summary>Fills REF fields with the text of their bookmark, then IF fields (innermost first) with the branch their comparison chooses.</summary>
         public int Update()
         {
             foreach (Field f in List().Where(x => x.Type == WdFieldType.wdFieldRef))
             {
                 string name = f.PArgument;
-                W.BookmarkStart b = doc.PBody.Descendants<W.BookmarkStart>().FirstOrDefault(x => x.Name == name);
-                if (b != null) f.Result.Text = new Bookmark(doc, doc.PBody, b).Range.Text;
+                string text = BookmarkText(name);
+                if (text != null) f.Result.Text = text;
+            }
+            foreach (Field f in List().Where(x => x.Type == WdFieldType.wdFieldIf).Reverse())
+            {
+                // IF expression1 operator expression2 "true text" "false text"
+                List<string> t = System.Text.RegularExpressions.Regex.Matches(f.PCodeWithResults, "\"[^\"]*\"|\\S+").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
+                if (t.Count < 5) continue;
+                string a = Operand(t[1]), b = Operand(t[3]);
+                double x, y;
+                int c = double.TryParse(a, NumberStyles.Float, CultureInfo.InvariantCulture, out x) && double.TryParse(b, NumberStyles.Float, CultureInfo.InvariantCulture, out y) ? x.CompareTo(y) : string.CompareOrdinal(a, b);
+                bool like = System.Text.RegularExpressions.Regex.IsMatch(a, "^" + System.Text.RegularExpressions.Regex.Escape(b).Replace("\\*", ".*").Replace("\\?", ".") + "$");
+                bool yes = t[2] == "=" ? like : t[2] == "<>" ? !like : t[2] == "<" ? c < 0 : t[2] == "<=" ? c <= 0 : t[2] == ">" ? c > 0 : t[2] == ">=" && c >= 0;
+                f.Result.Text = yes ? t[4].Trim('"') : t.Count > 5 && !t[5].StartsWith("\\") ? t[5].Trim('"') : "";
             }
             return 0;
+        }
+        /// <summary>The text of the named bookmark, null where there is none.</summary>
+        private string BookmarkText(string pName)
+        {
+            W.BookmarkStart b = doc.PBody.Descendants<W.BookmarkStart>().FirstOrDefault(x => x.Name == pName);
+            return b == null ? null : new Bookmark(doc, doc.PBody, b).Range.Text;
+        }
+        /// <summary>An IF operand: a quoted string, a bookmark's text, or the word as it stands.</summary>
+        private string Operand(string pToken)
+        {
+            if (pToken.StartsWith("\"")) return pToken.Trim('"');
+            return BookmarkText(pToken) ?? pToken;
         }
         /// <summary>A new field at the range; Text is the code after the field's keyword.</summary>
         public Field Add(Range Range, ref object Type, ref object Text, ref object PreserveFormatting)
@@ -804,6 +848,30 @@ namespace Microsoft.Office.Interop.Word
                 if (codes.Count == 0) return;
                 codes[0].Text = value; codes[0].Space = SpaceProcessingModeValues.Preserve;
                 foreach (var c in codes.Skip(1)) c.Text = "";
+            }
+        }
+        /// <summary>The code with the result of each nested field in place of that field.</summary>
+        internal string PCodeWithResults
+        {
+            get
+            {
+                if (simple != null) return simple.Instruction.Value;
+                var sb = new StringBuilder();
+                int depth = -1;
+                bool result = false;
+                foreach (OpenXmlElement e in Span(begin, PSeparate ?? PEndRun).SelectMany(r => r.ChildElements))
+                {
+                    W.FieldChar fc = e as W.FieldChar;
+                    if (fc != null && fc.FieldCharType != null)
+                    {
+                        if (fc.FieldCharType.Value == W.FieldCharValues.Begin) { depth++; result = false; }
+                        else if (fc.FieldCharType.Value == W.FieldCharValues.Separate) result = depth == 1;
+                        else if (fc.FieldCharType.Value == W.FieldCharValues.End) { depth--; result = false; }
+                    }
+                    else if (depth == 0 && e is W.FieldCode) sb.Append(((W.FieldCode)e).Text);
+                    else if (depth == 1 && result && e is W.Text) sb.Append(((W.Text)e).Text);
+                }
+                return sb.ToString();
             }
         }
         internal string PArgument { get { string[] w = PCodeText.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries); return w.Length > 1 ? w[1].Trim('"') : ""; } }
@@ -858,8 +926,15 @@ namespace Microsoft.Office.Interop.Word
     internal class FieldCodeRange : Range
     {
         private readonly Field field;
+        private bool word;
         internal FieldCodeRange(Document pDoc, OpenXmlElement pScope, Field pField) : base(pDoc, pScope, 0, 0) { field = pField; }
-        public override string Text { get { return field.PCodeText; } set { field.PCodeText = value; } }
+        /// <summary>The whole instruction, or for a word of it (Start and End within the instruction) that word.</summary>
+        public override string Text
+        {
+            get { return word ? field.PCodeText.Substring(Start, End - Start) : field.PCodeText; }
+            set { field.PCodeText = word ? field.PCodeText.Remove(Start, End - Start).Insert(Start, value) : value; }
+        }
+        internal override Range WordAt(int pStart, int pEnd) { return new FieldCodeRange(Document, PScope, field) { Start = pStart, End = pEnd, word = true }; }
     }
     #endregion
 

@@ -59,5 +59,28 @@ namespace Enterprise.Tests.WelroRio
                 if (Directory.Exists(store)) Directory.Delete(store, true);
             }
         }
+
+        [Fact]
+        public void CreatePDFWritesTheMailAsPdf()
+        {
+            string store = Path.Combine(Path.GetTempPath(), "outlookstore_" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", store);
+            TSServices.PSystemTyp = TSServices.SystemTyp.Robin;
+            try
+            {
+                string msg = Path.Combine(store, "Offerte.msg");
+                Assert.True(Wrapper.CreateMailItem(new MailItemIG("kunde@example.ch", "", "", "Offerte", "Guten Tag", null)).SaveAsMsg(msg));
+
+                string pdf = Wrapper.CreatePDF(new FileInfo(msg));
+
+                Assert.Contains("(Guten Tag)", File.ReadAllText(pdf));
+                File.Delete(pdf);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", null);
+                if (Directory.Exists(store)) Directory.Delete(store, true);
+            }
+        }
     }
 }
