@@ -43,7 +43,8 @@ namespace Spire.Pdf
                 if (!formRead)
                 {
                     formRead = true;
-                    if (document.AcroForm != null && document.AcroForm.Fields.Count > 0)
+                    // PDFsharp throws for AcroForm where the catalog has none
+                    if (document.Internals.Catalog.Elements.ContainsKey("/AcroForm") && document.AcroForm.Fields.Count > 0)
                     {
                         form = new PdfFormWidget(document.AcroForm);
                     }
