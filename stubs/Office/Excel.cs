@@ -1,5 +1,6 @@
 // Stand-in for Microsoft Excel (Microsoft.Office.Interop.Excel): workbooks are .xlsx files handled by
-// ClosedXML. SaveAs writes .xlsx, .csv, .txt (tab separated), .html or .pdf (plain text pages); PrintOut
+// ClosedXML; an Excel 2003 XML workbook (.xml) is read by a small reader of its own and saved as .xlsx
+// under its name. SaveAs writes .xlsx, .csv, .txt (tab separated), .html or .pdf (plain text pages); PrintOut
 // writes a PDF (PrToFileName, else a file in the folder named by OFFICE_PRINT_FOLDER). Excel is reachable
 // as "Excel.Application" and by its class id.
 using System;
@@ -10,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Xml.Linq;
 using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
@@ -90,7 +92,57 @@ namespace Microsoft.Office.Interop.Excel
         {
             string ext = Path.GetExtension(Filename).ToLowerInvariant();
             if (ext == ".csv" || ext == ".txt") { OpenText(Filename, null, null, null, null, null, null, ext == ".txt", null, ext == ".csv" ? (object)null : null); return app.ActiveWorkbook; }
+            if (ext == ".xml") return Attach(new Workbook(app, ReadXmlSpreadsheet(Filename), Path.GetFullPath(Filename)));
             return Attach(new Workbook(app, new XLWorkbook(Filename), Path.GetFullPath(Filename)));
+        }
+        /// <summary>Reads an Excel 2003 XML workbook (SpreadsheetML): its sheets, column widths, cells with their values, bold font and number format, and merged cells.</summary>
+        private static XLWorkbook ReadXmlSpreadsheet(string pFile)
+        {
+            XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            XElement root = XDocument.Load(pFile).Root;
+            var styles = root.Elements(ss + "Styles").Elements(ss + "Style").ToDictionary(x => (string)x.Attribute(ss + "ID"));
+            var wb = new XLWorkbook();
+            foreach (var sheet in root.Elements(ss + "Worksheet"))
+            {
+                var ws = wb.Worksheets.Add(Excel.Worksheet.SafeName((string)sheet.Attribute(ss + "Name") ?? ""));
+                var table = sheet.Element(ss + "Table");
+                if (table == null) continue;
+                int r = 0, c = 0;
+                foreach (var col in table.Elements(ss + "Column"))
+                {
+                    c = (int?)col.Attribute(ss + "Index") ?? c + 1;
+                    if (col.Attribute(ss + "Width") != null) ws.Column(c).Width = (double)col.Attribute(ss + "Width") / 5.25;    // points to characters
+                }
+                foreach (var row in table.Elements(ss + "Row"))
+                {
+                    r = (int?)row.Attribute(ss + "Index") ?? r + 1;
+                    c = 0;
+                    foreach (var cell in row.Elements(ss + "Cell"))
+                    {
+                        c = (int?)cell.Attribute(ss + "Index") ?? c + 1;
+                        IXLCell xc = ws.Cell(r, c);
+                        var data = cell.Element(ss + "Data");
+                        string type = data == null ? null : (string)data.Attribute(ss + "Type");
+                        if (type == "Number") xc.Value = double.Parse(data.Value, CultureInfo.InvariantCulture);
+                        else if (type == "DateTime") xc.Value = DateTime.Parse(data.Value, CultureInfo.InvariantCulture);
+                        else if (type == "Boolean") xc.Value = data.Value == "1";
+                        else if (data != null) xc.SetValue(data.Value);
+                        XElement style;
+                        if (cell.Attribute(ss + "StyleID") != null && styles.TryGetValue((string)cell.Attribute(ss + "StyleID"), out style))
+                        {
+                            if (style.Elements(ss + "Font").Any(f => (string)f.Attribute(ss + "Bold") == "1")) xc.Style.Font.Bold = true;
+                            string format = style.Elements(ss + "NumberFormat").Select(f => (string)f.Attribute(ss + "Format")).FirstOrDefault();
+                            if (format == "General Date") xc.Style.NumberFormat.NumberFormatId = 22;
+                            else if (format == "Short Date") xc.Style.NumberFormat.NumberFormatId = 14;
+                            else if (format != null) xc.Style.NumberFormat.Format = format;
+                        }
+                        int across = (int?)cell.Attribute(ss + "MergeAcross") ?? 0, down = (int?)cell.Attribute(ss + "MergeDown") ?? 0;
+                        if (across + down > 0) ws.Range(r, c, r + down, c + across).Merge();
+                        c += across;
+                    }
+                }
+            }
+            return wb;
         }
         /// <summary>Reads a delimited text file (tab, semicolon or comma, as requested or as the first line shows) into a new workbook.</summary>
         public void OpenText(string Filename, object Origin = null, object StartRow = null, object DataType = null, object TextQualifier = null, object ConsecutiveDelimiter = null,
@@ -171,7 +223,8 @@ namespace Microsoft.Office.Interop.Excel
                 case (int)XlFileFormat.xlHtml:
                     File.WriteAllText(file, "<html><body><table>" + string.Concat(rows.Select(r => "<tr>" + string.Concat(r.Select(c => "<td>" + System.Net.WebUtility.HtmlEncode(c) + "</td>")) + "</tr>\n")) + "</table></body></html>"); break;
                 default:
-                    PBook.SaveAs(file);
+                    // always an .xlsx package, also under the name of a workbook opened from another format (Excel 2003 XML)
+                    if (ext == ".xlsx" || ext == ".xlsm") PBook.SaveAs(file); else using (FileStream fs = File.Create(file)) PBook.SaveAs(fs);
                     fullName = file;
                     Saved = true;
                     break;
@@ -329,7 +382,17 @@ namespace Microsoft.Office.Interop.Excel
         internal readonly IXLRange PRange;
         private readonly Kind kind;
         internal Range(Worksheet pSheet, IXLRange pRange, Kind pKind) { PSheet = pSheet; PRange = pRange; kind = pKind; }
-        private IXLStyle Style { get { return PRange.Style; } }
+        /// <summary>Whole columns or rows take the style as columns or rows (through the range ClosedXML would style each of their cells).</summary>
+        private IXLStyle Style
+        {
+            get
+            {
+                IXLRangeAddress a = PRange.RangeAddress;
+                if (a.FirstAddress.RowNumber == 1 && a.LastAddress.RowNumber == XLHelper.MaxRowNumber) return PSheet.PSheet.Columns(a.FirstAddress.ColumnNumber, a.LastAddress.ColumnNumber).Style;
+                if (a.FirstAddress.ColumnNumber == 1 && a.LastAddress.ColumnNumber == XLHelper.MaxColumnNumber) return PSheet.PSheet.Rows(a.FirstAddress.RowNumber, a.LastAddress.RowNumber).Style;
+                return PRange.Style;
+            }
+        }
         public Application Application { get { return PSheet.Application; } }
         public Worksheet Worksheet { get { return PSheet; } }
         public int Row { get { return PRange.RangeAddress.FirstAddress.RowNumber; } }
