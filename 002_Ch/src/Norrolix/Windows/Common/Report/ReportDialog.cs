@@ -542,8 +542,10 @@ namespace Ch.Norrolix.Windows.Common.Report
                 Print();
                 Close();
             }
-            catch
+            catch (Exception exc)
             {
+                LoggerIG.FatalEx(this, exc);
+                tsslMsg.Text = exc.Message;
             }
         }
 
@@ -669,8 +671,9 @@ namespace Ch.Norrolix.Windows.Common.Report
         /// <param name="ev"></param>
         private void PrintPage(object sender, PrintPageEventArgs ev)
         {
-            // One EMF stream per printed page, taken in the order the renderer wrote them.
-            Metafile pageImage = new Metafile(m_streams[m_currentPageIndex]);
+            // One page image stream (EMF, or PNG where GDI+ records no metafiles) per printed page,
+            // taken in the order the renderer wrote them.
+            Image pageImage = Image.FromStream(m_streams[m_currentPageIndex]);
             // Adjust rectangular area with printer margins.
 
             Rectangle adjustedRect = new Rectangle(
