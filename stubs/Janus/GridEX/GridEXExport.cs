@@ -31,7 +31,9 @@ namespace Janus.Windows.GridEX
             base.OnPrintPage(e);
             if (GridEX == null) { e.HasMorePages = false; return; }
             Font font = GridEX.Font ?? SystemFonts.DefaultFont;
-            Rectangle area = e.MarginBounds;
+            // Drawn in points: Mono's printer graphics places text in points whatever the page unit.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            Rectangle area = new Rectangle(e.MarginBounds.X * 72 / 100, e.MarginBounds.Y * 72 / 100, e.MarginBounds.Width * 72 / 100, e.MarginBounds.Height * 72 / 100);
             GridEXColumn[] cols = Export.GridEXExporter.VisibleColumns(GridEX);
             int total = 0;
             foreach (GridEXColumn c in cols) total += Math.Max(c.Width, 1);
