@@ -31,9 +31,13 @@ namespace Janus.Windows.GridEX
             base.OnPrintPage(e);
             if (GridEX == null) { e.HasMorePages = false; return; }
             Font font = GridEX.Font ?? SystemFonts.DefaultFont;
-            // Drawn in points: Mono's printer graphics places text in points whatever the page unit.
-            e.Graphics.PageUnit = GraphicsUnit.Point;
-            Rectangle area = new Rectangle(e.MarginBounds.X * 72 / 100, e.MarginBounds.Y * 72 / 100, e.MarginBounds.Width * 72 / 100, e.MarginBounds.Height * 72 / 100);
+            Rectangle area = e.MarginBounds;
+            // A printed page is drawn in points: Mono's printer graphics places text in points whatever the page unit.
+            if (!PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                area = new Rectangle(area.X * 72 / 100, area.Y * 72 / 100, area.Width * 72 / 100, area.Height * 72 / 100);
+            }
             GridEXColumn[] cols = Export.GridEXExporter.VisibleColumns(GridEX);
             int total = 0;
             foreach (GridEXColumn c in cols) total += Math.Max(c.Width, 1);
