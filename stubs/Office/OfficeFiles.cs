@@ -1,6 +1,7 @@
 // Part of the Microsoft Office stand-in: the files Office writes and reads for the stand-ins
 // (PDF output of SaveAs and PrintOut, CSV data sources of a mail merge).
 using System;
+using System.Diagnostics;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -18,6 +19,13 @@ namespace Microsoft.Office.Interop
             if (string.IsNullOrEmpty(dir)) dir = Path.Combine(Path.GetTempPath(), "OfficePrint");
             Directory.CreateDirectory(dir);
             return Path.Combine(dir, Path.GetFileNameWithoutExtension(pDocName) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".pdf");
+        }
+
+        /// <summary>Hands a PDF to the print queue pPrinter (CUPS lp).</summary>
+        internal static void PrintPdf(string pFile, string pPrinter)
+        {
+            using (Process lp = Process.Start(new ProcessStartInfo("lp", "-d \"" + pPrinter + "\" \"" + pFile + "\"") { UseShellExecute = false }))
+                lp.WaitForExit();
         }
 
         /// <summary>Writes the lines as an A4 PDF in Helvetica, one list a page (long pages run on).</summary>

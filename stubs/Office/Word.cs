@@ -1,7 +1,8 @@
 // Stand-in for Microsoft Word (Microsoft.Office.Interop.Word): documents are .docx files edited through
 // DocumentFormat.OpenXml. SaveAs writes .docx, .pdf (plain text pages), .html or .txt; PrintOut writes a
 // PDF into OutputFileName, or else into the folder named by the environment variable OFFICE_PRINT_FOLDER
-// (default <temp>/OfficePrint). Word is reachable as "Word.Application" and by its class id.
+// (default <temp>/OfficePrint) and hands it to the print queue ActivePrinter (CUPS lp). Word is reachable as
+// "Word.Application" and by its class id.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -298,6 +299,7 @@ namespace Microsoft.Office.Interop.Word
             string outFile = OutputFileName as string;
             if (string.IsNullOrEmpty(outFile)) outFile = OfficeFiles.PrintFile(Name);
             OfficeFiles.WritePdf(outFile, pages);
+            if (string.IsNullOrEmpty(OutputFileName as string)) OfficeFiles.PrintPdf(outFile, Application.ActivePrinter);
         }
         public void PrintOut() { object m = Type.Missing; PrintOut(ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m); }
         public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
