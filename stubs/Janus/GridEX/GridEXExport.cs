@@ -32,6 +32,12 @@ namespace Janus.Windows.GridEX
             if (GridEX == null) { e.HasMorePages = false; return; }
             Font font = GridEX.Font ?? SystemFonts.DefaultFont;
             Rectangle area = e.MarginBounds;
+            // A printed page is drawn in points: Mono's printer graphics places text in points whatever the page unit.
+            if (!PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                area = new Rectangle(area.X * 72 / 100, area.Y * 72 / 100, area.Width * 72 / 100, area.Height * 72 / 100);
+            }
             GridEXColumn[] cols = Export.GridEXExporter.VisibleColumns(GridEX);
             int total = 0;
             foreach (GridEXColumn c in cols) total += Math.Max(c.Width, 1);
