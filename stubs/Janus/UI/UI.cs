@@ -139,7 +139,7 @@ namespace Janus.Windows.UI.Tab
             bool same = wanted.Count == base.TabPages.Count;
             for (int i = 0; same && i < wanted.Count; i++) same = base.TabPages[i] == wanted[i];
             if (same) return;
-            TabPage selected = base.SelectedTab;
+            TabPage selected = base.SelectedIndex < base.TabPages.Count ? base.SelectedTab : null; // an index set before the pages came stays
             syncing = true;
             try
             {
