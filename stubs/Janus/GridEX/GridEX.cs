@@ -1448,8 +1448,8 @@ namespace Janus.Windows.GridEX
         public GridEXBuiltInTexts BuiltInTexts { get { return builtInTexts; } }
         private readonly GridEXBuiltInTexts builtInTexts = new GridEXBuiltInTexts();
 
-        /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
-        public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
+        /// <summary>The filter row (its cells hold the typed filter values), whatever the FilterMode.</summary>
+        public GridEXRow FilterRow { get { return filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow)); } }
         private GridEXRow filterRow;
         #endregion
     }
