@@ -554,12 +554,10 @@ namespace Janus.Windows.GridEX
             if (ci < 0) return false;
             GridEXRow target = rows[pPosition];
             GridEXRow current = CurrentRow;
-            if (current != target)
-            {
-                CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs(target, ci < shownColumns.Count ? shownColumns[ci] : null);
-                OnCurrentCellChanging(e);
-                if (e.Cancel) return false;
-            }
+            if (current == target) return true;
+            CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs(target, ci < shownColumns.Count ? shownColumns[ci] : null);
+            OnCurrentCellChanging(e);
+            if (e.Cancel) return false;
             try
             {
                 view.CurrentCell = view[ci, pPosition];
