@@ -428,13 +428,15 @@ namespace Janus.Windows.GridEX
         internal int IndexOfRow(GridEXRow pRow) { return rows.IndexOf(pRow); }
 
         private bool formattingRow;
+        /// <summary>While any grid's FormattingRow runs, styles it sets on another grid show at that grid's next paint (painting it now would raise its FormattingRow, and so on).</summary>
+        private static bool formattingAnyRow;
 
         internal void InvalidateRow(GridEXRow pRow)
         {
             if (formattingRow) return;
             rowStyles.Remove(pRow);
             int i = rows.IndexOf(pRow);
-            if (i >= 0 && i < view.RowCount) view.InvalidateRow(i);
+            if (!formattingAnyRow && i >= 0 && i < view.RowCount) view.InvalidateRow(i);
         }
 
         internal void DeleteRow(GridEXRow pRow)
@@ -913,9 +915,9 @@ namespace Janus.Windows.GridEX
                     bool ok = fc.FilterCondition != null ? fc.FilterCondition.Evaluate(r) : fc.Evaluate(r);
                     if (ok && fc.TargetColumn == null) Merge(style, fc.FormatStyle);
                 }
-                formattingRow = true;
+                formattingRow = formattingAnyRow = true;
                 try { OnFormattingRow(new RowLoadEventArgs(r)); }
-                finally { formattingRow = false; }
+                finally { formattingRow = formattingAnyRow = false; }
                 if (r.HasRowStyle) Merge(style, r.RowStyle);
             }
             else Merge(style, GroupRowFormatStyle);
