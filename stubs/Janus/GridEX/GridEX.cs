@@ -585,7 +585,9 @@ namespace Janus.Windows.GridEX
         public void EnsureVisible() { EnsureVisible(Row); }
         public void EnsureVisible(int pPosition) { if (pPosition >= 0 && pPosition < view.RowCount) try { view.FirstDisplayedScrollingRowIndex = pPosition; } catch (InvalidOperationException) { } }
 
-        public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
+        /// <summary>Ends the edit; called from CellValueChanged (the value is in already) it does nothing.</summary>
+        public void UpdateData() { if (view.IsCurrentCellInEditMode && !pushingValue) view.EndEdit(); }
+        private bool pushingValue;
         public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
         public void AddItem() { }
         public void Delete() { foreach (GridEXRow r in new List<GridEXRow>(GetSelectedRows())) r.Delete(); }
@@ -854,6 +856,7 @@ namespace Janus.Windows.GridEX
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             inViewEvent++;
+            pushingValue = true;
             try
             {
                 if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
@@ -896,7 +899,7 @@ namespace Janus.Windows.GridEX
                 OnCellUpdated(new ColumnActionEventArgs(c));
                 OnCellValueChanged(new ColumnActionEventArgs(c));
             }
-            finally { inViewEvent--; }
+            finally { inViewEvent--; pushingValue = false; }
         }
 
         protected virtual void OnCellEditError(Exception ex) { MessageBox.Show(this, ex.Message); }
