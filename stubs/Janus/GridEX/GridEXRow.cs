@@ -91,6 +91,8 @@ namespace Janus.Windows.GridEX
             else if (!t.IsInstanceOfType(v) && v is IConvertible && t != typeof(object))
                 v = Convert.ChangeType(v, t);
             if (v == DBNull.Value && !(dataRow is DataRowView) && !t.IsValueType) v = null;
+            // a value equal to the one there is not written: the row would turn Modified with nothing changed
+            if (Equals(GetValue(pColumn), v)) return;
             pd.SetValue(dataRow, v);
             DataRowView view = dataRow as DataRowView;
             if (view != null && view.IsEdit) view.EndEdit();
