@@ -428,13 +428,15 @@ namespace Janus.Windows.GridEX
         internal int IndexOfRow(GridEXRow pRow) { return rows.IndexOf(pRow); }
 
         private bool formattingRow;
+        /// <summary>While any grid's FormattingRow runs, styles it sets on another grid show at that grid's next paint (painting it now would raise its FormattingRow, and so on).</summary>
+        private static bool formattingAnyRow;
 
         internal void InvalidateRow(GridEXRow pRow)
         {
             if (formattingRow) return;
             rowStyles.Remove(pRow);
             int i = rows.IndexOf(pRow);
-            if (i >= 0 && i < view.RowCount) view.InvalidateRow(i);
+            if (!formattingAnyRow && i >= 0 && i < view.RowCount) view.InvalidateRow(i);
         }
 
         internal void DeleteRow(GridEXRow pRow)
@@ -554,12 +556,10 @@ namespace Janus.Windows.GridEX
             if (ci < 0) return false;
             GridEXRow target = rows[pPosition];
             GridEXRow current = CurrentRow;
-            if (current != target)
-            {
-                CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs(target, ci < shownColumns.Count ? shownColumns[ci] : null);
-                OnCurrentCellChanging(e);
-                if (e.Cancel) return false;
-            }
+            if (current == target) return true;
+            CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs(target, ci < shownColumns.Count ? shownColumns[ci] : null);
+            OnCurrentCellChanging(e);
+            if (e.Cancel) return false;
             try
             {
                 view.CurrentCell = view[ci, pPosition];
@@ -585,7 +585,9 @@ namespace Janus.Windows.GridEX
         public void EnsureVisible() { EnsureVisible(Row); }
         public void EnsureVisible(int pPosition) { if (pPosition >= 0 && pPosition < view.RowCount) try { view.FirstDisplayedScrollingRowIndex = pPosition; } catch (InvalidOperationException) { } }
 
-        public void UpdateData() { if (view.IsCurrentCellInEditMode) view.EndEdit(); }
+        /// <summary>Ends the edit; called from CellValueChanged (the value is in already) it does nothing.</summary>
+        public void UpdateData() { if (view.IsCurrentCellInEditMode && !pushingValue) view.EndEdit(); }
+        private bool pushingValue;
         public EditMode EditMode { get { return view.IsCurrentCellInEditMode ? EditMode.EditOn : EditMode.EditOff; } }
         public void AddItem() { }
         public void Delete() { foreach (GridEXRow r in new List<GridEXRow>(GetSelectedRows())) r.Delete(); }
@@ -854,6 +856,7 @@ namespace Janus.Windows.GridEX
         private void View_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             inViewEvent++;
+            pushingValue = true;
             try
             {
                 if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex < 0 || e.ColumnIndex >= shownColumns.Count) return;
@@ -896,7 +899,7 @@ namespace Janus.Windows.GridEX
                 OnCellUpdated(new ColumnActionEventArgs(c));
                 OnCellValueChanged(new ColumnActionEventArgs(c));
             }
-            finally { inViewEvent--; }
+            finally { inViewEvent--; pushingValue = false; }
         }
 
         protected virtual void OnCellEditError(Exception ex) { MessageBox.Show(this, ex.Message); }
@@ -915,9 +918,9 @@ namespace Janus.Windows.GridEX
                     bool ok = fc.FilterCondition != null ? fc.FilterCondition.Evaluate(r) : fc.Evaluate(r);
                     if (ok && fc.TargetColumn == null) Merge(style, fc.FormatStyle);
                 }
-                formattingRow = true;
+                formattingRow = formattingAnyRow = true;
                 try { OnFormattingRow(new RowLoadEventArgs(r)); }
-                finally { formattingRow = false; }
+                finally { formattingRow = formattingAnyRow = false; }
                 if (r.HasRowStyle) Merge(style, r.RowStyle);
             }
             else Merge(style, GroupRowFormatStyle);
@@ -1448,8 +1451,8 @@ namespace Janus.Windows.GridEX
         public GridEXBuiltInTexts BuiltInTexts { get { return builtInTexts; } }
         private readonly GridEXBuiltInTexts builtInTexts = new GridEXBuiltInTexts();
 
-        /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
-        public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
+        /// <summary>The filter row (its cells hold the typed filter values), whatever the FilterMode.</summary>
+        public GridEXRow FilterRow { get { return filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow)); } }
         private GridEXRow filterRow;
         #endregion
     }
