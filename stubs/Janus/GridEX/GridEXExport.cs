@@ -127,6 +127,8 @@ namespace Janus.Windows.GridEX.Export
                 w.WriteAttributeString("ss", "Name", ss, string.IsNullOrEmpty(SheetName) ? "Sheet1" : SheetName);
                 w.WriteStartElement("Table", ss);
                 GridEXColumn[] cols = VisibleColumns(GridEX);
+                // grouped rows are indented: one leading column per group, a header in its group's column
+                int lead = GridEX.RootTable.Groups.Count;
                 foreach (GridEXColumn c in cols)
                 {
                     w.WriteStartElement("Column", ss);
@@ -136,12 +138,14 @@ namespace Janus.Windows.GridEX.Export
                 if (IncludeHeaders)
                 {
                     w.WriteStartElement("Row", ss);
+                    for (int i = 0; i < lead; i++) WriteCell(w, ss, "String", string.Empty, null);
                     foreach (GridEXColumn c in cols) WriteCell(w, ss, "String", c.Caption ?? c.Key, "h");
                     w.WriteEndElement();
                 }
                 foreach (GridEXRow r in GridEX.GetRowsForExport(ExportMode))
                 {
                     w.WriteStartElement("Row", ss);
+                    for (int i = 0; i < (r.RowType == RowType.GroupHeader ? Math.Min(r.Level, lead) : lead); i++) WriteCell(w, ss, "String", string.Empty, null);
                     if (r.RowType == RowType.GroupHeader) WriteCell(w, ss, "String", r.GroupCaption, "h");
                     else
                         foreach (GridEXColumn c in cols)
