@@ -189,10 +189,10 @@ namespace Ch.Norrolix.OpenEyeAL.Common
 
 		public IALOrgaStruktur[] GetSubOrgaStrukturen(int pOsNr, int pMandant)
 		{
-			ALOrgaStruktur lStruktur = ALOrgaStrukturBase.GetById(null, pOsNr, pMandant);
-			if (lStruktur == null)
-				return new IALOrgaStruktur[0];
-			return lStruktur.GetSubObjects();
+			List<IALOrgaStruktur> lList = new List<IALOrgaStruktur>();
+			foreach (ALOrgaStruktur lStruktur in ALOrgaStrukturBase.GetForFKALOrgaStruktur_FkOrgaStrukturOrgaStruktur(null, pOsNr, pMandant))
+				lList.Add(lStruktur);
+			return lList.ToArray();
 		}
 
 		public void UpdateChildObjBez()

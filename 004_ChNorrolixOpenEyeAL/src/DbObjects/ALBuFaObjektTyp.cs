@@ -13,6 +13,14 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	[Serializable]
 	public class ALBuFaObjektTyp : ALBuFaObjektTypBase
 	{
+		#region Private member variables
+
+		private bool selected = false;
+		private bool defaultObj = false;
+		private string roleText = "";
+		private int roleIndex = 0;
+
+		#endregion
 		#region Ctor
 
         /// <summary>
@@ -40,5 +48,47 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             base.GetObjectData(pInfo, pContext);
         }
 		#endregion // Serialization
+		#region Overrides
+
+		public override bool PSelected
+		{
+			set { selected = value; }
+			get { return selected; }
+		}
+
+		public override bool PDefault
+		{
+			set { defaultObj = value; }
+			get { return defaultObj; }
+		}
+
+		public override string PRoleText
+		{
+			set { roleText = value; }
+			get { return roleText; }
+		}
+
+		public override int PRoleIndex
+		{
+			set { roleIndex = value; }
+			get { return roleIndex; }
+		}
+
+		/// <summary>
+		/// The roles the object type has in its facades, e.g. "Normal Detail", read from the role rows on every read.
+		/// </summary>
+		public override string PHinweis
+		{
+			set { }
+			get
+			{
+				string hinweis = "";
+				foreach (ALBuFaRole lBuFaRole in ALBuFaRoleBase.GetForFKALBuFaObjektTyp_FKBuFaObjektTypForBuFaRole(null, PBuFaObjektTypIDKey).PEntities)
+					hinweis += ALRoleSet.GetRoleText(lBuFaRole.PBuFaRole) + " ";
+				return hinweis.Trim();
+			}
+		}
+
+		#endregion // Overrides
 	}
 }

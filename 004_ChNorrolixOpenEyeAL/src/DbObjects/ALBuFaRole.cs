@@ -55,5 +55,26 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             base.GetObjectData(pInfo, pContext);
         }
 		#endregion // Serialization
+		#region Overrides
+
+		/// <summary>
+		/// The name of the role number PBuFaRole (Normal, Detail, Report, Export).
+		/// </summary>
+		public override string PRoleText
+		{
+			set { }
+			get { return ALRoleSet.GetRoleText(PBuFaRole); }
+		}
+
+		/// <summary>
+		/// Facade, object type and role in one text, e.g. "Partner Person Detail".
+		/// </summary>
+		public override string PBuFaObjTypRoleBez
+		{
+			set { }
+			get { return PFKBuFassadeForBuFaRole.PBuFaBez.Trim() + " " + PFKBuFaObjektTypForBuFaRole.PObjektTypBez.Trim() + " " + PRoleText; }
+		}
+
+		#endregion // Overrides
 	}
 }

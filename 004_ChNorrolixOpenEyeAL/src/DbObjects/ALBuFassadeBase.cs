@@ -117,11 +117,16 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         private IGKeyBase igKeyBase = null;
 
         /// <summary>
-        /// Filled with the igKey
+        /// The igKey, built from PBuFaIDKey when first read
         /// </summary>
         public override IGKeyBase PIGKeyBase
         {
-            get { return igKeyBase; }
+            get
+            {
+                if (igKeyBase == null)
+                    igKeyBase = new IGKeyInt(ObjectTyp.CALBuFassade, PBuFaIDKey);
+                return igKeyBase;
+            }
             set { igKeyBase = value; }
         }
         #endregion PIGKeyBase

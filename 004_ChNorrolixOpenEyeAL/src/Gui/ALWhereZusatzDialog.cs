@@ -44,12 +44,24 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                     wz = ALWhereZusatzBase.GetById(null, this.PDataInterface.PNonSerializedParamInt1);
                 }
             }
+            wzBO.PALWhereZusatz = wz;
+            CreateCombo();
+            tbWhereZusatz.DataBindings.Add("Text", wz, "PSwhere");
             
             return true;
         }
 
+        /// <summary>
+        /// Offers the designations of the form's where additions; the chosen one's text number is the entry's PBezNr.
+        /// </summary>
         private void CreateCombo()
         {
+            ALWhereZusatzSet wzSet = ALWhereZusatzBase.QueryFormName(null, wz.PFormName, wz.PMandantKey, wz.PModulKey);
+            mccWhereZusatzName.DataSource = new System.Collections.ArrayList(wzSet.PEntities);
+            mccWhereZusatzName.DisplayMember = "PBezNrText";
+            mccWhereZusatzName.ValueMember = "PBezNr";
+            mccWhereZusatzName.DropDownList.Columns.Add(wzSet.PColPBezNrText);
+            mccWhereZusatzName.DataBindings.Add("Value", wz, "PBezNr");
         }
 
         /// <summary>
