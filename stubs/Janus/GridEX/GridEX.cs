@@ -554,12 +554,10 @@ namespace Janus.Windows.GridEX
             if (ci < 0) return false;
             GridEXRow target = rows[pPosition];
             GridEXRow current = CurrentRow;
-            if (current != target)
-            {
-                CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs(target, ci < shownColumns.Count ? shownColumns[ci] : null);
-                OnCurrentCellChanging(e);
-                if (e.Cancel) return false;
-            }
+            if (current == target) return true;
+            CurrentCellChangingEventArgs e = new CurrentCellChangingEventArgs(target, ci < shownColumns.Count ? shownColumns[ci] : null);
+            OnCurrentCellChanging(e);
+            if (e.Cancel) return false;
             try
             {
                 view.CurrentCell = view[ci, pPosition];
@@ -1448,8 +1446,8 @@ namespace Janus.Windows.GridEX
         public GridEXBuiltInTexts BuiltInTexts { get { return builtInTexts; } }
         private readonly GridEXBuiltInTexts builtInTexts = new GridEXBuiltInTexts();
 
-        /// <summary>The filter row (its cells hold the typed filter values); null unless FilterMode is set.</summary>
-        public GridEXRow FilterRow { get { return FilterMode == FilterMode.None ? null : (filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow))); } }
+        /// <summary>The filter row (its cells hold the typed filter values), whatever the FilterMode.</summary>
+        public GridEXRow FilterRow { get { return filterRow ?? (filterRow = new GridEXRow(this, null, RowType.FilterRow)); } }
         private GridEXRow filterRow;
         #endregion
     }
