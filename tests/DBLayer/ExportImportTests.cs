@@ -20,7 +20,6 @@ namespace Enterprise.Tests.DBLayer
     public class ExportImportTests
     {
         private static readonly string CDatabase = "EI" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        private static bool initDa;
 
         private static void SaveInit(DataBaseHandler pHandler, string pSchluessel, string pWert)
         {
@@ -38,16 +37,12 @@ namespace Enterprise.Tests.DBLayer
         }
 
         /// <summary>
-        /// An INIT table with two rows (created once, emptied for each further test).
+        /// An INIT table with just two rows.
         /// </summary>
         private static ALDataBaseHandler NewInitTable()
         {
             ALDataBaseHandler handler = Enterprise.Tests.OpenEyeAL.ALStandIn.NewHandler(CDatabase);
-            if (initDa)
-                DataBaseFactory.ExecuteCommand(handler, "delete from INIT");
-            else
-                Enterprise.Tests.OpenEyeAL.ALStandIn.CreateTable(handler, ALInitBase.GetTableInfo());
-            initDa = true;
+            DataBaseFactory.ExecuteCommand(handler, "delete from INIT");
             SaveInit(handler, "Farbe", "rot");
             SaveInit(handler, "Groesse", "gross");
             ALCacheClearer.ClearAllCaches();

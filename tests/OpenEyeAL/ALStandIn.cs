@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Text;
+using System.IO;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Common;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
@@ -12,12 +12,18 @@ using Xunit;
 namespace Enterprise.Tests.OpenEyeAL
 {
     /// <summary>
-    /// The module's database on the SQL Server stand-in that .ci/test starts. The module's
-    /// ALDataBaseHandler reads its connection from the keys OpenEyeDBConnection and
-    /// OpenEyeDataBaseType (RuntimeInfoIG.PDDBConn/PDDBType).
+    /// The module's database on the SQL Server stand-in that .ci/test starts, created from the
+    /// module's schema script (OpenEyeAL.sql beside OpenEyeAL.dll). The module's ALDataBaseHandler
+    /// reads its connection from the keys OpenEyeDBConnection and OpenEyeDataBaseType
+    /// (RuntimeInfoIG.PDDBConn/PDDBType).
     /// </summary>
     internal static class ALStandIn
     {
+        private static readonly HashSet<string> created = new HashSet<string>();
+
+        /// <summary>
+        /// A handler on pDatabase; the first call for a database runs the schema script on it.
+        /// </summary>
         internal static ALDataBaseHandler NewHandler(string pDatabase)
         {
             string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
@@ -27,27 +33,19 @@ namespace Enterprise.Tests.OpenEyeAL
             // The module's configuration keeps the connection it resolved first; the program drops
             // it this way when the database changes (RuntimeInfoIG.SetAktDBConnExtension).
             Configuration.PInstance.ReconnectConnection();
-            return new ALDataBaseHandler();
+            ALDataBaseHandler handler = new ALDataBaseHandler();
+            if (created.Add(pDatabase))
+                CreateDatabase(handler);
+            return handler;
         }
 
         /// <summary>
-        /// The table as the entity's own column infos describe it (each database column once).
+        /// Runs the module's schema script on pHandler's (empty) database.
         /// </summary>
-        internal static void CreateTable(DataBaseHandler pHandler, Entity.TableInfo pTableInfo)
+        internal static void CreateDatabase(DataBaseHandler pHandler)
         {
-            StringBuilder sql = new StringBuilder("create table " + pTableInfo.PTableName + " (");
-            List<string> done = new List<string>();
-            foreach (Entity.ColumnInfo col in pTableInfo.PColumnInfos)
-            {
-                if (!col.PIsDBColumn || done.Contains(col.PColumnName))
-                    continue;
-                done.Add(col.PColumnName);
-                string typ = col.PSqlType.ToString().ToLower();
-                if (col.PSqlType == SqlDbType.VarChar || col.PSqlType == SqlDbType.NVarChar || col.PSqlType == SqlDbType.Char)
-                    typ += "(" + (col.PSize > 0 ? col.PSize.ToString() : "max") + ")";
-                sql.Append((done.Count > 1 ? ", " : "") + col.PColumnName + " " + typ + (col.PIsTimeStamp ? " not null" : " null"));
-            }
-            DataBaseFactory.ExecuteCommand(pHandler, sql.Append(")").ToString());
+            string script = Path.Combine(Path.GetDirectoryName(typeof(ALDataBaseHandler).Assembly.Location), "OpenEyeAL.sql");
+            DataBaseFactory.ExecuteCommand(pHandler, File.ReadAllText(script));
         }
     
         /// <summary>

@@ -18,18 +18,13 @@ namespace Enterprise.Tests.OpenEyeAL
     public class BusinessRuleTests
     {
         private static readonly string CDatabase = "BO" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        private static bool kompetenzenDa;
 
         /// <summary>
-        /// An empty Kompetenzen table (created once, emptied for each further test).
+        /// An empty Kompetenzen table.
         /// </summary>
         private static void NewKompetenzenTable(DataBaseHandler pHandler)
         {
-            if (kompetenzenDa)
-                DataBaseFactory.ExecuteCommand(pHandler, "delete from Kompetenzen");
-            else
-                ALStandIn.CreateTable(pHandler, ALKompetenzenBase.GetTableInfo());
-            kompetenzenDa = true;
+            DataBaseFactory.ExecuteCommand(pHandler, "delete from Kompetenzen");
             ALKompetenzenBase.ClearCache();
         }
 
@@ -96,7 +91,6 @@ namespace Enterprise.Tests.OpenEyeAL
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
             NewKompetenzenTable(handler);
-            ALStandIn.CreateTable(handler, ALOrgaStrukturBase.GetTableInfo());
             ALOrgaStrukturBase.ClearCache();
             DataBaseFactory.ExecuteCommand(handler, "insert into ORGA_STRUKTUR (OS_NR, MANDANT) values (5, 0)");
             InsertKompetenz(handler, 1, 5, 9, "Sachbearbeiter");   // a competence of the unit

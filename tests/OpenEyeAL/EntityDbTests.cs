@@ -25,10 +25,6 @@ namespace Enterprise.Tests.OpenEyeAL
         public void PostLaenderCodeIsCreatedReadUpdatedUnderTheRowidCheckAndDeleted()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
-            // The table as the entity's insert, update and RefTime SQL (ALe0116*) use it.
-            DataBaseFactory.ExecuteCommand(handler, "create table PostLaenderCodes (LandCodeID int not null, LandCode varchar(10) not null primary key,"
-                + " LandTextID int not null, PLZCheck bit not null, PLZFormatCheck bit not null, PLZFormat varchar(50) null,"
-                + " CUser int not null, CDate datetime not null, MUser int not null, MDate datetime not null, RowID timestamp not null)");
 
             ALPostLaenderCode neu = new ALPostLaenderCode();
             neu.Fill(1, "CH", 7, 1, 1);
@@ -68,7 +64,6 @@ namespace Enterprise.Tests.OpenEyeAL
         public void ALServicesAnswersThroughTheModulesServiceInterfaceFoundInOpenEyeAL()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
-            ALStandIn.CreateTable(handler, ALTextverzBase.GetTableInfo());
             // ALTextverz's own insert first draws its number from NUMMERATOR and INIT; the row goes in directly.
             IDbCommand cmd = DataBaseFactory.CreateTextCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH, MAND_HERK) values (0, @pTextNr, 1, 0, @pText, 0)");
             DataBaseFactory.AddInputParameter(cmd, handler, "pTextNr", SqlDbType.Int, -1, 4711);

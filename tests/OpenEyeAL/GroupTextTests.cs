@@ -15,12 +15,9 @@ namespace Enterprise.Tests.OpenEyeAL
     public class GroupTextTests : IDisposable
     {
         private static readonly string CDatabase = "GT" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        private static bool tablesDa;
-
         /// <summary>
         /// A handler on this class's database, with empty TEXTVERZ, NUMMERATOR, INIT, APP_SPRACHE (no
-        /// rows: the default languages), MA_GRUPPE and ORGA_STRUKTUR tables (created once from the
-        /// entities' column infos).
+        /// rows: the default languages), MA_GRUPPE and ORGA_STRUKTUR tables.
         /// </summary>
         private static ALDataBaseHandler NewHandler()
         {
@@ -28,13 +25,7 @@ namespace Enterprise.Tests.OpenEyeAL
             Entity.TableInfo[] tables = { ALTextverzBase.GetTableInfo(), ALNummeratorBase.GetTableInfo(), ALInitBase.GetTableInfo(),
                 ALAppSpracheBase.GetTableInfo(), ALMaGruppeBase.GetTableInfo(), ALOrgaStrukturBase.GetTableInfo() };
             foreach (Entity.TableInfo table in tables)
-            {
-                if (tablesDa)
-                    DataBaseFactory.ExecuteCommand(handler, "delete from " + table.PTableName);
-                else
-                    ALStandIn.CreateTable(handler, table);
-            }
-            tablesDa = true;
+                DataBaseFactory.ExecuteCommand(handler, "delete from " + table.PTableName);
             ClearCaches();
             return handler;
         }

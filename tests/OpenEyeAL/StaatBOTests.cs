@@ -21,7 +21,6 @@ namespace Enterprise.Tests.OpenEyeAL
     public class StaatBOTests
     {
         private static readonly string CDatabase = "ST" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        private static bool staatDa;
 
         /// <summary>
         /// Plays the PD module: answers CheckStaatVerwendet with the given usage messages.
@@ -45,20 +44,11 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         /// <summary>
-        /// A STAAT table as the entity's own column infos describe it, holding country 41 in German
-        /// (1) and French (2).
+        /// The STAAT table holding just country 41 in German (1) and French (2).
         /// </summary>
         private static void NewStaatTable(DataBaseHandler pHandler)
         {
-            if (staatDa)
-            {
-                DataBaseFactory.ExecuteCommand(pHandler, "delete from STAAT");
-            }
-            else
-            {
-                ALStandIn.CreateTable(pHandler, ALStaatBase.GetTableInfo());
-                staatDa = true;
-            }
+            DataBaseFactory.ExecuteCommand(pHandler, "delete from STAAT");
             DataBaseFactory.ExecuteCommand(pHandler, "insert into STAAT (STAATCD, SPRACHE, STAATBEZ, AKTIV) values (41, 1, 'Schweiz', 1)");
             DataBaseFactory.ExecuteCommand(pHandler, "insert into STAAT (STAATCD, SPRACHE, STAATBEZ, AKTIV) values (41, 2, 'Suisse', 1)");
             ALStaatBase.ClearCache();

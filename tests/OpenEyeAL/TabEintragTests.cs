@@ -20,7 +20,7 @@ namespace Enterprise.Tests.OpenEyeAL
         private static readonly string CDatabase = "TE" + Guid.NewGuid().ToString("N").Substring(0, 12);
         // Directory 130 is the sex code: DomaenenRepair maps it to PARTNER.PA_SEX_CD.
         private const int CTabVerz = 130;
-        private static bool tablesDa;
+        private static bool partnerDa;
 
         /// <summary>
         /// Empty TAB_EINTRAG and TAB_VERZEICHNIS, the modules 0, 1, 2 of client 0 and 1 of client 1,
@@ -29,19 +29,12 @@ namespace Enterprise.Tests.OpenEyeAL
         private static ALDataBaseHandler NewTables(bool pModulUnabh)
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
-            if (tablesDa)
-            {
-                foreach (string table in new string[] { "TAB_EINTRAG", "TAB_VERZEICHNIS", "MODUL", "PARTNER" })
-                    DataBaseFactory.ExecuteCommand(handler, "delete from " + table);
-            }
-            else
-            {
-                ALStandIn.CreateTable(handler, ALTabEintragBase.GetTableInfo());
-                ALStandIn.CreateTable(handler, ALTabVerzeichnisBase.GetTableInfo());
-                ALStandIn.CreateTable(handler, ALModulBase.GetTableInfo());
+            // PARTNER is the person module's table, not in this module's schema.
+            if (!partnerDa)
                 DataBaseFactory.ExecuteCommand(handler, "create table PARTNER (PA_NR int not null, MANDANT int not null, PA_SEX_CD int null)");
-            }
-            tablesDa = true;
+            partnerDa = true;
+            foreach (string table in new string[] { "TAB_EINTRAG", "TAB_VERZEICHNIS", "MODUL", "PARTNER" })
+                DataBaseFactory.ExecuteCommand(handler, "delete from " + table);
             foreach (int[] modul in new int[][] { new int[] { 0, 0 }, new int[] { 0, 1 }, new int[] { 0, 2 }, new int[] { 1, 1 } })
                 Insert(handler, "insert into MODUL (MANDANT, MODUL) values (@p0, @p1)", modul[0], modul[1]);
             Insert(handler, "insert into TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (@p0, 1, 0, 0, 'Geschlecht', @p1)", CTabVerz, pModulUnabh ? 1 : 0);

@@ -103,8 +103,7 @@ namespace Enterprise.Tests.Windows
             try
             {
                 ALDataBaseHandler handler = new ALDataBaseHandler();
-                ALStandIn.CreateTable(handler, ALInitBase.GetTableInfo());
-                ALStandIn.CreateTable(handler, ALInitMaBase.GetTableInfo());
+                ALStandIn.CreateDatabase(handler);
 
                 UserInfo user = new UserInfo();
                 user.PBenutzerID = 17;
