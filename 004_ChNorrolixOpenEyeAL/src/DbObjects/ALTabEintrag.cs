@@ -747,6 +747,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         public void SetFieldsTabEintrag(ALTabEintrag pTE)
         {
             pTE.PTabEintrNrKey = PTabEintrNrKey;
+            pTE.PMandantKey = PMandantKey;
+            pTE.PModulKey = PModulKey;
             pTE.PTabVerzNr = PTabVerzNr;
             pTE.PTabEintrAf = PTabEintrAf;
             pTE.PTabEintrCd = PTabEintrCd;
