@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.OpenEyeAL.DbObjects;
+using Ch.Norrolix.OpenEyeAL.Gui;
+using Ch.Norrolix.Services;
+using Enterprise.Tests.Windows;
+using Xunit;
+
+namespace Enterprise.Tests.OpenEyeAL
+{
+    /// <summary>
+    /// The module's screens as the program opens them: a step form with its DataInterface, shown
+    /// (LoadData), edited in its controls and confirmed (BtnOkClicked), on a database created
+    /// from OpenEyeAL.sql.
+    /// </summary>
+    public class ScreenTests
+    {
+        private static readonly string CDatabase = "SC" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        private static T Open<T>(T pForm, ProcessTyp pArt, IGKeyBase pKey, int pParamInt1) where T : Form
+        {
+            DataInterface di = new DataInterface();
+            di.PUseCaseArt = pArt;
+            if (pKey != null)
+                di.AddKey(pKey);
+            di.PNonSerializedParamInt1 = pParamInt1;
+            ((Ch.Norrolix.Windows.Forms.FormIG)(object)pForm).PDataInterface = di;
+            pForm.Show();
+            Application.DoEvents();
+            return pForm;
+        }
+
+        private static Control Find(Control pParent, string pName)
+        {
+            return pParent.Controls.Find(pName, true)[0];
+        }
+
+        [Fact]
+        public void AFacadeIsCreatedAndAnObjectTypeTickedForItsRole()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFaObjektTyp (ObjektTypID, SubObjektTypID, ObjektTypBez) values (1001, 0, 'Person')");
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                ALBuFaDialog neu = Open(new ALBuFaDialog(), ProcessTyp.CreateNew, null, 0);
+                Find(neu, "tbBuFaName").Text = "Partner";
+                Find(neu, "tbBeschreibung").Text = "Partnerfassade";
+                ((Janus.Windows.GridEX.EditControls.MultiColumnCombo)Find(neu, "mccbFassadeKlasse")).Value = "Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServices";
+                neu.ValidateChildren();
+                Assert.True(neu.BtnOkClicked());
+                int buFaID = neu.PDataInterface.GetLastIGKeyInt(ObjectTyp.CALBuFassade).PKey;
+                Assert.Equal("Partner", DataBaseFactory.GetResult(handler, "select BuFaBez from BuFassade where BuFaID = " + buFaID).GetString("BuFaBez", null));
+
+                // The role dialog for the new facade: its object types in the grid, the first one ticked.
+                ALBuFaRolleDialog rollen = Open(new ALBuFaRolleDialog(), ProcessTyp.Update, new IGKeyInt(ObjectTyp.CALBuFassade, buFaID), 0);
+                DataGridView grid = (DataGridView)Find(rollen, "geObj").Controls[0];
+                Assert.Equal(1, grid.RowCount);
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.Rows[0].Cells[1].Value = true;
+                Assert.True(rollen.BtnOkClicked());
+                Assert.Equal(buFaID, DataBaseFactory.GetScalar(handler, "select BuFaID from BuFaRole where BuFaObjektTypID = 1 and BuFaRole = 1"));
+            }));
+        }
+
+        [Fact]
+        public void TheWhereAdditionDialogShowsTheLoadedEntryAndSavesItsChange()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 501, 1, 0, 'Nur aktive')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 502, 1, 0, 'Nur Bern')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into WHERE_ZUSATZ (NR_INT, FORM_NAME, BEZ_NR, SWHERE, MANDANT, MODUL) values (1, 'PartnerSuche', 501, 'AKTIV = 1', 0, 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into WHERE_ZUSATZ (NR_INT, FORM_NAME, BEZ_NR, SWHERE, MANDANT, MODUL) values (2, 'PartnerSuche', 502, 'ORT = 3000', 0, 0)");
+            ALTextverzBase.ClearCache();
+            ALWhereZusatzBase.ClearCache();
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                AlWhereZusatzDialog dialog = Open(new AlWhereZusatzDialog(), ProcessTyp.Update, null, 1);
+                Janus.Windows.GridEX.EditControls.MultiColumnCombo name = (Janus.Windows.GridEX.EditControls.MultiColumnCombo)Find(dialog, "mccWhereZusatzName");
+                Assert.Equal("AKTIV = 1", Find(dialog, "tbWhereZusatz").Text);
+                Assert.Equal("Nur aktive", name.Text);
+
+                Find(dialog, "tbWhereZusatz").Text = "AKTIV = 1 and ORT = 3000";
+                name.Value = 502;
+                dialog.ValidateChildren();
+                Assert.True(dialog.BtnOkClicked());
+            }));
+            Ch.QuaroRa.DataRowReader row = DataBaseFactory.GetResult(handler, "select SWHERE, BEZ_NR from WHERE_ZUSATZ where NR_INT = 1");
+            Assert.Equal("AKTIV = 1 and ORT = 3000", row.GetString("SWHERE", null));
+            Assert.Equal(502, row.GetInt32("BEZ_NR"));
+        }
+    }
+}
