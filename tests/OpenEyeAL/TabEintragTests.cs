@@ -111,6 +111,27 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void TheSiblingsOfAnotherModulesEntryStayInThatModule()
+        {
+            ALDataBaseHandler handler = NewTables(false);
+            foreach (int modul in new int[] { 1, 2 })
+                Insert(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_CD, TAB_EINTR_BEZ) values (12, 1, @p0, 0, @p1, '2', 'Ledig')", CTabVerz, modul);
+            ALStandIn.AsClient0(() =>
+            {
+                // The modules' rows as ALTabAbgleichDialog changes them: each one's text, saved together.
+                ALTabEintrag modul1 = ALTabEintragBase.GetById(null, 12, 1, 0, 1);
+                ALTabEintrag modul2 = ALTabEintragBase.GetById(null, 12, 1, 0, 2);
+                modul1.PTabEintrBez = "Ledig 1";
+                modul2.PTabEintrBez = "Ledig 2";
+                Save(modul1, modul2);
+            });
+
+            Assert.Equal("Ledig 1 (fr)", Bez(handler, 12, 3, 1));
+            Assert.Equal("Ledig 2 (it)", Bez(handler, 12, 2, 2));
+            Assert.Equal(0, Scalar(handler, "select count(*) from TAB_EINTRAG where MODUL = 0"));
+        }
+
+        [Fact]
         public void AnEntryWithoutDesignationIsRefused()
         {
             ALDataBaseHandler handler = NewTables(false);
