@@ -955,6 +955,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
       if (ChangeValues(grdModul1, grdModul2))
       {
         grdModul2.Refetch();
+        // The bound boxes of the other module show the copied values too; the list tells no change.
+        BindingHandler.UpdateControl(tbTabEintragBsf_M2, tbTabEintragBez_M2);
         // The source row captured before the copy is selected again after the refetch, and the
         // other grid is moved to the same row position.
         grdModul1.SetSelectedRow(aRow);
@@ -975,6 +977,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
       if (ChangeValues(grdModul2, grdModul1))
       {
         grdModul1.Refetch();
+        BindingHandler.UpdateControl(tbTabEintragBsf_M1, tbTabEintragBez_M1);
         grdModul2.SetSelectedRow(aRow);
         grdModul1.Row = grdModul2.Row;
         grdModul1.Focus();

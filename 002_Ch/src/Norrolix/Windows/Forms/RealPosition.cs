@@ -90,7 +90,9 @@ namespace Ch.Norrolix.Windows.Forms
 
         private void Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.Cancel)
+            // Without a form this component was disposed by a close nested in an earlier
+            // FormClosing handler (a step form's cancel), which already saved the place.
+            if (e.Cancel || this.form == null)
             {
                 return;
             }
