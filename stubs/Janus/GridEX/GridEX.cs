@@ -53,12 +53,15 @@ namespace Janus.Windows.GridEX
             view.MultiSelect = false;
             view.ReadOnly = true;
             view.AutoGenerateColumns = false;
+            // The view binds nothing (virtual mode): with a context of its own, the form's new context
+            // does not make it rebind, which clears its current cell and raises SelectionChanged with no row.
+            view.BindingContext = new BindingContext();
             view.BackgroundColor = SystemColors.Window;
             view.CellValueNeeded += View_CellValueNeeded;
             view.CellValuePushed += View_CellValuePushed;
             view.CellFormatting += View_CellFormatting;
             view.RowPrePaint += View_RowPrePaint;
-            view.SelectionChanged += (s, e) => OnSelectionChanged(EventArgs.Empty);
+            view.SelectionChanged += (s, e) => { if (!Disposing) OnSelectionChanged(EventArgs.Empty); };
             view.CurrentCellChanged += (s, e) =>
             {
                 GridEXRow now = CurrentRow;
