@@ -65,6 +65,48 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void TheAlignmentDialogSavesACopiedEntryAndClosesWithoutABox()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
+            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 1, 601)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 2, 602)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 601, 1, 1, 'Sozialhilfe')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 602, 1, 2, 'Vormundschaft')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (130, 1, 0, 0, 'Geschlecht', 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 1, 'männlich', '1', 'M', 3)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 2, 'Mann', '1', 'M', 3)");
+            ALTabEintragBase.ClearCache();
+            // Every box the dialog opens is recorded and closed (answered as not "No").
+            System.Collections.Generic.HashSet<Form> boxes = new System.Collections.Generic.HashSet<Form>();
+            using (Timer watcher = new Timer { Interval = 50 })
+            {
+                watcher.Tick += delegate { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) if (f.Modal && boxes.Add(f)) f.Close(); };
+                watcher.Start();
+                WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+                {
+                    // Module 2's entry copied onto module 1's ("<<<") and saved: closing asks nothing.
+                    ALTabAbgleichDialog dialog = new ALTabAbgleichDialog();
+                    dialog.PTabVerzeichnisNr = 130;
+                    Open(dialog, ProcessTyp.Update, null, 0);
+                    ((Janus.Windows.GridEX.GridEX)Find(dialog, "grdModul2")).Row = 0;
+                    ((Button)Find(dialog, "btnChange_M2")).PerformClick();
+                    Assert.True(dialog.BtnOkClicked());
+                    Assert.Empty(boxes);
+
+                    // A typed change, closed: one question, which rejects the change and closes.
+                    dialog = new ALTabAbgleichDialog();
+                    dialog.PTabVerzeichnisNr = 130;
+                    Open(dialog, ProcessTyp.Update, null, 0);
+                    Find(dialog, "tbTabEintragBez_M2").Text = "Herr";
+                    dialog.Close();
+                    Assert.True(dialog.IsDisposed);
+                    Assert.Single(boxes);
+                }));
+            }
+            Assert.Equal("Mann", DataBaseFactory.GetResult(handler, "select TAB_EINTR_BEZ from TAB_EINTRAG where MODUL = 1").GetString("TAB_EINTR_BEZ", null));
+        }
+
+        [Fact]
         public void TheWhereAdditionDialogShowsTheLoadedEntryAndSavesItsChange()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
