@@ -367,10 +367,10 @@ namespace Microsoft.Office.Interop.Outlook
             Save();
             return this;
         }
-        /// <summary>olMSG (and Type.Missing) writes the item file, olHTML the HTML body, olTXT the plain body.</summary>
+        /// <summary>olMSG (and Type.Missing) writes the item file, olHTML the HTML body (a mail's with its header), olTXT the plain body.</summary>
         public void SaveAs(string Path, object Type = null)
         {
-            if (Type is OlSaveAsType && (OlSaveAsType)Type == OlSaveAsType.olHTML) File.WriteAllText(Path, HTMLBody);
+            if (Type is OlSaveAsType && (OlSaveAsType)Type == OlSaveAsType.olHTML) File.WriteAllText(Path, this is MailItem ? ((MailItem)this).HTMLWithHeader() : HTMLBody);
             else if (Type is OlSaveAsType && (OlSaveAsType)Type == OlSaveAsType.olTXT) File.WriteAllText(Path, Body);
             else if (Type is OlSaveAsType && (OlSaveAsType)Type == OlSaveAsType.olRTF) File.WriteAllText(Path, RTFBody);
             else ToXml().Save(Path);
@@ -484,6 +484,14 @@ namespace Microsoft.Office.Interop.Outlook
         public string SenderName { get { return G("SenderName", Session.CurrentUserName); } }
         public string SenderEmailAddress { get { return G("SenderEmailAddress", Session.CurrentUserName); } }
         public string ReceivedOnBehalfOfName { get { return G("ReceivedOnBehalfOfName", ""); } }
+        /// <summary>The HTML body with Outlook's header block (From, Sent, To, Cc if any, Subject) at the top of the body.</summary>
+        internal string HTMLWithHeader()
+        {
+            Func<string, string, string> line = (n, v) => "<b>" + n + ":</b> " + System.Net.WebUtility.HtmlEncode(v) + "<br>";
+            string head = "<p>" + line("From", SenderName) + line("Sent", Sent ? SentOn.ToString("f") : "") + line("To", To) + (CC.Length > 0 ? line("Cc", CC) : "") + line("Subject", Subject) + "</p>";
+            Match body = Regex.Match(HTMLBody, @"<body\b[^>]*>", RegexOptions.IgnoreCase);
+            return HTMLBody.Insert(body.Success ? body.Index + body.Length : 0, head);
+        }
         /// <summary>Sends the mail: it leaves its folder and is kept in the Sent Items folder.</summary>
         public void Send()
         {

@@ -61,7 +61,7 @@ namespace Enterprise.Tests.WelroRio
         }
 
         [Fact]
-        public void CreatePDFWritesTheMailAsPdf()
+        public void CreatePDFWritesTheMailWithItsHeaderAsPdf()
         {
             string store = Path.Combine(Path.GetTempPath(), "outlookstore_" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", store);
@@ -69,11 +69,13 @@ namespace Enterprise.Tests.WelroRio
             try
             {
                 string msg = Path.Combine(store, "Offerte.msg");
-                Assert.True(Wrapper.CreateMailItem(new MailItemIG("kunde@example.ch", "", "", "Offerte", "Guten Tag", null)).SaveAsMsg(msg));
+                Assert.True(Wrapper.CreateMailItem(new MailItemIG("kunde@example.ch", "", "chef@example.ch", "Offerte", "Guten Tag", null)).SaveAsMsg(msg));
 
                 string pdf = Wrapper.CreatePDF(new FileInfo(msg));
 
-                Assert.Contains("(Guten Tag)", File.ReadAllText(pdf));
+                string text = File.ReadAllText(pdf);
+                foreach (string line in new[] { "From: " + Environment.UserName, "To: kunde@example.ch", "Cc: chef@example.ch", "Subject: Offerte", "Guten Tag" })
+                    Assert.Contains("(" + line + ")", text);
                 File.Delete(pdf);
             }
             finally
