@@ -132,10 +132,6 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
       this.panelIG1.SuspendLayout();
       this.SuspendLayout();
       // 
-      // btnOK
-      // 
-      this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-      // 
       // pnWork
       // 
       this.pnWork.Controls.Add(this.splitContainer2);
@@ -839,11 +835,6 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
         return false;
     }
 
-
-    private void btnOK_Click(object sender, EventArgs e)
-    {
-      BtnOkClicked();
-    }
     #endregion BtnOkClicked
 
     #region BtnCancelClicked
