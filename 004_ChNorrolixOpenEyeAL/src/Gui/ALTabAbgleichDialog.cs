@@ -878,12 +878,16 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
       this.grdModul2.UpdateData();
 
       // A fresh business object is built on every call from both grid lists plus deleteList, so
-      // IsDirty and Cancel each work on a new container over the same entity instances.
+      // IsDirty and Cancel each work on a new container over the same entity instances. Only the
+      // changed German rows go in: the business object saves a German entry with its French and
+      // Italian copies (and sets language 1 on the row it gets), and a placeholder is never dirty.
       Ch.Norrolix.OpenEyeAL.Business.ALTabEintragBO tabEintrBo = new Ch.Norrolix.OpenEyeAL.Business.ALTabEintragBO();
       System.Collections.ArrayList al;
 
       foreach (ALTabEintrag eintr in (System.Collections.ArrayList)grdModul1.DataSource)
       {
+        if (!eintr.PIsDirty || eintr.PTabEintrSprCdKey != 1)
+          continue;
         ALTabEintragBO eBO = new ALTabEintragBO();
         eBO.PALTabEintrag = eintr;
 
@@ -892,6 +896,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
       foreach (ALTabEintrag eintr in (System.Collections.ArrayList)grdModul2.DataSource)
       {
+        if (!eintr.PIsDirty || eintr.PTabEintrSprCdKey != 1)
+          continue;
         ALTabEintragBO eBO = new ALTabEintragBO();
         eBO.PALTabEintrag = eintr;
 
@@ -900,6 +906,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
       foreach (ALTabEintrag tabEintr in deleteList)
       {
+        if (!tabEintr.PIsDirty || tabEintr.PTabEintrSprCdKey != 1)
+          continue;
         ALTabEintragBO eBO = new ALTabEintragBO();
         eBO.PALTabEintrag = tabEintr;
 
