@@ -107,6 +107,50 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void TheAlignmentDialogSavesOnceOnOKAndASecondDialogSavesAgain()
+        {
+            // A database of its own: module 1 has entries 1 and 2, module 2 only entry 1.
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "b");
+            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 1, 601)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 2, 602)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 601, 1, 1, 'Sozialhilfe')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 602, 1, 2, 'Vormundschaft')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (131, 1, 0, 0, 'Geschlecht', 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 131, 0, 1, 'männlich', '1', 'M', 3)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (2, 1, 131, 0, 1, 'weiblich', '2', 'W', 3)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 131, 0, 2, 'Mann', '1', 'M', 3)");
+            ALTabEintragBase.ClearCache();
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                // Module 1's entry 1 copied onto module 2's (">>>"), in the second dialog after a
+                // typed change; each time OK saves once and closes the dialog.
+                foreach (string text in new[] { null, "Knabe" })
+                {
+                    ALTabAbgleichDialog dialog = new ALTabAbgleichDialog();
+                    dialog.PTabVerzeichnisNr = 131;
+                    Open(dialog, ProcessTyp.Update, null, 0);
+                    Janus.Windows.GridEX.GridEX grid = (Janus.Windows.GridEX.GridEX)Find(dialog, "grdModul1");
+                    grid.Row = 1;
+                    grid.Row = 0;
+                    if (text != null)
+                    {
+                        Find(dialog, "tbTabEintragBez_M1").Text = text;
+                        dialog.ValidateChildren();
+                    }
+                    ((Button)Find(dialog, "btnChange_M1")).PerformClick();
+                    ((Button)Find(dialog, "btnOK")).PerformClick();
+                    Assert.True(dialog.IsDisposed);
+                }
+            }));
+            // Each saved German entry has its Italian and French copy; entry 2, never changed, none.
+            System.Collections.Generic.List<string> rows = new System.Collections.Generic.List<string>();
+            foreach (DataRow row in DataBaseFactory.GetDataTableForCmd(handler, "select MODUL, TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_EINTR_BEZ, TAB_EINTR_CD from TAB_EINTRAG order by MODUL, TAB_EINTR_NR, TAB_EINTR_SPR_CD").Rows)
+                rows.Add(string.Join(" ", row.ItemArray));
+            Assert.Equal(new[] { "1 1 1 Knabe M", "1 1 2 Knabe (it) M", "1 1 3 Knabe (fr) M", "1 2 1 weiblich W",
+                "2 1 1 Knabe M", "2 1 2 männlich (it) M", "2 1 3 männlich (fr) M" }, rows);
+        }
+
+        [Fact]
         public void TheWhereAdditionDialogShowsTheLoadedEntryAndSavesItsChange()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
