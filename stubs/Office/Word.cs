@@ -767,7 +767,8 @@ namespace Microsoft.Office.Interop.Word
         }
         public int Count { get { return List().Count; } }
         public Field this[int Index] { get { return List()[Index - 1]; } }
-        public IEnumerator GetEnumerator() { return List().GetEnumerator(); }
+        /// <summary>The fields in document order; one removed on the way (nested in a field unlinked before it) is passed over.</summary>
+        public IEnumerator GetEnumerator() { return List().Where(f => f.PFirst.Parent != null).GetEnumerator(); }
         /// <summary>Fills REF fields with the text of their bookmark, then IF fields (innermost first) with the branch their comparison chooses.</summary>
         public int Update()
         {
