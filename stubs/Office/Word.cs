@@ -772,13 +772,15 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>Fills REF fields with the text of their bookmark, then IF fields (innermost first) with the branch their comparison chooses.</summary>
         public int Update()
         {
-            foreach (Field f in List().Where(x => x.Type == WdFieldType.wdFieldRef))
+            // listed once: a REF whose text grows moves the fields after it past the range's end
+            List<Field> fields = List();
+            foreach (Field f in fields.Where(x => x.Type == WdFieldType.wdFieldRef))
             {
                 string name = f.PArgument;
                 string text = BookmarkText(name);
                 if (text != null) f.Result.Text = text;
             }
-            foreach (Field f in List().Where(x => x.Type == WdFieldType.wdFieldIf).Reverse())
+            foreach (Field f in fields.Where(x => x.Type == WdFieldType.wdFieldIf).Reverse())
             {
                 // IF expression1 operator expression2 "true text" "false text"
                 List<string> t = System.Text.RegularExpressions.Regex.Matches(f.PCodeWithResults, "\"[^\"]*\"|\\S+").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
