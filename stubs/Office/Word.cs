@@ -873,7 +873,7 @@ namespace Microsoft.Office.Interop.Word
                         else if (fc.FieldCharType.Value == W.FieldCharValues.Separate) result = depth == 1;
                         else if (fc.FieldCharType.Value == W.FieldCharValues.End) { depth--; result = false; }
                     }
-                    else if (depth == 0 && e is W.FieldCode) sb.Append(((W.FieldCode)e).Text);
+                    else if (depth == 0 && (e is W.FieldCode || e is W.Text)) sb.Append(((OpenXmlLeafTextElement)e).Text); // text: a nested field merged
                     else if (depth == 1 && result && e is W.Text) sb.Append(((W.Text)e).Text);
                 }
                 return sb.ToString();
@@ -991,6 +991,7 @@ namespace Microsoft.Office.Interop.Word
                 }
                 foreach (var e in part.ChildElements.ToList()) { e.Remove(); body.AppendChild(e); }
             }
+            result.Fields.Update(); // the IF fields choose by each record's merged values
             var sect = doc.PBody.GetFirstChild<W.SectionProperties>();
             if (sect != null) body.AppendChild(sect.CloneNode(true));
         }
