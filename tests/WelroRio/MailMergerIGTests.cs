@@ -47,35 +47,50 @@ namespace Enterprise.Tests.WelroRio
         }
 
         [Fact]
-        public void CreateDocumentShowsTheIfBranchThatTheBookmarkChooses()
+        public void CreateDocumentShowsTheIfBranchesThatBookmarkAndMergeRecordsChoose()
         {
             string folder = Path.Combine(Path.GetTempPath(), "mailmerge_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string template = Path.Combine(folder, "Brief.docx");
-            string output = Path.Combine(folder, "Brief_Bern.docx");
             Func<FieldCharValues, Run> fieldChar = v => new Run(new FieldChar { FieldCharType = v });
-            using (WordprocessingDocument doc = WordprocessingDocument.Create(template, WordprocessingDocumentType.Document))
+            Func<string, Run> code = c => new Run(new FieldCode(c) { Space = SpaceProcessingModeValues.Preserve });
+            // { IF { inner } = "Bern" "yes" "no" }
+            Func<string, string, string, Paragraph> ifField = (inner, yes, no) => new Paragraph(fieldChar(FieldCharValues.Begin), code(" IF "),
+                fieldChar(FieldCharValues.Begin), code(" " + inner + " "), fieldChar(FieldCharValues.Separate), fieldChar(FieldCharValues.End),
+                code(" = \"Bern\" \"" + yes + "\" \"" + no + "\" "), fieldChar(FieldCharValues.Separate), new Run(new Text("?")), fieldChar(FieldCharValues.End));
+            Func<bool, string> template = withOrt =>
             {
-                // { IF { REF Gemeinde } = "Bern" "Stadt Bern" "andere Gemeinde" }
-                doc.AddMainDocumentPart().Document = new Document(new Body(
-                    new Paragraph(new BookmarkStart { Name = "Gemeinde", Id = "1" }, new Run(new Text("Gemeinde")), new BookmarkEnd { Id = "1" }),
-                    new Paragraph(fieldChar(FieldCharValues.Begin), new Run(new FieldCode(" IF ") { Space = SpaceProcessingModeValues.Preserve }),
-                        fieldChar(FieldCharValues.Begin), new Run(new FieldCode(" REF Gemeinde ") { Space = SpaceProcessingModeValues.Preserve }), fieldChar(FieldCharValues.Separate), fieldChar(FieldCharValues.End),
-                        new Run(new FieldCode(" = \"Bern\" \"Stadt Bern\" \"andere Gemeinde\" ") { Space = SpaceProcessingModeValues.Preserve }),
-                        fieldChar(FieldCharValues.Separate), new Run(new Text("?")), fieldChar(FieldCharValues.End))));
-            }
+                string file = Path.Combine(folder, withOrt ? "Serienbrief.docx" : "Brief.docx");
+                using (WordprocessingDocument doc = WordprocessingDocument.Create(file, WordprocessingDocumentType.Document))
+                {
+                    // the bookmark, a REF to it whose text grows, an IF on a merge field (nested in the IF, unlinked with it), an IF on the REF near the end
+                    Body body = new Body(new Paragraph(new BookmarkStart { Name = "Gemeinde", Id = "1" }, new Run(new Text("Gemeinde")), new BookmarkEnd { Id = "1" }),
+                        new Paragraph(fieldChar(FieldCharValues.Begin), code(" REF Gemeinde "), fieldChar(FieldCharValues.Separate), new Run(new Text("x")), fieldChar(FieldCharValues.End)));
+                    if (withOrt) body.AppendChild(ifField("MERGEFIELD Ort", "Ort Bern", "anderer Ort"));
+                    body.AppendChild(ifField("REF Gemeinde", "Stadt Bern", "andere Gemeinde"));
+                    doc.AddMainDocumentPart().Document = new Document(body);
+                }
+                return file;
+            };
+            Func<string, string> letter = file =>
+            {
+                using (WordprocessingDocument doc = WordprocessingDocument.Open(file, false))
+                    return string.Join("|", doc.MainDocumentPart.Document.Body.Elements<Paragraph>().Select(p => string.Concat(p.Descendants<Text>().Select(t => t.Text))));
+            };
             try
             {
-                MailMergeParam param = new MailMergeParam(template, new BookmarkInput(new Dictionary<string, string> { { "Gemeinde", "Bern" } }), output, false, false, false);
-                param.PShowErrorMsgBox = false;
+                string csv = Path.Combine(folder, "Orte.csv");
+                File.WriteAllText(csv, "Ort\nBern\nThun\nBern\n");
+                MailMergeParam merge = new MailMergeParam(template(true), new MailMergeInput(csv, InputObject.InputObjectType.CSVFile),
+                    new BookmarkInput(new Dictionary<string, string> { { "Gemeinde", "Burgdorf" } }), Path.Combine(folder, "Serienbrief_Orte.docx"));
+                MailMergeParam single = new MailMergeParam(template(false), new BookmarkInput(new Dictionary<string, string> { { "Gemeinde", "Bern" } }), Path.Combine(folder, "Brief_Bern.docx"), false, false, false);
+                merge.PShowDocument = false;
+                merge.PShowErrorMsgBox = single.PShowErrorMsgBox = false;
 
-                Assert.False(MailMergerIG.CreateDocument(param).PHasError);
-                using (WordprocessingDocument doc = WordprocessingDocument.Open(output, false))
-                {
-                    Paragraph letter = doc.MainDocumentPart.Document.Body.Elements<Paragraph>().Last();
-                    Assert.Equal("BernStadt Bern", string.Concat(letter.Descendants<Text>().Select(t => t.Text)));
-                    Assert.Contains("REF Gemeinde", string.Concat(letter.Descendants<FieldCode>().Select(c => c.Text)));
-                }
+                Assert.False(MailMergerIG.CreateDocument(merge).PHasError);
+                Assert.False(MailMergerIG.CreateDocument(single).PHasError);
+                string record = "Burgdorf|Burgdorf|{0}|andere Gemeinde";
+                Assert.Equal(string.Join("||", string.Format(record, "Ort Bern"), string.Format(record, "anderer Ort"), string.Format(record, "Ort Bern")), letter(merge.PSaveFileName));
+                Assert.Equal("Bern|Bern|BernStadt Bern", letter(single.PSaveFileName));
             }
             finally
             {
