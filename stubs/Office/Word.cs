@@ -767,17 +767,20 @@ namespace Microsoft.Office.Interop.Word
         }
         public int Count { get { return List().Count; } }
         public Field this[int Index] { get { return List()[Index - 1]; } }
-        public IEnumerator GetEnumerator() { return List().GetEnumerator(); }
+        /// <summary>The fields in document order; one removed on the way (nested in a field unlinked before it) is passed over.</summary>
+        public IEnumerator GetEnumerator() { return List().Where(f => f.PFirst.Parent != null).GetEnumerator(); }
         /// <summary>Fills REF fields with the text of their bookmark, then IF fields (innermost first) with the branch their comparison chooses.</summary>
         public int Update()
         {
-            foreach (Field f in List().Where(x => x.Type == WdFieldType.wdFieldRef))
+            // listed once: a REF whose text grows moves the fields after it past the range's end
+            List<Field> fields = List();
+            foreach (Field f in fields.Where(x => x.Type == WdFieldType.wdFieldRef))
             {
                 string name = f.PArgument;
                 string text = BookmarkText(name);
                 if (text != null) f.Result.Text = text;
             }
-            foreach (Field f in List().Where(x => x.Type == WdFieldType.wdFieldIf).Reverse())
+            foreach (Field f in fields.Where(x => x.Type == WdFieldType.wdFieldIf).Reverse())
             {
                 // IF expression1 operator expression2 "true text" "false text"
                 List<string> t = System.Text.RegularExpressions.Regex.Matches(f.PCodeWithResults, "\"[^\"]*\"|\\S+").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToList();
@@ -870,7 +873,7 @@ namespace Microsoft.Office.Interop.Word
                         else if (fc.FieldCharType.Value == W.FieldCharValues.Separate) result = depth == 1;
                         else if (fc.FieldCharType.Value == W.FieldCharValues.End) { depth--; result = false; }
                     }
-                    else if (depth == 0 && e is W.FieldCode) sb.Append(((W.FieldCode)e).Text);
+                    else if (depth == 0 && (e is W.FieldCode || e is W.Text)) sb.Append(((OpenXmlLeafTextElement)e).Text); // text: a nested field merged
                     else if (depth == 1 && result && e is W.Text) sb.Append(((W.Text)e).Text);
                 }
                 return sb.ToString();
@@ -988,6 +991,7 @@ namespace Microsoft.Office.Interop.Word
                 }
                 foreach (var e in part.ChildElements.ToList()) { e.Remove(); body.AppendChild(e); }
             }
+            result.Fields.Update(); // the IF fields choose by each record's merged values
             var sect = doc.PBody.GetFirstChild<W.SectionProperties>();
             if (sect != null) body.AppendChild(sect.CloneNode(true));
         }
