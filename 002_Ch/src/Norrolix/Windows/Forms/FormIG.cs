@@ -1734,9 +1734,30 @@ namespace Ch.Norrolix.Windows.Forms
 		/// </summary>
 		public void EndCurrentEdit()
 		{
-			// The form's own binding source is ended first, then every binding manager found on
-			// child controls. Failures are logged per manager so one bad binding doesn't stop the
+			// As .NET's EndCurrentEdit does (Mono's does not), each control value changed since its binding
+			// last set or read it (Mono keeps that value in the binding's field data) is written into its
+			// source first. The form's own binding source is ended next, then every binding manager found
+			// on child controls. Failures are logged per manager so one bad binding doesn't stop the
 			// rest. Grids are flushed last with UpdateData.
+			FieldInfo gezeigt = typeof(Binding).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic);
+			foreach (Control c in GetAllControls(true))
+			{
+				foreach (Binding b in c.DataBindings)
+				{
+					try
+					{
+						object wert = gezeigt == null ? null : gezeigt.GetValue(b);
+						if (wert != null && b.IsBinding && Convert.ToString(wert) != Convert.ToString(TypeDescriptor.GetProperties(c)[b.PropertyName].GetValue(c)))
+						{
+							b.WriteValue();
+						}
+					}
+					catch (Exception ex)
+					{
+						LoggerIG.FatalEx(this, ex);
+					}
+				}
+			}
 			bindingSource1.CurrencyManager.EndCurrentEdit();
 			foreach (BindingManagerBase bmb in GetAllBindings())
 			{
