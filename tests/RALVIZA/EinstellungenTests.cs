@@ -38,6 +38,31 @@ namespace Enterprise.Tests.RALVIZA
             }
         }
 
+        /// <summary>Zusatz 2 typed and Speichern clicked at once (no Tab, so nothing validated it) lands in the file.</summary>
+        [Fact]
+        public void AValueTypedAndSavedAtOnceLandsInTheFile()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ralviza" + Guid.NewGuid().ToString("N"))).FullName;
+            string file = Path.Combine(folder, DsMandant.FILENAME);
+            WindowsTestEnvironment.WithoutMessageBoxes(delegate
+            {
+                Einstellungen(file, f => Eingeben(f, "Adorf", "Astrasse 1", "10", folder));
+                DsMandant ds = new DsMandant { PFileName = file };
+                ds.FillData();
+                FrmEinstellungen frm = new FrmEinstellungen(ds);
+                frm.Show();
+                Control zusatz2 = Feld<Control>(frm, "tbZusatz2");
+                zusatz2.Focus();
+                zusatz2.Text = "Heimleitung";
+                Feld<ToolStripButton>(frm, "tsbSave").PerformClick();
+                Assert.True(frm.IsDisposed);
+            });
+
+            DsMandant read = new DsMandant { PFileName = file };
+            read.FillData();
+            Assert.Equal("Heimleitung", read.Mandant.FindByPName("Adorf").PZusatz2);
+        }
+
         /// <summary>Two clients: the first on a fresh start (Kanton ZH by default), the second with Neu, then the second chosen and edited.</summary>
         [Fact]
         public void TwoClientsAreCreatedSwitchedEditedAndSavedAsTyped()

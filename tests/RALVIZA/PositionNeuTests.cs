@@ -1,32 +1,79 @@
 using System;
 using System.Reflection;
+using System.Windows.Forms;
 using Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018;
 using Ch.Norrolix.Windows.Forms;
+using Enterprise.Tests.Windows;
 using Xunit;
 
 namespace Enterprise.Tests.RALVIZA
 {
     public class PositionNeuTests
     {
+        private static object Feld(FrmErfassungPos pFrm, string pName)
+        {
+            return typeof(FrmErfassungPos).GetField(pName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pFrm);
+        }
+
+        /// <summary>A new position of an asylum statement for 1st quarter 2019, as FrmErfassung's "Neu" makes it.</summary>
+        private static DsQaPos.QaPosRow NeuePosition(out DsQaPos pDs, out DsQaPos.QaRow pQa)
+        {
+            DsMandant.MandantRow m = new DsMandant().GetNewMandantRow();
+            m.PName = "Adorf"; m.PPauschaleAsyl = 10M; m.PPauschaleNoth = 8M;
+            pDs = new DsQaPos { PMandant = m };
+            pQa = pDs.NewQa(2019, 1, "1.Quartal 2019", "01_2019");
+            DsQaPos.QaPosRow pos = pDs.QaPos.NewQaPosRow();
+            pos.PCodeAsylNoth = "A"; pos.PPauschProPers = m.PPauschaleAsyl;
+            return pos;
+        }
+
         /// <summary>A new position, opened as FrmErfassung's "Neu" does, counts the lump sum once its begin is entered.</summary>
         [Fact]
         public void NewPositionCountsTheLumpSum()
         {
-            DsMandant.MandantRow m = new DsMandant().GetNewMandantRow();
-            m.PName = "Adorf"; m.PPauschaleAsyl = 10M; m.PPauschaleNoth = 8M;
-            DsQaPos ds = new DsQaPos { PMandant = m };
-            DsQaPos.QaRow qa = ds.NewQa(2019, 1, "1.Quartal 2019", "01_2019");
-            DsQaPos.QaPosRow pos = ds.QaPos.NewQaPosRow();
-            pos.PCodeAsylNoth = "A"; pos.PPauschProPers = m.PPauschaleAsyl;
+            DsQaPos ds; DsQaPos.QaRow qa;
+            DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
 
             using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
             {
                 frm.Show();
-                CalendarComboIG beginn = (CalendarComboIG)typeof(FrmErfassungPos).GetField("cmbBeginn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm);
-                beginn.Value = new DateTime(2019, 1, 1);
+                ((CalendarComboIG)Feld(frm, "cmbBeginn")).Value = new DateTime(2019, 1, 1);
 
                 Assert.Equal(90, pos.PAnzTage);
                 Assert.Equal(900M, pos.PBeitragProPers);
+            }
+        }
+
+        /// <summary>A code typed and Speichern clicked at once (no validation) is taken: on a new position the code,
+        /// Tab and the provider typed reach the code check; after its message, 5 typed into the code box is saved.</summary>
+        [Fact]
+        public void ACodeTypedAndSavedAtOnceIsTaken()
+        {
+            DsQaPos ds; DsQaPos.QaRow qa;
+            DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
+            pos.PNNummerFormatiert = "N 1.234.567"; pos.PBFMNummerFormatiert = "12.345.678"; pos.PName = "Muster"; pos.PVorname = "Hans";
+            pos.PGebDatum = new DateTime(1990, 5, 1); pos.PBeginn = new DateTime(2019, 1, 1); pos.PGesKosten = 100M;
+
+            using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
+            {
+                frm.Show();
+                Control code = (Control)Feld(frm, "tbGesKoCode");
+                ToolStripButton speichern = (ToolStripButton)Feld(frm, "tsbSpeichern");
+                WindowsTestEnvironment.WithoutMessageBoxes(delegate
+                {
+                    code.Focus();
+                    code.Text = "9";
+                    code.Parent.SelectNextControl(code, true, true, true, true);
+                    ((Control)Feld(frm, "cmbLeistErbr")).Text = "Spital";
+                    speichern.PerformClick();
+                    Assert.Equal("9", pos.PGesKostenCode);
+                    Assert.True(code.Focused);
+                    code.Text = "5";
+                    speichern.PerformClick();
+                });
+
+                Assert.True(frm.PSpeichern);
+                Assert.Equal(new[] { "5", "Spital" }, new[] { pos.PGesKostenCode, pos.PLeistungserbringer });
             }
         }
     }
