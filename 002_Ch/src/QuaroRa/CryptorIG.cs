@@ -46,7 +46,7 @@ namespace Ch.QuaroRa
 
 			string lString = "";
 			byte[] lByteArray = new byte [0];
-			byte[] lIVArray = System.Text.Encoding.GetEncoding(0).GetBytes(CDefaultRijnIV);
+			byte[] lIVArray = System.Text.Encoding.GetEncoding(1252).GetBytes(CDefaultRijnIV);
 
 			if(pParams.PCryptTyp == CryptorIGParam.CryptTyp.DES)
 			{
@@ -57,7 +57,7 @@ namespace Ch.QuaroRa
 				lString = CDefaultRijnKey24;
 			}
 			if(StringHandler.IsFilled(pParams.PCryptKey24)) lString = pParams.PCryptKey24 + lString.Substring(pParams.PCryptKey24.Length);
-			lByteArray = System.Text.Encoding.GetEncoding(0).GetBytes(lString);
+			lByteArray = System.Text.Encoding.GetEncoding(1252).GetBytes(lString);
 
 			FileInfo lInFile = null;
 			try
@@ -551,8 +551,8 @@ namespace Ch.QuaroRa
 			}
 
 			byte[] lByteArray = new byte[0];
-			if(StringHandler.IsFilled(pCrpytKey)) {lByteArray = System.Text.Encoding.GetEncoding(0).GetBytes(pCrpytKey);}
-			byte[] lIVArray = System.Text.Encoding.GetEncoding(0).GetBytes(CDefaultRijnIV);
+			if(StringHandler.IsFilled(pCrpytKey)) {lByteArray = System.Text.Encoding.GetEncoding(1252).GetBytes(pCrpytKey);}
+			byte[] lIVArray = System.Text.Encoding.GetEncoding(1252).GetBytes(CDefaultRijnIV);
 			string lReturn = "";
 
 			try
