@@ -1,4 +1,5 @@
 using System.IO;
+using System.Security.Cryptography;
 using Ch.QuaroRa;
 using Xunit;
 
@@ -22,10 +23,11 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
-        public void StringRoundTripsThroughCryptorIGWithUmlauts()
+        public void StringRoundTripsThroughCryptorIGWithUmlautsInTextAndKey()
         {
-            Assert.Equal("Grüße aus Zürich", CryptorIG.DecryptDES(CryptorIG.CryptDES("Grüße aus Zürich")));
-            Assert.Equal("Grüße aus Zürich", CryptorIG.DecryptTDES64(CryptorIG.CryptTDES64("Grüße aus Zürich")));
+            Assert.Equal("Grüße aus Zürich", CryptorIG.DecryptDES(CryptorIG.CryptDES("Grüße aus Zürich", "Schlüsse"), "Schlüsse"));
+            Assert.Equal("Grüße aus Zürich", CryptorIG.DecryptTDES64(CryptorIG.CryptTDES64("Grüße aus Zürich", "Schlüssel"), "Schlüssel"));
+            Assert.ThrowsAny<CryptographicException>(() => CryptorIG.DecryptTDES64(CryptorIG.CryptTDES64("Grüße aus Zürich", "Schlüssel"), "Schlusse"));
         }
 
         [Fact]
@@ -34,8 +36,10 @@ namespace Enterprise.Tests.QuaroRa
             Assert.Equal("klartext", "klartext".GetDeCryptPwd());
         }
 
-        [Fact]
-        public void FileRoundTripsThroughCryptorIG()
+        [Theory]
+        [InlineData("Schlüssel", CryptorIG.CryptorIGParam.CryptTyp.TDES)]
+        [InlineData("Schlüsse", CryptorIG.CryptorIGParam.CryptTyp.DES)]
+        public void FileRoundTripsThroughCryptorIGWithAnUmlautKeyAndNotWithAWrongOne(string key, CryptorIG.CryptorIGParam.CryptTyp typ)
         {
             string plain = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
             string crypted = plain + ".crypt";
@@ -43,9 +47,10 @@ namespace Enterprise.Tests.QuaroRa
             File.WriteAllText(plain, "Vertrauliche Notiz");
             try
             {
-                Assert.True(CryptorIG.DeCryptFile(new CryptorIG.CryptorIGParam(CryptorIG.CryptorIGParam.Action.Crypt, plain, "Geheim", crypted, CryptorIG.CryptorIGParam.CryptTyp.TDES)));
+                Assert.True(CryptorIG.DeCryptFile(new CryptorIG.CryptorIGParam(CryptorIG.CryptorIGParam.Action.Crypt, plain, key, crypted, typ)));
                 Assert.NotEqual("Vertrauliche Notiz", File.ReadAllText(crypted));
-                Assert.True(CryptorIG.DeCryptFile(new CryptorIG.CryptorIGParam(CryptorIG.CryptorIGParam.Action.Decrypt, crypted, "Geheim", back, CryptorIG.CryptorIGParam.CryptTyp.TDES)));
+                Assert.False(CryptorIG.DeCryptFile(new CryptorIG.CryptorIGParam(CryptorIG.CryptorIGParam.Action.Decrypt, crypted, "Schlusse", back, typ)));
+                Assert.True(CryptorIG.DeCryptFile(new CryptorIG.CryptorIGParam(CryptorIG.CryptorIGParam.Action.Decrypt, crypted, key, back, typ)));
                 Assert.Equal("Vertrauliche Notiz", File.ReadAllText(back));
             }
             finally
