@@ -107,6 +107,37 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void LeavingModule2sBoxKeepsTheAlignmentDialogAndItsGridShowsTheTypedText()
+        {
+            // A database of its own: the modules and texts are those of the test above.
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "L");
+            foreach (string insert in new[] {
+                "MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 1, 601)", "MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 2, 602)",
+                "TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 601, 1, 1, 'Sozialhilfe')",
+                "TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 602, 1, 2, 'Vormundschaft')",
+                "TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (130, 1, 0, 0, 'Geschlecht', 0)",
+                "TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 1, 'männlich', '1', 'M', 3)",
+                "TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 2, 'Mann', '1', 'M', 3)" })
+                DataBaseFactory.ExecuteCommand(handler, "insert into " + insert);
+            ALTabEintragBase.ClearCache();
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                ALTabAbgleichDialog dialog = new ALTabAbgleichDialog();
+                dialog.PTabVerzeichnisNr = 130;
+                Open(dialog, ProcessTyp.Update, null, 0);
+                Janus.Windows.GridEX.GridEX grid = (Janus.Windows.GridEX.GridEX)Find(dialog, "grdModul2");
+                grid.Focus();
+                Control box = Find(dialog, "tbTabEintragBez_M2");
+                box.Focus();
+                box.Text = "Herr";
+                // Leaving the box refetches module 2's grid (Edit2_Leave).
+                Find(dialog, "grdModul1").Focus();
+                Application.DoEvents();
+                Assert.Equal("Herr", ((DataGridView)grid.Controls[0]).CurrentRow.Cells["PTabEintrBez"].FormattedValue);
+            }));
+        }
+
+        [Fact]
         public void TheWhereAdditionDialogShowsTheLoadedEntryAndSavesItsChange()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);

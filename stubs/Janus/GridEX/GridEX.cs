@@ -61,7 +61,7 @@ namespace Janus.Windows.GridEX
             view.CellValuePushed += View_CellValuePushed;
             view.CellFormatting += View_CellFormatting;
             view.RowPrePaint += View_RowPrePaint;
-            view.SelectionChanged += (s, e) => { if (!Disposing) OnSelectionChanged(EventArgs.Empty); };
+            view.SelectionChanged += (s, e) => { if (!Disposing && !clearingColumns) OnSelectionChanged(EventArgs.Empty); };
             view.CurrentCellChanged += (s, e) =>
             {
                 GridEXRow now = CurrentRow;
@@ -674,7 +674,7 @@ namespace Janus.Windows.GridEX
             if (initCount == 0 && !rebuilding) OnColumnVisibleChanged(new ColumnActionEventArgs(pColumn));
         }
 
-        private bool buildingColumns;
+        private bool buildingColumns, clearingColumns;
 
         /// <summary>One grid column per visible column, in Position order.</summary>
         private void BuildColumns()
@@ -690,7 +690,10 @@ namespace Janus.Windows.GridEX
                 shownColumns.Clear();
                 foreach (GridEXColumn c in RootTable.Columns.GetColumnsByPosition())
                     if (c.Visible) shownColumns.Add(c);
-                view.Columns.Clear();
+                // The rows go with the columns; their passing selection is no change of the grid's (a handler
+                // that re-enters the grid then would break the inner grid's removal of the rows).
+                clearingColumns = true;
+                try { view.Columns.Clear(); } finally { clearingColumns = false; }
                 foreach (GridEXColumn c in shownColumns)
                 {
                     DataGridViewColumn dc;
