@@ -138,6 +138,28 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void ReturnOnAFoundPostalCodePicksItAsADoubleClickDoes()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
+            DataBaseFactory.ExecuteCommand(handler, "insert into POSTLEITZAHL (PLZ, PLZZUS, PLZ_ORT, PLZ_KANTON, AUSL_ADR_JN) values ('8000', '00', 'Zürich', 'ZH', 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into POSTLEITZAHL (PLZ, PLZZUS, PLZ_ORT, PLZ_KANTON, AUSL_ADR_JN) values ('8400', '00', 'Winterthur', 'ZH', 0)");
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                PostleitzahlDetail dialog = Open(new PostleitzahlDetail(), ProcessTyp.Update, null, 0);
+                Find(dialog, "tbPlzSuchen").Text = "8*";
+                ((Button)Find(dialog, "btnSuchen")).PerformClick();
+                Janus.Windows.GridEX.GridEX grid = (Janus.Windows.GridEX.GridEX)Find(dialog, "gePostleitzahl");
+                grid.Row = 1;
+                // Return as the message loop hands it to the focused rows.
+                Control rows = grid.Controls[0];
+                Message key = Message.Create(rows.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Return, IntPtr.Zero);
+                Assert.True(rows.PreProcessMessage(ref key));
+                Assert.True(((Janus.Windows.UI.Tab.UITabPage)Find(dialog, "tpNeuMut")).Selected);
+                Assert.Equal("Winterthur", Find(dialog, "tbOrt").Text);
+            }));
+        }
+
+        [Fact]
         public void TheWhereAdditionDialogShowsTheLoadedEntryAndSavesItsChange()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);

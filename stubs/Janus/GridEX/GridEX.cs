@@ -1389,6 +1389,8 @@ namespace Janus.Windows.GridEX
         #endregion
 
         #region Properties
+        /// <summary>True while the rows (the inner grid) have the focus, as the real control has it itself.</summary>
+        public override bool Focused { get { return base.Focused || view.Focused; } }
         private InheritableBoolean allowEdit;
         public InheritableBoolean AllowEdit { get { return allowEdit; } set { allowEdit = value; if (view != null && !buildingColumns) ApplyEditSettings(); } }
         public InheritableBoolean AllowDelete { get; set; }
