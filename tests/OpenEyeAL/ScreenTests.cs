@@ -68,13 +68,7 @@ namespace Enterprise.Tests.OpenEyeAL
         public void TheAlignmentDialogSavesACopiedEntryAndClosesWithoutABox()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
-            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 1, 601)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 2, 602)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 601, 1, 1, 'Sozialhilfe')");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 602, 1, 2, 'Vormundschaft')");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (130, 1, 0, 0, 'Geschlecht', 0)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 1, 'männlich', '1', 'M', 3)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 2, 'Mann', '1', 'M', 3)");
+            InsertCodeTable(handler, 130, "1, 1, 'männlich', '1', 'M'", "1, 2, 'Mann', '1', 'M'");
             ALTabEintragBase.ClearCache();
             // Every box the dialog opens is recorded and closed (answered as not "No").
             System.Collections.Generic.HashSet<Form> boxes = new System.Collections.Generic.HashSet<Form>();
@@ -106,19 +100,28 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal("Mann", DataBaseFactory.GetResult(handler, "select TAB_EINTR_BEZ from TAB_EINTRAG where MODUL = 1").GetString("TAB_EINTR_BEZ", null));
         }
 
+        // Modules 1 and 2 with their names, code table pVerzNr and its German entries ("nr, module, text, BFS code, code").
+        private static void InsertCodeTable(ALDataBaseHandler handler, int pVerzNr, params string[] pEntries)
+        {
+            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 1, 601)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 2, 602)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 601, 1, 1, 'Sozialhilfe')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 602, 1, 2, 'Vormundschaft')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (" + pVerzNr + ", 1, 0, 0, 'Geschlecht', 0)");
+            foreach (string entry in pEntries)
+            {
+                string[] v = entry.Split(new[] { ", " }, StringSplitOptions.None);
+                DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values ("
+                    + v[0] + ", 1, " + pVerzNr + ", 0, " + v[1] + ", " + v[2] + ", " + v[3] + ", " + v[4] + ", 3)");
+            }
+        }
+
         [Fact]
         public void TheAlignmentDialogSavesOnceOnOKAndASecondDialogSavesAgain()
         {
             // A database of its own: module 1 has entries 1 and 2, module 2 only entry 1.
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "b");
-            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 1, 601)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 2, 602)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 601, 1, 1, 'Sozialhilfe')");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 602, 1, 2, 'Vormundschaft')");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (131, 1, 0, 0, 'Geschlecht', 0)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 131, 0, 1, 'männlich', '1', 'M', 3)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (2, 1, 131, 0, 1, 'weiblich', '2', 'W', 3)");
-            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 131, 0, 2, 'Mann', '1', 'M', 3)");
+            InsertCodeTable(handler, 131, "1, 1, 'männlich', '1', 'M'", "2, 1, 'weiblich', '2', 'W'", "1, 2, 'Mann', '1', 'M'");
             ALTabEintragBase.ClearCache();
             WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
             {
@@ -153,16 +156,9 @@ namespace Enterprise.Tests.OpenEyeAL
         [Fact]
         public void LeavingModule2sBoxKeepsTheAlignmentDialogAndItsGridShowsTheTypedText()
         {
-            // A database of its own: the modules and texts are those of the first alignment test.
+            // A database of its own: the code table is that of the first alignment test.
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "L");
-            foreach (string insert in new[] {
-                "MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 1, 601)", "MODUL (MANDANT, MODUL, MODUL_BEZ_NR) values (0, 2, 602)",
-                "TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 601, 1, 1, 'Sozialhilfe')",
-                "TEXTVERZ (MANDANT, TEXT_NR, SPRACHE, MODUL, TEXT_INH) values (0, 602, 1, 2, 'Vormundschaft')",
-                "TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_SPR_CD, MANDANT, MODUL, TAB_VERZ_BEZ, MODUL_UNABH) values (130, 1, 0, 0, 'Geschlecht', 0)",
-                "TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 1, 'männlich', '1', 'M', 3)",
-                "TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_BEZ, BFS_CODE, TAB_EINTR_CD, TAB_EINTR_LEN) values (1, 1, 130, 0, 2, 'Mann', '1', 'M', 3)" })
-                DataBaseFactory.ExecuteCommand(handler, "insert into " + insert);
+            InsertCodeTable(handler, 130, "1, 1, 'männlich', '1', 'M'", "1, 2, 'Mann', '1', 'M'");
             ALTabEintragBase.ClearCache();
             WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
             {
