@@ -411,6 +411,11 @@ namespace Ch.Norrolix.Windows.Forms
                     this.PSplitContainer.Panel1.ResumeLayout(true);
                     this.PSplitContainer.Panel2.ResumeLayout(true);
                 }
+                // Both panels are opened before the final set: a distance set while a panel is
+                // collapsed is lost when it opens again under Mono.
+                this.PSplitContainer.Panel2Collapsed = false;
+                this.PSplitContainer.Panel1Collapsed = false;
+
                 // The final exact set can be rejected by the container, for example when the
                 // target no longer fits after a resize; it is then left where the slide stopped.
                 try
@@ -420,9 +425,6 @@ namespace Ch.Norrolix.Windows.Forms
                 catch
                 {
                 }
-
-                this.PSplitContainer.Panel2Collapsed = false;
-                this.PSplitContainer.Panel1Collapsed = false;
             }
 
             // Restores the drag limits that the collapse buttons replaced with the slide limits.
