@@ -65,6 +65,36 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void CancelOnAChangedFacadeAsksOnceAndSavesNothingOnAnUnchangedOneNothing()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "C");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFassade (BuFaBez, BuFaDesc) values ('Partner', 'Partnerfassade')");
+            ALBuFassadeBase.ClearCache();
+            // Every box is recorded and closed (answered as not "No").
+            System.Collections.Generic.HashSet<Form> boxes = new System.Collections.Generic.HashSet<Form>();
+            using (Timer watcher = new Timer { Interval = 50 })
+            {
+                watcher.Tick += delegate { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) if (f.Modal && boxes.Add(f)) f.Close(); };
+                watcher.Start();
+                ALStandIn.AsClient0(() =>
+                {
+                    // Unchanged: Cancel closes without a question; changed: one question, which rejects and closes.
+                    foreach (string text in new[] { null, "Kunde" })
+                    {
+                        ALBuFaDialog dialog = Open(new ALBuFaDialog(), ProcessTyp.Update, new IGKeyInt(ObjectTyp.CALBuFassade, 1), 0);
+                        if (text != null)
+                            Find(dialog, "tbBuFaName").Text = text;
+                        ((Button)Find(dialog, "btnCancel")).PerformClick();
+                        Assert.True(dialog.IsDisposed);
+                        Assert.Equal(text == null ? 0 : 1, boxes.Count);
+                    }
+                });
+            }
+            ALBuFassadeBase.ClearCache();
+            Assert.Equal("Partner", DataBaseFactory.GetResult(handler, "select BuFaBez from BuFassade where BuFaID = 1").GetString("BuFaBez", null));
+        }
+
+        [Fact]
         public void TheAlignmentDialogSavesACopiedEntryAndClosesWithoutABox()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);

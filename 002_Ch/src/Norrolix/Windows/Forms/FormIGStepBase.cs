@@ -839,9 +839,14 @@ namespace Ch.Norrolix.Windows.Forms
                         }
                     }
                     // A false result means the cancel was refused; the messages collected by the
-                    // step are shown.
+                    // step are shown. As in FormIG_FormClosing the flag is cleared while the cancel
+                    // closes the form, which would otherwise ask the question a second time, and
+                    // restored if the cancel is refused.
+                    bool lAskSaveOnClosing = this.PAskSaveOnClosing;
+                    this.PAskSaveOnClosing = false;
                     if (!((Ch.Norrolix.Services.IStepCancel)this).BtnCancelClicked())
                     {
+                        this.PAskSaveOnClosing = lAskSaveOnClosing;
                         this.PMessageProvider.Show();
                     }
                 }
