@@ -38,7 +38,7 @@ namespace Enterprise.Tests.RALVIZA
             }
         }
 
-        /// <summary>Zusatz 2 typed and Speichern clicked at once (no Tab, so nothing validated it) lands in the file.</summary>
+        /// <summary>Zusatz 2 and then a lump sum typed and Speichern clicked at once (no Tab, so nothing validated it) land in the file.</summary>
         [Fact]
         public void AValueTypedAndSavedAtOnceLandsInTheFile()
         {
@@ -54,13 +54,14 @@ namespace Enterprise.Tests.RALVIZA
                 Control zusatz2 = Feld<Control>(frm, "tbZusatz2");
                 zusatz2.Focus();
                 zusatz2.Text = "Heimleitung";
+                EditBoxTests.Tippen(Feld<Control>(frm, "tbPauschAsyl"), "33");
                 Feld<ToolStripButton>(frm, "tsbSave").PerformClick();
                 Assert.True(frm.IsDisposed);
             });
 
             DsMandant read = new DsMandant { PFileName = file };
             read.FillData();
-            Assert.Equal("Heimleitung", read.Mandant.FindByPName("Adorf").PZusatz2);
+            Assert.Equal(new object[] { "Heimleitung", 33M }, new object[] { read.Mandant.FindByPName("Adorf").PZusatz2, read.Mandant.FindByPName("Adorf").PPauschaleAsyl });
         }
 
         /// <summary>Two clients: the first on a fresh start (Kanton ZH by default), the second with Neu, then the second chosen and edited.</summary>

@@ -45,7 +45,8 @@ namespace Enterprise.Tests.RALVIZA
         }
 
         /// <summary>A code typed and Speichern clicked at once (no validation) is taken: on a new position the code,
-        /// Tab and the provider typed reach the code check; after its message, 5 typed into the code box is saved.</summary>
+        /// Tab and the provider typed reach the code check; after its message, 5 typed into the code box, an amount and
+        /// a Beginn date typed last are saved (the lump sum counted from that date).</summary>
         [Fact]
         public void ACodeTypedAndSavedAtOnceIsTaken()
         {
@@ -69,11 +70,14 @@ namespace Enterprise.Tests.RALVIZA
                     Assert.Equal("9", pos.PGesKostenCode);
                     Assert.True(code.Focused);
                     code.Text = "5";
+                    EditBoxTests.Tippen((Control)Feld(frm, "tbAndereKosten"), "12");
+                    EditBoxTests.Tippen(((CalendarComboIG)Feld(frm, "cmbBeginn")).TextBox, new DateTime(2019, 1, 15).ToString("d"));
                     speichern.PerformClick();
                 });
 
                 Assert.True(frm.PSpeichern);
                 Assert.Equal(new[] { "5", "Spital" }, new[] { pos.PGesKostenCode, pos.PLeistungserbringer });
+                Assert.Equal(new object[] { 12M, new DateTime(2019, 1, 15), 76, 760M }, new object[] { pos.PAndereKosten, pos.PBeginn, pos.PAnzTage, pos.PBeitragProPers });
             }
         }
     }

@@ -55,7 +55,7 @@ namespace Janus.Windows.CalendarCombo
             button.Click += (s, e) => ShowDropDown();
             textBox.Leave += (s, e) => ParseText();
             textBox.KeyDown += TextBox_KeyDown;
-            textBox.TextChanged += (s, e) => OnTextChanged(e);
+            textBox.TextChanged += TextBox_TextChanged;
             Controls.Add(textBox);
             Controls.Add(button);
             Size = new Size(120, 20);
@@ -92,7 +92,7 @@ namespace Janus.Windows.CalendarCombo
         [Bindable(true)]
         public DateTime Value
         {
-            get { return value; }
+            get { object d = TextDatum(); return d is DateTime ? (DateTime)d : value; }
             set
             {
                 DateTime v = value < minDate ? minDate : (value > maxDate ? maxDate : value);
@@ -122,7 +122,7 @@ namespace Janus.Windows.CalendarCombo
         [Bindable(true)]
         public object BindableValue
         {
-            get { return isNullDate ? (object)DBNull.Value : value; }
+            get { return TextDatum() ?? (isNullDate ? (object)DBNull.Value : value); }
             set
             {
                 if (value == null || value == DBNull.Value) IsNullDate = true;
@@ -148,6 +148,21 @@ namespace Janus.Windows.CalendarCombo
             popup.Show(this, new Point(0, Height));
         }
 
+        /// <summary>Marks the text as typed; a whole date in the box's format is taken at once, as the real combo takes it, without rewriting the text.</summary>
+        private void TextBox_TextChanged(object sender, EventArgs e)
+        {
+            getippt |= !updating;
+            DateTime d;
+            if (getippt && DateTime.TryParseExact(textBox.Text.Trim(), Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) && d >= minDate && d <= maxDate && (isNullDate || d != value))
+            {
+                bool wasNull = isNullDate;
+                value = d;
+                isNullDate = false;
+                RaiseChanged(wasNull);
+            }
+            OnTextChanged(e);
+        }
+
         private void TextBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter) ParseText();
@@ -171,26 +186,35 @@ namespace Janus.Windows.CalendarCombo
         }
 
         private bool updating;
+        /// <summary>The user changed the text since it last showed the date.</summary>
+        private bool getippt;
 
         private void UpdateText()
         {
             updating = true;
+            getippt = false;
             try { textBox.Text = isNullDate ? string.Empty : value.ToString(Format, CultureInfo.CurrentCulture); }
             finally { updating = false; }
+        }
+
+        /// <summary>The date of the typed text, DBNull for an empty one; null while nothing is typed or the text is no date.</summary>
+        private object TextDatum()
+        {
+            if (!getippt) return null;
+            string t = textBox.Text.Trim();
+            if (t.Length == 0) return DBNull.Value;
+            DateTime d;
+            if (DateTime.TryParseExact(t, Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ||
+                DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d;
+            return null;
         }
 
         private void ParseText()
         {
             if (updating) return;
-            string t = textBox.Text.Trim();
-            if (t.Length == 0) { if (!isNullDate) IsNullDate = true; return; }
-            DateTime d;
-            if (DateTime.TryParseExact(t, Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ||
-                DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
-            {
-                if (isNullDate || d != value) Value = d;
-                else UpdateText();
-            }
+            object d = TextDatum();
+            if (d == DBNull.Value) { if (!isNullDate) IsNullDate = true; }
+            else if (d != null && (isNullDate || (DateTime)d != value)) Value = (DateTime)d;
             else UpdateText();
         }
 

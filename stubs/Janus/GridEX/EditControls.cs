@@ -87,6 +87,8 @@ namespace Janus.Windows.GridEX.EditControls
         private object value;
         private int decimalDigits = 2;
         private bool updating;
+        /// <summary>The user changed the text since it last showed Value.</summary>
+        private bool getippt;
 
         public NumericEdit()
         {
@@ -106,10 +108,11 @@ namespace Janus.Windows.GridEX.EditControls
         public decimal MaxValue { get; set; } = decimal.MaxValue;
         public bool AllowNull { get; set; } = true;
 
+        /// <summary>The number the box shows: while typed, the text's number (the old value for a text that is no number).</summary>
         [Bindable(true)]
         public object Value
         {
-            get { return value; }
+            get { return getippt ? Coerce(base.Text) : value; }
             set
             {
                 object v = Coerce(value);
@@ -138,6 +141,7 @@ namespace Janus.Windows.GridEX.EditControls
         private void UpdateText()
         {
             updating = true;
+            getippt = false;
             try
             {
                 if (value == null || value == DBNull.Value) { base.Text = string.Empty; return; }
@@ -149,6 +153,8 @@ namespace Janus.Windows.GridEX.EditControls
         }
 
         private void ParseText() { if (!updating) Value = base.Text; }
+
+        protected override void OnTextChanged(EventArgs e) { getippt |= !updating; base.OnTextChanged(e); }
 
         protected override void OnLeave(EventArgs e) { ParseText(); base.OnLeave(e); }
 
