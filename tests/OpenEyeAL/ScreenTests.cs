@@ -88,9 +88,13 @@ namespace Enterprise.Tests.OpenEyeAL
                         Assert.True(dialog.IsDisposed);
                         Assert.Equal(text == null ? 0 : 1, boxes.Count);
                     }
+                    // Opened again, the cached facade holds the old text and no change.
+                    ALBuFaDialog again = Open(new ALBuFaDialog(), ProcessTyp.Update, new IGKeyInt(ObjectTyp.CALBuFassade, 1), 0);
+                    Assert.Equal("Partner", Find(again, "tbBuFaName").Text);
+                    Assert.False(again.IsDirty());
+                    again.Close();
                 });
             }
-            ALBuFassadeBase.ClearCache();
             Assert.Equal("Partner", DataBaseFactory.GetResult(handler, "select BuFaBez from BuFassade where BuFaID = 1").GetString("BuFaBez", null));
         }
 

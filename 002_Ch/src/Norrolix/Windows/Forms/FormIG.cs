@@ -72,6 +72,7 @@ namespace Ch.Norrolix.Windows.Forms
 		private bool allowEscape = true;			// visible escape forbidden ! overridden if escaping
 		private bool escaping = false;
 		private bool isClosing = false;
+		protected bool isCancelling = false;		// set while BtnCancelClicked closes the form, see ValidateChildren
 		protected bool ignoreCustomizingControls = false;
 		private bool ignoreMinimumSizeOnLoad = false;
 
@@ -1351,6 +1352,16 @@ namespace Ch.Norrolix.Windows.Forms
 			else return false;
 		}
 
+		/// <summary>
+		/// Mono's close validates every child (.NET's only the active control, after a click on Cancel
+		/// the button), so the bindings would write the boxes' text back into the source that
+		/// BtnCancelClicked has just rejected. A cancel's close validates nothing.
+		/// </summary>
+		public override bool ValidateChildren()
+		{
+			return isCancelling || base.ValidateChildren();
+		}
+
 		private void FormIG_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// A running operation (SetRunning(true)) blocks any close.
@@ -1406,11 +1417,13 @@ namespace Ch.Norrolix.Windows.Forms
 										// the question a second time. It is restored if the cancel
 										// is refused.
 										PAskSaveOnClosing = false;
+										isCancelling = true;
 										if (!((IStepCancel)sender).BtnCancelClicked())
 										{
 											PAskSaveOnClosing = true;
 											e.Cancel = true;
 										}
+										isCancelling = false;
 									}
 								}
 							}

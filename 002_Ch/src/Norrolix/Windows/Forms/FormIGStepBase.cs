@@ -844,11 +844,13 @@ namespace Ch.Norrolix.Windows.Forms
                     // restored if the cancel is refused.
                     bool lAskSaveOnClosing = this.PAskSaveOnClosing;
                     this.PAskSaveOnClosing = false;
+                    this.isCancelling = true;
                     if (!((Ch.Norrolix.Services.IStepCancel)this).BtnCancelClicked())
                     {
                         this.PAskSaveOnClosing = lAskSaveOnClosing;
                         this.PMessageProvider.Show();
                     }
+                    this.isCancelling = false;
                 }
                 // Closes a dialog as the button's DialogResult did, unless BtnCancelClicked closed it.
                 if (this.DialogResult == DialogResult.None)
