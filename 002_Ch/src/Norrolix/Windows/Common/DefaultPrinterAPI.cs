@@ -15,7 +15,7 @@ namespace Ch.Norrolix.Windows.Common
     public class DefaultPrinterAPI
     {
         
-        [DllImport("winspool.Drv")]
+        [DllImport("winspool.Drv", SetLastError = true)]
         private static extern bool GetDefaultPrinter( StringBuilder pszBuffer, ref int pcchBuffer);
         /// <summary>
         /// An empty or null value means nothing is saved, and RestoreDefaultPrinter then leaves the
@@ -66,6 +66,9 @@ namespace Ch.Norrolix.Windows.Common
             {
                 var lResult = SetDefaultPrinter(value);
                 if (!lResult) throw new Win32Exception(Marshal.GetLastWin32Error());
+                // Mono's PrinterSettings reads the default printer again only when the printers
+                // are listed, so a new PrintDocument prints to the printer just set only after this.
+                GetPrinterNames();
             }
         }
 
@@ -81,6 +84,7 @@ namespace Ch.Norrolix.Windows.Common
             // This resolves to the one-argument native SetDefaultPrinter, which does not throw on
             // failure.
             SetDefaultPrinter(pPrinterName);
+            GetPrinterNames();
         }
 
         public static bool SetDefaultPrinterContaining(string pPrinterNamePattern, bool pSaveDefaultPrinter)
@@ -99,6 +103,7 @@ namespace Ch.Norrolix.Windows.Common
                 if (lDefaultPrinterSearcher.Search(lstrPrinterName.ToLower()))
                 {
                     SetDefaultPrinter(lstrPrinterName);
+                    GetPrinterNames();
                     lblnDefaultPrinterSetted = true;
                     break;
                 }
