@@ -806,7 +806,11 @@ namespace Ch.Norrolix.Windows.Common
 		public string PFileExtension
 		{
 			get{ return cbExtension.Text; }
-			set{ cbExtension.Text = value; }
+			set
+			{
+				selectedExtension = value;
+				cbExtension.Text = value;
+			}
 		}
 		public void AddFileExtension( string pExtension )
 		{
@@ -845,7 +849,7 @@ namespace Ch.Norrolix.Windows.Common
 			{
 				cbExtension.Items.Add( itemExt );
 			}
-			// selectedExtension is empty unless set, so the box normally starts with "*.cs".
+			// selectedExtension is empty unless PFileExtension set it, so the box normally starts with "*.cs".
 			cbExtension.Text = selectedExtension;
 			if( !cbExtension.Text.IsFilled() )
 			{
