@@ -17,13 +17,14 @@ namespace Enterprise.Tests.Windows
         private SplitContainerMover mover;
         private SplitterIG splitter;
 
-        private Form MoverForm()
+        /// <summary>A horizontal split with the mover in Panel1, or a vertical one with the mover in Panel2.</summary>
+        private Form MoverForm(bool pVertical = false)
         {
             Form form = new Form { Width = 400, Height = 400 };
-            container = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
+            container = new SplitContainer { Dock = DockStyle.Fill, Orientation = pVertical ? Orientation.Vertical : Orientation.Horizontal };
             form.Controls.Add(container);
-            mover = new SplitContainerMover { Dock = DockStyle.Bottom };
-            container.Panel1.Controls.Add(mover);
+            mover = new SplitContainerMover { Dock = pVertical ? DockStyle.Left : DockStyle.Bottom };
+            (pVertical ? container.Panel2 : container.Panel1).Controls.Add(mover);
             return form;
         }
 
@@ -64,6 +65,29 @@ namespace Enterprise.Tests.Windows
                 mover.MoveSplitter(SplitContainerMover.MoveTo.Standard);
                 Assert.False(container.Panel2Collapsed);
                 Assert.Equal(start, container.SplitterDistance);
+            }
+        }
+
+        [Fact]
+        public void MovingBackTheOtherWayReachesTheFarSide()
+        {
+            foreach (bool vertical in new[] { false, true })
+            {
+                using (Form form = MoverForm(vertical))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    int start = container.SplitterDistance;
+                    // Each first move collapses the panel that the mover is not in.
+                    mover.MoveSplitter(vertical ? SplitContainerMover.MoveTo.Up : SplitContainerMover.MoveTo.Down);
+                    Assert.True(vertical ? container.Panel1Collapsed : container.Panel2Collapsed);
+                    mover.MoveSplitter(vertical ? SplitContainerMover.MoveTo.Down : SplitContainerMover.MoveTo.Up);
+                    Assert.False(container.Panel1Collapsed || container.Panel2Collapsed);
+                    int farSide = vertical ? container.Width - container.SplitterWidth - mover.Width : mover.Height;
+                    Assert.Equal(farSide, container.SplitterDistance);
+                    mover.MoveSplitter(SplitContainerMover.MoveTo.Standard);
+                    Assert.Equal(start, container.SplitterDistance);
+                }
             }
         }
 

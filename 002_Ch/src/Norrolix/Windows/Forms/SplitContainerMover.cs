@@ -337,14 +337,15 @@ namespace Ch.Norrolix.Windows.Forms
             }
             // With a minimum size the panel cannot collapse, so the splitter is pushed as far as
             // allowed; 99999 is clamped by the container to its largest valid distance.
+            // Both panels are opened before the set: Mono drops a distance set while a panel is collapsed.
             if (this.PSplitContainer.Panel2MinSize > 0)
             {
+                this.PSplitContainer.Panel2Collapsed = false;
+                this.PSplitContainer.Panel1Collapsed = false;
+
                 this.PSplitContainer.SplitterDistance = 99999;
                 if (this.PSplitContainer.Panel1Collapsed) 
                     this.PSplitContainer.SplitterDistance = this.PSplitContainer.SplitterDistance - this.PSplitContainer.SplitterWidth;
-
-                this.PSplitContainer.Panel2Collapsed = false;
-                this.PSplitContainer.Panel1Collapsed = false;
             }
             else
             {
@@ -482,9 +483,9 @@ namespace Ch.Norrolix.Windows.Forms
             // Panel1.
             if (this.PSplitContainer.Panel1MinSize > 0)
             {
-                this.PSplitContainer.SplitterDistance = 0;
                 this.PSplitContainer.Panel2Collapsed = false;
                 this.PSplitContainer.Panel1Collapsed = false;
+                this.PSplitContainer.SplitterDistance = 0;
             }
             else
             {
