@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018;
 using Ch.Norrolix.Windows.Forms;
@@ -79,6 +81,60 @@ namespace Enterprise.Tests.RALVIZA
                 Assert.Equal(new[] { "5", "Spital" }, new[] { pos.PGesKostenCode, pos.PLeistungserbringer });
                 Assert.Equal(new object[] { 12M, new DateTime(2019, 1, 15), 76, 760M }, new object[] { pos.PAndereKosten, pos.PBeginn, pos.PAnzTage, pos.PBeitragProPers });
             }
+        }
+
+        /// <summary>A Beginn typed last in a short form (Swiss format) and Speichern clicked at once: the lump sum is counted
+        /// from it, as when 01.02.2019 is typed and left.</summary>
+        [Fact]
+        public void AShortBeginTypedAndSavedAtOnceCountsTheLumpSum()
+        {
+            DsQaPos ds; DsQaPos.QaRow qa;
+            DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
+            pos.PNNummerFormatiert = "N 1.234.567"; pos.PBFMNummerFormatiert = "12.345.678"; pos.PName = "Muster"; pos.PVorname = "Hans";
+            pos.PGebDatum = new DateTime(1990, 5, 1);
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
+            try
+            {
+                using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
+                {
+                    frm.Show();
+                    EditBoxTests.Tippen(((CalendarComboIG)Feld(frm, "cmbBeginn")).TextBox, "1.2.2019");
+                    ((ToolStripButton)Feld(frm, "tsbSpeichern")).PerformClick();
+
+                    Assert.True(frm.PSpeichern);
+                    Assert.Equal(new object[] { new DateTime(2019, 2, 1), 59, 590M }, new object[] { pos.PBeginn, pos.PAnzTage, pos.PBeitragProPers });
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
+        }
+
+        /// <summary>A stored position's Ende changed by a short date typed last (25.3.19) and Speichern clicked at once:
+        /// days and lump sum are recounted.</summary>
+        [Fact]
+        public void AShortEndTypedAndSavedAtOnceRecounts()
+        {
+            DsQaPos ds; DsQaPos.QaRow qa;
+            DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
+            pos.PNNummerFormatiert = "N 1.234.567"; pos.PBFMNummerFormatiert = "12.345.678"; pos.PName = "Muster"; pos.PVorname = "Hans";
+            pos.PGebDatum = new DateTime(1990, 5, 1); pos.PBeginn = new DateTime(2019, 3, 1); pos.PEnde = new DateTime(2019, 3, 20);
+            pos.PAnzTage = 20; pos.PBeitragProPers = 200M;
+            ds.QaPos.AddQaPosRow(pos);
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
+            try
+            {
+                using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
+                {
+                    frm.Show();
+                    EditBoxTests.Tippen(((CalendarComboIG)Feld(frm, "cmbEnde")).TextBox, "25.3.19");
+                    ((ToolStripButton)Feld(frm, "tsbSpeichern")).PerformClick();
+
+                    Assert.True(frm.PSpeichern);
+                    Assert.Equal(new object[] { new DateTime(2019, 3, 25), 25, 250M }, new object[] { pos.PEnde, pos.PAnzTage, pos.PBeitragProPers });
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Ch.Norrolix.Services;
 using Ch.Norrolix.Windows.Forms;
@@ -65,6 +67,44 @@ namespace Enterprise.Tests.Windows
                 Tippen(form.Datum.TextBox, "1981-03-01");
                 form.PToolBar.PBtnVoid1.PerformClick();
                 Assert.Equal(new DateTime(1981, 3, 1), form.Table.Rows[0]["Datum"]);
+            }
+        }
+
+        /// <summary>A mistyped year (01.03.198, before the box's MinDate) saved at once: the row keeps its date, as the
+        /// database takes none before 1753.</summary>
+        [Fact]
+        public void ADateOutOfRangeTypedAndSavedAtOnceIsNotTaken()
+        {
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
+            try
+            {
+                using (TerminForm form = new TerminForm())
+                {
+                    form.Show();
+                    Tippen(form.Datum.TextBox, "01.03.198");
+                    form.PToolBar.PBtnVoid1.PerformClick();
+                    Assert.Equal(new DateTime(2000, 2, 2), form.Table.Rows[0]["Datum"]);
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = kultur; }
+        }
+
+        /// <summary>A box that allows no empty date (as MatrixIG's Von/Bis) cleared and saved at once, then left, keeps its date.</summary>
+        [Fact]
+        public void AClearedBoxWithoutNullKeepsItsDate()
+        {
+            using (TerminForm form = new TerminForm())
+            {
+                form.Datum.Nullable = false;
+                form.Datum.ShowNullButton = false;
+                form.Show();
+                form.Datum.TextBox.Focus();
+                form.Datum.TextBox.Text = "";
+                form.PToolBar.PBtnVoid1.PerformClick();
+                Assert.Equal(new DateTime(2000, 2, 2), form.Table.Rows[0]["Datum"]);
+                form.Anzahl.Focus();
+                Assert.Equal(new object[] { false, new DateTime(2000, 2, 2).ToString("d") }, new object[] { form.Datum.IsNullDate, form.Datum.Text });
             }
         }
     }

@@ -154,12 +154,7 @@ namespace Janus.Windows.CalendarCombo
             getippt |= !updating;
             DateTime d;
             if (getippt && DateTime.TryParseExact(textBox.Text.Trim(), Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) && d >= minDate && d <= maxDate && (isNullDate || d != value))
-            {
-                bool wasNull = isNullDate;
-                value = d;
-                isNullDate = false;
-                RaiseChanged(wasNull);
-            }
+                Uebernehmen(d);
             OnTextChanged(e);
         }
 
@@ -197,24 +192,34 @@ namespace Janus.Windows.CalendarCombo
             finally { updating = false; }
         }
 
-        /// <summary>The date of the typed text, DBNull for an empty one; null while nothing is typed or the text is no date.</summary>
+        /// <summary>The date of the typed text within MinDate/MaxDate, DBNull for an empty one where the box allows no date
+        /// (Nullable or ShowNullButton); null while nothing is typed or the text is no such date. A new date is taken as the
+        /// value at once (change events raised, text kept), so whoever reads it has seen its change, as with the real combo.</summary>
         private object TextDatum()
         {
             if (!getippt) return null;
             string t = textBox.Text.Trim();
-            if (t.Length == 0) return DBNull.Value;
+            if (t.Length == 0) return Nullable || ShowNullButton ? DBNull.Value : null;
             DateTime d;
-            if (DateTime.TryParseExact(t, Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ||
-                DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d;
-            return null;
+            if ((!DateTime.TryParseExact(t, Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) &&
+                 !DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) || d < minDate || d > maxDate) return null;
+            if (isNullDate || d != value) Uebernehmen(d);
+            return d;
+        }
+
+        /// <summary>Takes a typed date as the value without rewriting the text.</summary>
+        private void Uebernehmen(DateTime d)
+        {
+            bool wasNull = isNullDate;
+            value = d;
+            isNullDate = false;
+            RaiseChanged(wasNull);
         }
 
         private void ParseText()
         {
             if (updating) return;
-            object d = TextDatum();
-            if (d == DBNull.Value) { if (!isNullDate) IsNullDate = true; }
-            else if (d != null && (isNullDate || (DateTime)d != value)) Value = (DateTime)d;
+            if (TextDatum() == DBNull.Value) { if (!isNullDate) IsNullDate = true; }
             else UpdateText();
         }
 
