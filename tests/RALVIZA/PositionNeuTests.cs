@@ -83,58 +83,41 @@ namespace Enterprise.Tests.RALVIZA
             }
         }
 
-        /// <summary>A Beginn typed last in a short form (Swiss format) and Speichern clicked at once: the lump sum is counted
-        /// from it, as when 01.02.2019 is typed and left.</summary>
-        [Fact]
-        public void AShortBeginTypedAndSavedAtOnceCountsTheLumpSum()
+        /// <summary>Types pText last into the date box pBox (Swiss format) and clicks Speichern at once.</summary>
+        private static void TippenUndSpeichern(DsQaPos pDs, DsQaPos.QaRow pQa, DsQaPos.QaPosRow pPos, string pBox, string pText)
         {
-            DsQaPos ds; DsQaPos.QaRow qa;
-            DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
-            pos.PNNummerFormatiert = "N 1.234.567"; pos.PBFMNummerFormatiert = "12.345.678"; pos.PName = "Muster"; pos.PVorname = "Hans";
-            pos.PGebDatum = new DateTime(1990, 5, 1);
+            pPos.PNNummerFormatiert = "N 1.234.567"; pPos.PBFMNummerFormatiert = "12.345.678"; pPos.PName = "Muster"; pPos.PVorname = "Hans";
+            pPos.PGebDatum = new DateTime(1990, 5, 1);
             CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
             try
             {
-                using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
+                using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), pDs, pQa, pPos))
                 {
                     frm.Show();
-                    EditBoxTests.Tippen(((CalendarComboIG)Feld(frm, "cmbBeginn")).TextBox, "1.2.2019");
+                    EditBoxTests.Tippen(((CalendarComboIG)Feld(frm, pBox)).TextBox, pText);
                     ((ToolStripButton)Feld(frm, "tsbSpeichern")).PerformClick();
-
                     Assert.True(frm.PSpeichern);
-                    Assert.Equal(new object[] { new DateTime(2019, 2, 1), 59, 590M }, new object[] { pos.PBeginn, pos.PAnzTage, pos.PBeitragProPers });
                 }
             }
             finally { Thread.CurrentThread.CurrentCulture = kultur; }
         }
 
-        /// <summary>A stored position's Ende changed by a short date typed last (25.3.19) and Speichern clicked at once:
-        /// days and lump sum are recounted.</summary>
+        /// <summary>A date typed last in a short form and saved at once is counted as when typed in full and left:
+        /// a new position's Beginn (1.2.2019) and a stored position's changed Ende (25.3.19).</summary>
         [Fact]
-        public void AShortEndTypedAndSavedAtOnceRecounts()
+        public void AShortDateTypedAndSavedAtOnceRecountsTheLumpSum()
         {
             DsQaPos ds; DsQaPos.QaRow qa;
             DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
-            pos.PNNummerFormatiert = "N 1.234.567"; pos.PBFMNummerFormatiert = "12.345.678"; pos.PName = "Muster"; pos.PVorname = "Hans";
-            pos.PGebDatum = new DateTime(1990, 5, 1); pos.PBeginn = new DateTime(2019, 3, 1); pos.PEnde = new DateTime(2019, 3, 20);
-            pos.PAnzTage = 20; pos.PBeitragProPers = 200M;
-            ds.QaPos.AddQaPosRow(pos);
-            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
-            try
-            {
-                using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
-                {
-                    frm.Show();
-                    EditBoxTests.Tippen(((CalendarComboIG)Feld(frm, "cmbEnde")).TextBox, "25.3.19");
-                    ((ToolStripButton)Feld(frm, "tsbSpeichern")).PerformClick();
+            TippenUndSpeichern(ds, qa, pos, "cmbBeginn", "1.2.2019");
+            Assert.Equal(new object[] { new DateTime(2019, 2, 1), 59, 590M }, new object[] { pos.PBeginn, pos.PAnzTage, pos.PBeitragProPers });
 
-                    Assert.True(frm.PSpeichern);
-                    Assert.Equal(new object[] { new DateTime(2019, 3, 25), 25, 250M }, new object[] { pos.PEnde, pos.PAnzTage, pos.PBeitragProPers });
-                }
-            }
-            finally { Thread.CurrentThread.CurrentCulture = kultur; }
+            pos = NeuePosition(out ds, out qa);
+            pos.PBeginn = new DateTime(2019, 3, 1); pos.PEnde = new DateTime(2019, 3, 20); pos.PAnzTage = 20; pos.PBeitragProPers = 200M;
+            ds.QaPos.AddQaPosRow(pos);
+            TippenUndSpeichern(ds, qa, pos, "cmbEnde", "25.3.19");
+            Assert.Equal(new object[] { new DateTime(2019, 3, 25), 25, 250M }, new object[] { pos.PEnde, pos.PAnzTage, pos.PBeitragProPers });
         }
     }
 }
