@@ -344,8 +344,6 @@ namespace Ch.Norrolix.Windows.Forms
                 this.PSplitContainer.Panel1Collapsed = false;
 
                 this.PSplitContainer.SplitterDistance = 99999;
-                if (this.PSplitContainer.Panel1Collapsed) 
-                    this.PSplitContainer.SplitterDistance = this.PSplitContainer.SplitterDistance - this.PSplitContainer.SplitterWidth;
             }
             else
             {
