@@ -349,13 +349,14 @@ namespace Ch.Norrolix.Windows.Common
 
         private void StopAlertWorker()
         {
-            if (this.alertWorker != null)
+            // The worker stops itself from its own thread as well, so the field is taken and cleared in one step.
+            BackgroundWorker worker = System.Threading.Interlocked.Exchange(ref this.alertWorker, null);
+            if (worker != null)
             {
-                this.alertWorker.CancelAsync();
-                this.alertWorker.DoWork -= new DoWorkEventHandler(AlertWorker_DoWork);
-                this.alertWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(AlertWorker_RunWorkerCompleted);
-                this.alertWorker.Dispose();
-                this.alertWorker = null;
+                worker.CancelAsync();
+                worker.DoWork -= new DoWorkEventHandler(AlertWorker_DoWork);
+                worker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(AlertWorker_RunWorkerCompleted);
+                worker.Dispose();
             }
         }
 
