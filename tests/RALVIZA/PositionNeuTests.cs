@@ -83,8 +83,9 @@ namespace Enterprise.Tests.RALVIZA
             }
         }
 
-        /// <summary>Types pText last into the date box pBox (Swiss format) and clicks Speichern at once.</summary>
-        private static void TippenUndSpeichern(DsQaPos pDs, DsQaPos.QaRow pQa, DsQaPos.QaPosRow pPos, string pBox, string pText)
+        /// <summary>Types pText last into the date box pBox (Swiss format) and clicks Speichern at once; pGespeichert tells
+        /// whether the dialog saves (else its check's message is closed).</summary>
+        private static void TippenUndSpeichern(DsQaPos pDs, DsQaPos.QaRow pQa, DsQaPos.QaPosRow pPos, string pBox, string pText, bool pGespeichert = true)
         {
             pPos.PNNummerFormatiert = "N 1.234.567"; pPos.PBFMNummerFormatiert = "12.345.678"; pPos.PName = "Muster"; pPos.PVorname = "Hans";
             pPos.PGebDatum = new DateTime(1990, 5, 1);
@@ -96,8 +97,8 @@ namespace Enterprise.Tests.RALVIZA
                 {
                     frm.Show();
                     EditBoxTests.Tippen(((CalendarComboIG)Feld(frm, pBox)).TextBox, pText);
-                    ((ToolStripButton)Feld(frm, "tsbSpeichern")).PerformClick();
-                    Assert.True(frm.PSpeichern);
+                    WindowsTestEnvironment.WithoutMessageBoxes(((ToolStripButton)Feld(frm, "tsbSpeichern")).PerformClick);
+                    Assert.Equal(pGespeichert, frm.PSpeichern);
                 }
             }
             finally { Thread.CurrentThread.CurrentCulture = kultur; }
@@ -118,6 +119,19 @@ namespace Enterprise.Tests.RALVIZA
             ds.QaPos.AddQaPosRow(pos);
             TippenUndSpeichern(ds, qa, pos, "cmbEnde", "25.3.19");
             Assert.Equal(new object[] { new DateTime(2019, 3, 25), 25, 250M }, new object[] { pos.PEnde, pos.PAnzTage, pos.PBeitragProPers });
+        }
+
+        /// <summary>A wrong date (32.13.2019, 01.03.198) typed last into a new position's empty Beginn and saved at once is
+        /// refused as when typed and left: the dialog does not save.</summary>
+        [Fact]
+        public void AWrongDateTypedAndSavedAtOnceIsRefused()
+        {
+            foreach (string text in new[] { "32.13.2019", "01.03.198" })
+            {
+                DsQaPos ds; DsQaPos.QaRow qa;
+                DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
+                TippenUndSpeichern(ds, qa, pos, "cmbBeginn", text, false);
+            }
         }
     }
 }
