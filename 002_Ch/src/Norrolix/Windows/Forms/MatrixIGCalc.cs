@@ -611,7 +611,7 @@ namespace Ch.Norrolix.Windows.Forms
 			}
 			else
 			{
-				if (ccmb2.Value > ccmb1.Value)
+				if (ccmb1.Value > ccmb2.Value)
 				{
 					SetDate();
 				}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Ch.Norrolix.Windows.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.Windows
+{
+    public class MatrixIGTests
+    {
+        /// <summary>Oldest date first, items on the 15th of January to June 2020: a Von and a Bis typed the right way round
+        /// are taken and filter the items; a Von typed past Bis is set back to the slider's date.</summary>
+        [Fact]
+        public void WithTheOldestDateFirstTypedDatesFilterTheItems()
+        {
+            using (Form form = new Form())
+            {
+                MatrixIG matrix = new MatrixIG();
+                form.Controls.Add(matrix);
+                form.Show();
+                matrix.PSliderSort = SortOrder.Ascending;
+                MatrixIGItem row = new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderRow);
+                List<MatrixIGItem> items = new List<MatrixIGItem> { row };
+                for (int c = 1; c <= 6; c++)
+                {
+                    MatrixIGItem item = new MatrixIGItem(row, new MatrixIGItem(c, MatrixIGItem.ItemType.HeaderCol));
+                    item.PDate = new DateTime(2020, c, 15);
+                    items.Add(item.PColParent);
+                    items.Add(item);
+                }
+                matrix.LoadMatrix(items.ToArray());
+                Func<string, CalendarComboIG> box = name => (CalendarComboIG)typeof(MatrixIG).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(matrix);
+                Func<string> state = () =>
+                {
+                    string s = box("ccmbVon").Value.ToString("dd.MM.") + "-" + box("ccmbBis").Value.ToString("dd.MM.") + ":";
+                    foreach (MatrixIGItem item in matrix.GetFor(row, true)) s += " " + item.PDate.ToString("dd.MM.");
+                    return s;
+                };
+
+                EditBoxTests.Tippen(box("ccmbVon").TextBox, "15.02.2020");
+                EditBoxTests.Tippen(box("ccmbBis").TextBox, "20.04.2020");
+                Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", state());
+                EditBoxTests.Tippen(box("ccmbVon").TextBox, "01.05.2020");
+                Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", state());
+            }
+        }
+    }
+}
