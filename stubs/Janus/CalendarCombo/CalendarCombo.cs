@@ -52,7 +52,7 @@ namespace Janus.Windows.CalendarCombo
             popup.Items.Add(new ToolStripControlHost(calendar) { Padding = Padding.Empty, Margin = Padding.Empty });
             popup.Closed += (s, e) => OnCloseUp(EventArgs.Empty);
             calendar.DateSelected += (s, e) => { Value = e.Start.Date + value.TimeOfDay; popup.Close(); };
-            button.Click += (s, e) => ShowDropDown();
+            button.Click += (s, e) => { textBox.Focus(); ShowDropDown(); };
             textBox.Leave += (s, e) => ParseText();
             textBox.KeyDown += TextBox_KeyDown;
             textBox.TextChanged += TextBox_TextChanged;
