@@ -1,5 +1,9 @@
+using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Threading;
+using System.Windows.Forms;
 using Ch.Norrolix.Windows.Common;
 using Ch.Norrolix.Windows.Forms;
 using Janus.Windows.GridEX;
@@ -32,6 +36,49 @@ namespace Enterprise.Tests.Windows
             Assert.Contains("Ort", content);
             Assert.Contains("Anna", content);
             Assert.Contains("Thun", content);
+        }
+
+        /// <summary>A date and a number typed into empty cells of formatted columns (the date under a calendar column
+        /// over an object field, as the 004 entity's Bis) reach the row.</summary>
+        [Fact]
+        public void ADateAndANumberTypedIntoEmptyCellsReachTheRow()
+        {
+            DataTable table = new DataTable("Kompetenz");
+            table.Columns.Add("Bis", typeof(object));
+            table.Columns.Add("Nr", typeof(int));
+            table.Rows.Add(DBNull.Value, DBNull.Value);
+            GridEXColumn bis = GridEXColumnHelper.GetGridExColumn("Bis", "Bis", false);
+            bis.EditType = EditType.CalendarCombo;
+            bis.FormatString = "dd.MM.yyyy";
+            GridEXColumn nr = GridEXColumnHelper.GetGridExColumn("Nr", "Nr", false);
+            nr.FormatString = "#########0";
+            CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
+            try
+            {
+                using (Form form = new Form())
+                using (GridExIG grid = new GridExIG())
+                {
+                    form.Controls.Add(grid);
+                    grid.AddColumns(bis, nr);
+                    grid.DataSource = table;
+                    grid.AllowEdit = InheritableBoolean.True;
+                    form.Show();
+                    DataGridView rows = (DataGridView)grid.Controls[0];
+                    foreach (string[] cell in new[] { new[] { "Bis", "30.6.2020" }, new[] { "Nr", "42" } })
+                    {
+                        rows.CurrentCell = rows.Rows[0].Cells[cell[0]];
+                        rows.BeginEdit(true);
+                        EditBoxTests.Tippen(rows.EditingControl, cell[1]);
+                        grid.UpdateData();
+                    }
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = kultur;
+            }
+            Assert.Equal(new object[] { new DateTime(2020, 6, 30), 42 }, table.Rows[0].ItemArray);
         }
     }
 }

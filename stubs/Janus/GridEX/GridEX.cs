@@ -886,9 +886,10 @@ namespace Janus.Windows.GridEX
                     object v;
                     if (c.DropDown.TryGetValue((string)value, out v)) value = v;
                 }
-                else if (value is string && !string.IsNullOrEmpty(c.FormatString) && initial != null && !(initial is string))
+                else if (value is string && !string.IsNullOrEmpty(c.FormatString) && !(initial is string))
                 {
-                    Type t = initial.GetType();
+                    // an empty cell (DBNull, or a new row's) takes a value of the column's kind
+                    Type t = initial != null && initial != DBNull.Value ? initial.GetType() : c.EditType == EditType.CalendarCombo ? typeof(DateTime) : c.Type;
                     try
                     {
                         if (t == typeof(DateTime)) value = DateTime.Parse((string)value, CultureInfo.CurrentCulture);
