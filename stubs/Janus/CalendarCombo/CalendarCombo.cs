@@ -193,8 +193,9 @@ namespace Janus.Windows.CalendarCombo
         }
 
         /// <summary>The date of the typed text within MinDate/MaxDate, DBNull for an empty one where the box allows no date
-        /// (Nullable or ShowNullButton); null while nothing is typed or the text is no such date, which is then put back to
-        /// the shown value as on leave. A new date is taken as the value at once (change events raised, text kept), so
+        /// (Nullable or ShowNullButton); null while nothing is typed or the text is no such date, which in a box holding no
+        /// date is then put back (emptied) as on leave, while a box holding a date keeps the text being typed until it is
+        /// left. A new date is taken as the value at once (change events raised, text kept), so
         /// whoever reads it has seen its change, as with the real combo.</summary>
         private object TextDatum()
         {
@@ -203,7 +204,7 @@ namespace Janus.Windows.CalendarCombo
             if (t.Length == 0) return Nullable || ShowNullButton ? DBNull.Value : null;
             DateTime d;
             if ((!DateTime.TryParseExact(t, Format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) &&
-                 !DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) || d < minDate || d > maxDate) { UpdateText(); return null; }
+                 !DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) || d < minDate || d > maxDate) { if (isNullDate) UpdateText(); return null; }
             if (isNullDate || d != value) Uebernehmen(d);
             return d;
         }
