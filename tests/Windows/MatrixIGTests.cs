@@ -45,5 +45,44 @@ namespace Enterprise.Tests.Windows
                 Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", state());
             }
         }
+
+        /// <summary>Newest date first (items on the 15th of June back to January 2020): right after loading, Von is the
+        /// newest date and all items are shown; a Bis typed before Von's date is set back to the dates it had, each time,
+        /// without moving a day.</summary>
+        [Fact]
+        public void WithTheNewestDateFirstVonIsTheNewestDateAndDatesSetBackKeepTheirDays()
+        {
+            using (Form form = new Form())
+            {
+                MatrixIG matrix = new MatrixIG();
+                form.Controls.Add(matrix);
+                form.Show();
+                MatrixIGItem row = new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderRow);
+                List<MatrixIGItem> items = new List<MatrixIGItem> { row };
+                for (int c = 1; c <= 6; c++)
+                {
+                    MatrixIGItem item = new MatrixIGItem(row, new MatrixIGItem(c, MatrixIGItem.ItemType.HeaderCol));
+                    item.PDate = new DateTime(2020, 7 - c, 15);
+                    items.Add(item.PColParent);
+                    items.Add(item);
+                }
+                matrix.LoadMatrix(items.ToArray());
+                Func<string, CalendarComboIG> box = name => (CalendarComboIG)typeof(MatrixIG).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(matrix);
+                Func<string> state = () =>
+                {
+                    string s = box("ccmbVon").Value.ToString("dd.MM.") + "-" + box("ccmbBis").Value.ToString("dd.MM.") + ":";
+                    foreach (MatrixIGItem item in matrix.GetFor(row, true)) s += " " + item.PDate.ToString("dd.MM.");
+                    return s;
+                };
+                Assert.Equal("15.06.-15.01.: 15.06. 15.05. 15.04. 15.03. 15.02. 15.01.", state());
+
+                EditBoxTests.Tippen(box("ccmbVon").TextBox, "15.04.2020");
+                EditBoxTests.Tippen(box("ccmbBis").TextBox, "10.03.2020");
+                EditBoxTests.Tippen(box("ccmbBis").TextBox, "20.04.2020");
+                EditBoxTests.Tippen(box("ccmbBis").TextBox, "10.03.2020");
+                EditBoxTests.Tippen(box("ccmbBis").TextBox, "20.04.2020");
+                Assert.Equal("15.04.-10.03.: 15.04. 15.03.", state());
+            }
+        }
     }
 }

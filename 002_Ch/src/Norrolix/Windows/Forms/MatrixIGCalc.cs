@@ -604,9 +604,9 @@ namespace Ch.Norrolix.Windows.Forms
 				{
 					SetDate();
 				}
-				// The day count comes from TotalDays, rounded to whole days. It is kept as
+				// The day count is the whole days between the dates, not their times of day. It is kept as
 				// dateDiff, which SetDate uses as the distance between the pickers.
-				System.TimeSpan ts = ccmb1.Value.Subtract(ccmb2.Value);
+				System.TimeSpan ts = ccmb1.Value.Date.Subtract(ccmb2.Value.Date);
 				dateDiff = Convert.ToInt32(ts.TotalDays);
 			}
 			else
@@ -615,7 +615,7 @@ namespace Ch.Norrolix.Windows.Forms
 				{
 					SetDate();
 				}
-				System.TimeSpan ts = ccmb2.Value.Subtract(ccmb1.Value);
+				System.TimeSpan ts = ccmb2.Value.Date.Subtract(ccmb1.Value.Date);
 				dateDiff = Convert.ToInt32(ts.TotalDays);
 			}
 			CheckSlider();
@@ -655,10 +655,10 @@ namespace Ch.Norrolix.Windows.Forms
 		{
 			if (this.mode == SliderMode.DateToDate)
 			{
-				// The slider position is the number of days between the left bound and ccmb1. It
+				// The slider position is the number of days between the left bound and ccmb1's date. It
 				// is made positive so that descending order, which counts back from MaxDate, gives
 				// the same kind of value, and it is clamped to the track bar's range.
-				System.TimeSpan ts = this.PDateLeft.Date.Subtract(ccmb1.Value);
+				System.TimeSpan ts = this.PDateLeft.Date.Subtract(ccmb1.Value.Date);
 				int val = Convert.ToInt32(ts.TotalDays);
 				val = MakePositiv(val);
 				// Minimum
