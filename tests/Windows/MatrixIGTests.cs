@@ -16,33 +16,14 @@ namespace Enterprise.Tests.Windows
         {
             using (Form form = new Form())
             {
-                MatrixIG matrix = new MatrixIG();
-                form.Controls.Add(matrix);
-                form.Show();
-                matrix.PSliderSort = SortOrder.Ascending;
-                MatrixIGItem row = new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderRow);
-                List<MatrixIGItem> items = new List<MatrixIGItem> { row };
-                for (int c = 1; c <= 6; c++)
-                {
-                    MatrixIGItem item = new MatrixIGItem(row, new MatrixIGItem(c, MatrixIGItem.ItemType.HeaderCol));
-                    item.PDate = new DateTime(2020, c, 15);
-                    items.Add(item.PColParent);
-                    items.Add(item);
-                }
-                matrix.LoadMatrix(items.ToArray());
-                Func<string, CalendarComboIG> box = name => (CalendarComboIG)typeof(MatrixIG).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(matrix);
-                Func<string> state = () =>
-                {
-                    string s = box("ccmbVon").Value.ToString("dd.MM.") + "-" + box("ccmbBis").Value.ToString("dd.MM.") + ":";
-                    foreach (MatrixIGItem item in matrix.GetFor(row, true)) s += " " + item.PDate.ToString("dd.MM.");
-                    return s;
-                };
+                MatrixIGItem row;
+                MatrixIG matrix = Laden(form, true, out row);
 
-                EditBoxTests.Tippen(box("ccmbVon").TextBox, "15.02.2020");
-                EditBoxTests.Tippen(box("ccmbBis").TextBox, "20.04.2020");
-                Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", state());
-                EditBoxTests.Tippen(box("ccmbVon").TextBox, "01.05.2020");
-                Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", state());
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbVon").TextBox, "15.02.2020");
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbBis").TextBox, "20.04.2020");
+                Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", Stand(matrix, row));
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbVon").TextBox, "01.05.2020");
+                Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", Stand(matrix, row));
             }
         }
 
@@ -53,31 +34,16 @@ namespace Enterprise.Tests.Windows
         {
             using (Form form = new Form())
             {
-                MatrixIG matrix = new MatrixIG();
-                form.Controls.Add(matrix);
-                form.Show();
-                matrix.PSliderSort = SortOrder.Ascending;
-                MatrixIGItem row = new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderRow);
-                List<MatrixIGItem> items = new List<MatrixIGItem> { row };
-                for (int c = 1; c <= 6; c++)
-                {
-                    MatrixIGItem item = new MatrixIGItem(row, new MatrixIGItem(c, MatrixIGItem.ItemType.HeaderCol));
-                    item.PDate = new DateTime(2020, c, 15);
-                    items.Add(item.PColParent);
-                    items.Add(item);
-                }
-                matrix.LoadMatrix(items.ToArray());
-                Func<string, Control> feld = name => (Control)typeof(MatrixIG).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(matrix);
-                CalendarComboIG von = (CalendarComboIG)feld("ccmbVon");
+                MatrixIGItem row;
+                MatrixIG matrix = Laden(form, true, out row);
+                CalendarComboIG von = Feld<CalendarComboIG>(matrix, "ccmbVon");
 
                 EditBoxTests.Tippen(von.TextBox, "15.0");
-                typeof(Control).GetMethod("OnMouseHover", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(feld("tbSlide"), new object[] { EventArgs.Empty });
+                typeof(Control).GetMethod("OnMouseHover", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Feld<Control>(matrix, "tbSlide"), new object[] { EventArgs.Empty });
                 foreach (char c in "4.2020")
                     typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(von.TextBox, new object[] { Message.Create(von.TextBox.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
-                ((CalendarComboIG)feld("ccmbBis")).TextBox.Focus();
-                string s = von.Value.ToString("dd.MM.yyyy") + ":";
-                foreach (MatrixIGItem item in matrix.GetFor(row, true)) s += " " + item.PDate.ToString("dd.MM.");
-                Assert.Equal("15.04.2020: 15.04. 15.05. 15.06.", s);
+                Feld<CalendarComboIG>(matrix, "ccmbBis").TextBox.Focus();
+                Assert.Equal("15.04.-15.06.: 15.04. 15.05. 15.06.", Stand(matrix, row));
             }
         }
 
@@ -89,35 +55,50 @@ namespace Enterprise.Tests.Windows
         {
             using (Form form = new Form())
             {
-                MatrixIG matrix = new MatrixIG();
-                form.Controls.Add(matrix);
-                form.Show();
-                MatrixIGItem row = new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderRow);
-                List<MatrixIGItem> items = new List<MatrixIGItem> { row };
-                for (int c = 1; c <= 6; c++)
-                {
-                    MatrixIGItem item = new MatrixIGItem(row, new MatrixIGItem(c, MatrixIGItem.ItemType.HeaderCol));
-                    item.PDate = new DateTime(2020, 7 - c, 15);
-                    items.Add(item.PColParent);
-                    items.Add(item);
-                }
-                matrix.LoadMatrix(items.ToArray());
-                Func<string, CalendarComboIG> box = name => (CalendarComboIG)typeof(MatrixIG).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(matrix);
-                Func<string> state = () =>
-                {
-                    string s = box("ccmbVon").Value.ToString("dd.MM.") + "-" + box("ccmbBis").Value.ToString("dd.MM.") + ":";
-                    foreach (MatrixIGItem item in matrix.GetFor(row, true)) s += " " + item.PDate.ToString("dd.MM.");
-                    return s;
-                };
-                Assert.Equal("15.06.-15.01.: 15.06. 15.05. 15.04. 15.03. 15.02. 15.01.", state());
+                MatrixIGItem row;
+                MatrixIG matrix = Laden(form, false, out row);
+                Assert.Equal("15.06.-15.01.: 15.06. 15.05. 15.04. 15.03. 15.02. 15.01.", Stand(matrix, row));
 
-                EditBoxTests.Tippen(box("ccmbVon").TextBox, "15.04.2020");
-                EditBoxTests.Tippen(box("ccmbBis").TextBox, "10.03.2020");
-                EditBoxTests.Tippen(box("ccmbBis").TextBox, "20.04.2020");
-                EditBoxTests.Tippen(box("ccmbBis").TextBox, "10.03.2020");
-                EditBoxTests.Tippen(box("ccmbBis").TextBox, "20.04.2020");
-                Assert.Equal("15.04.-10.03.: 15.04. 15.03.", state());
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbVon").TextBox, "15.04.2020");
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbBis").TextBox, "10.03.2020");
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbBis").TextBox, "20.04.2020");
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbBis").TextBox, "10.03.2020");
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbBis").TextBox, "20.04.2020");
+                Assert.Equal("15.04.-10.03.: 15.04. 15.03.", Stand(matrix, row));
             }
+        }
+
+        /// <summary>Shows a MatrixIG with one row of items on the 15th of January to June 2020, oldest or newest first.</summary>
+        private static MatrixIG Laden(Form form, bool pAeltesteZuerst, out MatrixIGItem row)
+        {
+            MatrixIG matrix = new MatrixIG();
+            form.Controls.Add(matrix);
+            form.Show();
+            if (pAeltesteZuerst) matrix.PSliderSort = SortOrder.Ascending;
+            row = new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderRow);
+            List<MatrixIGItem> items = new List<MatrixIGItem> { row };
+            for (int c = 1; c <= 6; c++)
+            {
+                MatrixIGItem item = new MatrixIGItem(row, new MatrixIGItem(c, MatrixIGItem.ItemType.HeaderCol));
+                item.PDate = new DateTime(2020, pAeltesteZuerst ? c : 7 - c, 15);
+                items.Add(item.PColParent);
+                items.Add(item);
+            }
+            matrix.LoadMatrix(items.ToArray());
+            return matrix;
+        }
+
+        private static T Feld<T>(MatrixIG matrix, string name)
+        {
+            return (T)typeof(MatrixIG).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(matrix);
+        }
+
+        /// <summary>Von-Bis and the dates of the items shown.</summary>
+        private static string Stand(MatrixIG matrix, MatrixIGItem row)
+        {
+            string s = Feld<CalendarComboIG>(matrix, "ccmbVon").Value.ToString("dd.MM.") + "-" + Feld<CalendarComboIG>(matrix, "ccmbBis").Value.ToString("dd.MM.") + ":";
+            foreach (MatrixIGItem item in matrix.GetFor(row, true)) s += " " + item.PDate.ToString("dd.MM.");
+            return s;
         }
     }
 }
