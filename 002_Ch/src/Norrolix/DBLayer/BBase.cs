@@ -1140,9 +1140,9 @@ namespace Ch.Norrolix.DBLayer
 		/// </summary>
 		public void RejectAllChanges(bool pRemoveNewMainObject)
         {
-            // For a container, sub-BOs with a new main object are dropped before their changes are
-            // undone.
-            if (PIsContainer)
+            // For a container, when pRemoveNewMainObject is set, sub-BOs with a new main object are
+            // dropped before their changes are undone.
+            if (PIsContainer && pRemoveNewMainObject)
             {
                 foreach (Object obj in PSubObjectList)
                 {
