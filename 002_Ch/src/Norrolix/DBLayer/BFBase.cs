@@ -39,14 +39,16 @@ namespace Ch.Norrolix.DBLayer
         public BOBase GetBO(int pPos)
         {
             // Remembers the index so PDataRowPosition needs no search after a lookup by position.
-            pos = pPos;
             DataRow tmp = PMainTable.Rows[pPos];
-            return GetBO(tmp);
+            BOBase bo = GetBO(tmp);
+            pos = pPos;
+            return bo;
         }
         public BOBase GetBO(DataRow pDataRow)
 		{
 			// The last row and object are kept; RejectChanges rolls back only this most recent
 			// object.
+			pos = -1;
 			dataRow = pDataRow;
 			saveBo = DoGetBO(pDataRow);
 
