@@ -46,13 +46,15 @@ namespace Ch.Norrolix.DBLayer
         public BOBase GetBO(int pPos)
         {
             // Remembers the index so PDataRowPosition needs no search afterwards.
-            pos = pPos;
             DataRow tmp = PMainTable.Rows[pPos];
-            return GetBO(tmp);
+            dataRow = tmp;
+            pos = pPos;
+            return DoGetBO(tmp);
         }
 		public BOBase GetBO(DataRow pDataRow)
 		{
 			dataRow = pDataRow;
+			pos = -1;
 			return DoGetBO(pDataRow);
 		}
 		protected abstract BOBase DoGetBO(DataRow pDataRow);
