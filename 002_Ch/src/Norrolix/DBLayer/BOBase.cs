@@ -345,7 +345,7 @@ namespace Ch.Norrolix.DBLayer
                 {
                     PInternalValidation = true;
                     Validate();
-                    if (PHasMessages == true)
+                    if (pWithoutWarnings ? PMessages.PHasErrorLevelAndHigherMessages : PHasMessages == true)
                     {
                         validationDone = false;
                         return false;
@@ -358,7 +358,10 @@ namespace Ch.Norrolix.DBLayer
 
                 if (PIsContainer == true)
                 {
-                    SaveContainer();
+                    if (!SaveContainer())
+                    {
+                        throw new Exception(PMessages.PMessagesString);
+                    }
                 }
                 else
                 {
@@ -797,8 +800,8 @@ namespace Ch.Norrolix.DBLayer
 
             DoUpdate();
 
-            // Unlike Insert, the sub-objects here are saved without first being given this
-            // object's handler.
+            // As in Insert, the sub-objects here are given this object's handler before they
+            // are saved.
             if (PAutoSubBOSave == true)
             {
                 foreach (object obj in this.PSubObjectList)
@@ -806,6 +809,7 @@ namespace Ch.Norrolix.DBLayer
                     if (obj is BOBase)
                     {
                         BOBase bo = ((BOBase)(obj));
+                        bo.UseThisHandler(this.PHandler);
                         bo.Save(this.PDataInterface);
                     }
                 }
