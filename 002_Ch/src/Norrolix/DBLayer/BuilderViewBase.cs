@@ -1189,7 +1189,7 @@ namespace Ch.Norrolix.DBLayer
                     // child columns stay paired by index.
                     foreach (string myColumnName in pParentColumns)
                     {
-                        if (ColumnExists(myMasterTable, myColumnName))
+                        if (DataHelper.ColumnExists(myMasterTable, myColumnName))
                             myMasterColumnList[j] = myMasterTable.Columns[myColumnName];
                         j++;
                     }
@@ -1198,7 +1198,7 @@ namespace Ch.Norrolix.DBLayer
                     j = 0;
                     foreach (string myColumnName in pChildColumns)
                     {
-                        if (ColumnExists(myChildTable, myColumnName))
+                        if (DataHelper.ColumnExists(myChildTable, myColumnName))
                             myDetailColumnList[j] = myChildTable.Columns[myColumnName];
                         j++;
                     }
