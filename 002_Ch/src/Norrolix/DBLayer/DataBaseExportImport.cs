@@ -529,7 +529,8 @@ namespace Ch.Norrolix.DBLayer
             catch (Exception ex)
             {
                 LoggerIG.FatalEx(this, ex);
-                WriteFatalToLog(this, "", aktEID);
+                if (aktEID != null)
+                    WriteFatalToLog(this, "", aktEID);
                 PStatus = ImportStatus.Failed;
             }
 
@@ -569,11 +570,15 @@ namespace Ch.Norrolix.DBLayer
 
                     CreateSummary();
 
-                    // Only a transaction opened by this method is committed here. A transaction
-                    // that existed before is left for its owner.
+                    // Only a transaction opened by this method is committed here, and only while
+                    // the status is OK; otherwise it is rolled back. A transaction that existed
+                    // before is left for its owner.
                     if (hasBGTransaction && PDataBaseHandler.PHasTransaction)
                     {
-                        PDataBaseHandler.Commit();
+                        if (PStatusOK)
+                            PDataBaseHandler.Commit();
+                        else
+                            PDataBaseHandler.Rollback();
                     }
                 }
                 catch (IGCancelException)
@@ -1633,13 +1638,19 @@ namespace Ch.Norrolix.DBLayer
                         PDataBaseHandler.PSuspendCommit = false;
                         try
                         {
-                            // A failing commit is swallowed. The data-imported flag and the last
-                            // import date are set only when the commit does not throw.
+                            // A failing commit is logged and sets the status to Failed. The
+                            // data-imported flag and the last import date are set only when the
+                            // commit does not throw.
                             PDataBaseHandler.Commit();
                             PReturnStatus.PDataImported = true;
                             DBUpdaterImporterInfo.SetLastImportDate(PDataBaseHandler, this.GetType(), saveDate);
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            LoggerIG.FatalEx(this, ex);
+                            PStatus = ImportStatus.Failed;
+                            PReturnStatus.PMessage = ex.Message;
+                        }
                     }
                 }
                 else
