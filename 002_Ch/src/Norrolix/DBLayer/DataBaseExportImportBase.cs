@@ -1450,8 +1450,8 @@ namespace Ch.Norrolix.DBLayer
 				//for import error-messages in backup_filename include the import file
 				aktImportFileName = fileInfo.FullName;
 
-				// A read error is only logged. The import goes on with the empty or partly read
-				// DataSet, which then matches no import type and gives None.
+				// A read error is logged and ends the import with Failed, so the file is handled as
+				// for any failed import.
 				try
 				{
 					using(XmlReader xmlReader = XmlReader.Create(fileInfo.FullName, GetSafeXmlReaderSettings()))
@@ -1461,6 +1461,8 @@ namespace Ch.Norrolix.DBLayer
 				}catch(Exception e)
 				{
 					LoggerIG.FatalEx(typeof(DataBaseExportImport), e);
+					aktImportFileName = null;
+					retStatus = ImportStatus.Failed;
 				}
 				finally
 				{
@@ -1471,7 +1473,8 @@ namespace Ch.Norrolix.DBLayer
 				// Every result other than Failed or Cancelled moves the file without asking,
 				// including None. Example: "a.xml" becomes "a.xmlImported".
 				string movePref = "Imported";
-				retStatus = ImportFromDataSet(dataSet);
+				if(retStatus != ImportStatus.Failed)
+					retStatus = ImportFromDataSet(dataSet);
 
 				if(retStatus == ImportStatus.Failed)
 				{
@@ -1745,6 +1748,7 @@ namespace Ch.Norrolix.DBLayer
 					if(PTableOrderList.Contains(tableName))
 					{
 						PTableOrderList.Remove(tableName);
+						exportList.Remove(tableName);
 					}
 
 					// The first table is never removed while the order list is still empty, so it
