@@ -595,8 +595,14 @@ namespace Ch.Norrolix.DBLayer
                     bool oldSusp;
                     oldSusp = suspendClose;
                     suspendClose = true;
-                    DataBaseFactory.SetApplicationRole(this,conn);
-                    suspendClose=oldSusp;
+                    try
+                    {
+                        DataBaseFactory.SetApplicationRole(this,conn);
+                    }
+                    finally
+                    {
+                        suspendClose=oldSusp;
+                    }
                     if (PIsMSSql)
                     {
                         oldSusp = suspendClose;
@@ -604,9 +610,15 @@ namespace Ch.Norrolix.DBLayer
                         // On SQL Server every new physical connection gets the same session
                         // options. The row-count messages stay on, and concatenating NULL with a
                         // string yields the string rather than NULL.
-                        DataBaseFactory.ExecuteCommand(this, "SET NOCOUNT OFF ");
-                        DataBaseFactory.ExecuteCommand(this, "SET CONCAT_NULL_YIELDS_NULL OFF ");
-                        suspendClose = oldSusp;
+                        try
+                        {
+                            DataBaseFactory.ExecuteCommand(this, "SET NOCOUNT OFF ");
+                            DataBaseFactory.ExecuteCommand(this, "SET CONCAT_NULL_YIELDS_NULL OFF ");
+                        }
+                        finally
+                        {
+                            suspendClose = oldSusp;
+                        }
 
                     }
                 }
@@ -727,6 +739,7 @@ namespace Ch.Norrolix.DBLayer
             // dieser Reader kann in einem vorherigen Abarbeitungsschritt nicht mehr ordentlich geschlossen werden
             // da das Schliessen des Handler durch eine Exception im vorhergehenden Code verhindert wird!
             // die Close-Methode wird ständig im Destruktor aufgerufen.
+            DBHandlerHolder curHolder = null;
             try
             {
                 // Holders are released before the connection is closed. A holder's DelegateClose
@@ -737,6 +750,7 @@ namespace Ch.Norrolix.DBLayer
                 {
                     foreach (DBHandlerHolder dbHolder in new ArrayList(PHolderList))
                     {
+                        curHolder = dbHolder;
                         bool retValue = dbHolder.DelegateClose();
                         if (retValue)
                         {
@@ -749,8 +763,12 @@ namespace Ch.Norrolix.DBLayer
             }
             catch
             {
-                // If a holder throws, Close is called again with default arguments, which repeats
-                // the holder loop on the holders still in the list.
+                // If a holder throws, it is dropped from the list and Close is called again with
+                // default arguments, which repeats the holder loop on the holders still in the list.
+                lock (PHolderList)
+                {
+                    PHolderList.Remove(curHolder);
+                }
                 Close();
             }
 
