@@ -1242,12 +1242,11 @@ namespace Ch.Norrolix.DBLayer
 
             // The empty-value warning suppresses the old-is-newer check. lblMsg2 and the repeat
             // panels rely on at most one of the two being set here.
-            if (canReturn && this.dbidi.PShowIfNewIsEmpty)
+            if (this.dbidi.PShowIfNewIsEmpty)
             {
                 if (newIsEmpty)
                 {
                     this.newerIsEmpty = true;
-                    canReturn = true;
                 }
             }
 
