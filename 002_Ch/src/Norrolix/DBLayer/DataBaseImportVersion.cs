@@ -240,12 +240,13 @@ namespace Ch.Norrolix.DBLayer {
 			foreach (VersionImport version in versions) {
 				if (firstVersion != null) {
 					if (firstVersion.PVersion != version.PPrevVersion) {
-						string msg = "Informationen zur Version: " + version.PPrevVersion.ToString() + " fehlen.\n\nUpgrade kann nicht durchgeführt werden.";
+						string msg = "Informationen zur Version: " + version.PPrevVersion + " fehlen.\n\nUpgrade kann nicht durchgeführt werden.";
                         MessageBox.Show(msg, "Schwerer Fehler");
 						returnStatus.PStatus = DataBaseExportImportBase.ImportStatus.Failed;
 						return returnStatus;
 					}
 				}
+				firstVersion = version;
 			}
 
 			return DataBaseImportVersion.Import((VersionImport[])versions.ToArray(typeof(VersionImport)), true);
@@ -494,6 +495,7 @@ namespace Ch.Norrolix.DBLayer {
 						if ( !finalStatus.PStatusOK ) { break; }
 						ie.PDataBaseHandler.PConnectionStringHandler.PTimeout = 0;
 						ie.UpdateSchema(file, true, true);
+						finalStatus.PStatus = ie.PStatus;
 					}
 					beginned.Add(importer.PSchema.FullName);
 					ie.PProgressBarClose();
@@ -529,6 +531,7 @@ namespace Ch.Norrolix.DBLayer {
 		/// </summary>
 		private static DataBaseExportImportBase.ImportStatus Commit(DataBaseExportImport[] pImporters, bool pRollback) {
 			bool hasError = false;
+			bool commitFailed = false;
 
 			foreach (DataBaseExportImport import in pImporters) {
 				DataBaseHandler dbHandler = import.PDataBaseHandler;
@@ -552,6 +555,7 @@ namespace Ch.Norrolix.DBLayer {
 					catch (Exception ex) {
 						LoggerIG.FatalEx(import, ex);
 						DataBaseImportVersion.Commit(new DataBaseExportImport[] {import}, true);
+						commitFailed = true;
 					}
 				}
 			}
@@ -559,7 +563,7 @@ namespace Ch.Norrolix.DBLayer {
 			if (pRollback) {
 				return DataBaseExportImportBase.ImportStatus.Cancelled;
 			}
-			if (hasError) {
+			if (hasError || commitFailed) {
 				return DataBaseExportImportBase.ImportStatus.Failed;
 			}
 			
