@@ -347,6 +347,7 @@ namespace Ch.Norrolix.DBLayer
                     }
                     foreach (ColumnInfo ci in sortedCols.Values)
                     {
+                        if (pDataTable.Columns.Contains(pPrefix + ci.PColumnName)) continue;
                         pDataTable.Columns.Add(new DataColumn(pPrefix + ci.PColumnName, ci.PColumnType));
                     }
                 }
@@ -1483,6 +1484,8 @@ namespace Ch.Norrolix.DBLayer
             public ColumnInfo Add(ColumnInfo pColumnInfo)
             {
                 List.Add(pColumnInfo);
+                cnList = null;
+                pnList = null;
                 return pColumnInfo;
             }
             public void AddRange(ColumnInfoCollection pCollection)
@@ -1505,6 +1508,8 @@ namespace Ch.Norrolix.DBLayer
                 }
 
                 List.Insert(PIndex, pColumnInfo);
+                cnList = null;
+                pnList = null;
                 return pColumnInfo;
             }
 
@@ -1513,6 +1518,8 @@ namespace Ch.Norrolix.DBLayer
                 if (this.Find(pColumnInfo.PColumnName) != null)
                 {
                     List.Remove(pColumnInfo);
+                    cnList = null;
+                    pnList = null;
                 }
             }
             public ColumnInfoCollection Clone()
