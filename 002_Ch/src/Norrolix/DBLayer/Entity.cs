@@ -306,7 +306,7 @@ namespace Ch.Norrolix.DBLayer
             e.PIsViewSelected = PIsViewSelected;
             e.PDataRowPrefix = PDataRowPrefix;
             e.disableNumerator = disableNumerator;
-            e.dataOld = dataOld;
+            e.dataOld = dataOld == null ? null : new Dictionary<int, object>(dataOld);
             e.initDefaultValues = true;
             return e;
         }
@@ -1507,9 +1507,9 @@ namespace Ch.Norrolix.DBLayer
             foreach (ColumnInfo ci in cols.Values)
             {
                 _data[ci.PIndex] = dr.GetValue(ci.PColumnName, null);
-                partialColumns[ci.PColumnName.ToLower()] = ci.PIndex;
+                if (partialColumns != null) partialColumns[ci.PColumnName.ToLower()] = ci.PIndex;
             }
-            if (partialColumns.Count == PTableInfo.PColumnInfos.GetDBColumns().Count)
+            if (partialColumns != null && partialColumns.Count == PTableInfo.PColumnInfos.GetDBColumns().Count)
             {
                 //alle sind geladen, auch die fehlenden die noch nicht geladen sind
                 SetSaveProtected(ProtectReason.None);
@@ -2878,7 +2878,7 @@ namespace Ch.Norrolix.DBLayer
         {
             List<PropChanges> changes = new List<PropChanges>();
 
-            foreach (KeyValuePair<int, object> pair in dataOld)
+            foreach (KeyValuePair<int, object> pair in dataOld ?? new Dictionary<int, object>())
             {
                 string propName = PTableInfo.PColumnInfos.Find(pair.Key).PColumnName;
 
