@@ -194,15 +194,14 @@ namespace Ch.Norrolix.DBLayer
 
             Entity.TableInfo tableInfo = this.PTableInfo;
             // Works on a copy, so the set's own table is not changed. Entities are looked up by
-            // row position in the original, and GetEntity counts positions in the filtered view,
-            // so the pairing holds only while no filter is set.
+            // row position in the original table, regardless of any filter.
             DataTable dt = this.PTable.Copy();
 
             Dictionary<DataRow, Entity> entities = new Dictionary<DataRow, Entity>();
             foreach (DataRow sr in dt.Rows)
             {
                 int i = dt.Rows.IndexOf(sr);
-                Entity e = GetEntity(i);
+                Entity e = GetEntityAtTableIndex(i);
                 entities[sr] = e;
             }
 
@@ -555,9 +554,9 @@ namespace Ch.Norrolix.DBLayer
                 {
                     pProgBar.PerformStep();
                 }
-                // GetRowIndex is a table index, but GetEntity uses it as a view index; the two
-                // agree only while no filter is set.
-                Entity e = GetEntity(GetRowIndex(dr));
+                // GetRowIndex is a table index, so the entity is looked up by table position,
+                // regardless of any filter.
+                Entity e = GetEntityAtTableIndex(GetRowIndex(dr));
                 e.UpdateDataRow(dr, "", pIncludeVirtualColumns);
             }
         }
@@ -1291,6 +1290,20 @@ namespace Ch.Norrolix.DBLayer
             }
         }
 
+        private Entity GetEntityAtTableIndex(int pTableIndex)
+        {
+            BindingSource savedFilter = filter;
+            filter = null;
+            try
+            {
+                return GetEntity(pTableIndex);
+            }
+            finally
+            {
+                filter = savedFilter;
+            }
+        }
+
         /// <summary>
         /// Unlike GetEntity(int), this never throws to the caller and returns null on an empty set.
         /// With pReturnNewObject it hands back a fresh, unattached entity instead of null.
@@ -1823,9 +1836,14 @@ namespace Ch.Norrolix.DBLayer
                     {
                         try
                         {
-                            // pEnvelope is simply put on both sides of the value. Quote characters
-                            // inside the value are not escaped.
-                            val[pEnvelope + ci.GetPropertyValue(e).ToString() + pEnvelope] = null;
+                            // pEnvelope is simply put on both sides of the value. Envelope
+                            // characters inside the value are doubled.
+                            string sv = ci.GetPropertyValue(e).ToString();
+                            if (!string.IsNullOrEmpty(pEnvelope))
+                            {
+                                sv = sv.Replace(pEnvelope, pEnvelope + pEnvelope);
+                            }
+                            val[pEnvelope + sv + pEnvelope] = null;
                         }
                         catch
                         {
