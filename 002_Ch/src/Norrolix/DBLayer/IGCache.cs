@@ -589,6 +589,7 @@ namespace Ch.Norrolix.DBLayer
                     RemoveEntity(pEntity);
                     break;
                 case IGCacheTyp.TimeCache:
+                    rowCount.Clear();
                     keys.Clear();
                     datasets.Clear(); RemoveEntity(pEntity);
                     break;
