@@ -1046,7 +1046,7 @@ namespace Ch.Norrolix.DBLayer.Updater
             {
 
                 CommonLib.LoggerIG.FatalEx(this, err);
-                status.PMessage = err.Message;
+                status = new DBUpdaterStatus(false, err.Message);
                 SetLogInfo(status);
                 // During shutdown no dialogs are shown. The error is only logged and recorded in
                 // the status.
@@ -2516,9 +2516,9 @@ namespace Ch.Norrolix.DBLayer.Updater
                     DBUpdaterTable du = null;
                     string sql = "select next_nr from NUMMERATOR where FILE_NAME = @pTable";
                     System.Data.IDbCommand dbCmd = DataBaseFactory.CreateTextCommand(PALDataBaseHandler, sql);
-                    // The lookup and both writes use pTable, not the adjusted table value, so the
-                    // DOSSIER_ALG mapping above has no effect on which row is read or written.
-                    DataBaseFactory.AddParameter(dbCmd, PALDataBaseHandler, "pTable", pTable, false);
+                    // The lookup and both writes use the adjusted table value, so a DOSSIER_ALG
+                    // key reads and writes the DOSSIER counter row.
+                    DataBaseFactory.AddParameter(dbCmd, PALDataBaseHandler, "pTable", table, false);
                     CommonLib.DataRowReader dr = DataBaseFactory.GetResult(PALDataBaseHandler, dbCmd);
                     if (!dr.PHasRow)
                     {
@@ -2545,7 +2545,7 @@ namespace Ch.Norrolix.DBLayer.Updater
                             }
                         }
                         du = FindTable(PALDataBaseHandler, c._TableName);
-                        du.SetParam(c.FILE_NAME, pTable);
+                        du.SetParam(c.FILE_NAME, table);
                         du.SetParam(c.NEXT_NR, ret + 1);
                         du.SetParam(c.FILE_NR, fileNr);
                         du.SetParam(c.ERF_USER, Services.LoginUser.PUserInfo.PBenutzerID);
@@ -2557,7 +2557,7 @@ namespace Ch.Norrolix.DBLayer.Updater
                         ret = dr.GetInt32(0, -1);
                         du = FindTable(PALDataBaseHandler, c._TableName);
                         du.SetParam(c.NEXT_NR, ret + 1);
-                        du.SetParamWhere(c.FILE_NAME, pTable);
+                        du.SetParamWhere(c.FILE_NAME, table);
                         du.UpdateParam(string.Format(" WHERE {0} = @{0}", c.FILE_NAME));
                     }
                     break;
