@@ -846,6 +846,7 @@ namespace Ch.Norrolix.DBLayer.Updater
             if (PHandler.PIsMSSql && StringHandler.IsFilled(pCheck.PCollation))
             {
                 collation = pCheck.PCollation;
+                collationid = pCheck.PCollationID;
                 LoggerIG.Info(this, "Table/Column: {0}/{1} Collate: '{2}' to Database-Default", PTableName, PName, pCheck.PCollation);
                 return true;
             }
