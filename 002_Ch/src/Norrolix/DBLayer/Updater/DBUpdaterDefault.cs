@@ -21,6 +21,7 @@ namespace Ch.Norrolix.DBLayer.Updater {
         //---------------------------------------------------- 
         internal DBUpdaterDefault(DataBaseHandler pHandler, string pTabName, string pName, string pDefault)
             : base(pHandler, pTabName, pName) {
+            defaultValue = pDefault;
         }
 
         //---------------------------------------------------- 
