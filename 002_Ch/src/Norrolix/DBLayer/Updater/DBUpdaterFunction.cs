@@ -109,6 +109,7 @@ namespace Ch.Norrolix.DBLayer.Updater {
                 targetCode = targetCode.Replace(" ", "").Replace("[", "").Replace("]", "").ToLower();
 
                 if (!pcode.Equals(targetCode)) {
+                    Drop();
                     Create();
                 }
             }
