@@ -209,8 +209,9 @@ namespace Ch.Norrolix.DBLayer.Updater
                     }
                     else
                     {
-                        // aWriter.PRow is not moved to row here, so checkDate goes to whatever row
-                        // the writer last held, not necessarily the one just compared.
+                        // aWriter.PRow is moved to row here, so checkDate goes to the entry just
+                        // compared.
+                        aWriter.PRow = row.PRow;
                         aWriter.SetString("checkDate", DateTime.Now.ToString());
                     }
                 }
