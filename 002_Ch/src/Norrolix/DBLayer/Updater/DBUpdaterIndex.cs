@@ -149,7 +149,7 @@ namespace Ch.Norrolix.DBLayer.Updater
                 }
                 try
                 {
-                    // Keeps the UI responsive while the DDL runs; a create error is swallowed and
+                    // Keeps the UI responsive while the DDL runs; a create error is logged and
                     // Create still returns a plain status.
                     Application.DoEvents();
                     Cursor.Current = Cursors.WaitCursor;
@@ -159,8 +159,9 @@ namespace Ch.Norrolix.DBLayer.Updater
                     LoggerIG.Info(this, "Create: " + PName, LoggerIG.Priority.INFO);
                     ExecuteCommand(PCode);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    LoggerIG.ErrorEx(this, ex, LoggerIG.Priority.ERROR);
                 }
                 finally 
                 {
