@@ -320,7 +320,7 @@ namespace Ch.Norrolix.DBLayer.Updater
         internal override DBUpdaterStatus  Drop()
         {
             DBUpdaterPK pk = PPKOnDB;
-            if (pk != null && pk.PName.Equals(PName))
+            if (pk != null && pk.PName.Equals(PName, StringComparison.OrdinalIgnoreCase))
             {
                 pk.Drop();
             }
