@@ -199,7 +199,7 @@ namespace Ch.Norrolix.DBLayer.Updater
     {
       // Cached table infos are reset for any statement that is not a plain create/alter, or that
       // contains "drop ". Tables handle their own caches.
-      if (!(!pSqlText.ToLower().StartsWith("create ") && !pSqlText.ToLower().StartsWith("alter ")) ||
+      if ((!pSqlText.ToLower().StartsWith("create ") && !pSqlText.ToLower().StartsWith("alter ")) ||
           pSqlText.ToLower().Contains("drop "))
       {
         if (!(this is DBUpdaterTable))
@@ -379,7 +379,7 @@ namespace Ch.Norrolix.DBLayer.Updater
         }
         else
         {
-          sqlString = string.Format("SELECT name FROM {0}sysobjects WHERE xtype='{1}' and name = '{2}'", GetDBO(), PObjTypValue, PName);
+          sqlString = string.Format("SELECT name FROM {0}sysobjects WHERE xtype='{1}' and name = '{2}'", GetDBO(), (this is DBUpdaterConstraint) ? "C" : PObjTypValue, PName);
           // A "#temp" object counts as existing only if a zero-row select on it succeeds.
           if (PName.Equals("#temp")) // temp shows as existing, but cannot be read. It should be dropped.
           {
