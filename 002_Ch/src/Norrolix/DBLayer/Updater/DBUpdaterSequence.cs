@@ -126,7 +126,7 @@ namespace Ch.Norrolix.DBLayer.Updater
         }
 
         /// <summary>
-        /// Start value for a new sequence. Example: max key 41 gives 41, an empty table gives 1,
+        /// Start value for a new sequence. Example: max key 41 gives 42, an empty table gives 1,
         /// and no increment column gives 1.
         /// </summary>
         private long GetMaxCount()
@@ -159,11 +159,11 @@ namespace Ch.Norrolix.DBLayer.Updater
             long InckrementFieldMaxValue = 0;
             if (reader.PHasRow)
             {
-                // A row holding a null MAX reads as 1.
-                InckrementFieldMaxValue = reader.GetInt64(0, 1L);
+                // A row holding a null MAX reads as 0.
+                InckrementFieldMaxValue = reader.GetInt64(0, 0L);
             }
             // Never below 1, even for negative or zero keys.
-            return Math.Max (1L, InckrementFieldMaxValue);
+            return Math.Max (1L, InckrementFieldMaxValue + 1);
         }
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace Ch.Norrolix.DBLayer.Updater
         /// </summary>
         private void CheckMaxCount()
         {
-            if ((this.PTyp != SeqTyp.Incr_Seq))
+            if ((this.PTyp != SeqTyp.Incr_Seq) || !PHandler.PIsOracle)
             {
             }
             else
