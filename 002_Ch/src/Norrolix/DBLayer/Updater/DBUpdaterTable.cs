@@ -759,7 +759,10 @@ namespace Ch.Norrolix.DBLayer.Updater
 			Dictionary<SqlDbType, Type> dict = new Dictionary<SqlDbType, Type>();
 			foreach (string name in Enum.GetNames(typeof(DbType)))
 			{
-				Type sqltype = (Type)Enum.Parse(typeof(Type), name, false);
+				Type sqltype = Type.GetType("System." + name, false);
+				// A type that SqlClient cannot map (SByte, UInt16, ...) would land on the default
+				// NVarChar, so it is skipped.
+				if (sqltype == null || new System.Data.SqlClient.SqlParameter("p", GetDBType(sqltype)).DbType.ToString() != name) { continue; }
 				dict[GetDBType(sqltype)] = sqltype;
 			}
 
@@ -979,6 +982,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 			}
 			catch (Exception ex)
 			{
+				temp = null;
 				throw new Exception(String.Format("Table: {0} Code: {1}\n\n{2}", PName, sql, ex.ToString()));
 			}
 			finally
@@ -993,8 +997,8 @@ namespace Ch.Norrolix.DBLayer.Updater
 			    }
 				if (temp != null)
 				{
-					// Runs even when the insert fails, so the temporary table is dropped and its
-					// data is lost in that case.
+					// Skipped when the insert fails, because the catch block clears temp, so the
+					// temporary table and its data are kept in that case.
 					temp.Drop();
 
 					temp = null;
@@ -1066,20 +1070,21 @@ namespace Ch.Norrolix.DBLayer.Updater
 		{
 			DBUpdaterStatus status = new DBUpdaterStatus();
 
-			// A transaction is opened only when none is running, but commit or rollback is always
-			// done here, also on a transaction the caller started.
-			if (!pHandler.PHasTransaction)
+			// A transaction is opened only when none is running, and only that transaction is
+			// committed or rolled back here.
+			bool ownTransaction = !pHandler.PHasTransaction;
+			if (ownTransaction)
 			{
 				pHandler.BeginTransaction();
 			}
 			try
 			{
 				status = RecreateDepends();
-				pHandler.Commit();
+				if (ownTransaction) { pHandler.Commit(); }
 			}
 			catch (Exception)
 			{
-				pHandler.Rollback();
+				if (ownTransaction) { pHandler.Rollback(); }
 				throw;
 			}
 
@@ -1109,8 +1114,8 @@ namespace Ch.Norrolix.DBLayer.Updater
 		/// </returns>
 		internal int GetRowCount()
 		{
-            // Cached until ResetCachedInfos; a missing table, or a query that fails, counts as 0
-            // rows.
+            // Cached until ResetCachedInfos; a missing table counts as 0 rows, and a query that
+            // fails throws.
             if (recCount < 0)
             {
                 recCount = 0;
@@ -1131,7 +1136,8 @@ namespace Ch.Norrolix.DBLayer.Updater
                     }
                     catch
                     {
-                        recCount = 0;
+                        recCount = -1;
+                        throw;
                     }	// end of try-catch
                 }
             }
@@ -1196,18 +1202,19 @@ namespace Ch.Norrolix.DBLayer.Updater
 		internal DBUpdaterStatus CheckSchema(DataBaseHandler pHandler, bool pForce)
 		{
 			DBUpdaterStatus status = new DBUpdaterStatus();
+			bool ownTransaction = !pHandler.PHasTransaction;
 			try
 			{
-				if (!pHandler.PHasTransaction)
+				if (ownTransaction)
 				{
 					pHandler.BeginTransaction();
 				}
 				status = CheckSchema();
-				pHandler.Commit();
+				if (ownTransaction) { pHandler.Commit(); }
 			}
 			catch (Exception)
 			{
-				pHandler.Rollback();
+				if (ownTransaction) { pHandler.Rollback(); }
 				throw;
 			}
 			return status;
@@ -1437,9 +1444,9 @@ namespace Ch.Norrolix.DBLayer.Updater
 			{
 				if (sb.Length <= 0)
 				{
-					sb.AppendFormat("ALTER TABLE {0}{1} (",GetDBO(PHandler), PName);
+					sb.AppendFormat("ALTER TABLE {0}{1} MODIFY (",GetDBO(PHandler), PName);
 				}
-				sb.AppendFormat("{0} {1}, ", col.PName, col.GetColumnDefinition());
+				sb.AppendFormat("{0}, ", col.GetColumnDefinition());
 			}
 
 			String sql = sb.ToString().Trim().TrimEnd(',') + ")";
