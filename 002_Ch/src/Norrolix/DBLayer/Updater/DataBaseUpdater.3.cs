@@ -226,7 +226,8 @@ namespace Ch.Norrolix.DBLayer.Updater
             InitProgress(liTabelle.Count * 2);
 
             // Each table gets its own transaction, so a failure rolls back only the current
-            // table's check and trigger change. Tables already committed keep their triggers off.
+            // table's check and trigger change. Tables already committed are switched back on.
+            List<string> liDisabled = new List<string>();
             foreach (string strTabelle in liTabelle)
             {
                 try
@@ -245,10 +246,11 @@ namespace Ch.Norrolix.DBLayer.Updater
                     PerformStep("Disable Trigger: " + strTabelle);
                     // Triggers are switched off so the bulk updates below do not fire per-row
                     // trigger logic. The matching DisableTriggers(false) pass at the end switches
-                    // them back on, and it only runs if every update succeeds.
+                    // them back on; on a failure they are switched back on before the rethrow.
                     FindTable(PALDataBaseHandler, strTabelle).DisableTriggers(true);
 
                     PALDataBaseHandler.Commit();
+                    liDisabled.Add(strTabelle);
                 }
                 catch (Exception oError)
                 {
@@ -256,6 +258,7 @@ namespace Ch.Norrolix.DBLayer.Updater
                     // passes roll back and rethrow without logging here.
                     LoggerIG.FatalEx(this, oError);
                     PALDataBaseHandler.Rollback();
+                    EnableTriggers(liDisabled);
                     // Rethrowing aborts the remaining tables, the default updates and the trigger
                     // re-enable pass.
                     throw oError;
@@ -1153,12 +1156,13 @@ namespace Ch.Norrolix.DBLayer.Updater
                 catch (Exception oError)
                 {
                     PALDataBaseHandler.Rollback();
+                    EnableTriggers(liTabelle);
                     throw oError;
                 }
             }
 
             // The table list is walked again in the same order. Triggers switched off in the first
-            // pass are switched back on only here.
+            // pass are switched back on here, unless a failure already did so earlier.
             InitProgress(liTabelle.Count);
             foreach (string strTabelle in liTabelle)
             {
@@ -1182,6 +1186,24 @@ namespace Ch.Norrolix.DBLayer.Updater
                 }
                 finally
                 {
+                }
+            }
+        }
+
+        private void EnableTriggers(List<string> pTabellen)
+        {
+            foreach (string strTabelle in pTabellen)
+            {
+                try
+                {
+                    PALDataBaseHandler.BeginTransaction();
+                    FindTable(PALDataBaseHandler, strTabelle).DisableTriggers(false);
+                    PALDataBaseHandler.Commit();
+                }
+                catch (Exception oEnableError)
+                {
+                    LoggerIG.FatalEx(this, oEnableError);
+                    PALDataBaseHandler.Rollback();
                 }
             }
         }
