@@ -157,7 +157,9 @@ namespace Ch.Norrolix.Services
         foreach (TutorisFunction lFunc in lAllFunctions)
         {
           if (pUserInfo.PMandant == lFunc.PMandantID)
-          {}
+          {
+            lReturn.Add(lFunc);
+          }
         }
 
         return (TutorisFunction[]) lReturn.ToArray(typeof(TutorisFunction));
