@@ -856,6 +856,11 @@ namespace Ch.Norrolix.Services
 				di.dataInterfaceRP = this.dataInterfaceRP.Clone();
 			}
 
+			if (this.dataInterfaceFD != null)
+			{
+				di.dataInterfaceFD = this.dataInterfaceFD.Clone();
+			}
+
 			// add all keys and all data of dictionary objectDatas
 			foreach (IGKeyBase key in this.PKeys)
 			{
