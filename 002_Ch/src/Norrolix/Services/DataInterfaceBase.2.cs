@@ -45,8 +45,9 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		protected override DataInterfaceBase CloneInternal()
 		{
-			// The mode is not carried over, so a clone starts again at the unnamed zero mode.
+			// The mode is carried over, so a clone behaves like its source.
 			DataInterfacePD n	= new DataInterfacePD();
+			n.PPgmModus			= this.PPgmModus;
 			return n;
 		}
 		# endregion
