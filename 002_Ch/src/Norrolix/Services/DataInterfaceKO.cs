@@ -58,11 +58,12 @@ namespace Ch.Norrolix.Services
 
 		#region MergeAndClone
 		/// <summary>
-		/// The clone gets a new instance with its mode back at 0; PPgmModus is not copied.
+		/// The clone gets a new instance carrying the same PPgmModus.
 		/// </summary>
 		protected override DataInterfaceBase CloneInternal()
 		{
 			DataInterfaceKO di = new DataInterfaceKO();
+			di.pgmModus = this.pgmModus;
 			return di;
 		}
 
