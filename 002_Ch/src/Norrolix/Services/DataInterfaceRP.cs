@@ -70,6 +70,7 @@ namespace Ch.Norrolix.Services
 			DataInterfaceRP n	= new DataInterfaceRP();
 			n.PReportName		= this.PReportName;
 			n.PReportNr			= this.PReportNr;
+			n.PReportDirektPDF	= this.PReportDirektPDF;
 			// The clone gets its own collection, but each key object in it is the same instance as
 			// in the source. Changing a key through one holder shows in the other.
 			foreach(IGKeyBase k in this.PKeys)
@@ -192,9 +193,9 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		protected override DataInterfaceBase CloneInternal()
 		{
-			// The instance created and returned here is a DataInterfaceIE, and the public Clone
-			// casts the result to that type.
-			DataInterfaceIE n	= new DataInterfaceIE();
+			DataInterfaceFD n	= new DataInterfaceFD();
+			n.PSucheParam			= this.PSucheParam;
+			n.PSelectedMatrixItem	= this.PSelectedMatrixItem;
 			return n;
 		}
 		# endregion
@@ -202,9 +203,9 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		#region public Functions
 		// -----------------------------------------------------------
-		public new DataInterfaceIE Clone()
+		public new DataInterfaceFD Clone()
 		{
-			return (DataInterfaceIE)CloneInternal();
+			return (DataInterfaceFD)CloneInternal();
 		}
 		# endregion
 
