@@ -24,7 +24,7 @@ namespace Ch.Norrolix.Services
 			{
 				Type oT				= pCheckObject.GetType();
 				bool b				= true;
-				if(oT.GetCustomAttributes(typeof(SerializableAttribute), true) != null)
+				if(oT.IsSerializable)
 				{
 					b				= true;
 				}
