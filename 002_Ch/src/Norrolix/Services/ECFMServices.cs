@@ -128,8 +128,8 @@ namespace Ch.Norrolix.Services
 
 		/// <summary>
 		/// Writes every queued document through SaveDokument with a document id of -1, then removes
-		/// it from the queue. On an exception the remaining entries stay queued and are retried on
-		/// the next tick.
+		/// it from the queue. On an exception the failing entry stays queued and is retried on
+		/// the next tick, while the following entries are still processed.
 		/// </summary>
 		private static void createDocTimer_Tick(object sender, EventArgs e)
 		{
@@ -144,10 +144,19 @@ namespace Ch.Norrolix.Services
 					// list.
 					foreach (CreateDocumentParams p in new List<CreateDocumentParams>(createDocumentList))
 					{
-						// docIdNew is not checked. When not connected, SaveDokument returns -1 and
-						// the entry is still removed, so the document is dropped without a retry.
-						int docIdNew = SaveDokument(p.forRefresh, -1, p.filePath, p.docTypID, p.bezeichnung, p.bezeichnungMan, p.gueltigVon, p.gueltigBis, p.owner, p.bezRolleID, p.bezObjTyp, p.bezObjID, p.tsItemKey);
-						createDocumentList.Remove(p);
+						// When not connected, the remaining entries stay queued and are retried
+						// on a later tick.
+						if (!PConnectedToDB)
+							break;
+						try
+						{
+							int docIdNew = SaveDokument(p.forRefresh, -1, p.filePath, p.docTypID, p.bezeichnung, p.bezeichnungMan, p.gueltigVon, p.gueltigBis, p.owner, p.bezRolleID, p.bezObjTyp, p.bezObjID, p.tsItemKey);
+							createDocumentList.Remove(p);
+						}
+						catch (Exception ex)
+						{
+							LoggerIG.FatalEx(typeof(ECFMServices), ex);
+						}
 					}
 				}
 				catch (Exception ex)
