@@ -78,16 +78,31 @@ namespace Ch.Norrolix.Services
             {
                 // Loops over a copy, because handlers may call back into AddEntity or FireDBEvents
                 // and change the list.
-                foreach (long lPID in new List<long>(fireEventList))
+                List<long> pending;
+                lock (infoList)
                 {
+                    pending = new List<long>(fireEventList);
+                }
+                foreach (long lPID in pending)
+                {
+                    lock (infoList)
+                    {
+                        fireEventList.Remove(lPID);
+                    }
                     FireDBEvents(lPID);
-                    fireEventList.Remove(lPID);
                 }
 
-                foreach (long connNr in new List <long>(fireEventList))
+                lock (infoList)
                 {
+                    pending = new List<long>(fireEventList);
+                }
+                foreach (long connNr in pending)
+                {
+                    lock (infoList)
+                    {
+                        fireEventList.Remove(connNr);
+                    }
                     FireDBEvents(connNr);
-                    fireEventList.Remove(connNr);
                 }
             }
             catch (Exception ex)
@@ -148,7 +163,7 @@ namespace Ch.Norrolix.Services
                 return;
             }
               
-            // Locks only the queuing; the timer side reads and removes without this lock.
+            // The timer side takes the same lock when it reads and removes.
             lock (infoList)
             {
                 // Without a handler the current tick count serves as a key of its own, so each
@@ -188,9 +203,12 @@ namespace Ch.Norrolix.Services
                 return;
             }
 
-            if (!fireEventList.Contains(pHandler.PConnectionNr))
+            lock (infoList)
             {
-                fireEventList.Add(pHandler.PConnectionNr);
+                if (!fireEventList.Contains(pHandler.PConnectionNr))
+                {
+                    fireEventList.Add(pHandler.PConnectionNr);
+                }
             }
 
             // Nur EventTimer
@@ -227,12 +245,19 @@ namespace Ch.Norrolix.Services
                 LoggerIG.Debug(typeof(IGDBEvents), "FireDBEvents", LoggerIG.Priority.DEBUG);
             }
 
+            List<IGDBEventInfo> lst = null;
             try
             {
                 List<IGDBEventInfo> lstAll = new List<IGDBEventInfo>();
-                if (infoList.ContainsKey(pConnNr))
+                lock (infoList)
                 {
-                    List<IGDBEventInfo> lst = new List<IGDBEventInfo>(infoList[pConnNr]);
+                    if (infoList.ContainsKey(pConnNr))
+                    {
+                        lst = new List<IGDBEventInfo>(infoList[pConnNr]);
+                    }
+                }
+                if (lst != null)
+                {
                     lstAll.AddRange(lst);
 
                     Dictionary<string, IGDBEventInfo> verweise = new Dictionary<string, IGDBEventInfo>();
@@ -275,14 +300,30 @@ namespace Ch.Norrolix.Services
             }
             finally
             {
-                infoList.Remove(pConnNr);
-                expireList.Remove(pConnNr);
+                lock (infoList)
+                {
+                    List<IGDBEventInfo> rest;
+                    if (lst != null && infoList.TryGetValue(pConnNr, out rest) && rest.Count > lst.Count)
+                    {
+                        rest.RemoveRange(0, lst.Count);
+                    }
+                    else
+                    {
+                        infoList.Remove(pConnNr);
+                        expireList.Remove(pConnNr);
+                    }
+                }
 
                 try
                 {
                     // Works on a copy because the recursive call below removes entries from
                     // expireList.
-                    foreach (KeyValuePair<long, DateTime> expire in new Dictionary<long, DateTime>(expireList))
+                    Dictionary<long, DateTime> expires;
+                    lock (infoList)
+                    {
+                        expires = new Dictionary<long, DateTime>(expireList);
+                    }
+                    foreach (KeyValuePair<long, DateTime> expire in expires)
                     {
                         try
                         {
@@ -291,7 +332,10 @@ namespace Ch.Norrolix.Services
                             if (expire.Value < DateTime.Now.AddMinutes(-2))
                             {
                                 // was muus verwaltet werden (Garbage)
-                                expireList.Remove(expire.Key);
+                                lock (infoList)
+                                {
+                                    expireList.Remove(expire.Key);
+                                }
                                 FireDBEvents(expire.Key);
                             }
                         }
