@@ -545,6 +545,7 @@ namespace Ch.Norrolix.Services
 			string lFilePath = ConfigurationBase.PInstance.PUserApplicationDataFolder.FullName;
 			lFilePath = Path.Combine( lFilePath, LoginUser.PUserInfo.PLogin );
 			lFilePath = Path.Combine( lFilePath, pControlPath + ".xml" );
+			Directory.CreateDirectory( Path.GetDirectoryName( lFilePath ) );
 			// The schema is written with the data so that ReadXml in Auto mode can rebuild the
 			// typed DataSet when the file is read back.
 			pXml.WriteXml( lFilePath, XmlWriteMode.WriteSchema );
@@ -568,6 +569,7 @@ namespace Ch.Norrolix.Services
 			string lFilePath = ConfigurationBase.PInstance.PUserApplicationDataFolder.FullName;
 			lFilePath = Path.Combine( lFilePath, LoginUser.PUserInfo.PLogin );
 			lFilePath = Path.Combine( lFilePath, pControlPath + ".xml" );
+			Directory.CreateDirectory( Path.GetDirectoryName( lFilePath ) );
 			// Written as plain text so that GetControlRestoreInfo can return it unchanged for
 			// UiPanelManager. WriteLine adds a trailing newline.
 			using( StreamWriter w = new StreamWriter( lFilePath ) )
