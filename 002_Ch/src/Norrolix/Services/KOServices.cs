@@ -28,6 +28,7 @@ namespace Ch.Norrolix.Services
         /// must be assigned before the handler is attached.
         /// </summary>
         private static Timer neueRechnungenTimer = null;
+        private static NotifyIcon neueRechnungenNotifyIcon = null;
 
         /// <summary>
         /// Reading this property creates the helper on first access, which may load the module.
@@ -70,9 +71,13 @@ namespace Ch.Norrolix.Services
         private static void neueRechnungenTimer_Tick(object sender, EventArgs e)
         {
             neueRechnungenTimer.Enabled = false;
-            // A new NotifyIcon is created on every tick and is never disposed or hidden here. Each
-            // tick with pending invoices leaves another visible tray icon.
-            NotifyIcon notifyIcon = new NotifyIcon();
+            // One NotifyIcon is created on the first tick and reused on every later tick, so
+            // pending invoices show a single tray icon.
+            if (neueRechnungenNotifyIcon == null)
+            {
+                neueRechnungenNotifyIcon = new NotifyIcon();
+            }
+            NotifyIcon notifyIcon = neueRechnungenNotifyIcon;
             try
             {
                 // During a release upgrade nothing is queried. The finally block still re-enables
