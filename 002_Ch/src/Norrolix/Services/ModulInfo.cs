@@ -100,15 +100,14 @@ namespace Ch.Norrolix.Services {
 		}
 		
 		/// <summary>
-		/// Only the Tutoris branch uses pMandantId; the other branch looks the module up under the
-		/// logged-in user's tenant.
+		/// Looks the module up under the given tenant pMandantId in both branches.
 		/// </summary>
 		public static ModulInfo GetModulInfo(int pMandantId, int pModulId) {
 			switch(RuntimeInfoIG.PLeadingSystem) {
 				case RuntimeInfoIG.LeadingSystem.Tutoris:
 					return ALServices.GetModulInfo(pMandantId, pModulId);
 				default:
-					return ISServices.GetModulInfo(LoginUser.PUserInfo.PMandant, pModulId);
+					return ISServices.GetModulInfo(pMandantId, pModulId);
 			}
 		}
 		#endregion
