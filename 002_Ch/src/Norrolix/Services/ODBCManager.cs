@@ -165,7 +165,9 @@ namespace Ch.Norrolix.Services
 			dsnValueKey = OpenComplexSubKey(baseKey, DSN_LOC_IN_REGISTRY, false);
 			if (dsnValueKey != null)
 			{
-				odbcDriverName = dsnValueKey.GetValue(dsnName).ToString();
+				Object driverValue = dsnValueKey.GetValue(dsnName);
+				if (driverValue != null)
+					odbcDriverName = driverValue.ToString();
 				dsnValueKey.Close();
 			}
 
