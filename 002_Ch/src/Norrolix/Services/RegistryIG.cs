@@ -262,7 +262,7 @@ namespace Ch.Norrolix.Services
     {
       Microsoft.Win32.RegistryKey key;
 
-      key = RegistryIG.Open(RegistryHive.CurrentUser, RegistryIG.PInstance.PRegistryPathUserSetting);
+      key = RegistryIG.Open(pHive, pPath);
 
       return key;
     }
@@ -303,7 +303,7 @@ namespace Ch.Norrolix.Services
     {
       List<string> arrSub = new List<string>();
 
-      RegistryKey key = RegistryIG.Open(RegistryHive.CurrentUser, pSubKey);
+      RegistryKey key = RegistryIG.Open(pHive, pSubKey);
 
       string[] subs = key.GetSubKeyNames();
       foreach (string sub in subs)
