@@ -79,9 +79,9 @@ namespace Ch.Norrolix.Services
 
         if (!enabled || failed || service == null)
         {
-          // Once this branch is reached, failed stays true and later reads skip LoadService, so a
-          // disabled service is not loaded again after re-enabling.
-          failed = true;    // auch wenn PConnected false ist, so bleibt bereits geladenes Assembly im RAM
+          // While enabled, reaching this branch leaves failed true and later reads skip LoadService; a
+          // disabled service does not set failed, so it counts as connected again after re-enabling.
+          failed = failed || enabled;    // auch wenn PConnected false ist, so bleibt bereits geladenes Assembly im RAM
           return false;
         }
         return true;
