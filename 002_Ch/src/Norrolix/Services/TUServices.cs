@@ -61,55 +61,55 @@ namespace Ch.Norrolix.Services
         /// </summary>
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_ZahlAdr_TU pWP_ZahlAdr_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_ZahlAdr_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_ZahlAdr_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_SADDTAZusatz_TU pWP_SADDTAZusatz_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_SADDTAZusatz_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_SADDTAZusatz_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Dauerauftrag_TU pWP_Dauerauftrag_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_Dauerauftrag_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Dauerauftrag_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_PartnerObjAusw_TU pWP_PartnerObjAusw_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_PartnerObjAusw_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_PartnerObjAusw_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Partner_TU pWP_Partner_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_Partner_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Partner_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Platzierung_TU pWP_Platzierung_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_Platzierung_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Platzierung_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Konto_TU pWP_Konto_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_Konto_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Konto_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Rechnung_TU pWP_Rechnung_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_Rechnung_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Rechnung_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_VWKontoBuch_TU pWP_VWKontoBuch_TU)
         {
-            if (PConnected) { var result = (Form)PService.OpenTutorisWindow(pWindowName, pWP_VWKontoBuch_TU); }
+            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_VWKontoBuch_TU); }
             return null;
         }
 
