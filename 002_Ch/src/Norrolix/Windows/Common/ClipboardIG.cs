@@ -314,7 +314,7 @@ namespace Ch.Norrolix.Windows.Common
               String[] lFiles = (String[])lDataObject.GetData("FileGroupDescriptor");
               foreach (String lFilename in lFiles)
               {
-                if (!lDroppedFileNames.Contains(lFilename)) lDroppedFileNames.Add(lFilename);
+                lDroppedFileNames.Add(lFilename);
               }
             }
             catch (Exception ex)
@@ -329,7 +329,7 @@ namespace Ch.Norrolix.Windows.Common
               String[] lFiles = (String[])lDataObject.GetData("FileGroupDescriptorW");
               foreach (String lFilename in lFiles)
               {
-                if (!lDroppedFileNames.Contains(lFilename)) lDroppedFileNames.Add(lFilename);
+                lDroppedFileNames.Add(lFilename);
               }
             }
             catch (Exception ex)
@@ -345,8 +345,8 @@ namespace Ch.Norrolix.Windows.Common
           }
 
           Int32 nr = 0;
-          // Contents are matched to names by position; when names were deduplicated, the indices
-          // can shift or run out.
+          // Contents are matched to names by position; names are kept in descriptor order,
+          // duplicates included.
           MemoryStream[] contents = (MemoryStream[])lDataObject.GetData("FileContents", true);
           foreach (MemoryStream m in contents)
           {
