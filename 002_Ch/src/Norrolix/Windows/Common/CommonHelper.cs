@@ -752,7 +752,7 @@ namespace Ch.Norrolix.Windows.Common
             }
             else if (pType == typeof(Single))
             {
-                vRetVal = "single";
+                vRetVal = "float";
             }
             else if (pType == typeof(short))
             {
@@ -885,11 +885,10 @@ namespace Ch.Norrolix.Windows.Common
                                         ((Janus.Windows.UI.Tab.UITab)vParentctrl).SelectedTab = (Janus.Windows.UI.Tab.UITabPage)vFocusedTabPage;
                                     }
 
-                                    // The break stops at the first tab control that selected a
-                                    // page. Outer tab controls further up the chain are not
-                                    // selected by this walk.
+                                    // The walk goes on outward, so outer tab controls further up
+                                    // the chain select their own pages as well.
                                     vFocusedParentNotFound = false;
-                                    break;
+                                    vFocusedTabPage = null;
                                 }
                             }
                         }
