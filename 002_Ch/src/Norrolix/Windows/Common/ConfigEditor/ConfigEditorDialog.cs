@@ -67,6 +67,10 @@ namespace Ch.Norrolix.Windows.Common.ConfigEditor
     /// Muss das Programm bei Änderungen neu gestartet werden
     /// </summary>
     private bool restartOnChange = true;
+    /// <summary>
+    /// Schliessen wurde bereits bestätigt
+    /// </summary>
+    private bool exitConfirmed = false;
     private System.ComponentModel.IContainer components = null;
     #endregion
     /// <summary>
@@ -151,7 +155,7 @@ namespace Ch.Norrolix.Windows.Common.ConfigEditor
     private void LoadFile(string pFile)
     {
       // For a missing or empty name, the previously loaded file stays current.
-      if (StringHandler.IsFilled(pFile) && System.IO.File.Exists(pFile))
+      if (StringHandler.IsFilled(pFile) && System.IO.File.Exists(pFile) && CheckContinue())
       {
         fileName = pFile;
         ReadConfig();
@@ -203,7 +207,7 @@ namespace Ch.Norrolix.Windows.Common.ConfigEditor
         Encoding currentEncoding = FileHandler.GetFileEncoding(fileName, null, true);
         //--- Unicode-Datei einlesen ---
         FileStream aFs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
-        sr = new StreamReader(aFs, Encoding.UTF8);
+        sr = new StreamReader(aFs, currentEncoding ?? Encoding.UTF8);
         // With no resolver, external DTDs or entities referenced by the file are not fetched.
         doc.XmlResolver = null;
         doc.Load(sr);
@@ -281,22 +285,6 @@ namespace Ch.Norrolix.Windows.Common.ConfigEditor
     {
       try
       {
-        foreach (Control c in pnElemente.Controls)
-        {
-          if (c is ConfigElement)
-          {
-            ConfigElement ce = (ConfigElement)c;
-            // Once set, Changed is never reset, not even by a reload. Dirty flags of all elements
-            // are cleared before the file is written.
-            if (ce.PIsDirty)
-            {
-              // RC Änderung erfolgt
-              returnCode = RC.Changed;
-            }
-            XmlAttributeCollection att = ce.PAttributes;
-            ce.PIsDirty = false;
-          }
-        }
         XmlWriterSettings settings = new XmlWriterSettings();
         settings.Indent = true;
         settings.Encoding = Encoding.UTF8;
@@ -309,12 +297,30 @@ namespace Ch.Norrolix.Windows.Common.ConfigEditor
           doc.Save(writer);
         }
 
+        foreach (Control c in pnElemente.Controls)
+        {
+          if (c is ConfigElement)
+          {
+            ConfigElement ce = (ConfigElement)c;
+            // Once set, Changed is never reset, not even by a reload. Dirty flags of all elements
+            // are cleared after the file is written.
+            if (ce.PIsDirty)
+            {
+              // RC Änderung erfolgt
+              returnCode = RC.Changed;
+            }
+            XmlAttributeCollection att = ce.PAttributes;
+            ce.PIsDirty = false;
+          }
+        }
+
 
       }
       catch (Exception ex)
       {
-        // A failed save is only logged, with no message to the user.
+        // A failed save is logged and reported to the user.
         LoggerIG.FatalEx(this, ex);
+        MessageBox.Show(ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
     }
     private void tsiSaveConfig_Click(object sender, System.EventArgs e)
@@ -344,7 +350,16 @@ namespace Ch.Norrolix.Windows.Common.ConfigEditor
       {
         return;
       }
+      exitConfirmed = true;
       Close();
+    }
+
+    private void ConfigEditorDialog_FormClosing(object sender, FormClosingEventArgs e)
+    {
+      if (!exitConfirmed && e.CloseReason == CloseReason.UserClosing && !CheckContinue())
+      {
+        e.Cancel = true;
+      }
     }
 
     private bool CheckContinue()
@@ -719,6 +734,7 @@ namespace Ch.Norrolix.Windows.Common.ConfigEditor
       this.Name = "ConfigEditorDialog";
       this.Text = "Configuration-Editor";
       this.Load += new System.EventHandler(this.ConfigEditorDialog_Load);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigEditorDialog_FormClosing);
       this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ConfigEditorDialog_FormClosed);
       this.statusStrip1.ResumeLayout(false);
       this.statusStrip1.PerformLayout();
