@@ -1363,13 +1363,13 @@ namespace Ch.Norrolix.Windows.Common
                 }
                 else
                 {
-                    string inDir = tbInput.Text;
+                    string inDir = in1.FullName;
                     if (in1.Extension.Contains(".")) throw new Exception(@"Input muss ein Ordner sein");
                     if (out1.Extension.Contains(".")) throw new Exception(@"Output muss ein Ordner sein");
 
                     //in1 = Directory; outDir = Directory
                     string outSubFile = pFileInfo.FullName;
-                    outSubFile = outSubFile.Replace(inDir, "");
+                    if (outSubFile.StartsWith(inDir, StringComparison.OrdinalIgnoreCase)) outSubFile = outSubFile.Substring(inDir.Length);
                     outSubFile = outSubFile.Trim(Path.DirectorySeparatorChar);
                     myOut = new FileInfo(Path.Combine(outDir.FullName, outSubFile));
                 }
@@ -1393,16 +1393,6 @@ namespace Ch.Norrolix.Windows.Common
         {
             this.SetRunning(true);
             string errMsg = "";
-            if(!Path.GetExtension(this.tbOutput.Text).IsFilled() && !Directory.Exists(this.tbOutput.Text))
-            {
-                Directory.CreateDirectory(this.tbOutput.Text);
-                System.Windows.Forms.Application.DoEvents();
-            }
-            if (this.tsbOpenOutput.Checked)
-            {
-                DirectoryHandler.OpenInExplorer(this.tbOutput.Text);
-                System.Windows.Forms.Application.DoEvents();
-            }
             string ActionStr = "Decrypt";
             string CryptStr = "decrypted";
             if (pCrypt)
@@ -1419,6 +1409,16 @@ namespace Ch.Norrolix.Windows.Common
             {
                 try
                 {
+                    if(!Path.GetExtension(this.tbOutput.Text).IsFilled() && !Directory.Exists(this.tbOutput.Text))
+                    {
+                        Directory.CreateDirectory(this.tbOutput.Text);
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+                    if (this.tsbOpenOutput.Checked)
+                    {
+                        DirectoryHandler.OpenInExplorer(this.tbOutput.Text);
+                        System.Windows.Forms.Application.DoEvents();
+                    }
                     System.Collections.ArrayList allFiles = GetAllFileInfos(tbInput.Text);
                     iFileCount = allFiles.Count;
                     this.InitProgressbar(iFileCount);
@@ -1514,6 +1514,7 @@ namespace Ch.Norrolix.Windows.Common
                         if (this.DoOverread(f))
                         {
                             ++iOverreaded;
+                            continue;
                         }
 
                         param.PAllowOverwriteOutput = false;
