@@ -151,9 +151,10 @@ namespace Ch.Norrolix.Windows.Common
 
                     DataRow drConn = dtConnections.NewRow();
                     // A connection counts as the single database when it matches the configured
-                    // single database key or the currently active connection. This lets the active
-                    // connection be preselected even when no single key is configured.
-                    if (connInfo.PNameExtensionLower.Equals(singleInfo.PNameExtensionLower) || connInfo.PNameExtensionLower.Equals(RuntimeInfoIG.PAktDBConn.PNameExtensionLower))
+                    // single database key or, in an extension that the single key does not name, the
+                    // currently active connection. This lets the active connection be preselected
+                    // even when no single key is configured.
+                    if (connInfo.PNameExtensionLower.Equals(singleInfo.PNameExtensionLower) || ((StringHandler.NotIsFilled(singleInfo.PName) || !connInfo.PExtensionLower.Equals(singleInfo.PExtensionLower)) && connInfo.PNameExtensionLower.Equals(RuntimeInfoIG.PAktDBConn.PNameExtensionLower)))
                         drConn[dcConnSingle] = true;
                     else
                         drConn[dcConnSingle] = false;
