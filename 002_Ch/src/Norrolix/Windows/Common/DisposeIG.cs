@@ -1124,7 +1124,7 @@ namespace Ch.Norrolix.Windows.Common
 
       if (pObject is UITabPage)
       {
-        foreach (object c in ((UITabPage) pObject).Controls)
+        foreach (object c in new ArrayList(((UITabPage) pObject).Controls))
         {
           if (c is IDisposable)
           {
