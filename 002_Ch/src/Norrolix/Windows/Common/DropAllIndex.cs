@@ -39,8 +39,8 @@ namespace Ch.Norrolix.Windows.Common
 				TableName       = Row[1].ToString();
 				IndexName       = Row[2].ToString();
 				
-				// This form names only the table, not its schema.
-				TSQLDropIndex    = "DROP INDEX "+CreateAllIndex.AddQuotenname(TableName)+"."+CreateAllIndex.AddQuotenname(IndexName);
+				// This form names the index and its schema-qualified table.
+				TSQLDropIndex    = "DROP INDEX "+CreateAllIndex.AddQuotenname(IndexName)+" ON "+CreateAllIndex.AddQuotenname(SchemaName)+"."+CreateAllIndex.AddQuotenname(TableName);
 				DropAllIndexCommands.Add(TSQLDropIndex);
 			}
 		
@@ -151,7 +151,7 @@ namespace Ch.Norrolix.Windows.Common
 				 + case when ix.allow_page_locks=1 then 'ALLOW_PAGE_LOCKS = ON, ' else 'ALLOW_PAGE_LOCKS = OFF, ' end
 				 + case when ix.allow_row_locks=1 then  'ALLOW_ROW_LOCKS = ON, ' else 'ALLOW_ROW_LOCKS = OFF, ' end
 				 + case when INDEXPROPERTY(t.object_id, ix.name, 'IsStatistics') = 1 then 'STATISTICS_NORECOMPUTE = ON, ' else 'STATISTICS_NORECOMPUTE = OFF, ' end
-				 + case when ix.ignore_dup_key=1 then 'IGNORE_DUP_KEY = ON, ' else 'IGNORE_DUP_KEY = OFF ' end
+				 + case when ix.ignore_dup_key=1 then 'IGNORE_DUP_KEY = ON ' else 'IGNORE_DUP_KEY = OFF ' end
 				 , FILEGROUP_NAME(ix.data_space_id) FileGroupName
 				 from sys.tables t 
 				 inner join sys.indexes ix on t.object_id=ix.object_id
@@ -214,11 +214,11 @@ namespace Ch.Norrolix.Windows.Common
 
 					if (IsIncludedColumn==false)
 					{
-						IndexColumns = IndexColumns +ColumnName+ (IsDescendingKey?" DESC, ":" ASC, ");
+						IndexColumns = IndexColumns +AddQuotenname(ColumnName)+ (IsDescendingKey?" DESC, ":" ASC, ");
 					}
 					else
 					{
-						IncludedColumns = IncludedColumns + ColumnName +", ";
+						IncludedColumns = IncludedColumns + AddQuotenname(ColumnName) +", ";
 					}
 				 }
 
@@ -296,7 +296,10 @@ namespace Ch.Norrolix.Windows.Common
 				// The object_id is numeric, so it is appended without quotes.
 				SQLDetail.AppendFormat("{0}", Row[0]);
 				pCommand_1	= DataBaseFactory.CreateTextCommand(pdbh,SQLDetail.ToString());
+				TableFKs.Clear();
 				DataBaseFactory.FillDataTable(pdbh, pCommand_1, TableFKs);
+				ColumnList="";
+				ReferencedColumnList="";
 
 				foreach (DataRow RowDetail in TableFKs.Rows)
 				{
@@ -307,8 +310,6 @@ namespace Ch.Norrolix.Windows.Common
 				  ReferencedTableSchema=RowDetail["ReferencedTableSchema"].ToString();
 				  ReferencedTable = RowDetail["ReferencedTable"].ToString();
 				  ReferencedColumn = RowDetail["ReferencedColumn"].ToString();
-				  ColumnList="";
-				  ReferencedColumnList="";
 				  ColumnList = ColumnList+ ", " + AddQuotenname(ParentColumn);
 				  ReferencedColumnList = ReferencedColumnList+ ", " + AddQuotenname(ReferencedColumn);
 				}
@@ -400,11 +401,11 @@ namespace Ch.Norrolix.Windows.Common
 
 					if (IsIncludedColumn==false)
 					{
-						IndexColumns = IndexColumns + ColumnName + (IsDescendingKey?" DESC, ":" ASC, ");
+						IndexColumns = IndexColumns + AddQuotenname(ColumnName) + (IsDescendingKey?" DESC, ":" ASC, ");
 					}
 					else
 					{
-						IncludedColumns = IncludedColumns+ ColumnName +", ";
+						IncludedColumns = IncludedColumns+ AddQuotenname(ColumnName) +", ";
 					}
 				}
 
@@ -505,7 +506,7 @@ namespace Ch.Norrolix.Windows.Common
 		internal void FillListChangeCollationsCommands(DataBaseHandler pdbh) {
 			string SQLStatment = @"SELECT collation_name FROM sys.databases WHERE database_id = DB_ID()";
 			
-			string getTableNames = @"SELECT [name] FROM sysobjects WHERE OBJECTPROPERTY(id, N'IsUserTable') = 1";
+			string getTableNames = @"SELECT [name], OBJECT_SCHEMA_NAME(id) FROM sysobjects WHERE OBJECTPROPERTY(id, N'IsUserTable') = 1";
 		
 			string findColumnsSql = @"SELECT ROW_NUMBER() OVER (ORDER BY c.column_id) AS row_id
         , c.name column_name
@@ -534,9 +535,10 @@ namespace Ch.Norrolix.Windows.Common
 				DataTable	DataColumns = new DataTable();
 				StringBuilder TableColumns = new StringBuilder(findColumnsSql);
 				table = Row[0].ToString();
-				// The table name is bracketed first and then quote-escaped, because OBJECT_ID
-				// parses the name from inside a literal. For example O'B becomes '[O''B]'.
-				TableColumns.AppendFormat ("'{0}') ORDER BY c.column_id",CreateAllIndex.EscapeLiteral(CreateAllIndex.AddQuotenname(table)));
+				string schema = Row[1].ToString();
+				// The schema and table names are bracketed first and then quote-escaped, because OBJECT_ID
+				// parses the name from inside a literal. For example dbo and O'B become '[dbo].[O''B]'.
+				TableColumns.AppendFormat ("'{0}') ORDER BY c.column_id",CreateAllIndex.EscapeLiteral(CreateAllIndex.AddQuotenname(schema)+"."+CreateAllIndex.AddQuotenname(table)));
 				 IDbCommand	pCommandAll	= DataBaseFactory.CreateTextCommand(pdbh,TableColumns.ToString());
 				 DataBaseFactory.FillDataTable(pdbh, pCommandAll, DataColumns);
 
@@ -551,17 +553,16 @@ namespace Ch.Norrolix.Windows.Common
 					is_Nullable=(Boolean)RowColumns[5];
 
 					// sys.columns reports -1 for the (max) types.
-					if (max_length == -1)
-						max_length = 4000;
+					bool isMax = (max_length == -1);
 						
 					if(is_Nullable)
 						s_null=" NULL";
 					else
 						s_null =" NOT NULL";
 					
-					// max_length is in bytes, and nvarchar uses two bytes per character, so 100
+					// max_length is in bytes, and nvarchar and nchar use two bytes per character, so 100
 					// becomes nvarchar(50).
-					if (data_type == "nvarchar")  
+					if ((data_type == "nvarchar" || data_type == "nchar") && !isMax)
 						max_length /=2;
 
 					lengthSql = data_type;
@@ -571,11 +572,10 @@ namespace Ch.Norrolix.Windows.Common
 						// Only the char types get a length; text and ntext are written without
 						// one.
 						if (data_type.Contains("char"))
-							lengthSql += "("+max_length.ToString()+")";
+							lengthSql += "("+(isMax ? "max" : max_length.ToString())+")";
 
-						// The table name has no schema, so it is resolved through the caller's
-						// default schema.
-						sql = "ALTER TABLE "+ CreateAllIndex.AddQuotenname(table) +" ALTER COLUMN " + CreateAllIndex.AddQuotenname(column_name.TrimEnd(null)) +" "+ lengthSql + " COLLATE " + collate + s_null;
+						// The table name is qualified with its schema.
+						sql = "ALTER TABLE "+ CreateAllIndex.AddQuotenname(schema) +"."+ CreateAllIndex.AddQuotenname(table) +" ALTER COLUMN " + CreateAllIndex.AddQuotenname(column_name.TrimEnd(null)) +" "+ lengthSql + " COLLATE " + collate + s_null;
 						ChangeCollationCommands.Add(sql);
 				  }
 				}
