@@ -17,9 +17,9 @@ namespace Ch.Norrolix.Windows.Common
         public void EmbedTo(Panel pnlParent)
         {
 
-            // The handle comes from a lookup by the name "Excel", not from PExcelInstanceHwnd. The
+            // The handle comes from the loaded instance itself, not from a lookup by name. The
             // window is placed and sized before it is shown.
-            Int32 hwnd = EmbedOffice.FindWindowHandle("Excel");
+            Int32 hwnd = excelInstance.Hwnd;
             EmbedOffice.EmbedToParent(hwnd, pnlParent.Handle.ToInt32());
             excelInstance.WindowState = Excel.XlWindowState.xlMaximized;
             // The panel size is read once here. Later resizes of the panel are not applied by this
