@@ -111,14 +111,16 @@ namespace Ch.Norrolix.Windows.Common
             try
             {
                 // && binds tighter than ||, so this reads as (started here and hidden) or (no
-                // workbooks open). CloseExcel is called with pForce false, so Dispose never quits
-                // the program. It only shows a hidden instance that still holds workbooks.
+                // workbooks open). Dispose quits the program only when it started it here and it is
+                // hidden without workbooks. Otherwise it only shows a hidden instance that still
+                // holds workbooks.
                 // Exceptions are swallowed so Dispose cannot throw, including from the finalizer.
                 if (this.excelCreated && !this.Visible
                         || (this.excelInstance != null && this.excelInstance.Workbooks.Count == 0)
                 )
                 {
-                    CloseExcel(this.excelInstance, false);
+                    CloseExcel(this.excelInstance, this.excelCreated && !this.Visible
+                        && this.excelInstance != null && this.excelInstance.Workbooks.Count == 0);
                 }
             }
             catch
