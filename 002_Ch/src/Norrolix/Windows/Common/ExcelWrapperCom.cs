@@ -425,8 +425,8 @@ namespace Ch.Norrolix.Windows.Common
                 }
 			    if (sfd.ShowDialog() == DialogResult.OK)
 			    {
-			        // Saved without a message. If the chosen file exists and the workbook already
-			        // has a file, the overload uses Save instead of SaveAs.
+			        // Saved without a message. If the chosen file is the workbook's own existing
+			        // file, the overload uses Save instead of SaveAs.
 			        return SaveFile(sfd.FileName, false, pCloseExcelAfterSave);
 			    }
 			}
@@ -459,10 +459,11 @@ namespace Ch.Norrolix.Windows.Common
             try
             {
                 //Wenn das File existiert dann nur speichern
-                if (File.Exists(pFilePath) && File.Exists(excelWorkbook.FullName))
+                if (File.Exists(pFilePath) && File.Exists(excelWorkbook.FullName)
+                    && string.Equals(Path.GetFullPath(pFilePath), excelWorkbook.FullName, StringComparison.OrdinalIgnoreCase))
                 {
-                    // Save writes to the workbook's own FullName, and pFilePath is only tested and
-                    // then returned. Both files must exist for this branch, so a workbook that has
+                    // Save writes to the workbook's own FullName, which here is the same file as
+                    // pFilePath. Both files must exist for this branch, so a workbook that has
                     // never been saved always goes through SaveAs below.
                     excelWorkbook.Save();
                 }
@@ -543,12 +544,12 @@ namespace Ch.Norrolix.Windows.Common
                 // is opened.
                 this.OpenExcel(true);
 
-                if (pFilePath.EndsWith(".csv"))
+                if (pFilePath.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     // In OpenText order: origin Windows, no text qualifier, and the eighth
                     // argument (Semicolon) true, which matches the ';' separator ToCSV writes.
                     // Because of xlTextQualifierNone, quote characters stay part of the values.
-                    // EndsWith is case-sensitive, so "DATA.CSV" does not take this path.
+                    // EndsWith ignores case, so "DATA.CSV" also takes this path.
                     PExcelApp.Workbooks.OpenText(pFilePath,
                                                 Excel.XlPlatform.xlWindows, oMissing, oMissing,
                                                 Excel.XlTextQualifier.xlTextQualifierNone, oMissing,
@@ -557,7 +558,7 @@ namespace Ch.Norrolix.Windows.Common
                 }
 
 
-                if (PExcelApp != null)
+                if (PExcelApp != null && PExcelApp.ActiveWorkbook != null)
                 {
                     // OpenText makes the opened file the active workbook of this instance, so the
                     // wrapper adopts it and its active sheet as current.
@@ -2925,6 +2926,10 @@ namespace Ch.Norrolix.Windows.Common
                         //Columns
                         foreach (DataColumn c in pTable.Columns)
                         {
+                            if (pExportCols != null && pExportCols.Count > 0 && !pExportCols.Contains(c.ColumnName))
+                            {
+                                continue;
+                            }
                             // Every field, including the last, is followed by ';', and values are
                             // written without quoting. Columns Name and Qty with one row "A", 3
                             // give "Name;Qty;" and "A;3;".
@@ -2942,6 +2947,10 @@ namespace Ch.Norrolix.Windows.Common
                         sb = new StringBuilder();
                         foreach (DataColumn c in pTable.Columns)
                         {
+                            if (pExportCols != null && pExportCols.Count > 0 && !pExportCols.Contains(c.ColumnName))
+                            {
+                                continue;
+                            }
                             // DBNull becomes "", and numbers and dates follow the current
                             // culture's formatting.
                             sb.Append(r[c.ColumnName].ToString());
