@@ -299,7 +299,7 @@ namespace Ch.Norrolix.Windows.Common
 		/// <returns></returns>
 		public static bool OpenLink(string pLink, bool pWithErrorMessage)
 		{
-			return OpenLink(new FavoritIG("",pLink,pWithErrorMessage));
+			return OpenLink(new FavoritIG("",pLink,true), pWithErrorMessage);
 		}
 		/// <summary>
 		/// Holt die Link-Adresse und öffnet diese dem Programm entsprechend
