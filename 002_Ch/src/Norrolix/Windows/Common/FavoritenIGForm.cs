@@ -156,11 +156,13 @@ namespace Ch.Norrolix.Windows.Common
 
             try
             {
-                // A failing save is swallowed, so the user gets no message and the data stays
-                // dirty.
+                // A failing save shows the error to the user and the data stays dirty.
                 favIG.SaveFavoriten(ui);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void FavoritenIGForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -184,8 +186,8 @@ namespace Ch.Norrolix.Windows.Common
             geFavoritenAll.UpdateData();
             geFavoritenUser.UpdateData();
 
-            // Cancel keeps the form open; Yes saves through the save button's click handler before
-            // closing, and No closes without saving.
+            // Cancel keeps the form open; Yes saves through the save button's click handler and
+            // closes only when the save succeeded, and No closes without saving.
             DialogResult tmpDr = this.AskSave();
             if (tmpDr == DialogResult.Cancel)
             {
@@ -196,6 +198,10 @@ namespace Ch.Norrolix.Windows.Common
                 if (tmpDr == DialogResult.Yes)
                 {
                     this.tsbSave.PerformClick();
+                    if (favIG.PIsDirty)
+                    {
+                        result = false;
+                    }
                 }
             }
 
@@ -283,6 +289,8 @@ namespace Ch.Norrolix.Windows.Common
 
                     curGe.Refetch();
                     curGe.SelectRow(currRow);
+
+                    e.Cancel = true;
                 }
                 catch { }
             }
