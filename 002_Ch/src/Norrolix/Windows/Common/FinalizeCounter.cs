@@ -83,7 +83,7 @@ namespace Ch.Norrolix.Windows.Common
                 {
                     // Deactivating drops all records, so objects that are still alive later log
                     // "not found" in their finalizer.
-                    cloneHash.Clear();
+                    lock (cloneHash) { cloneHash.Clear(); }
                 }
 			}
 		}
@@ -200,20 +200,23 @@ namespace Ch.Norrolix.Windows.Common
 
             // The id is missing when Remove, ClearProtokoll or PIsActiv = false dropped the record
             // before the handle was collected; that case is only logged.
-            if (cloneHash.ContainsKey(this.id))
+            lock (cloneHash)
             {
-                countDone++;
-
-                FinalizeCounter fc = cloneHash[this.id];
-                fc.removed = true;
-            }
-            else
-            {
-                if (LoggerIG.PDebugEnabled)
+                if (cloneHash.ContainsKey(this.id))
                 {
-                    LoggerIG.Debug(typeof(FinalizeCounter), "Count {0} not found in unDoneList", new object[] { id});
-                }
+                    countDone++;
 
+                    FinalizeCounter fc = cloneHash[this.id];
+                    fc.removed = true;
+                }
+                else
+                {
+                    if (LoggerIG.PDebugEnabled)
+                    {
+                        LoggerIG.Debug(typeof(FinalizeCounter), "Count {0} not found in unDoneList", new object[] { id});
+                    }
+
+                }
             }
         }
         #endregion dtor
@@ -300,9 +303,8 @@ namespace Ch.Norrolix.Windows.Common
 
 			runCount++;
 			count ++;
-            // After ClearDone or Remove, ids can be reused once count is reset, so the counter
-            // skips any id still held by a surviving record; ids stay unique among the records in
-            // cloneHash.
+            // count is never reset, so ids are not reused; the counter still skips any id held by
+            // a surviving record, so ids stay unique among the records in cloneHash.
             while (cloneHash.ContainsKey(count))
             {
                 count++;
@@ -342,7 +344,7 @@ namespace Ch.Norrolix.Windows.Common
             // The record must be stored after every field is set, because Clone copies a snapshot
             // and later changes to the handle's own fields are not carried over.
             FinalizeCounter fc = this.Clone();
-            cloneHash[this.id] = fc;
+            lock (cloneHash) { cloneHash[this.id] = fc; }
 			// Each new registration may trigger the periodic warning, at most once per 60 seconds
 			// while doWarn is set.
 			CheckTime(false);
@@ -386,9 +388,12 @@ namespace Ch.Norrolix.Windows.Common
 
         public static void Remove(FinalizeCounter pCounter)
         {
-            if (pCounter!=null && cloneHash.ContainsKey(pCounter.PId))
+            lock (cloneHash)
             {
-                cloneHash.Remove(pCounter.PId);
+                if (pCounter!=null && cloneHash.ContainsKey(pCounter.PId))
+                {
+                    cloneHash.Remove(pCounter.PId);
+                }
             }
         }
         #endregion private
@@ -655,9 +660,9 @@ namespace Ch.Norrolix.Windows.Common
                     // exceptions from removal are ignored.
                     if (fc == null)
                     {
-                        try { cloneHash.Remove(id); }
+                        try { lock (cloneHash) { cloneHash.Remove(id); } }
                         catch { }
-                        try { pProtHash.Remove(id); }
+                        try { lock (cloneHash) { pProtHash.Remove(id); } }
                         catch { }
                         continue;
                     }
@@ -693,12 +698,13 @@ namespace Ch.Norrolix.Windows.Common
 		/// </summary>
 		internal static void ClearProtokoll() 
         {
-			// Resetting count allows ids to start again from 1; this is safe because cloneHash is
-			// cleared in the same step.
-			count = 0L;
-            countDone = 0L;
-            handleList.Clear();
-            cloneHash.Clear();
+			// count is kept so that new ids never match the ids of handles that are still alive.
+            lock (cloneHash)
+            {
+                countDone = 0L;
+                handleList.Clear();
+                cloneHash.Clear();
+            }
 		} 
 
         /// <summary>
@@ -714,7 +720,7 @@ namespace Ch.Norrolix.Windows.Common
                     FinalizeCounter fc = cloneHash[id];
                     if (fc.removed)
                     {
-                        cloneHash.Remove(id);
+                        lock (cloneHash) { cloneHash.Remove(id); }
                     }
                 }
             }
