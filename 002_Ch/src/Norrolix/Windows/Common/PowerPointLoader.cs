@@ -870,8 +870,8 @@ namespace Ch.Norrolix.Windows.Common
             }
             if (!(to > 0))
             {
-                // Falls back to the slide count of pDocument.Application.ActivePresentation.
-                to = pDocument.Application.ActivePresentation.Slides.Count;
+                // Falls back to the slide count of pDocument.
+                to = pDocument.Slides.Count;
             }
             String pages = "";
             // The third PrintOut argument is the print-to-file name. A filled PrintFileName sends
