@@ -154,7 +154,7 @@ namespace Ch.Norrolix.Windows.Common
             // restore the first settings.
             if (oldPrinterSettings == null && !lblnSaveAsDefaultIfChanged)
             {
-                SaveOldPrinterSettings(new PrinterSettings());
+                SaveOldPrinterSettings(new PrinterSettings { PrinterName = pSettings.PrinterName });
             }
 
             // When the settings become the new default, the snapshot is dropped so that a later
