@@ -303,6 +303,7 @@ namespace Ch.Norrolix.Windows.Common
         /// </summary>
         public void Dispose()
         {
+            StopPerformTimer();
             if (pgForm != null)
             {
                 pgForm.Close();
@@ -905,9 +906,9 @@ namespace Ch.Norrolix.Windows.Common
                                                 text = "remaining time";
                                                 break;
                                         }
-                                        // Only hours, minutes and seconds are formatted, so an
-                                        // estimate of a day or more shows without its days part.
-                                        timeLeftString = String.Format("{0}: {1:00}:{2:00}:{3:00}", text, timeLeft.Hours, timeLeft.Minutes, timeLeft.Seconds);
+                                        // Hours are formatted as total hours, so an estimate of a
+                                        // day or more keeps its days within the hours part.
+                                        timeLeftString = String.Format("{0}: {1:00}:{2:00}:{3:00}", text, (int)timeLeft.TotalHours, timeLeft.Minutes, timeLeft.Seconds);
                                     }
                                 }
                                 else
