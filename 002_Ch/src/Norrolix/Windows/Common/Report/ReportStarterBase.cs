@@ -45,9 +45,9 @@ namespace Ch.Norrolix.Windows.Common.Report
         /// <returns></returns>
         public ReportDialog StartReport(Reporttyp pReporttyp, DataInterface pDataInterface, System.Windows.Forms.Form pOwner, bool pPrintDirect, bool pSelectPrinter)
         {
-            // Passing true for pSuppressShow means the dialog is closed after printing and never
-            // shown.
-            return this.StartReport(pReporttyp, pDataInterface, pOwner, string.Empty, true, pPrintDirect, pSelectPrinter);
+            // When printing directly, pSuppressShow is true, so the dialog is closed after printing
+            // and never shown; otherwise the dialog is shown.
+            return this.StartReport(pReporttyp, pDataInterface, pOwner, string.Empty, pPrintDirect, pPrintDirect, pSelectPrinter);
         }
 
         public ReportDialog StartReport(Reporttyp pReporttyp, DataInterface pDataInterface, System.Windows.Forms.Form pOwner, string pSaveAs, bool pSuppressShow)
