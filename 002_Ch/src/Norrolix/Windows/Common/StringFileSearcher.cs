@@ -1024,6 +1024,7 @@ namespace Ch.Norrolix.Windows.Common
 				{
 					return;
 				}
+				PSearchDirectory = fbd.SelectedPath;
 			}
 			PrepareRtb( rtb1, true );
 
@@ -1291,6 +1292,7 @@ namespace Ch.Norrolix.Windows.Common
 				{
 					return;
 				}
+				PSearchDirectory = fbd.SelectedPath;
 			}
 			PrepareRtb( rtb1, true );
 
