@@ -469,7 +469,7 @@ namespace Ch.Norrolix.Windows.Common
     {
       string inData = "MenuBerechtigung";
       inData += "," + pMenuName;
-      if (WindowsAPI.CopyDataToTutoris(pWndTutoris, WindowsAPI.PM_UserBerechtigtFenster, inData))
+      if (WindowsAPI.CopyDataToTutoris(pWndTutoris, WindowsAPI.PM_UserBerechtigtMenu, inData))
       {
         return true;
       }
