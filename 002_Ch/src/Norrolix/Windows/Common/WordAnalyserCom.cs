@@ -271,7 +271,7 @@ namespace Ch.Norrolix.Windows.Common {
 							ret.Add(new InfoMessage(string.Format("Textmarke: '{0}' hat Tutoris-Textmarke {1}!", this.PName, tbm.PName)));
 							if(tbm.PReferences.Count > 0) ret.Add(new InfoMessage("Tutoris-Textmarke hat Referenzen und muss deshalb zuerst gelöscht werden.\nOder diese Textmarke konvertieren."));
 						} else {
-							if(PHasNoLength && PHidden) ret.Add(new InfoMessage(string.Format("Textmarke: '{0}' hat Länge 0 und ist nicht versteckt. Die Textmarke sollte ev. konvertiert werden.", this.PName)));
+							if(PHasNoLength && !PHidden) ret.Add(new InfoMessage(string.Format("Textmarke: '{0}' hat Länge 0 und ist nicht versteckt. Die Textmarke sollte ev. konvertiert werden.", this.PName)));
 						}
 					}
 					return ret;
