@@ -145,6 +145,8 @@ namespace Ch.Norrolix.Windows.Common
 
         ~WordLoaderCom()
         {
+            // Word is not closed from the finalizer thread; only explicit disposal closes it.
+            this.wordInstance = null;
             this.Dispose();
         }
 
@@ -3192,7 +3194,14 @@ namespace Ch.Norrolix.Windows.Common
         {
             using (WordLoaderCom wordLoader = new WordLoaderCom(pDoc))
             {
-                wordLoader.AppendText(pText, pPosStart, pPosEnd);
+                try
+                {
+                    wordLoader.AppendText(pText, pPosStart, pPosEnd);
+                }
+                finally
+                {
+                    wordLoader.wordInstance = null;
+                }
             }
         }
 
@@ -3332,14 +3341,20 @@ namespace Ch.Norrolix.Windows.Common
         }
 
         /// <summary>
-        /// The temporary loader is disposed at the end, and that runs the non-forced close on the
-        /// document's Word.
+        /// The temporary loader is disposed at the end without closing the document's Word.
         /// </summary>
         public static void PasteTextToDoc(Document pDoc, WordWrapperCom.TextParams pParams)
         {
             using (WordLoaderCom wordLoader = new WordLoaderCom(pDoc))
             {
-                wordLoader.PasteText(pParams);
+                try
+                {
+                    wordLoader.PasteText(pParams);
+                }
+                finally
+                {
+                    wordLoader.wordInstance = null;
+                }
             }
         }
 
@@ -3980,7 +3995,11 @@ namespace Ch.Norrolix.Windows.Common
                         // The order matters: options are restored while the instance still runs,
                         // then the worker is stopped, then this private Word is quit without
                         // saving the scratch document.
-                        rich2doc.SwitchEnd();
+                        if (rich2doc != null)
+                        {
+                            rich2doc.SwitchEnd();
+                        }
+
                         wrd.StopSpellTimer();
                         wrd.Quit();
 
@@ -4023,9 +4042,14 @@ namespace Ch.Norrolix.Windows.Common
             Application pWord = (Application)e.Argument;
             BackgroundWorker bw = (BackgroundWorker)sender;
 
-            pWord.ActiveDocument.CheckGrammar();
-
-            spellClosed = true;
+            try
+            {
+                pWord.ActiveDocument.CheckGrammar();
+            }
+            finally
+            {
+                spellClosed = true;
+            }
         }
 
         private void StopSpellTimer()
