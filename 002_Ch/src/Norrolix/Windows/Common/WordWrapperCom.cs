@@ -361,7 +361,7 @@ namespace Ch.Norrolix.Windows.Common {
             try {
               // With a field present and no text, the cell keeps only the field; without a field,
               // an empty text still adds a paragraph.
-              if (pElement.PText.PRtb.Text.NotIsFilled() && pElement.PWordField != WdFieldType.wdFieldEmpty) { return; }
+              if (pElement.PText.PRtb != null && pElement.PText.PRtb.Text.NotIsFilled() && pElement.PWordField != WdFieldType.wdFieldEmpty) { return; }
               Paragraph p = c.Range.Paragraphs.Add(c.Range);
               WordLoaderCom.PasteTextToRange(p.Range, pElement.PText);
             } catch (Exception ex) {
@@ -485,7 +485,7 @@ namespace Ch.Norrolix.Windows.Common {
       /// Each string is one row whose cells are separated by tab characters.
       /// </summary>
       public void AddRows(List<String> pRows) {
-        Int32 cnt = 1;
+        Int32 cnt = tab.Rows.Count + 1;
         foreach (String row in pRows) {
           String[] cells = row.Split('\t');
           tab.Rows.Add(beforeRow);
@@ -503,7 +503,7 @@ namespace Ch.Norrolix.Windows.Common {
       /// one is set. Every cell is disposed once written.
       /// </summary>
       public void AddRows(List<List<TextParams>> pRowsCells) {
-        Int32 cnt = 1;
+        Int32 cnt = tab.Rows.Count + 1;
         foreach (List<TextParams> row in pRowsCells) {
           tab.Rows.Add(beforeRow);
           Int32 col = 1;
