@@ -293,6 +293,7 @@ namespace Ch.Norrolix.Windows.Common
 			this.A_nNUMBER_2.Clear();
 			this.A_sSTRING_1.Clear();
 			this.A_sSTRING_2.Clear();
+			this.nOBJ_ZUST_NR_SET = 0;
 			this.nAKT_ART_NR = 0;
 			this.nLEIST_ERBRINGER = 0;
 			this.nLEIST_GRP_NR = 0;
@@ -846,6 +847,7 @@ namespace Ch.Norrolix.Windows.Common
 			this.dBUCH_DATUM = System.DateTime.MinValue;
 			this.A_nVERP_NR_INT.Clear();
 			this.A_nZA_NR_INT.Clear();
+			this.bReturn = false;
 			this.nOUT_BUCH_NR_INT = 0;
 			this.nOUT_KONT_NR = 0;
 			return 0;
