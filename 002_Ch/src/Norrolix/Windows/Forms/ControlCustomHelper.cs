@@ -612,13 +612,16 @@ namespace Ch.Norrolix.Windows.Forms
                         // Selecting the page makes Windows Forms create it and its children.
                         // Restoring the previous selection right after means the user sees no
                         // lasting change.
+                        bool wasCreated = page.Created;
                         tab.SelectedTab = page;
                         if (oldSel != null && tab != null)
                             tab.SelectedTab = oldSel;
 
-                        // The walk restarts from the control's direct parent, because creating a
-                        // page may also have created ancestors that were skipped before.
-                        parent = pControl.Parent;
+                        // When the selection created the page, the walk restarts from the control's
+                        // direct parent, because creating a page may also have created ancestors
+                        // that were skipped before. Otherwise it goes on upward.
+                        if (!wasCreated && page.Created)
+                            parent = pControl.Parent;
                     }
                     else if (parent != null && parent is UITabPage)
                     {
@@ -630,11 +633,13 @@ namespace Ch.Norrolix.Windows.Forms
                             tab = (UITab)page.Parent;
                             oldSel = tab.SelectedTab;
                         }
+                        bool wasCreated = page.Created;
                         tab.SelectedTab = page;
                         if (oldSel != null && tab != null)
                             tab.SelectedTab = oldSel;
 
-                        parent = pControl.Parent;
+                        if (!wasCreated && page.Created)
+                            parent = pControl.Parent;
                     }
                 }
             }
@@ -1045,6 +1050,8 @@ namespace Ch.Norrolix.Windows.Forms
                             // The new text is applied to the control immediately and also
                             // returned, so the caller can update other places that show it.
                             ControlHelperIG.SetText(pControl, icCaption.PCaptionOrCustomerText);
+                            if (info == null)
+                                info = new FormCustomInfo();
                             info.PCaptionText = icCaption.PCaptionOrCustomerText;
                         }
                     }
