@@ -917,6 +917,8 @@ namespace Ch.Norrolix.Windows.Forms
 
 			try
 			{
+				try
+				{
 				bool tryConv = false;
 				Object t = null;
 
@@ -1277,9 +1279,10 @@ namespace Ch.Norrolix.Windows.Forms
 					case CTRLName.TabPage: break;
 					case CTRLName.CheckedListBox: break;
 				}
-
-				// Resumes the bindings suspended above. An exception outside the per-case catches
-				// skips this step, and those bindings stay suspended.
+				}
+				finally
+				{
+				// Resumes the bindings suspended above, also when setting the value threw.
 				foreach (Control ctrl in subControls)
 				{
 					foreach (Binding binding in ctrl.DataBindings)
@@ -1294,6 +1297,7 @@ namespace Ch.Norrolix.Windows.Forms
 						}
 						catch { }
 					}
+				}
 				}
 			}
 			catch (Exception ex)
