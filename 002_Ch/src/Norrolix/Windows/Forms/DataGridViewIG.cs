@@ -159,7 +159,7 @@ namespace Ch.Norrolix.Windows.Forms
             {
                 foreach (DataGridViewColumn c in this.Columns)
                 {
-                    if (CheckBoxes(c.Name))
+                    if (StringHandler.IsFilled(c.Name) && CheckBoxes(c.Name))
                     {
                         changeDone = true;
                     }
