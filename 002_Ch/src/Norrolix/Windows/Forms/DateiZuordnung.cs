@@ -328,8 +328,10 @@ namespace Ch.Norrolix.Windows.Forms
                     else
                         this.PShowAblage = false;
 
-                    // A new watcher thread is started on every LoadData call.
+                    // A new watcher thread is started on every LoadData call. It replaces the
+                    // previous watcher, which ends at its next pass.
                     watchFolderThread = new System.Threading.Thread(WatchFolderThread);
+                    watchFolderThread.IsBackground = true;
                     watchFolderThread.Start();
                 }
 
@@ -1376,7 +1378,8 @@ namespace Ch.Norrolix.Windows.Forms
             while(true)
             {
                 // The loop checks Disposing before each pass and checks again after the sleep.
-                if ( this.Disposing)
+                // A watcher that has been replaced by a newer one also stops here.
+                if ( this.Disposing || watchFolderThread != Thread.CurrentThread)
                     break;
 
                 try
@@ -1530,7 +1533,7 @@ namespace Ch.Norrolix.Windows.Forms
                         string filepath = Path.Combine(fileFolders[currentSource], fName);
 
                         #region TIFF-Version
-                        string tifFilepath = this.GetFolderWatchTIFFFile(fName);
+                        string tifFilepath = (currentSource == FileSource.Ablage) ? this.GetFolderWatchTIFFFile(fName) : null;
 
                         // The TIFF sidecar from _FW_TIFF is used only for Ablage files and only
                         // while the viewer converts to images. LoadData switches that conversion
@@ -2360,9 +2363,10 @@ namespace Ch.Norrolix.Windows.Forms
 
             try
             {
-                Image pImage = Image.FromFile(sImage);
-
-                img = this.CreateThumbnailImage(pImage, w, h, bBorder);
+                using (Image pImage = Image.FromFile(sImage))
+                {
+                    img = this.CreateThumbnailImage(pImage, w, h, bBorder);
+                }
             }
             catch { }
 
