@@ -53,6 +53,7 @@ namespace Ch.Norrolix.Windows.Forms
 
             lv.DoubleClick -= new EventHandler(lv_DoubleClick);
             lv.DoubleClick += new EventHandler(lv_DoubleClick);
+            lv.SelectedIndexChanged += new EventHandler(lv_SelectedIndexChanged);
 
             foreach (DateTime dt in pDatumListe)
             {
@@ -88,8 +89,16 @@ namespace Ch.Norrolix.Windows.Forms
                 lv.Items[0].Selected = true;
                 lv.Select();
                 // Preset so the caller gets the first date if it is taken without a double-click.
-                // A plain selection change does not update this value.
+                // A later selection change updates this value.
                 datumAusgewaehlt = (DateTime)lv.Items[0].Tag;
+            }
+        }
+
+        void lv_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lv.SelectedItems.Count == 1)
+            {
+                datumAusgewaehlt = (DateTime)lv.SelectedItems[0].Tag;
             }
         }
 
