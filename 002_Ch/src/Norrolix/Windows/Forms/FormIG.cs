@@ -575,7 +575,7 @@ namespace Ch.Norrolix.Windows.Forms
 				if (this.activateTimer != null && this.IsHandleCreated)
 				{
 					this.activateTimer.Enabled = value;
-					if (!useKeepInFrontTimer)
+					if (useKeepInFrontTimer)
 					{
 						this.activateTimer.Enabled = true;
 					}
