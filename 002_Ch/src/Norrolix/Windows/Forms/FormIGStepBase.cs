@@ -422,7 +422,7 @@ namespace Ch.Norrolix.Windows.Forms
             if (pShow)
             {
                 this.SetButtonInfo();
-
+                this.btnOK.Visible = true;
             }
             else
             {
