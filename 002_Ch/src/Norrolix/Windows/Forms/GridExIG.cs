@@ -2806,8 +2806,8 @@ namespace Ch.Norrolix.Windows.Forms
             {
                 if (currentItem.Available)
                 {
-                    ToolStripMenuInfo tinfo = ToolStripMenuInfo.GetInfo(currentItem);
-                    if (tinfo.PIsSeparator == true)
+                    ToolStripMenuInfo tinfo = currentItem.Tag as ToolStripMenuInfo;
+                    if (tinfo == null || tinfo.PIsSeparator == true)
                     {
                         continue;
                     }
@@ -2816,9 +2816,12 @@ namespace Ch.Norrolix.Windows.Forms
             }
             foreach (ToolStripItem currentItem in applMenus)
             {
-                // Every item in applMenus is assumed to carry a ToolStripMenuInfo tag here. The
-                // first loop does not assume that.
-                ToolStripMenuInfo tinfo = (ToolStripMenuInfo)currentItem.Tag;
+                // Items without a ToolStripMenuInfo tag are skipped here, as in the first loop.
+                ToolStripMenuInfo tinfo = currentItem.Tag as ToolStripMenuInfo;
+                if (tinfo == null)
+                {
+                    continue;
+                }
                 if (tinfo.PIsSeparator || currentItem is ToolStripSeparator)
                 {
                     currentItem.Available = false;
@@ -2951,8 +2954,8 @@ namespace Ch.Norrolix.Windows.Forms
         {
             if (applMenus != null && applMenus.Count > 0)
             {
-                ToolStripMenuItem item = (ToolStripMenuItem)applMenus[0];
-                if (item.Tag != null
+                ToolStripMenuItem item = applMenus[0] as ToolStripMenuItem;
+                if (item != null && item.Tag != null
                     && item.Tag is Ch.Norrolix.Services.TutorisMenuItemInfo)
                 {
                     if (((Ch.Norrolix.Services.TutorisMenuItemInfo)item.Tag).PPgModus != -1)
@@ -2961,7 +2964,7 @@ namespace Ch.Norrolix.Windows.Forms
                     }
                     else if (applMenus.Count > 1)
                     {
-                        return ((ToolStripMenuItem)applMenus[1]);
+                        return applMenus[1] as ToolStripMenuItem;
                     }
                 }
             }
@@ -2972,9 +2975,10 @@ namespace Ch.Norrolix.Windows.Forms
         {
             if (applMenus != null && applMenus.Count > 0)
             {
-                foreach (ToolStripMenuItem currentItem in applMenus)
+                foreach (ToolStripItem item in applMenus)
                 {
-                    if (currentItem.Tag != null
+                    ToolStripMenuItem currentItem = item as ToolStripMenuItem;
+                    if (currentItem != null && currentItem.Tag != null
                         && currentItem.Tag is Ch.Norrolix.Services.TutorisMenuItemInfo)
                     {
                         if (((Ch.Norrolix.Services.TutorisMenuItemInfo)currentItem.Tag).PPgModus != -1)
@@ -3145,6 +3149,7 @@ namespace Ch.Norrolix.Windows.Forms
                 foreach (GridEXRow currentRow in GetRows())
                 {
                     pMsg.PBoundObject = GetRowObject(currentRow);
+                    pMsg.PHandled = false;
                     SetMessage(currentRow, pMsg);
                 }
             }
@@ -4444,11 +4449,11 @@ namespace Ch.Norrolix.Windows.Forms
                                         object cellValue = GetValueFromRow(currentColumn.Key, boundDataRow);
                                         if (cellValue == null)
                                         {
-                                            // Null cells are skipped rather than left empty, so a
-                                            // row with nulls has fewer fields than the header.
-                                            continue;
+                                            // Null cells are written as empty fields, so every
+                                            // row has as many fields as the header.
+                                            cellValue = "";
                                         }
-                                        else if (currentColumn.ShowInFieldChooser)
+                                        if (currentColumn.ShowInFieldChooser)
                                         {
                                             if (currentColumn.ColumnType != ColumnType.Link)
                                             {
@@ -4986,8 +4991,7 @@ namespace Ch.Norrolix.Windows.Forms
         }
 
         /// <summary>
-        /// GetBuffer returns the whole internal buffer, so the string may end in unused bytes after
-        /// the layout text.
+        /// ToArray returns only the written bytes, so the string holds just the layout text.
         /// </summary>
         public string GetLayoutString()
         {
@@ -5000,7 +5004,7 @@ namespace Ch.Norrolix.Windows.Forms
                 {
                     base.SaveLayoutFile(m);
                     m.Flush();
-                    System.IO.MemoryStream n = new System.IO.MemoryStream(m.GetBuffer());
+                    System.IO.MemoryStream n = new System.IO.MemoryStream(m.ToArray());
                     System.IO.StreamReader t = new System.IO.StreamReader(n);
                     using (n)
                     {
@@ -6240,28 +6244,28 @@ namespace Ch.Norrolix.Windows.Forms
                     // Protokollverarbeitung
                     if (type == LinkTypes.Http.ToString())
                     {
-                        if (value.ToLower().IndexOf("http://") < 0 && value.ToLower().IndexOf("https://") < 0)
+                        if (!value.ToLower().StartsWith("http://") && !value.ToLower().StartsWith("https://"))
                         {
                             linkPrefix = "http://";
                         }
                     }
                     else if (type == LinkTypes.Ftp.ToString())
                     {
-                        if (value.ToLower().IndexOf("ftp://") < 0)
+                        if (!value.ToLower().StartsWith("ftp://"))
                         {
                             linkPrefix = "ftp://";
                         }
                     }
                     else if (type == LinkTypes.Email.ToString())
                     {
-                        if (value.ToLower().IndexOf("mailto:") < 0)
+                        if (!value.ToLower().StartsWith("mailto:"))
                         {
                             linkPrefix = "mailto:";
                         }
                     }
                     else if (type == LinkTypes.Tel.ToString())
                     {
-                        if (value.ToLower().IndexOf("tel:") < 0)
+                        if (!value.ToLower().StartsWith("tel:"))
                         {
                             #region Cleanup für Telefonnummern
                             if (value.Length > 0)
@@ -6271,6 +6275,10 @@ namespace Ch.Norrolix.Windows.Forms
                             #endregion
                             linkPrefix = "tel:";
                         }
+                    }
+                    else
+                    {
+                        return;
                     }
 
                     // Prozess anstossen...
