@@ -1335,12 +1335,13 @@ namespace Ch.Norrolix.Windows.Forms {
                                 }
 
                                 int colIndex = 1;
+                                int headerRow = StringHandler.IsFilled(PExcelExportSettings.PTitle) ? 3 : 1;
                                 if (PExcelExportSettings.PKeepGroups) {
                                     foreach (GridEXGroup group in RootTable.Groups) {
-                                        // Group header captions are written into row 1, one per
-                                        // leading group column; with a title set, row 1 is the
-                                        // title row.
-                                        wrapper.SetCell(1, colIndex, group.HeaderCaption);
+                                        // Group header captions are written into the header row,
+                                        // one per leading group column; with a title set, the
+                                        // header row is row 3.
+                                        wrapper.SetCell(headerRow, colIndex, group.HeaderCaption);
                                         colIndex++;
                                         somethingChanged = true;
                                     }
