@@ -205,6 +205,7 @@ namespace Ch.Norrolix.Windows.Forms
                 // Rebuilding the combos with the chosen source removes that employee from the
                 // targets and resets the target to "all employees".
                 FillComboMitarbeiter(entry.Key);
+                lstLayoutTo = null;
                 SetFilter();
             }
             catch (Exception ex)
