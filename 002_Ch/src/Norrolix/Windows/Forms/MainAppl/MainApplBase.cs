@@ -1095,11 +1095,12 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
                 newTabPage.Tag = view;
                 this.iManager.PAktView = view;
                 // New tabs go to index 0. Always-open groups are inserted at their position among
-                // the registered groups. For example, the third registered group goes to index 2,
-                // so these tabs keep the order in which the groups were registered.
+                // the registered groups, at most at the end of the tab list. For example, the third
+                // registered group goes to index 2, so these tabs keep the order in which the
+                // groups were registered.
                 int index = 0;
                 if (pGroup.PAlwaysOpen)
-                    index = this.iManager.PGroupInfos.IndexOf(pGroup);
+                    index = Math.Min(this.iManager.PGroupInfos.IndexOf(pGroup), this.uiTabControlIG1.TabPages.Count);
                 this.uiTabControlIG1.TabPages.Insert(index, newTabPage);
                 newTabPage.Controls.Add(view.PSplitControl);
                 this.uiTabControlIG1.SelectedTab = newTabPage;
@@ -2317,8 +2318,8 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
 		}
 		private void uiTabControlIG1_ChangingSelectedTab(object sender, TabCancelEventArgs e)
 		{
-			// Vetoes a tab switch when the view of the target page refuses validation.
-			MainApplView view = InfoManager.GetMainApplView(e.Page);
+			// Vetoes a tab switch when the current top view refuses validation.
+			MainApplView view = this.iManager.PAktView;
 			if (!view.ValidateTop())
 				e.Cancel = true;
 		}
