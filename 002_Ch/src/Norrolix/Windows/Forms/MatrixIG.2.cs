@@ -156,13 +156,13 @@ namespace Ch.Norrolix.Windows.Forms{
                     colHeaders[igItem.PColPos] = igItem;
                     if (igItem.PColSpan > 1) {
                         // The span covers the positions after the start, e.g. PColPos 3 with
-                        // PColSpan 2 maps 4 and 5 as well as 3.
-                        for (int i = igItem.PColSpan; i > 0; i--) {
+                        // PColSpan 2 maps 4 as well as 3.
+                        for (int i = igItem.PColSpan - 1; i > 0; i--) {
                             colHeaders[igItem.PColPos + i] = igItem;
                         }
                     }
                     if (igItem.PRowSpan > 1) {
-                        for (int j = igItem.PRowSpan; j > 0; j--) {
+                        for (int j = igItem.PRowSpan - 1; j > 0; j--) {
                             rowHeaders[igItem.PRowPos + j] = igItem;
                         }
                     }
