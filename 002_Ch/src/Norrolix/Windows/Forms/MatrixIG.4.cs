@@ -174,6 +174,7 @@ namespace Ch.Norrolix.Windows.Forms
 					if (!toItem.PAllowPasteDrop)
 					{
 						e.ReturnValue = true;
+						return;
 					}
 
 					// The DragEventArgs carry no data. They only let the subscriber choose the
@@ -779,10 +780,11 @@ namespace Ch.Norrolix.Windows.Forms
 						e.BubbleEvent = false;
 						e.ReturnValue = false;
 
-						// ItemStartEvent is called without a null check, so a double click on a
-						// selectable item needs a subscriber; otherwise the exception goes up
-						// through the finally block.
-						ItemStartEvent(tagObject);
+						// ItemStartEvent is raised only when a subscriber is present.
+						if (ItemStartEvent != null)
+						{
+							ItemStartEvent(tagObject);
+						}
 					}
 				}
 			}
