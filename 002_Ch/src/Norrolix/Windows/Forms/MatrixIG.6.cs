@@ -155,13 +155,14 @@ namespace Ch.Norrolix.Windows.Forms
 
         protected override void Dispose(bool disposing)
         {
-            // Designer components go first. The rest of the teardown runs even when disposing is
-            // false.
+            // Designer components go first. The rest of the teardown runs only when disposing is
+            // true.
             if (disposing && (components != null)) { components.Dispose(); }
 
             // Every step sits in one try whose catch swallows all errors, so a failure stops the
             // remaining cleanup silently. Steps are ordered so that handlers go before the
             // controls they belong to.
+            if (disposing)
             try
             {
                 #region clean up events and handlers
