@@ -1141,12 +1141,12 @@ namespace Ch.Norrolix.Windows.Forms {
             }
             if(this.PIsHeaderRow && pItem.rowParent == null) {
                 int minRow = this.PRowPos;
-                // The range includes its upper end. A header at row 2 with span 2 claims items in
-                // rows 2 to 4, so an item right after the span still matches.
+                // The range excludes its upper end. A header at row 2 with span 2 claims items in
+                // rows 2 and 3 only, so an item right after the span does not match.
                 int maxRow = this.PRowPos + this.PRowSpan;
                 // Once the row parent is assigned, the method returns, so one call on a header
                 // that is both a row and a column header never sets the column parent.
-                if(minRow <= pItem.PRowPos && maxRow >= pItem.PRowPos) {
+                if(minRow <= pItem.PRowPos && maxRow > pItem.PRowPos) {
                     pItem.rowParent = this;
                     return;
                 }
@@ -1154,7 +1154,7 @@ namespace Ch.Norrolix.Windows.Forms {
             if(this.PIsHeaderCol && pItem.colParent == null) {
                 int minCol = this.PColPos;
                 int maxCol = this.PColPos + this.PColSpan;
-                if(minCol <= pItem.PColPos && maxCol >= pItem.PColPos) {
+                if(minCol <= pItem.PColPos && maxCol > pItem.PColPos) {
                     pItem.colParent = this;
                 } else {
                     return;
