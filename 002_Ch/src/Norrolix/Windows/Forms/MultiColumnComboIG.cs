@@ -275,6 +275,7 @@ namespace Ch.Norrolix.Windows.Forms
         {
             if (!ValidateInList)
             {
+                base.OnValidating(e);
                 return;
             }
 
@@ -305,8 +306,8 @@ namespace Ch.Norrolix.Windows.Forms
                     CommonHelper.SetTabPageForControl(this);
                     this.Focus();
                 }
+                base.OnValidating(e);
             } 
-            base.OnValidating(e);
         }
         protected override void OnDropDown(EventArgs e)
         {
