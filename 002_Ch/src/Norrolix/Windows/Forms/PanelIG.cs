@@ -36,12 +36,16 @@ namespace Ch.Norrolix.Windows.Forms
         {
             try
             {
-                // BeginInvoke needs a handle, so before the control is created and on a form the
-                // base handler is skipped.
+                // BeginInvoke needs a handle, so before the control is created or while it is not
+                // on a form the base handler is called directly.
                 if (this.Created && this.FindForm() != null)
                 {
                     // Queued so the base handler runs after the current resize returns.
                     BeginInvoke(new MethodInvoker(() => base.OnSizeChanged(e)));
+                }
+                else
+                {
+                    base.OnSizeChanged(e);
                 }
             }
             catch (Exception exc)
