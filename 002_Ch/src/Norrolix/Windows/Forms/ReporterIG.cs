@@ -181,9 +181,9 @@ namespace Ch.Norrolix.Windows.Forms
             }
             if (repForm != null)
             {
-                ControlHelperIG.DisposeControls(repForm);
                 try
                 {
+                    ControlHelperIG.DisposeControls(repForm);
                     repForm.Dispose();
                 }
                 catch
@@ -705,7 +705,10 @@ namespace Ch.Norrolix.Windows.Forms
         public void CreateTabPage(string pName, bool pWithRichTextBox)
         {
             CreateTabPage(pName);
-            CreateRichTextBox(false);
+            if (pWithRichTextBox)
+            {
+                CreateRichTextBox(false);
+            }
         }
 
         /// <summary>
@@ -736,7 +739,10 @@ namespace Ch.Norrolix.Windows.Forms
         public void CreateSubTabPage(string pName, bool pWithRichTextBox)
         {
             CreateSubTabPage(pName);
-            CreateRichTextBox(false);
+            if (pWithRichTextBox)
+            {
+                CreateRichTextBox(false);
+            }
         }
 		#endregion
         #region PUBLIC:CreateRichTextBox(),CreateListBox(),CreateProgressBarForm(),CreateStatusBarProgressBar()
@@ -759,7 +765,8 @@ namespace Ch.Norrolix.Windows.Forms
                 rtbReport.MouseDown -= new MouseEventHandler(rtbReport_MouseDown);
                 rtbReport.MouseDown += new MouseEventHandler(rtbReport_MouseDown);
             }
-            if (PAllowDetectURLs)
+            rtbReport.DetectUrls = allowDetectUrls;
+            if (allowDetectUrls)
             {
                 rtbReport.LinkClicked -= new LinkClickedEventHandler(rtbReport_LinkClicked);
                 rtbReport.LinkClicked += new LinkClickedEventHandler(rtbReport_LinkClicked);
@@ -853,6 +860,13 @@ namespace Ch.Norrolix.Windows.Forms
             bool bNew = false;
             if (progBarForm == null)
             {
+                bNew = true;
+            }
+            else
+            {
+                progBarForm.PProgBarForm.Closed -= new EventHandler(progBarForm_Closed);
+                progBarForm.Close();
+                progBarForm.Dispose();
                 bNew = true;
             }
             progBarForm = new ProgressBarIG(pName, pMaxValue, pMinValue, pSteps, pWithText, pCloseOnEnd, pWithInterrupt);
@@ -1912,19 +1926,12 @@ namespace Ch.Norrolix.Windows.Forms
                     {
                         if (pAppend)
                         {
-                            // List box lines are only added after Show has been called. Lines
-                            // written before that are not kept in the list.
-                            if (showCalled)
-                            {
-                                lbReport.Items.Add(s);
-                            }
+                            // List box lines are added whether or not Show has been called.
+                            lbReport.Items.Add(s);
                         }
                         else
                         {
-                            if (showCalled)
-                            {
-                                lbReport.Items.Insert(0, s);
-                            }
+                            lbReport.Items.Insert(0, s);
                         }
                     }
                     if (PRefreshForm)
@@ -1965,6 +1972,10 @@ namespace Ch.Norrolix.Windows.Forms
                             {
                                 if (fastWrite)
                                 {
+                                    if (sbFast.Length == 0 && rtbReport.TextLength > 0)
+                                    {
+                                        fastLength = rtbReport.TextLength + 1;
+                                    }
                                     start = fastLength;
                                     sbFast.Append(s2);
                                     fastLength += s1.Length + 1;
