@@ -194,7 +194,7 @@ namespace Ch.Norrolix.Windows.Forms
                 if (value > 0)
                 {
                     if (this.isAutoSplitParent)
-                        value = 0;
+                        this.splitFactor = value = 0;
                     this.autoSplit = true;
                     if (Ch.Norrolix.Windows.Common.DesignModeCheck.PDesignMode)
                     {
@@ -293,7 +293,8 @@ namespace Ch.Norrolix.Windows.Forms
                 }
                 catch { }
             }
-            OnPaint(new PaintEventArgs(CreateGraphics(), Bounds));
+            using (Graphics graphics = CreateGraphics())
+                OnPaint(new PaintEventArgs(graphics, Bounds));
         }
 
         /// <summary>
