@@ -98,6 +98,12 @@ namespace Ch.Norrolix.Windows.Forms
 		/// </summary>
 		public void SetPanelWidth(int pStatus, int pMessage, int pCUser, int pCDate, int pMUser, int pMDate)
 		{
+			pStatus = Math.Max(0, pStatus);
+			pMessage = Math.Max(0, pMessage);
+			pCUser = Math.Max(0, pCUser);
+			pCDate = Math.Max(0, pCDate);
+			pMUser = Math.Max(0, pMUser);
+			pMDate = Math.Max(0, pMDate);
 			this.status.MinWidth = pStatus;
 			this.status.Width = pStatus;
 
