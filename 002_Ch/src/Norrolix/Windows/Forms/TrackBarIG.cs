@@ -78,9 +78,9 @@ namespace Ch.Norrolix.Windows.Forms
         }
 
         /// <summary>
-        /// Only the first value change after a mouse press is saved. Keyboard and code changes
-        /// never save, because the finally clears allowSave after every change, including ones
-        /// ignored while events are disabled.
+        /// Only value changes while a mouse press is held are saved. Keyboard and code changes
+        /// never save, because the finally clears allowSave after every change made with no mouse
+        /// button down, including ones ignored while events are disabled, and mouse up clears it.
         /// </summary>
         protected override void OnValueChanged(EventArgs e)
         {
@@ -98,7 +98,8 @@ namespace Ch.Norrolix.Windows.Forms
             }
             finally
             {
-                allowSave = false;
+                if (Control.MouseButtons == MouseButtons.None)
+                    allowSave = false;
             }
         }
 
@@ -176,6 +177,12 @@ namespace Ch.Norrolix.Windows.Forms
             // Set before the base call so the ValueChanged caused by this press can save.
             this.allowSave = true;
             base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            this.allowSave = false;
+            base.OnMouseUp(e);
         }
 
         protected override void OnVisibleChanged(EventArgs e)
