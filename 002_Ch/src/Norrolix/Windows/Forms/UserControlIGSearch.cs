@@ -450,7 +450,7 @@ namespace Ch.Norrolix.Windows.Forms
                 // the marker it maintains. Without it, the property would report a stale state.
                 if (StringHandler.IsFilled(PTbFastSuche1.Text) || StringHandler.IsFilled(PTbFastSuche2.Text) || StringHandler.IsFilled(PTbFastSuche3.Text)
                     || StringHandler.IsFilled(ccGebDatum.BindableValue)
-                    || tpSuchen1.Text.IndexOf("*") > 0 || tpSuchen2.Text.IndexOf("*") > 0 || tpSuchen3.Text.IndexOf("*") > 0)
+                    || tpSuchen1.Text.IndexOf("*") > 0 || tpSuchen2.Text.IndexOf("*") > 0 || tpSuchen3.Text.IndexOf("*") > 0 || tpSuchen4.Text.IndexOf("*") > 0)
                 {
                     rückgabe = true;
                 }
