@@ -114,8 +114,9 @@ namespace Ch.QuaroRa
                     Console.WriteLine(propertyName);
                 }
 
-                // This throws if an entry has no sAMAccountName value.
-                lLogonName = result.Properties["samaccountname"][0].ToString();
+                // An entry without a sAMAccountName value keeps the Username value.
+                if (result.Properties["samaccountname"].Count > 0)
+                    lLogonName = result.Properties["samaccountname"][0].ToString();
                 Console.WriteLine(result.Path);
 				
 				// Entry names look like "CN=John Doe", so stripping "CN=" leaves the display name.
@@ -152,7 +153,8 @@ namespace Ch.QuaroRa
                     Console.WriteLine(propertyName);
                 }
 
-                lLogonName = result.Properties["samaccountname"][0].ToString();
+                if (result.Properties["samaccountname"].Count > 0)
+                    lLogonName = result.Properties["samaccountname"][0].ToString();
               
                 Console.WriteLine(result.Path);
 
