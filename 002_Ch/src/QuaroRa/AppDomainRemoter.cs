@@ -241,7 +241,9 @@ namespace Ch.QuaroRa
 				return;
 			
 			// Unloading discards every assembly loaded into that domain.
-			AppDomain.Unload(domain);
+			AppDomain lDomain = domain;
+			domain = null;
+			AppDomain.Unload(lDomain);
 		}
 		#endregion
 
