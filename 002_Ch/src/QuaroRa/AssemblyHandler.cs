@@ -843,7 +843,17 @@ namespace Ch.QuaroRa
                 string innerTypname = pTypeName.ToLower();
                 foreach (Assembly ass in GetRelevantAssemblies())
                 {                    
-                    foreach (Type innerType in ass.GetTypes())
+                    Type[] assTypes;
+                    try
+                    {
+                        assTypes = ass.GetTypes();
+                    }
+                    catch (Exception ex)
+                    {
+                        LoggerIG.ErrorEx(this, ex);
+                        continue;
+                    }
+                    foreach (Type innerType in assTypes)
                     {
                         if (innerType.Name.ToLower().Equals(innerTypname))
                         {
@@ -1169,7 +1179,7 @@ namespace Ch.QuaroRa
         public static void GACAdd(string pDllPath)
         {
             // Installs with a FILEPATH reference pointing at the production folder.
-            GACExec(@"/i /r " + pDllPath + " FILEPATH " + ConfigurationBase.PInstance.PProdFolder.FullName);
+            GACExec("/i /r \"" + pDllPath + "\" FILEPATH \"" + ConfigurationBase.PInstance.PProdFolder.FullName + "\"");
         }
 
         public static void GACRemove(string pDllPath)
