@@ -618,9 +618,8 @@ namespace Ch.QuaroRa
 		}
 
 		/// <summary>
-		/// The name from configuration is read only when the field is null. When it is filled it is
-		/// put back to null, so a role that comes only from configuration never counts as this
-		/// connection's role, and configuration is read again on every call.
+		/// The name from configuration is read only when the field is null. An empty result is
+		/// cached as "", so configuration is read only once.
 		/// </summary>
 		public string PApplRoleName
 		{
@@ -629,8 +628,8 @@ namespace Ch.QuaroRa
 				if (applRoleName == null)
 				{
 					applRoleName = ConfigurationBase.PInstance.PApplRoleName;
-					if (StringHandler.IsFilled(applRoleName))
-						applRoleName = null;
+					if (StringHandler.NotIsFilled(applRoleName))
+						applRoleName = "";
 				}
 				return this.applRoleName;
 			}
@@ -942,6 +941,12 @@ namespace Ch.QuaroRa
 			{
 				connectionStr.Append("Workstation ID=");
 				connectionStr.Append(PWorkStation);
+				connectionStr.Append(";");
+			}
+			if (StringHandler.IsFilled(applicationName) && databasetype != DataBaseType.Oracle)
+			{
+				connectionStr.Append("Application Name=");
+				connectionStr.Append(PApplicationName);
 				connectionStr.Append(";");
 			}
 			// For a running Oracle string this overwrites the fields, not just the output. timeout
