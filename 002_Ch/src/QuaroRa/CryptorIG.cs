@@ -56,7 +56,7 @@ namespace Ch.QuaroRa
 			{
 				lString = CDefaultRijnKey24;
 			}
-			if(StringHandler.IsFilled(pParams.PCryptKey24)) lString = pParams.PCryptKey24 + lString.Substring(pParams.PCryptKey24.Length);
+			if(StringHandler.IsFilled(pParams.PCryptKey24)) lString = (pParams.PCryptKey24 + lString.Substring(Math.Min(pParams.PCryptKey24.Length, lString.Length))).Substring(0, lString.Length);
 			lByteArray = System.Text.Encoding.GetEncoding(1252).GetBytes(lString);
 
 			FileInfo lInFile = null;
@@ -186,6 +186,7 @@ namespace Ch.QuaroRa
 									}
 									catch
 									{
+										lWithError = true;
 										break;		//Cancelled
 									}
 									lMessageAction = null;
@@ -197,6 +198,7 @@ namespace Ch.QuaroRa
 						}
 					}
 				}
+				if(lWithError) {return false;}
 				if(pParams.POnlyCheck) {return true;}
 
 				if(lUseTemp)
@@ -542,7 +544,7 @@ namespace Ch.QuaroRa
 			else {lString=CDefaultRijnKey24;}
 			if(StringHandler.IsFilled(pCrpytKey))
 			{
-				lString = pCrpytKey + lString.Substring(pCrpytKey.Length);
+				lString = (pCrpytKey + lString.Substring(Math.Min(pCrpytKey.Length, lString.Length))).Substring(0, lString.Length);
 				pCrpytKey = lString;
 			}
 			else
