@@ -63,7 +63,8 @@ namespace Ch.QuaroRa
 						// Keeps only the integer part of the amount in cents, so its last digit is
 						// the cent digit.
 						strOriginal = strOriginal.Substring(0,strOriginal.IndexOf(separator));
-						dValue = dValue*100;
+						decimal dSign = dValue < 0 ? -1 : 1;
+						dValue = Math.Abs(dValue)*100;
 						if (strOriginal.EndsWith("1") || strOriginal.EndsWith("6"))
 						{
 							dValue = dValue -1;
@@ -80,7 +81,7 @@ namespace Ch.QuaroRa
 						{
 							dValue = dValue +1;
 						}
-						dValue = dValue/100;
+						dValue = dSign*dValue/100;
 					}
 					break;
 				case Rundung.RundGanz:
