@@ -107,8 +107,12 @@ namespace Ch.QuaroRa
 				if(i>0) 
 					filterstring+=" AND ";
 				// Values are compared as text via ToString, so non-string keys are inserted
-				// unquoted into the filter. A DBNull child value gives an empty string and becomes
-				// '' below.
+				// unquoted into the filter. A DBNull child value in a string column gives an empty
+				// string and becomes '' below; in any other column no parent can match.
+				if(pChildRow[childCol[i]]==DBNull.Value && childCol[i].DataType!=typeof(string))
+				{
+					return new DataRow[0];
+				}
 				string filtervalue=pChildRow[childCol[i]].ToString();
 				if(childCol[i].DataType==typeof(string))
 				{
