@@ -716,12 +716,12 @@ namespace Ch.QuaroRa
             return this.GetDecimal(base.GetPos(pColumn.ColumnName), pDefault);
         }
 
-        public decimal GetDecimal(string pColName, decimal pDefault = 1M)
+        public decimal GetDecimal(string pColName, decimal pDefault = -1M)
         {
             return this.GetDecimal(base.GetPos(pColName), pDefault);
         }
 
-        public decimal GetDecimal(int pPos, decimal pDefault = 1M)
+        public decimal GetDecimal(int pPos, decimal pDefault = -1M)
         {
             decimal num;
             try
