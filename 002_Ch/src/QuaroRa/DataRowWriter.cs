@@ -635,7 +635,13 @@ namespace Ch.QuaroRa
 
             // The target is switched to the table named like the source, so the current PTable
             // only supplies the DataSet.
-            PTable = DataSetHelper.EnsureTable(this.PTable.DataSet, pTable.TableName);
+            DataTable lTarget = DataSetHelper.EnsureTable(this.PTable.DataSet, pTable.TableName);
+            if (lTarget == pTable)
+            {
+                LoggerIG.Error(this, "Bei Merge darf Merge-Table nicht gleich Ziel-Table sein: '{0}'", pTable.TableName);
+                return;
+            }
+            PTable = lTarget;
 
             //create mapping with non exisitng columns!
             DataRowWriter w = new DataRowWriter();
