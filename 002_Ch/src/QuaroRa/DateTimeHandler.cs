@@ -1218,11 +1218,11 @@ namespace Ch.QuaroRa
             {
                 if (pStartMonth > 0)
                 {
-                    // A start month above 12 is capped at 12. The day of pMin is kept, so pMin
-                    // 31.01 with pStartMonth 4 would build 31.04 and throw unless pStartDay
-                    // replaces the day later.
+                    // A start month above 12 is capped at 12. The day of pMin is kept, but is
+                    // limited to the last day of the start month, so pMin 31.01 with pStartMonth 4
+                    // builds 30.04 before pStartDay replaces the day later.
                     iMonth = Math.Min(12, pStartMonth);//Min darf nicht größer sein als 12
-                    myDate = new DateTime(myDate.Year, iMonth, myDate.Day);
+                    myDate = new DateTime(myDate.Year, iMonth, Math.Min(myDate.Day, DateTime.DaysInMonth(myDate.Year, iMonth)));
                 }
             }
             // The start date is included only if it is not after pMax. Because the day is reset
