@@ -967,19 +967,22 @@ namespace Ch.QuaroRa {
                 oSw = new MemoryStream();
                 using (oSw) {
                     oImg.Save(oSw, ImageFormat.Png);
-                    // The limit is compared with the byte length of the PNG encoding.
+                    // The limit in kilobytes is compared with the byte length of the PNG encoding.
                     long lLength = oSw.Length;
 
                     // Each pass shrinks both sides to 90 %. For example, 1000 x 800 becomes 900 x
                     // 720 and then 810 x 648, until the encoded size fits.
-                    while (lLength > pMaxKiloByte) {
+                    while (lLength > pMaxKiloByte * 1024) {
                         // create the thumbnail
                         oImg = oImg.GetThumbnailImage(Convert.ToInt32(oImg.Width * 0.9), Convert.ToInt32(oImg.Height * 0.9), null, IntPtr.Zero);
 
                         MemoryStream oSwThumnail = new MemoryStream();
                         using (oSwThumnail) {
                             oImg.Save(oSwThumnail, ImageFormat.Png);
-                            oImg = System.Drawing.Image.FromStream(oSwThumnail);
+                            lLength = oSwThumnail.Length;
+                            using (Image oTmp = System.Drawing.Image.FromStream(oSwThumnail)) {
+                                oImg = new Bitmap(oTmp);
+                            }
                         }
 
 
