@@ -2470,16 +2470,15 @@ namespace Ch.QuaroRa
         }
 
         /// <summary>
-        /// Berechnet von Zentimeter in Punkte um (0.39 Zoll / cm, 72 Punkte / Zoll)
+        /// Berechnet von Zentimeter in Zoll um (0.39 Zoll / cm)
         /// </summary>
         /// <param name="pCentimeter"></param>
         /// <returns></returns>
         private double GetPoints(double pCentimeter)
         {
-            // For example, 2 cm gives 0.78 inch and 56.16 points, and 1 cm gives 28.08 points.
+            // For example, 2 cm gives 0.78 inch, which is returned because the margins are set in inches.
             double inch = pCentimeter * 0.39;
-            double points = inch * 72;
-            return points;
+            return inch;
         }
 
         /// <summary>
@@ -3306,6 +3305,10 @@ namespace Ch.QuaroRa
 
 			//Datenbasis aufbauen zum Pivotieren wie kleine DB
 			tableSource = xlWorksheet.Cell(1, 1).InsertTable(valueList, "PivotSourceData", true);
+			if (pExportTitles)
+			{
+				for (int i = 0; i < colCount; i++) { tableSource.HeadersRow().Cell(i + 1).Value = colNames[i]; }
+			}
 
             //Fit excel columns
             xlWorksheet.Columns().AdjustToContents();
@@ -3321,7 +3324,8 @@ namespace Ch.QuaroRa
             {
                 // The same FileInfo is passed to SaveFile and to the show call, so the document
                 // shown is the file just saved.
-                ShowDocument(pSavePath); //Über herrn Loader mit FormElemente und STA-Thread 
+                if (pSavePath != null) { ShowDocument(pSavePath); } //Über herrn Loader mit FormElemente und STA-Thread 
+                else { Show(); }
             }
         }
 
