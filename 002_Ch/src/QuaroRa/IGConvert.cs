@@ -165,6 +165,7 @@ namespace Ch.QuaroRa
 
       // RetVal
       decimal dValue = decimal.MinusOne;
+      bool bFirstFailed = false;
       
 
       // Infos vom Clientrechner
@@ -179,6 +180,7 @@ namespace Ch.QuaroRa
       }
       catch
       {
+        bFirstFailed = true;
         string tempValue = sValue.Replace( ",", "" ).Replace( ".", "" );
         if( !StringHandler.IsNumeric( tempValue ) )
         {
@@ -196,7 +198,7 @@ namespace Ch.QuaroRa
       }
 
       // Wurde die Low-Processing gestartet ?
-      if( dValue == decimal.MinusOne )
+      if( bFirstFailed )
       {
 
         // Wir holen uns die korrekte CultureInfo nach le bonheur du client
