@@ -351,6 +351,7 @@ namespace Ch.QuaroRa
         /// </summary>
         private static void SetPriority()
         {
+            bool fromConfig = logPriority == null;
             if (logPriority == null)
             {
                 logPriority = ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.LogPriority);
@@ -360,6 +361,10 @@ namespace Ch.QuaroRa
                 logPriority = Priority_INFO;
             }
             aktPrio = StringToPrio(logPriority);
+            if (fromConfig && aktPrio == Priority.DEFAULT)
+            {
+                aktPrio = Priority.INFO;
+            }
             LoggerIG.SetPriority(aktPrio, true);
         }
         /// <summary>
@@ -742,10 +747,10 @@ namespace Ch.QuaroRa
                     string logArchivCount = ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.LogArchivCount);
                     if (StringHandler.IsFilled(logArchivCount))
                     {
-                        archivCount = Convert.ToInt32(logArchivCount);
-                        archivDays = archivCount;
                         try
                         {
+                            archivCount = Convert.ToInt32(logArchivCount);
+                            archivDays = archivCount;
                         }
                         catch
                         {
@@ -754,10 +759,10 @@ namespace Ch.QuaroRa
                     string logArchivDays = ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.LogArchivDays);
                     if (StringHandler.IsFilled(logArchivDays))
                     {
-                        archivDays = Convert.ToInt32(logArchivDays);
-                        archivCount = archivDays;
                         try
                         {
+                            archivDays = Convert.ToInt32(logArchivDays);
+                            archivCount = archivDays;
                         }
                         catch
                         {
