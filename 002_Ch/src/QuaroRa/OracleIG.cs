@@ -215,7 +215,7 @@ namespace Ch.QuaroRa
                 case System.Data.SqlDbType.DateTime: return OracleDbType.Date;
                 case System.Data.SqlDbType.Decimal: return OracleDbType.Decimal;
                 case System.Data.SqlDbType.Float: return OracleDbType.Double;
-                case System.Data.SqlDbType.Image: return OracleDbType.Raw;
+                case System.Data.SqlDbType.Image: return OracleDbType.Blob;
                 case System.Data.SqlDbType.Int: return OracleDbType.Int32;
                 case System.Data.SqlDbType.Money: return OracleDbType.Decimal;
                 case System.Data.SqlDbType.NChar: return OracleDbType.NChar;
