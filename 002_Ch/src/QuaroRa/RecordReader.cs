@@ -116,6 +116,7 @@ namespace Ch.QuaroRa
             {
                 if (!this.loaded)
                 {
+                    this.dtDaten.Rows.Clear();
                     string sLine = sr.ReadLine();
                     while (sLine != null)
                     {
