@@ -22,6 +22,7 @@ namespace Ch.QuaroRa
         private static FileSystemWatcher fsw = null;
         private static bool designerFileLoading = false;
         private static bool customerDone = false;
+        private static HashSet<string> customerDonePrefixes = new HashSet<string>();
         private static bool spracheError = false;
         
         private ResourceManagerIG()
@@ -548,6 +549,7 @@ namespace Ch.QuaroRa
                 ICServices.ClearCache();
 
             customerDone = false;
+            customerDonePrefixes.Clear();
         }
 
 
@@ -655,9 +657,9 @@ namespace Ch.QuaroRa
 
         public static void FillCustomCaptionsFromFile(string pAppPrefix, Dictionary<string, string> pCapHash)
         {
-            // This runs only once until ClearCache resets customerDone. Later calls, even for
-            // another prefix, add nothing.
-            if (customerDone)
+            // This runs once per prefix until ClearCache resets it. Later calls for the same
+            // prefix add nothing.
+            if (customerDonePrefixes.Contains(pAppPrefix))
             {
                 return;
             }
@@ -725,6 +727,7 @@ namespace Ch.QuaroRa
             filePath = new FileInfo(Path.Combine(filePath.DirectoryName, Path.GetFileNameWithoutExtension(filePath.FullName)) + "_" + LoginUser.PUserInfo.PProdukt.ToString() + filePath.Extension);
             FillCaptionHashFromFile(LoginUser.PUserInfo.PProdukt.ToString(), pCapHash, filePath, false);
 
+            customerDonePrefixes.Add(pAppPrefix);
             customerDone = true;
         }
 
@@ -1124,7 +1127,8 @@ namespace Ch.QuaroRa
                 List<FileInfo> fileList = new List<FileInfo>();
                 // All *_Caption.txt files in the design-time directory are merged. Files read
                 // later override earlier ones for the same key.
-                fileList.AddRange(dirInf.GetFiles("*_Caption.txt", SearchOption.TopDirectoryOnly));
+                if (dirInf.Exists)
+                    fileList.AddRange(dirInf.GetFiles("*_Caption.txt", SearchOption.TopDirectoryOnly));
                 foreach (FileInfo filePath in fileList)
                 {
                     FillCaptionHashFromFile("", capHash, filePath, false);
@@ -1247,7 +1251,7 @@ namespace Ch.QuaroRa
             if (!StringHandler.IsFilled(pCaptionKey))
                 return true;
 
-            if (designTimeHash.ContainsKey(pCaptionKey))
+            if (designTimeHash != null && designTimeHash.ContainsKey(pCaptionKey))
                 return true;
 
             return false;
