@@ -1314,11 +1314,11 @@ namespace Ch.QuaroRa
 		/// <summary>
 		/// A copy is taken because the switch below rewrites prevInfo through Change. It is put
 		/// back afterwards so the previous database stays recorded as before the revert. A null
-		/// prevInfo throws in the copy constructor.
+		/// prevInfo is created from the current selection first.
 		/// </summary>
 		public static void SetPrevDBConnExtension(bool pWithChangedEvent)
 		{
-			DBConnInfo pre = new DBConnInfo(prevInfo);
+			DBConnInfo pre = new DBConnInfo(PPrevInfo);
 
 			SetAktDBConnExtension(pre.PExtension, pre.PName, pWithChangedEvent);
 
@@ -1837,7 +1837,7 @@ namespace Ch.QuaroRa
 		}
 
 		/// <summary>
-		/// Prunes stale markers while reading: files created before today, ids with no running
+		/// Prunes stale markers while reading: files created before today whose process is gone, ids with no running
 		/// process, and processes whose name contains neither "tutoris" nor "ecase". Files with a
 		/// non-numeric name are neither returned nor deleted.
 		/// </summary>
@@ -1852,7 +1852,7 @@ namespace Ch.QuaroRa
 				DirectoryInfo path2 = new DirectoryInfo(path);
 				foreach (FileInfo reg in path2.GetFiles())
 				{
-					if (reg.CreationTime.Date < DateTime.Now.Date)
+					if (reg.CreationTime.Date < DateTime.Now.Date && !Process.GetProcesses().Any(p => p.Id.ToString() == Path.GetFileNameWithoutExtension(reg.Name)))
 					{
 						FileHandler.Delete(reg, false);
 						continue;
@@ -1990,7 +1990,7 @@ namespace Ch.QuaroRa
 		private static NotifyIcon globalNotifier = null;
 		/// <summary>
 		/// One tray icon is reused for all calls. Without an icon and with a leading system other
-		/// than Tutoris or eCase, the previous icon is kept. Hover text is cut to 64 characters,
+		/// than Tutoris or eCase, the previous icon is kept. Hover text is cut below 64 characters,
 		/// the limit of NotifyIcon.Text.
 		/// </summary>
 		public static void ShowNotifierText(string pText, string pTitle, int pMilliSec = 10000, string pMouseOverText = "", Icon pIcon = null)
@@ -2015,7 +2015,7 @@ namespace Ch.QuaroRa
 				globalNotifier.Icon = pIcon;
 			}
 
-			globalNotifier.Text = StringHandler.CutString(pMouseOverText, 64, "");
+			globalNotifier.Text = StringHandler.CutString(pMouseOverText, 63, "");
 
 			globalNotifier.BalloonTipTitle = pTitle;
 			globalNotifier.BalloonTipText = pText;
