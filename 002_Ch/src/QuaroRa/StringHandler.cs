@@ -434,9 +434,9 @@ namespace Ch.QuaroRa
 
       try
       {
-        // The length is capped by the total length, not by the remaining length. A start index
-        // past zero can therefore still fail, and the catch then returns an empty string.
-        return pString.Substring(pStartIndex, Math.Min(pLength, pString.Length));
+        // The length is capped by the remaining length after the start index. An invalid start
+        // index still fails, and the catch then returns an empty string.
+        return pString.Substring(pStartIndex, Math.Min(pLength, pString.Length - pStartIndex));
       }
       catch
       {
@@ -876,6 +876,9 @@ namespace Ch.QuaroRa
         {
           case StringStyle.EndWithDoublePoint: //bewirkt, das der String mit Doppelpunkt endet.
             return GetStringEndsWith(pString, ":");
+
+          case StringStyle.EndWithPoint: //bewirkt, das der String mit Punkt endet.
+            return GetStringEndsWith(pString, ".");
 
           case StringStyle.EndWithExclamationMark: //bewirkt, das der String mit Ausrufungszeichen endet.
             return GetStringEndsWith(pString, "!");
