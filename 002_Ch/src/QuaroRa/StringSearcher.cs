@@ -27,6 +27,7 @@ namespace Ch.QuaroRa {
 		private long foundCount						= 0;
 		private string filterString					= "";
 		private char wildcard						= '*';
+		private char separator						= ';';
 		private bool ignoreCase						= true;
 		private int fileCount						= 0;
 		private int fileCount2						= 0;
@@ -110,16 +111,16 @@ namespace Ch.QuaroRa {
 			}
 			#region internal private				
 			private void SetTyp() {
-				// The leading blanks are only skipped for the test, and Substring(1) cuts the
-				// first character of the untrimmed template. So " +ab" keeps the '+' in the term.
+				// The leading blanks are skipped before the prefix is cut, so " +ab" becomes
+				// the term "ab".
 				// A term that is empty after the prefix keeps typ None and AddFilter drops it.
 				if( template.TrimStart( ' ' ).StartsWith( "+" ) ) {
-					template		= template.Substring( 1 );
+					template		= template.TrimStart( ' ' ).Substring( 1 );
 					if( template.Trim().Length > 0 ) {
 						typ			= FilterTyp.Must;
 					}
 				} else if( template.TrimStart( ' ' ).StartsWith( "-" ) ) {
-					template		= template.Substring( 1 );
+					template		= template.TrimStart( ' ' ).Substring( 1 );
 					if( template.Trim().Length > 0 ) {
 						typ			= FilterTyp.Excl;
 					}
@@ -475,6 +476,7 @@ namespace Ch.QuaroRa {
 			}
 			filterString				= pFind;
 			wildcard					= pWildCard;
+			separator					= pSeparator;
 			ignoreCase					= pIgnoreCase;
 			ds							= new DataSet();
 			dt							= ds.Tables.Add( "Search" );
@@ -625,7 +627,7 @@ namespace Ch.QuaroRa {
 
 				// First a cheap pre-check over the whole file text with a separate searcher. If it
 				// already fails, the line-by-line pass is skipped.
-				StringSearcher search = new StringSearcher( filterString, '*', ignoreCase, true, true );
+				StringSearcher search = new StringSearcher( filterString, wildcard, separator, ignoreCase, true, true );
 				if( pHitMode == SearchHitMode.HitLine ) {
 					foreach( SearchFilter filter in search.exclFilter ) {
 						filter.PEnabled = false;
@@ -732,6 +734,12 @@ namespace Ch.QuaroRa {
 				exFiles[pFile]	= ex;
 				LoggerIG.FatalEx( typeof( StringSearcher ), ex );
 			} finally {
+				fileMode		= false;
+				if( pHitMode == SearchHitMode.HitLine ) {
+					foreach( SearchFilter filter in exclFilter ) {
+						filter.PEnabled = true;
+					}
+				}
 				try {
 					pFile.IsReadOnly = isReadOnly;
 				} catch { }
