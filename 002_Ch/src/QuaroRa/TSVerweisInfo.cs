@@ -82,6 +82,10 @@ namespace Ch.QuaroRa
 			ds.Clear();
 			DataRow dr = ds.Tables[0].NewRow();
 			ds.Tables[0].Rows.Add(dr);
+			drr.PRow = dr;
+			drw.PRow = drr.PRow;
+			key = null;
+			di = null;
 		}
 
 
