@@ -646,11 +646,6 @@ namespace Ch.QuaroRa
             {
                 string filename = pSaveFileName;
 
-                if (Path.GetFileName(pSaveFileName) == Path.GetFileName(FullName) && pSaveFileName != FullName)
-                {
-                    filename = FullName;
-                }
-
                 AssertDocxName(filename);
 
                 FileInfo fi = new FileInfo(filename);
@@ -668,7 +663,8 @@ namespace Ch.QuaroRa
                 {
                     // Self delete, since Temp Folder does not clean-up
                     // ------------------------------------------------
-                    File.Delete(FullName);
+                    if (Path.GetFullPath(FullName).StartsWith(ConfigurationBase.PInstance.PUserLocalTempFolder.FullName, StringComparison.OrdinalIgnoreCase))
+                        File.Delete(FullName);
                 }
                 catch { }
             }
