@@ -34,7 +34,7 @@ namespace Ch.QuaroRa
         string relationshipId;
         // The image part is already added to the package before the file is opened. A missing file
         // therefore throws here and leaves an empty image part behind.
-        using (FileStream stream = new FileStream(fileName, FileMode.Open))
+        using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
         {
           imagePart.FeedData(stream);
         }
@@ -90,7 +90,7 @@ namespace Ch.QuaroRa
         FooterPart footerPart = docx.MainDocumentPart.FooterParts.FirstOrDefault();
         ImagePart imagePart = footerPart.AddImagePart(GetImageType(fileName));
         string relationshipId;
-        using (FileStream stream = new FileStream(fileName, FileMode.Open))
+        using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
         {
           imagePart.FeedData(stream);
         }
@@ -138,7 +138,7 @@ namespace Ch.QuaroRa
         ImagePart imagePart = mainPart.AddImagePart(GetImageType(fileName));
         string relationshipId;
         // Image-Stream in Part kopieren
-        using (FileStream stream = new FileStream(fileName, FileMode.Open))
+        using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
         {
           imagePart.FeedData(stream);
         }
@@ -284,12 +284,16 @@ namespace Ch.QuaroRa
       private static void GetImageXYExtent(string fileName, out long LCX, out long LCY)
       {
         // Maße des Bildes in Pixel holen
-        Bitmap img = new Bitmap(fileName);
-        int IPB = img.Width;
-        int IPH = img.Height;
-        // Auflösung des Bildes (in dpi)
-        float IRH = img.HorizontalResolution;
-        float IRV = img.VerticalResolution;
+        int IPB, IPH;
+        float IRH, IRV;
+        using (Bitmap img = new Bitmap(fileName))
+        {
+          IPB = img.Width;
+          IPH = img.Height;
+          // Auflösung des Bildes (in dpi)
+          IRH = img.HorizontalResolution;
+          IRV = img.VerticalResolution;
+        }
 
         // Pixelmaß des Bildes durch die Auflösung in dpi teilen
         // und mit 894400 multiplizieren, um die Breite in EMU zu erhalten
