@@ -129,17 +129,16 @@ namespace Ch.QuaroRa
                     p.ParagraphProperties.Justification = justification;
                 }
 
-                // This always appends, so reusing a refParagraph that already has spacing adds
-                // another SpacingBetweenLines element. Spacing values are in twentieths of a
-                // point.
-                p.ParagraphProperties.Append(
+                // This replaces any spacing already on a reused refParagraph. Spacing values are
+                // in twentieths of a point.
+                p.ParagraphProperties.SpacingBetweenLines =
                     new SpacingBetweenLines()
                     {
                         Before = "5",
                         After = "0",
                         Line = "210",
                         LineRule = LineSpacingRuleValues.Auto
-                    });
+                    };
 
                 if (!String.IsNullOrEmpty(StyleId))
                 {
@@ -526,9 +525,8 @@ namespace Ch.QuaroRa
                 if (doc == null) return;
                 Body b = doc.MainDocumentPart.Document.Body;
 
-                // The table is appended only if the body already has children and does not contain
-                // this table yet; an empty body never receives it.
-                if (b.HasChildren && (!b.ChildElements.Contains(tab)))
+                // The table is appended only if the body does not contain this table yet.
+                if (!b.ChildElements.Contains(tab))
                 {
                     b.AppendChild(tab);
                 }
