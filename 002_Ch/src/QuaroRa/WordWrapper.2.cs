@@ -25,9 +25,9 @@ namespace Ch.QuaroRa
 
         /// <summary>
         /// Sets the font on one element, picking the branch by its runtime type; any other type and
-        /// null are ignored. In each branch the first matching child found at any depth is removed
-        /// before a new one is appended, so repeated calls leave one setting rather than a growing
-        /// list. The new element always goes to the end of its properties.
+        /// null are ignored. In each branch the setting replaces any earlier one, so repeated calls
+        /// leave one setting rather than a growing list. Run properties take the new element in
+        /// their schema slot; the paragraph mark gets it at the end of its properties.
         /// </summary>
         private static void ChangeStyleFontName(OpenXmlElement elem, string fontName)
         {
@@ -36,52 +36,20 @@ namespace Ch.QuaroRa
             if (elem is Style)
             {
                 StyleRunProperties _StyleRunProperties = ((Style)elem).StyleRunProperties;
-                StyleParagraphProperties _StyleParagraphProperties;
 
                 // A style with no run properties gets none created here, so it keeps inheriting
                 // its font from its base style or the defaults.
+                // The font is carried through RunFonts with the Ascii, HighAnsi and EastAsia slots,
+                // and it belongs in the style's run properties even when the style has paragraph
+                // properties. Complex script text has no slot set here and keeps whatever font it had.
                 if (_StyleRunProperties != null)
                 {
-                    Font _Font = ((OpenXmlElement)_StyleRunProperties).Descendants<Font>().FirstOrDefault();
-
-                    if (_Font != null)
-                        ((OpenXmlElement)_StyleRunProperties).RemoveChild(_Font);
-
-                    ((OpenXmlElement)_StyleRunProperties).Append(
-                                   new OpenXmlElement[]
-                                       {
-                                           new Font
+                    _StyleRunProperties.RunFonts = new RunFonts
                                                {
-                                                   Name = fontName
-                                               }
-                                       }
-                                  );
-                }
-
-                _StyleParagraphProperties = ((Style)elem).StyleParagraphProperties;
-
-                // Paragraph properties on a style carry the font through RunFonts with the Ascii,
-                // HighAnsi and EastAsia slots, while run properties use Font. Complex script text
-                // has no slot set here and keeps whatever font it had.
-                if (_StyleParagraphProperties != null)
-                {
-
-                    RunFonts _RunFonts = ((OpenXmlElement)_StyleParagraphProperties).Descendants<RunFonts>().FirstOrDefault();
-
-                    if (_RunFonts != null)
-                        ((OpenXmlElement)_StyleParagraphProperties).RemoveChild(_RunFonts);
-
-                    ((OpenXmlElement)_StyleParagraphProperties).Append(
-                                    new OpenXmlElement[]
-                                       {
-                                           new RunFonts
-                                           {
-                                               Ascii = fontName,
-                                               HighAnsi = fontName,
-                                               EastAsia = fontName
-                                           }
-                                       }
-                                  );
+                                                   Ascii = fontName,
+                                                   HighAnsi = fontName,
+                                                   EastAsia = fontName
+                                               };
                 }
             }
             else if (elem is DocDefaults)
@@ -91,40 +59,15 @@ namespace Ch.QuaroRa
                 DocDefaults docDefaults = (DocDefaults)elem;
                 if (docDefaults.RunPropertiesDefault != null)
                 {
-                    Font _Font = ((OpenXmlElement)docDefaults.RunPropertiesDefault).Descendants<Font>().FirstOrDefault();
+                    if (docDefaults.RunPropertiesDefault.RunPropertiesBaseStyle == null)
+                        docDefaults.RunPropertiesDefault.RunPropertiesBaseStyle = new RunPropertiesBaseStyle();
 
-                    if (_Font != null)
-                        ((OpenXmlElement)docDefaults.RunPropertiesDefault).RemoveChild(_Font);
-
-                    ((OpenXmlElement)docDefaults.RunPropertiesDefault).Append(
-                                new OpenXmlElement[]
-                                       {
-                                           new Font
-                                           {
-                                               Name = fontName
-                                           }
-                                       }
-                                   );
-                }
-
-                if (docDefaults.ParagraphPropertiesDefault != null)
-                {
-                    RunFonts _RunFonts = ((OpenXmlElement)docDefaults.ParagraphPropertiesDefault).Descendants<RunFonts>().FirstOrDefault();
-
-                    if (_RunFonts != null)
-                        ((OpenXmlElement)docDefaults.ParagraphPropertiesDefault).RemoveChild(_RunFonts);
-
-                    ((OpenXmlElement)docDefaults.ParagraphPropertiesDefault).Append(
-                                    new OpenXmlElement[]
-                                       {
-                                           new RunFonts
+                    docDefaults.RunPropertiesDefault.RunPropertiesBaseStyle.RunFonts = new RunFonts
                                            {
                                                Ascii = fontName,
                                                HighAnsi = fontName,
                                                EastAsia = fontName
-                                           }
-                                       }
-                                  );
+                                           };
                 }
             }
             else if (elem is Paragraph)
@@ -163,20 +106,12 @@ namespace Ch.QuaroRa
                 if (_Run.RunProperties == null)
                     return;
 
-                Font _Font = ((OpenXmlElement)_Run.RunProperties).Descendants<Font>().FirstOrDefault();
-
-                if (_Font != null)
-                    ((OpenXmlElement)_Run.RunProperties).RemoveChild(_Font);
-
-                ((OpenXmlElement)_Run.RunProperties).Append(
-                                    new OpenXmlElement[]
-                                       {
-                                           new Font
+                _Run.RunProperties.RunFonts = new RunFonts
                                            {
-                                               Name = fontName
-                                           }
-                                       }
-                                  );
+                                               Ascii = fontName,
+                                               HighAnsi = fontName,
+                                               EastAsia = fontName
+                                           };
             }
         }
 
@@ -191,46 +126,16 @@ namespace Ch.QuaroRa
             if (elem is Style)
             {
                 StyleRunProperties _StyleRunProperties = ((Style)elem).StyleRunProperties;
-                StyleParagraphProperties _StyleParagraphProperties;
 
                 // A style with no run properties keeps the size it inherits, since none is created
-                // here.
+                // here. The size belongs in the run properties even when the style has paragraph
+                // properties.
                 if (_StyleRunProperties != null)
                 {
-                    FontSize _FontSize = ((OpenXmlElement)_StyleRunProperties).Descendants<FontSize>().FirstOrDefault();
-
-                    if (_FontSize != null)
-                        ((OpenXmlElement)_StyleRunProperties).RemoveChild(_FontSize);
-
-                    ((OpenXmlElement)_StyleRunProperties).Append(
-                                   new OpenXmlElement[]
-                                       {
-                                           new FontSize
+                    _StyleRunProperties.FontSize = new FontSize
                                                {
                                                    Val = fontSize.ToString()
-                                               }
-                                       }
-                                  );
-                }
-
-                _StyleParagraphProperties = ((Style)elem).StyleParagraphProperties;
-
-                if (_StyleParagraphProperties != null)
-                {
-                    FontSize _FontSize = ((OpenXmlElement)_StyleParagraphProperties).Descendants<FontSize>().FirstOrDefault();
-
-                    if (_FontSize != null)
-                        ((OpenXmlElement)_StyleParagraphProperties).RemoveChild(_FontSize);
-
-                    ((OpenXmlElement)_StyleParagraphProperties).Append(
-                                    new OpenXmlElement[]
-                                       {
-                                           new FontSize
-                                           {
-                                               Val = fontSize.ToString()
-                                           }
-                                       }
-                                  );
+                                               };
                 }
             }
             else if (elem is DocDefaults)
@@ -238,38 +143,13 @@ namespace Ch.QuaroRa
                 DocDefaults _DocDefaults = (DocDefaults)elem;
                 if (_DocDefaults.RunPropertiesDefault != null)
                 {
-                    FontSize _FontSize = ((OpenXmlElement)_DocDefaults.RunPropertiesDefault).Descendants<FontSize>().FirstOrDefault();
+                    if (_DocDefaults.RunPropertiesDefault.RunPropertiesBaseStyle == null)
+                        _DocDefaults.RunPropertiesDefault.RunPropertiesBaseStyle = new RunPropertiesBaseStyle();
 
-                    if (_FontSize != null)
-                        ((OpenXmlElement)_DocDefaults.RunPropertiesDefault).RemoveChild(_FontSize);
-
-                    ((OpenXmlElement)_DocDefaults.RunPropertiesDefault).Append(
-                                new OpenXmlElement[]
-                                       {
-                                           new FontSize
+                    _DocDefaults.RunPropertiesDefault.RunPropertiesBaseStyle.FontSize = new FontSize
                                            {
                                                Val = fontSize.ToString()
-                                           }
-                                       }
-                                   );
-                }
-
-                if (_DocDefaults.ParagraphPropertiesDefault != null)
-                {
-                    FontSize _FontSize = ((OpenXmlElement)_DocDefaults.ParagraphPropertiesDefault).Descendants<FontSize>().FirstOrDefault();
-
-                    if (_FontSize != null)
-                        ((OpenXmlElement)_DocDefaults.ParagraphPropertiesDefault).RemoveChild(_FontSize);
-
-                    ((OpenXmlElement)_DocDefaults.ParagraphPropertiesDefault).Append(
-                                    new OpenXmlElement[]
-                                       {
-                                           new FontSize
-                                           {
-                                               Val = fontSize.ToString()
-                                           }
-                                       }
-                                  );
+                                           };
                 }
             }
             else if (elem is Paragraph)
@@ -481,7 +361,7 @@ namespace Ch.QuaroRa
                     if (_DocDefaults.ParagraphPropertiesDefault != null)
                     {
                         // An existing spacing element is updated in place so its other attributes
-                        // survive, and one is appended only when none is present.
+                        // survive, and one is added only when none is present.
                         SpacingBetweenLines _SpacingBetweenLines = ((OpenXmlElement)_DocDefaults.ParagraphPropertiesDefault).Descendants<SpacingBetweenLines>().FirstOrDefault();
 
                         if (_SpacingBetweenLines != null)
@@ -490,15 +370,13 @@ namespace Ch.QuaroRa
                         }
                         else
                         {
-                            ((OpenXmlElement)_DocDefaults.ParagraphPropertiesDefault).Append(
-                                new OpenXmlElement[]
-                                       {
-                                           new SpacingBetweenLines
+                            if (_DocDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                _DocDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+
+                            _DocDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.SpacingBetweenLines = new SpacingBetweenLines
                                            {
                                                AfterLines = pValue
-                                           }
-                                       }
-                                   );
+                                           };
                         }
                     }
                 }
