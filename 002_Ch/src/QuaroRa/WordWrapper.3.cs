@@ -53,7 +53,9 @@ namespace Ch.QuaroRa
                         }
                         else
                         {
-                            docDefaults.ParagraphPropertiesDefault.Append(new SpacingBetweenLines { BeforeLines = pValue });
+                            if (docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+                            docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.SpacingBetweenLines = new SpacingBetweenLines { BeforeLines = pValue };
                         }
                     }
                 }
@@ -127,7 +129,9 @@ namespace Ch.QuaroRa
                         {
                             // A new spacing element is created only when the defaults have none,
                             // so earlier spacing values are not replaced.
-                            docDefaults.ParagraphPropertiesDefault.Append(new SpacingBetweenLines { After = pValue.ToString() });
+                            if (docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+                            docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.SpacingBetweenLines = new SpacingBetweenLines { After = pValue.ToString() };
                         }
                     }
                 }
@@ -194,7 +198,9 @@ namespace Ch.QuaroRa
                         }
                         else
                         {
-                            docDefaults.ParagraphPropertiesDefault.Append(new SpacingBetweenLines { Before = pValue.ToString() });
+                            if (docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+                            docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.SpacingBetweenLines = new SpacingBetweenLines { Before = pValue.ToString() };
                         }
                     }
                 }
@@ -261,7 +267,9 @@ namespace Ch.QuaroRa
                         }
                         else
                         {
-                            docDefaults.ParagraphPropertiesDefault.Append(new SpacingBetweenLines { Line = pValue.ToString() });
+                            if (docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+                            docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.SpacingBetweenLines = new SpacingBetweenLines { Line = pValue.ToString() };
                         }
                     }
                 }
@@ -330,7 +338,9 @@ namespace Ch.QuaroRa
                         }
                         else
                         {
-                            docDefaults.ParagraphPropertiesDefault.Append(new Indentation { Left = pValue.ToString() });
+                            if (docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+                            docDefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.Indentation = new Indentation { Left = pValue.ToString() };
                         }
                     }
                 }
