@@ -49,9 +49,11 @@ namespace Ch.QuaroRa
                         }
                         else
                         {
-                            // Appended at the end of the default paragraph properties, after any
-                            // other child elements already there.
-                            docdefaults.ParagraphPropertiesDefault.Append(new Indentation() {Right = pValue.ToString() });
+                            // Placed inside the default paragraph properties child, which is created
+                            // when missing.
+                            if (docdefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                docdefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+                            docdefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.Indentation = new Indentation() {Right = pValue.ToString() };
                         }
                     }
                 }
@@ -123,7 +125,8 @@ namespace Ch.QuaroRa
                     if (docdefaults.ParagraphPropertiesDefault != null)
                     {
                         // Only the first spacing element found at any depth is changed. If there
-                        // is none, a new one is appended with the rule alone.
+                        // is none, a new one with the rule alone is placed inside the default
+                        // paragraph properties child.
                         SpacingBetweenLines spacingBetweenLines = docdefaults.ParagraphPropertiesDefault.Descendants<SpacingBetweenLines>().FirstOrDefault();
                         if (spacingBetweenLines != null)
                         {
@@ -131,7 +134,9 @@ namespace Ch.QuaroRa
                         }
                         else
                         {
-                            docdefaults.ParagraphPropertiesDefault.Append(new SpacingBetweenLines() { LineRule = pValue });
+                            if (docdefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle == null)
+                                docdefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle = new ParagraphPropertiesBaseStyle();
+                            docdefaults.ParagraphPropertiesDefault.ParagraphPropertiesBaseStyle.SpacingBetweenLines = new SpacingBetweenLines() { LineRule = pValue };
                         }
                     }
                 }
