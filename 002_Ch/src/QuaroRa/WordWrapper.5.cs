@@ -15,30 +15,27 @@ namespace Ch.QuaroRa
         {
             // Create the DocDefaults object.
             DocDefaults objDocDefaults = new DocDefaults(
+                 new RunPropertiesDefault(
+                    new RunPropertiesBaseStyle(      // Setting the default styles for the runs.
+                        new RunFonts()
+                        {
+                            Ascii = "Arial",
+                            EastAsia = "Arial",
+                            HighAnsi = "Arial",
+                            ComplexScript = "Arial"
+                        },  // Set the text for font type.
+                        new NoProof(),      // Turn off spell and grammar error checking and marking.
+                        new FontSize() { Val = "20" }     // Set the text for size (10 pt).
+                     )),
                  new ParagraphPropertiesDefault(
-                    new NoProof(),      // Turn off spell and grammar error checking and marking.
-                    new RunFonts()
-                    {
-                        Ascii = "Arial",
-                        EastAsia = "Arial",
-                        HighAnsi = "Arial",
-                        ComplexScript = "Arial"
-                    },  // Set the text for font type.
-                    new FontSize() { Val = "20" },  // Set the text for size (10 pt).
+                    new ParagraphPropertiesBaseStyle(
                     new SpacingBetweenLines()     // Set the line spacing.
                     {
                         Before = "30",
                         After = "30",
                         Line = "220",
                         LineRule = LineSpacingRuleValues.Auto
-                    }),
-                 new RunPropertiesDefault(
-                        new Font()      // Setting the default styles for the runs.
-                        {
-                            Name = "Arial"
-                        },
-                        new FontSize() { Val = "20" }     // Set the text for size (10 pt).
-                     )
+                    }))
                  );
             // DocDefaults is appended after whatever Styles already holds. It lands ahead of the
             // style elements only when Styles starts empty, so call this method once, on a fresh
@@ -56,27 +53,10 @@ namespace Ch.QuaroRa
             // Sizes are in half-points, so "20" is 10 pt. Spacing Before and After are in
             // twentieths of a point, so "30" is 1.5 pt. With LineRule Auto, Line is in 240ths of a
             // line, so "220" is about 0.92 of single spacing.
-            style.Append(
-                new RunProperties(       // Set the run properties of this style.
-                    new Font()
-                    {
-                        Name = "Arial"
-                    },
-                    new FontSize() { Val = "20" }   // Set the text for size (10 pt).
-                ));
             // This repeats the DocDefaults values so that text tagged Normal keeps them even where
             // another default applies.
             style.Append(
                 new ParagraphProperties(       // Set the paragraph properties.
-                    new NoProof(),      // Turn off spell and grammar error checking and marking.
-                    new RunFonts()      // Set the text for font type.
-                    {
-                        Ascii = "Arial",
-                        EastAsia = "Arial",
-                        HighAnsi = "Arial",
-                        ComplexScript = "Arial"
-                    },
-                    new FontSize() { Val = "20" },  // Set the text for size (10 pt).
                     new SpacingBetweenLines()   // Set the line spacing.
                     {
                         Before = "30",
@@ -84,6 +64,18 @@ namespace Ch.QuaroRa
                         Line = "220",
                         LineRule = LineSpacingRuleValues.Auto
                     }));
+            style.Append(
+                new RunProperties(       // Set the run properties of this style.
+                    new RunFonts()      // Set the text for font type.
+                    {
+                        Ascii = "Arial",
+                        EastAsia = "Arial",
+                        HighAnsi = "Arial",
+                        ComplexScript = "Arial"
+                    },
+                    new NoProof(),      // Turn off spell and grammar error checking and marking.
+                    new FontSize() { Val = "20" }   // Set the text for size (10 pt).
+                ));
             stylePart.Styles.Append(style);     // Add it to the part.
 
             // Create the Heading 1 style.
@@ -97,11 +89,6 @@ namespace Ch.QuaroRa
             // Enter after a heading starts a Normal paragraph.
             style.Append(
                 new NextParagraphStyle() { Val = "Normal" });   // Set the next style.
-            style.Append(
-                new RunProperties(     // Set the style run properties
-                    new Bold(),     // Bold style
-                    new FontSize() { Val = "36" }   // 18 pt.
-                    ));
             // Line "240" is exactly single spacing. Before "200" is 10 pt and After "300" is 15
             // pt.
             style.Append(
@@ -113,6 +100,11 @@ namespace Ch.QuaroRa
                         Line = "240",
                         LineRule = LineSpacingRuleValues.Auto
                     }));
+            style.Append(
+                new RunProperties(     // Set the style run properties
+                    new Bold(),     // Bold style
+                    new FontSize() { Val = "36" }   // 18 pt.
+                    ));
             stylePart.Styles.Append(style);     // Add it to the part.
 
             // Create the Heading 2 style.
@@ -152,15 +144,14 @@ namespace Ch.QuaroRa
                         new FontSize() { Val = "18" });    // 9 pt.
             // The header has less space above than below (2.5 pt, then 7.5 pt). The footer uses
             // the reverse, so each sits apart from the body text.
-            style.Append(
-                new ParagraphProperties(       // Set the style's paragraph properties.
+            style.StyleParagraphProperties = new StyleParagraphProperties(       // Set the style's paragraph properties.
                     new SpacingBetweenLines()       // Set the line spacing.
                     {
                         Before = "50",
                         After = "150",
                         Line = "240",
                         LineRule = LineSpacingRuleValues.Auto
-                    }));
+                    });
             stylePart.Styles.Append(style);     // Add it to the part.
 
             // Create the Footer Style.
@@ -169,22 +160,21 @@ namespace Ch.QuaroRa
             style.BasedOn = new BasedOn() { Val = "Normal" };       // Set this style to base on the Normal style.
             style.StyleRunProperties = new StyleRunProperties(
                     new FontSize() { Val = "18" });    // 9 pt.
-            style.Append(
-                new ParagraphProperties(       // Set the style's paragraph properties.
+            style.StyleParagraphProperties = new StyleParagraphProperties(       // Set the style's paragraph properties.
                     new SpacingBetweenLines()       // Set the line spacing.
                     {
                         Before = "150",
                         After = "50",
                         Line = "240",
                         LineRule = LineSpacingRuleValues.Auto
-                    }));
+                    });
             stylePart.Styles.Append(style);     // Add it to the part.
 
             // Create the Hyperlink Style.
-            style = new Style() { StyleId = "Hyperlink" };      // Assign a style id.
+            style = new Style() { StyleId = "Hyperlink", Type = StyleValues.Character };      // Assign a style id.
             style.StyleName = new StyleName() { Val = "Hyperlink" };        // Setting the name for this style.
             style.BasedOn = new BasedOn() { Val = "Normal" };       // Set this style to base on the Normal style.
-            // This is a full paragraph style. A hyperlink run must reference the id "Hyperlink"
+            // This is a character style. A hyperlink run must reference the id "Hyperlink"
             // for the colour and underline to show.
             style.StyleRunProperties = new StyleRunProperties(
                     new FontSize() { Val = "18" },     // 9 pt.
