@@ -87,9 +87,10 @@ namespace Ch.QuaroRa
         {
             if (docx != null)
             {
-                // The main part is saved explicitly before Close, so changes to the body are
-                // written out. Null is ignored.
-                docx.MainDocumentPart.Document.Save();
+                // The main part is saved explicitly before Close when the document is writable,
+                // so changes to the body are written out. Null is ignored.
+                if (docx.FileOpenAccess != System.IO.FileAccess.Read)
+                    docx.MainDocumentPart.Document.Save();
                 docx.Close();
             }
         }
@@ -108,7 +109,7 @@ namespace Ch.QuaroRa
         {
             Paragraph paragraph = null;
             // Descendants also reaches nested paragraphs, so the one found may sit inside a table
-            // cell of this element.
+            // cell of this element; such a nested paragraph is not reused.
             if (elem.Descendants<Paragraph>().Count() > 0)
             {
                 paragraph = elem.Descendants<Paragraph>().Last();
@@ -116,7 +117,7 @@ namespace Ch.QuaroRa
                 // paragraph is appended instead, so that added text lands after that content and
                 // not before it.
                 OpenXmlElement sectPr = paragraph.NextSibling();
-                if (sectPr is AltChunk || sectPr is Table)
+                if (sectPr is AltChunk || sectPr is Table || paragraph.Parent != elem)
                 {
                     paragraph = null;
                 }
