@@ -218,10 +218,10 @@ namespace Ch.QuaroRa
             if (tableCellProperties == null)
             {
                 tableCellProperties = new TableCellProperties();
-                // A TableCellProperties appended after existing paragraphs follows them in the
-                // XML, whereas the schema places tcPr first in a cell; Word can be strict about
+                // The TableCellProperties is inserted as the first child, since the schema places
+                // tcPr first in a cell; Word can be strict about
                 // this order.
-                tableCell.AppendChild(tableCellProperties);
+                tableCell.PrependChild(tableCellProperties);
             }
             tableCellProperties.TableCellVerticalAlignment = new TableCellVerticalAlignment() { Val = tvalign };
         }
@@ -334,7 +334,7 @@ namespace Ch.QuaroRa
             if (tableCellProperties == null)
             {
                 tableCellProperties = new TableCellProperties();
-                tableCell.AppendChild(tableCellProperties);
+                tableCell.PrependChild(tableCellProperties);
             }
 
             // The width is computed against a fixed 11900 twips whatever the real table or page
