@@ -31,12 +31,12 @@ namespace Ch.QuaroRa
            {
               var borderColor = "EBEBEB";
               props.Append(new TableBorders(
-                    new TopBorder() { Val = BorderValues.BasicBlackSquares, Size = 6, Color = borderColor },
-                    new LeftBorder() { Val = BorderValues.BasicBlackSquares, Size = 6, Color = borderColor },
-                    new RightBorder() { Val = BorderValues.BasicBlackSquares, Size = 6, Color = borderColor },
-                    new BottomBorder() { Val = BorderValues.BasicBlackSquares, Size = 6, Color = borderColor },
-                    new InsideHorizontalBorder() { Val = BorderValues.BasicBlackSquares, Size = 6, Color = borderColor },
-                    new InsideVerticalBorder() { Val = BorderValues.BasicBlackSquares, Size = 6, Color = borderColor }),
+                    new TopBorder() { Val = BorderValues.Single, Size = 6, Color = borderColor },
+                    new LeftBorder() { Val = BorderValues.Single, Size = 6, Color = borderColor },
+                    new RightBorder() { Val = BorderValues.Single, Size = 6, Color = borderColor },
+                    new BottomBorder() { Val = BorderValues.Single, Size = 6, Color = borderColor },
+                    new InsideHorizontalBorder() { Val = BorderValues.Single, Size = 6, Color = borderColor },
+                    new InsideVerticalBorder() { Val = BorderValues.Single, Size = 6, Color = borderColor }),
                  new SpacingBetweenLines() { Before = "5", After = "5" });
            }
 
