@@ -118,11 +118,10 @@ namespace Ch.QuaroRa
                 // under the same literal id. The two ids must stay identical. Otherwise the
                 // reference points at no part.
                 case HeaderFooterValues.First:
-                    // The references are appended after whatever children the section already
-                    // holds, such as the page size and margins.
-                    sectionProps.Append(
-                        new HeaderReference() { Type = HeaderFooterValues.First, Id = "rId411" },
-                        new FooterReference() { Type = HeaderFooterValues.First, Id = "rId511" });
+                    // The references are placed first in the section, ahead of the page size and
+                    // margins.
+                    sectionProps.PrependChild(new FooterReference() { Type = HeaderFooterValues.First, Id = "rId511" });
+                    sectionProps.PrependChild(new HeaderReference() { Type = HeaderFooterValues.First, Id = "rId411" });
 
                     // Èást pro rId HEADER/FOOTER
                     HeaderPart headerpart = mainPart.AddNewPart<HeaderPart>("rId411");
@@ -137,9 +136,8 @@ namespace Ch.QuaroRa
                 // Even is handled like First but with its own id pair, rId611 and rId711. Only one
                 // part of each kind per type is ever created.
                 case HeaderFooterValues.Even:
-                    sectionProps.Append(
-                        new HeaderReference() { Type = HeaderFooterValues.Even, Id = "rId611" },
-                        new FooterReference() { Type = HeaderFooterValues.Even, Id = "rId711" });
+                    sectionProps.PrependChild(new FooterReference() { Type = HeaderFooterValues.Even, Id = "rId711" });
+                    sectionProps.PrependChild(new HeaderReference() { Type = HeaderFooterValues.Even, Id = "rId611" });
 
                     // Èást pro rId HEADER/FOOTER
                     HeaderPart headerpart1 = mainPart.AddNewPart<HeaderPart>("rId611");
@@ -153,9 +151,8 @@ namespace Ch.QuaroRa
                 // Default, and any value other than First or Even, such as Odd, lands here. These
                 // all share the rId211/rId311 pair.
                 default:
-                    sectionProps.Append(
-                        new HeaderReference() { Type = HeaderFooterValues.Default, Id = "rId211" },
-                        new FooterReference() { Type = HeaderFooterValues.Default, Id = "rId311" });
+                    sectionProps.PrependChild(new FooterReference() { Type = HeaderFooterValues.Default, Id = "rId311" });
+                    sectionProps.PrependChild(new HeaderReference() { Type = HeaderFooterValues.Default, Id = "rId211" });
 
                     // Èást pro rId HEADER/FOOTER
                     HeaderPart headerpart2 = mainPart.AddNewPart<HeaderPart>("rId211");
@@ -322,6 +319,13 @@ namespace Ch.QuaroRa
             // Document.Save inside those calls.
             if (pDifferent) CreateHeaderFooterPart(docx, HeaderFooterValues.First);
             else RemoveHeaderFooterPart(docx, HeaderFooterValues.First);
+            SectionProperties sectionProps = GetMainSectionProperties(docx);
+            sectionProps.RemoveAllChildren<TitlePage>();
+            // The flag goes ahead of a document grid, which the schema places after it.
+            DocGrid docGrid = sectionProps.Elements<DocGrid>().FirstOrDefault();
+            if (pDifferent && docGrid != null) sectionProps.InsertBefore(new TitlePage(), docGrid);
+            else if (pDifferent) sectionProps.Append(new TitlePage());
+            docx.MainDocumentPart.Document.Save();
         }
 
         /// <summary>
@@ -351,6 +355,13 @@ namespace Ch.QuaroRa
             // document keeps serving the other pages.
             if (pDifferent) CreateHeaderFooterPart(docx, HeaderFooterValues.Even);
             else RemoveHeaderFooterPart(docx, HeaderFooterValues.Even);
+            DocumentSettingsPart settingsPart = docx.MainDocumentPart.DocumentSettingsPart;
+            if (settingsPart == null) return;
+            Settings settings = settingsPart.Settings;
+            settings.RemoveAllChildren<EvenAndOddHeaders>();
+            // AddChild puts the flag where the schema orders it among the other settings.
+            if (pDifferent) settings.AddChild(new EvenAndOddHeaders());
+            settings.Save();
         }
 
         /// <summary>
@@ -422,15 +433,13 @@ namespace Ch.QuaroRa
             SectionProperties sectionProps = GetMainSectionProperties(docx);
             // Existující instance se odstraní
             PageMargin pageMargins = GetPageMargins(docx);
-            // When no margin element exists yet, the new one is simply appended.
-            if (pageMargins != null)
-            {
-                sectionProps.RemoveChild(pageMargins);
-            }
-
+            // An existing margin element is replaced in its place, so the schema order of the
+            // section stays; one that already is pMargins stays as it is. When no margin element
+            // exists yet, the new one is simply appended.
             // pMargins is attached as given. It must not already belong to another tree, because
             // an element can have only one parent.
-            sectionProps.Append(pMargins);
+            if (pageMargins == null) sectionProps.Append(pMargins);
+            else if (pageMargins != pMargins) sectionProps.ReplaceChild(pMargins, pageMargins);
         }
 
         /// <summary>
@@ -456,14 +465,15 @@ namespace Ch.QuaroRa
             SectionProperties sectionProps = GetMainSectionProperties(docx);
             // Stará instance se odstraní
             PageSize pageSize = GetPageSize(docx);
-            if (pageSize != null)
-            {
-                sectionProps.RemoveChild(pageSize);
-            }
-
+            PageMargin pageMargin = sectionProps.Elements<PageMargin>().FirstOrDefault();
             // pSize must be a parentless element. PageSizePortrait and PageSizeLandscape always
             // supply one.
-            sectionProps.Append(pSize);
+            if (pageSize != null)
+            {
+                sectionProps.ReplaceChild(pSize, pageSize);
+            }
+            else if (pageMargin != null) sectionProps.InsertBefore(pSize, pageMargin);
+            else sectionProps.Append(pSize);
         }
 
         /// <summary>
