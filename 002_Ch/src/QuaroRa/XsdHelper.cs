@@ -96,9 +96,8 @@ namespace Ch.QuaroRa {
 
             var xmlSchemaSequence = complexType.Particle as XmlSchemaSequence;
             if (xmlSchemaSequence != null) {
-                // The cast assumes every sequence item is an element; a nested group or any
-                // element would throw.
-                foreach (XmlSchemaElement childElement in xmlSchemaSequence.Items) {
+                // Only element items are searched; a nested group or any element is skipped.
+                foreach (XmlSchemaElement childElement in xmlSchemaSequence.Items.OfType<XmlSchemaElement>()) {
                     foreach (XmlSchema schema in PSchemas.Schemas()) {
                         var simpleTypes = schema.SchemaTypes.Values.OfType<XmlSchemaSimpleType>()
                                                 .Where(t => t.Content is XmlSchemaSimpleTypeRestriction && t.Name == childElement.SchemaTypeName.Name);
@@ -145,11 +144,11 @@ namespace Ch.QuaroRa {
                 settings.ValidationEventHandler -= Setting_ValidationEventHandler;
                 settings.ValidationEventHandler += Setting_ValidationEventHandler;
 
-                // The reader is never disposed, so the file stays open until it is collected.
-                var myReader = XmlReader.Create(xmlPath, settings);
-
-                while (myReader.Read()) {
-                    // just loop through document
+                // The reader is disposed after the read, so the file is closed again.
+                using (var myReader = XmlReader.Create(xmlPath, settings)) {
+                    while (myReader.Read()) {
+                        // just loop through document
+                    }
                 }
             }
             catch (Exception ex) {
