@@ -20,8 +20,8 @@ namespace Ch.WelroRio.OutlookWrapper
 	public class OutlookItemInfo
 	{
 		/// <summary>
-		/// Counts records created in this process; the value starts at zero on every run, so PId is
-		/// only unique within one process and can repeat across processes.
+		/// Counts records created in this process; the value starts at zero on every run, so PId
+		/// combines it with the process ID to stay unique across processes.
 		/// </summary>
 		static long ids = 0;
 		DataSet ds = null;
@@ -40,7 +40,7 @@ namespace Ch.WelroRio.OutlookWrapper
 			// The new PId names the first info file, so two records made in the same process never
 			// share that file.
 			ids++;
-			drw.SetString("PId", ids.ToString());
+			drw.SetString("PId", Process.GetCurrentProcess().Id.ToString() + "_" + ids.ToString());
 		}
 
 		public OutlookItemInfo(string pValue)
@@ -323,9 +323,15 @@ namespace Ch.WelroRio.OutlookWrapper
 		{
 			get
 			{
-				Process ret = Process.GetProcessById(PProcessID);
-				if (ret != null)
-					return(true);
+				try
+				{
+					Process ret = Process.GetProcessById(PProcessID);
+					if (ret != null)
+						return(true);
+				}
+				catch (ArgumentException)
+				{
+				}
 
 				return(false);
 			}
