@@ -449,9 +449,9 @@ namespace Ch.WelroRio.OutlookWrapper
                 {
                     string filename = filenames[fileIndex];
                     MemoryStream filestream = filestreams[fileIndex];
-                    // On the first pass the path comes from a blank item. Later passes use the
-                    // path of the item returned by the previous GetDroppedItem, which is null if
-                    // that file did not exist and then throws here.
+                    // Each pass takes its path from a fresh blank item, so every dropped file
+                    // gets its own stored file.
+                    item = ITSServiceCreator.CreateITSItem();
                     string path = item.PFilePath;
                     if (File.Exists(path))
                     {
