@@ -121,11 +121,12 @@ namespace Ch.WelroRio.OutlookWrapper {
             try {
                 // Restrict limits the calendar to the requested start and end range before any
                 // per-item checks run.
-                Items lItems = OutlookWrapper.PInstance.PCalendarItems.Restrict(GetCalendarFilter(pOptions.start, pOptions.ende));
+                Items lAllItems = OutlookWrapper.PInstance.PCalendarItems;
                 // Outlook needs the items sorted by Start before IncludeRecurrences is set,
                 // otherwise the recurrence occurrences are not expanded correctly.
-                lItems.Sort("[Start]", Type.Missing);
-                lItems.IncludeRecurrences = pOptions.recurring;                
+                lAllItems.Sort("[Start]", Type.Missing);
+                lAllItems.IncludeRecurrences = pOptions.recurring;
+                Items lItems = lAllItems.Restrict(GetCalendarFilter(pOptions.start, pOptions.ende));
                 foreach (Object o in lItems) {
                     AppointmentItem ai = OutlookWrapper.GetAppointFromObj(o, null);
                     if (ai == null) {
