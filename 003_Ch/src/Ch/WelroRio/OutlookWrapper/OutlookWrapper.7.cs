@@ -497,11 +497,11 @@ namespace Ch.WelroRio.OutlookWrapper
                             // In Outlook 2007, Outlook 2010 and Outlook 2013 HTML content needs to be loaded
                             // in order to carry out any modification of HTML appearance
 
-                            RedemptionIG myRedeIG = new RedemptionIG(TSServices.InterComTyp.
-                                OUTLOOK);
+                            RedemptionIG myRedeIG = new RedemptionIG(pMailItem);
                             string myHTMLBody = myRedeIG.GetHTMLBody();
                             String mailSignatur = GetMailSignature();
-                            string bodyOfMail = pBody.Replace("\n", "<br>").Replace("\r", "");
+                            string bodyOfMail = pBody.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;")
+                                .Replace("\n", "<br>").Replace("\r", "");
                             myHTMLBody = myHTMLBody.Replace("<BODY>", "<BODY><br><br>" + bodyOfMail);
                             myHTMLBody = myHTMLBody.Replace("</BODY>", mailSignatur + "\n</BODY>");
                             pMailItem.HTMLBody = myHTMLBody;
