@@ -30,5 +30,19 @@ namespace Enterprise.Tests.Services
             Assert.Equal(12, back.GetLastPDKey(1).PObjTypNr);
             file.Directory.Delete(true);
         }
+
+        [Fact]
+        public void CloneKeepsTheSearchAndTheSelectedItemOfTheFDContext()
+        {
+            DataInterface di = new DataInterface();
+            di.PDataInterfaceFD.PSucheParam = "Meier";
+            di.PDataInterfaceFD.PSelectedMatrixItem = 7;
+
+            DataInterface clone = di.Clone();
+
+            Assert.NotSame(di.PDataInterfaceFD, clone.PDataInterfaceFD);
+            Assert.Equal("Meier", clone.PDataInterfaceFD.PSucheParam);
+            Assert.Equal(7, clone.PDataInterfaceFD.PSelectedMatrixItem);
+        }
     }
 }
