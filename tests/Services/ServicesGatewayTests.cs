@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using Ch.Norrolix.Services;
+using Ch.QuaroRa;
 using Xunit;
 
 namespace Enterprise.Tests.Services
@@ -40,6 +43,27 @@ namespace Enterprise.Tests.Services
         {
             UseCaseStartInfo ko = new UseCaseStartInfo(IGUseCaseName.KO_KostenkontrolleKostendach_New, ProcessTyp.New);
             Assert.Same(ko, ISServices.StartUseCase(null, ko, new DataInterface()));
+        }
+
+        [Fact]
+        public void GatewayWithoutItsModuleKeepsALayoutOfANewLoginInTheUsersFolder()
+        {
+            string login = LoginUser.PUserInfo.PLogin;
+            string newLogin = "Layout" + Guid.NewGuid().ToString("N");
+            LoginUser.PUserInfo.PLogin = newLogin;
+            try
+            {
+                Assert.False(IHServices.PConnected);
+                IHServices.SaveControlRestoreInfo(ControlRestoreInfo.CtrlType.UiPanelManager, "Panels", "<Layout />");
+                Assert.Equal("<Layout />", IHServices.GetControlRestoreInfo(ControlRestoreInfo.CtrlType.UiPanelManager, "Panels").TrimEnd());
+            }
+            finally
+            {
+                LoginUser.PUserInfo.PLogin = login;
+                string folder = Path.Combine(ConfigurationBase.PInstance.PUserApplicationDataFolder.FullName, newLogin);
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
         }
     }
 }
