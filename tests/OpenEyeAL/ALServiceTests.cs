@@ -46,5 +46,29 @@ namespace Enterprise.Tests.OpenEyeAL
                 RuntimeInfoIG.ResetTempConnection();
             }
         }
+
+        [Fact]
+        public void FunctionsForTheUsersClientAreHisFunctionsUnderThatClient()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler("FI" + Guid.NewGuid().ToString("N").Substring(0, 12));
+            DataBaseFactory.ExecuteCommand(handler, "insert into FUNKTIONSINHABER (FI_NR, FI_PA_NR, FI_FUNK_NR, MANDANT, MODUL) values (1, 77, 10, 0, 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into FUNKTIONSINHABER (FI_NR, FI_PA_NR, FI_FUNK_NR, MANDANT, MODUL) values (2, 77, 11, 1, 0)");
+            RuntimeInfoIG.SetAktDBConnExtension("", RuntimeInfoIG.PDDBConn, false, true);
+            ConfigurationBase.PInstance.PProdFolder = new DirectoryInfo(Path.GetDirectoryName(typeof(ALServiceInterface).Assembly.Location));
+            try
+            {
+                UserInfo user = LoginUser.PUserInfo.Clone();
+                user.PBenutzerID = 77;
+                user.PMandant = 1;
+                TutorisFunction[] functions = ALServices.GetTutorisFunctionsForUserMand(user);
+                Assert.Single(functions);
+                Assert.Equal(11, functions[0].PId);
+            }
+            finally
+            {
+                ConfigurationBase.PInstance.PProdFolder = null;
+                RuntimeInfoIG.ResetTempConnection();
+            }
+        }
     }
 }
