@@ -94,5 +94,32 @@ namespace Enterprise.Tests.Windows
             }
             Assert.Equal("Sehr geehrte Damen und Herren", File.ReadAllText(Path.Combine(dir, "dec", "brief.txt")));
         }
+
+        [Fact]
+        public void TheCryptorWritesAFileOfARelativeInputFolderIntoTheOutputFolder()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "Briefe"));
+            string plain = Path.Combine(dir, "Briefe", "brief.txt");
+            File.WriteAllText(plain, "Sehr geehrte Damen und Herren");
+            string current = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                using (CryptorIGClient frm = new CryptorIGClient())
+                {
+                    frm.Show();
+                    Find<TextBox>(frm, "tbKey").Text = "MeinSchluessel";
+                    Find<TextBox>(frm, "tbInput").Text = "Briefe";
+                    Find<TextBox>(frm, "tbOutput").Text = Path.Combine(dir, "enc");
+                    Find<Button>(frm, "btnCrypt").PerformClick();
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = current;
+            }
+            Assert.Equal("Sehr geehrte Damen und Herren", File.ReadAllText(plain));
+            Assert.NotEqual(File.ReadAllBytes(plain), File.ReadAllBytes(Path.Combine(dir, "enc", "brief.txt")));
+        }
     }
 }

@@ -140,5 +140,44 @@ namespace Enterprise.Tests.Windows
                 Directory.Delete(dir, true);
             }
         }
+
+        [Fact]
+        public void WordTableAddRowsAppendsBelowTheRowsTheTableAlreadyHas()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string template = Path.Combine(dir, "Vorlage.docx");
+            string target = Path.Combine(dir, "Rechnung.docx");
+            using (WordprocessingDocument docx = WordprocessingDocument.Create(template, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                docx.AddMainDocumentPart().Document = new W.Document(new W.Body(new W.Paragraph(new W.Run(new W.Text("Rechnung")))));
+            }
+            try
+            {
+                WindowsTestEnvironment.WithoutMessageBoxes(delegate
+                {
+                    using (WordLoaderCom loader = new WordLoaderCom())
+                    {
+                        loader.Open(new FileInfo(template), true);
+                        WordWrapperCom.WordTable table = loader.CreateTable(1, 2);
+                        table.AddRows(new System.Collections.Generic.List<string> { "Artikel\tBetrag" });
+                        table.AddRows(new System.Collections.Generic.List<string> { "Ordner\t12.50" });
+                        Assert.True(loader.SaveAs(target, IGWordEnums.SaveFormat.Document));
+                        loader.CloseWord();
+                    }
+                });
+                using (WordprocessingDocument docx = WordprocessingDocument.Open(target, false))
+                {
+                    System.Collections.Generic.List<W.TableRow> rows = new System.Collections.Generic.List<W.TableRow>(docx.MainDocumentPart.Document.Body.Descendants<W.TableRow>());
+                    Assert.Equal(3, rows.Count);
+                    Assert.Equal("", rows[0].InnerText);
+                    Assert.Equal("ArtikelBetrag", rows[1].InnerText);
+                    Assert.Equal("Ordner12.50", rows[2].InnerText);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
