@@ -103,8 +103,7 @@ namespace Ch.Norrolix.Windows.Common
                     // gives 90000 / 1000 = 90 steps. Convert.ToInt32 throws OverflowException for
                     // spans beyond int milliseconds, about 24.8 days.
                     this.progBar.Init(null, Convert.ToInt32(this.countTime.TotalMilliseconds) / this.intervall, 0, 1);
-                    // Days are not shown, so hours wrap after 24.
-                    this.progBar.SetText(string.Format("time left: {0:00}:{1:00}:{2:00}", this.countTime.Hours, this.countTime.Minutes, this.countTime.Seconds));
+                    this.progBar.SetText(string.Format("time left: {0:00}:{1:00}:{2:00}", (int)this.countTime.TotalHours, this.countTime.Minutes, this.countTime.Seconds));
                 }
             }
             this.elapsedTime.Start();
@@ -167,7 +166,7 @@ namespace Ch.Norrolix.Windows.Common
                     }
 
                     TimeSpan remainingTime = this.countTime.Subtract(this.elapsedTime.Elapsed);
-                    this.progBar.PerformStep(string.Format("time left: {0:00}:{1:00}:{2:00}", remainingTime.Hours, remainingTime.Minutes, remainingTime.Seconds));
+                    this.progBar.PerformStep(string.Format("time left: {0:00}:{1:00}:{2:00}", (int)remainingTime.TotalHours, remainingTime.Minutes, remainingTime.Seconds));
                 }
             }
             catch
