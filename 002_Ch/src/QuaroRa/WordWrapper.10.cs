@@ -245,7 +245,7 @@ namespace Ch.QuaroRa
                 // The image part belongs to the header part, so the relationship id below is only
                 // valid inside that header.
                 ImagePart imagePart = headerPart.AddImagePart(GetImageType(fileName));
-                using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                     imagePart.FeedData(fileStream);
                 var id = headerPart.GetIdOfPart(imagePart);
 
@@ -289,7 +289,7 @@ namespace Ch.QuaroRa
                 // makes the next line throw.
                 var footerPart = docx.MainDocumentPart.FooterParts.FirstOrDefault();
                 ImagePart imagePart = footerPart.AddImagePart(GetImageType(fileName));
-                using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                     imagePart.FeedData(fileStream);
                 var id = footerPart.GetIdOfPart(imagePart);
 
