@@ -281,5 +281,25 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal(0, Scalar(handler, "select count(*) from TAB_EINTRAG where TAB_EINTR_NR = 12"));
             Assert.Equal(3, Scalar(handler, "select count(*) from TAB_EINTRAG where TAB_EINTR_NR = 15"));
         }
+
+        [Fact]
+        public void SavingWithoutWarningsDeletesAReferencedEntryAtOnce()
+        {
+            ALDataBaseHandler handler = NewTables(false);
+            Insert(handler, "insert into PARTNER (PA_NR, MANDANT, PA_SEX_CD) values (1, 0, @p0)", 12);
+            ALStandIn.AsClient0(() =>
+            {
+                Save(NewEintrag(12, "2", "Ledig"));
+                ALTabEintragBase.ClearCache();
+
+                ALTabEintrag eintrag = ALTabEintragBase.GetById(handler, 12, 1, 0, 0);
+                eintrag.PIsToDelete = true;
+                ALTabEintragBO bo = Container(eintrag);
+                // The reference gives only a warning, which a save without warnings goes past.
+                Assert.True(bo.Save(true), bo.PMessages.PMessagesString);
+            });
+            Assert.Equal(0, Scalar(handler, "select count(*) from TAB_EINTRAG"));
+            Assert.Equal(-1, Scalar(handler, "select PA_SEX_CD from PARTNER where PA_NR = 1"));
+        }
     }
 }
