@@ -144,5 +144,16 @@ namespace Enterprise.Tests.DBLayer
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void TheOrderOfAnImporterWithOneTableIsThatTable()
+        {
+            ALDataBaseExportImport import = new ALDataBaseExportImport();
+            import.PAllTables.Clear();
+            import.PAllTables.Add("INIT");
+
+            Assert.True(System.Threading.Tasks.Task.Run(() => import.SortTables()).Wait(10000), "SortTables did not end");
+            Assert.Equal(new object[] { "INIT" }, import.PTableOrderList.ToArray());
+        }
     }
 }
