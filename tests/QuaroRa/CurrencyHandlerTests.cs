@@ -23,5 +23,16 @@ namespace Enterprise.Tests.QuaroRa
         {
             Assert.Equal(13m, CurrencyHandler.Round(12.6m, CurrencyHandler.Rundung.RundGanz));
         }
+
+        [Theory]
+        [InlineData("-12.33", "-12.35")]
+        [InlineData("-12.37", "-12.35")]
+        [InlineData("-12.31", "-12.30")]
+        public void Rund5erRoundsACreditToTheNearestFiveCents(string pValue, string pExpected)
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-CH");
+            decimal value = decimal.Parse(pValue, CultureInfo.InvariantCulture);
+            Assert.Equal(decimal.Parse(pExpected, CultureInfo.InvariantCulture), CurrencyHandler.Round(value, CurrencyHandler.Rundung.Rund5er));
+        }
     }
 }
