@@ -42,5 +42,12 @@ namespace Enterprise.Tests.QuaroRa
             Assert.Equal(3, DateTimeHandler.GetQuartal(new DateTime(2024, 9, 30)));
             Assert.Equal(new DateTime(2012, 2, 29), DateTimeHandler.GetMonthEndDate(new DateTime(2012, 2, 3)));
         }
+
+        [Fact]
+        public void YearRecurrenceStartingOnTheThirtyFirstUsesTheStartMonthAndDay()
+        {
+            Assert.Equal(new[] { new DateTime(2024, 4, 15), new DateTime(2025, 4, 15) },
+                DateTimeHandler.GetRecurrenceYears(new DateTime(2024, 1, 31), new DateTime(2025, 12, 31), 15, 4));
+        }
     }
 }
