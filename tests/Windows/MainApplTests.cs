@@ -84,5 +84,50 @@ namespace Enterprise.Tests.Windows
                 main.Close();
             }
         }
+
+        /// <summary>A view whose input does not validate.</summary>
+        public class UcUngueltig : UcKunde
+        {
+            public override bool ValidateIG() { return false; }
+        }
+
+        private class HauptfensterMitEingabe : MainApplBase
+        {
+            public HauptfensterMitEingabe() : base(null) { }
+            protected override void DoSetRunning(bool pIsRunning) { }
+            protected override void LoadApplications()
+            {
+                AddContent("Kunden", new MainApplInfoContent("Kunden", (Image)null, typeof(UcKunde), false, false));
+                AddContent("Eingabe", new MainApplInfoContent("Eingabe", (Image)null, typeof(UcUngueltig), false, false));
+                AddGroup("Kunden", new MainApplInfoGroup("Kunden", (Image)null, "Kunden"));
+                AddGroup("Eingabe", new MainApplInfoGroup("Eingabe", (Image)null, "Eingabe"));
+            }
+        }
+
+        /// <summary>A tab switch is refused while the view being left holds input that does not validate.</summary>
+        [Fact]
+        public void ATabSwitchIsRefusedWhileTheViewBeingLeftDoesNotValidate()
+        {
+            using (HauptfensterMitEingabe main = new HauptfensterMitEingabe())
+            {
+                WindowsTestEnvironment.WithoutMessageBoxes(delegate
+                {
+                    main.Show();
+                    Application.DoEvents();
+                });
+                Assert.True(main.LoadGroup("Eingabe", null));
+                UITabControlIG tabs = Tabs(main);
+                Assert.Equal(2, tabs.TabPages.Count);
+                Assert.Equal("Eingabe", main.PAktGroupContentName);
+                var eingabe = tabs.SelectedTab;
+                var kunden = tabs.TabPages[0] == eingabe ? tabs.TabPages[1] : tabs.TabPages[0];
+
+                tabs.SelectedTab = kunden;
+                Application.DoEvents();
+                Assert.Same(eingabe, tabs.SelectedTab);
+                Assert.Equal("Eingabe", main.PAktGroupContentName);
+                main.Close();
+            }
+        }
     }
 }
