@@ -100,5 +100,25 @@ namespace Enterprise.Tests.Windows
             foreach (MatrixIGItem item in matrix.GetFor(row, true)) s += " " + item.PDate.ToString("dd.MM.");
             return s;
         }
+
+        /// <summary>A row header spanning rows 1 and 2, listed after the header of row 3, is not the row header of the
+        /// item in row 3.</summary>
+        [Fact]
+        public void AnItemRightAfterARowHeadersSpanKeepsTheHeaderOfItsOwnRow()
+        {
+            using (Form form = new Form())
+            {
+                MatrixIG matrix = new MatrixIG();
+                form.Controls.Add(matrix);
+                form.Show();
+                MatrixIGItem row3 = new MatrixIGItem(3, MatrixIGItem.ItemType.HeaderRow);
+                MatrixIGItem row1 = new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderRow);
+                row1.PRowSpan = 2;
+                MatrixIGItem item = new MatrixIGItem(3, 1);
+                matrix.LoadMatrix(new MatrixIGItem[] { row3, row1, new MatrixIGItem(1, MatrixIGItem.ItemType.HeaderCol),
+                    new MatrixIGItem(1, 1), new MatrixIGItem(2, 1), item });
+                Assert.Same(row3, item.PRowParent);
+            }
+        }
     }
 }
