@@ -178,5 +178,56 @@ namespace Enterprise.Tests.DBLayer
                 Directory.Delete(prod, true);
             }
         }
+
+        /// <summary>Runs pTest on a fresh database whose table the updater made from the first schema.</summary>
+        private static void WithUpdatedTable(Action<DataBaseHandler> pTest)
+        {
+            string server = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN");
+            Assert.False(string.IsNullOrEmpty(server), "SQLSERVER_STANDIN is not set (.ci/test starts the stand-in)");
+            string db = "U" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string prod = Path.Combine(Path.GetTempPath(), db);
+            Directory.CreateDirectory(Path.Combine(prod, "Updater"));
+            ConfigurationBase saveConfig = ConfigurationBase.PInstance;
+            string saveProd = ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.ProdFolderPath, false) ?? "";
+            DataBaseHandler handler = null;
+            try
+            {
+                string conn = string.Format("Data Source={0};Initial Catalog={1};User ID=sa;Password=sa", server, db);
+                ConfigurationBase.SetToConfig("UpdTestDBConnection", conn);
+                ConfigurationBase.SetToConfig("UpdTestDataBaseType", "mssql");
+                ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, prod);
+                ConfigurationBase.PInstance = new UpdaterConfiguration();
+                handler = new ALUpdTestHandler();
+                WriteSchema(Path.Combine(prod, "Updater"), false);
+                RunUpdater(handler);
+                pTest(handler);
+            }
+            finally
+            {
+                if (handler != null)
+                {
+                    PRegistry.Remove(handler);
+                }
+                ConfigurationBase.PInstance = saveConfig;
+                ConfigurationBase.SetToConfig(ConfigurationBase.AppKeys.ProdFolderPath, saveProd);
+                Directory.Delete(prod, true);
+            }
+        }
+
+        [Fact]
+        public void ATableCheckInTheCallersTransactionLeavesItsRollbackToTheCaller()
+        {
+            WithUpdatedTable(handler =>
+            {
+                handler.BeginTransaction();
+                IDbCommand insert = DataBaseFactory.CreateTextCommand(handler, "insert into " + CTable + " (ID, NAME) values (8, @pName)");
+                DataBaseFactory.AddInputParameter(insert, handler, "pName", SqlDbType.NVarChar, 50, "Beispiel");
+                DataBaseFactory.ExecuteCommand(handler, insert);
+                DBUpdaterBase.FindTable(handler, CTable).CheckSchema(handler);
+                Assert.True(handler.PHasTransaction);
+                handler.Rollback();
+                Assert.False(DataBaseFactory.GetResult(handler, "select NAME from " + CTable + " where ID=8").PHasRow);
+            });
+        }
     }
 }
