@@ -229,5 +229,16 @@ namespace Enterprise.Tests.DBLayer
                 Assert.False(DataBaseFactory.GetResult(handler, "select NAME from " + CTable + " where ID=8").PHasRow);
             });
         }
+
+        [Fact]
+        public void GetDataTableGivesEachColumnItsNetType()
+        {
+            WithUpdatedTable(handler =>
+            {
+                DataTable dt = DBUpdaterBase.FindTable(handler, CTable).GetDataTable();
+                Assert.Equal(typeof(int), dt.Columns["ID"].DataType);
+                Assert.Equal(typeof(string), dt.Columns["NAME"].DataType);
+            });
+        }
     }
 }
