@@ -240,5 +240,48 @@ namespace Enterprise.Tests.DBLayer
                 Assert.Equal(typeof(string), dt.Columns["NAME"].DataType);
             });
         }
+
+        /// <summary>An updater with no steps of its own, to reach the counter in NUMMERATOR.</summary>
+        private class NumberUpdater : DBUpdaterBase
+        {
+            protected override void DoRun() { }
+            protected override void BeforeCheckUpdate() { }
+            protected override void BeforeSchemaCheck() { }
+            protected override void AfterSchemaCheck() { }
+            protected override void BeforeDataUpdates() { }
+            protected override void AlwaysRunAtEnd() { }
+
+            public int NextNr(string pTable)
+            {
+                return GetNextNr(pTable);
+            }
+        }
+
+        [Fact]
+        public void DossierAlgDrawsItsNumbersFromTheDossierCounter()
+        {
+            WithUpdatedTable(handler =>
+            {
+                // the schema gets the counter table NUMMERATOR, which GetNextNr creates on first use
+                string file = Path.Combine(ConfigurationBase.GetFromConfig(ConfigurationBase.AppKeys.ProdFolderPath, false), "Updater", "AL_DBSchema.xml");
+                DataSet ds = new DataSet();
+                ds.ReadXml(file, XmlReadMode.ReadSchema);
+                ds.Tables["systypes"].Rows.Add("datetime", 61);
+                ds.Tables["sysobjects"].Rows.Add("NUMMERATOR", 20L, 0L, "U");
+                ds.Tables["syscolumns"].Rows.Add("FILE_NAME", 20L, 231, 1, 50, 0, 0, 0);
+                ds.Tables["syscolumns"].Rows.Add("NEXT_NR", 20L, 56, 2, 10, 0, 1, 0);
+                ds.Tables["syscolumns"].Rows.Add("FILE_NR", 20L, 56, 3, 10, 0, 1, 0);
+                ds.Tables["syscolumns"].Rows.Add("ERF_DATUM", 20L, 61, 4, 0, 0, 1, 0);
+                ds.Tables["syscolumns"].Rows.Add("ERF_USER", 20L, 231, 5, 20, 0, 1, 0);
+                ds.WriteXml(file, XmlWriteMode.WriteSchema);
+                // the updater's constructor empties the project registry, so the project is registered again
+                NumberUpdater updater = new NumberUpdater();
+                RunUpdater(handler);
+
+                Assert.Equal(1, updater.NextNr("DOSSIER"));
+                Assert.Equal(2, updater.NextNr("DOSSIER_ALG"));
+                Assert.Equal(3, updater.NextNr("DOSSIER"));
+            });
+        }
     }
 }
