@@ -104,12 +104,14 @@ namespace Enterprise.Tests.Windows
             string current = Environment.CurrentDirectory;
             try
             {
-                Environment.CurrentDirectory = dir;
+                // the program's own timer (TSServices) sets the working directory back to the start folder
+                string start = AppDomain.CurrentDomain.BaseDirectory;
+                Environment.CurrentDirectory = start;
                 using (CryptorIGClient frm = new CryptorIGClient())
                 {
                     frm.Show();
                     Find<TextBox>(frm, "tbKey").Text = "MeinSchluessel";
-                    Find<TextBox>(frm, "tbInput").Text = "Briefe";
+                    Find<TextBox>(frm, "tbInput").Text = Uri.UnescapeDataString(new Uri(start).MakeRelativeUri(new Uri(Path.Combine(dir, "Briefe"))).ToString());
                     Find<TextBox>(frm, "tbOutput").Text = Path.Combine(dir, "enc");
                     Find<Button>(frm, "btnCrypt").PerformClick();
                 }
