@@ -21,7 +21,6 @@ namespace Ch.QuaroRa
         private static Ch.Norrolix.Windows.Common.ResourceCaptionViewer rcv = null;
         private static FileSystemWatcher fsw = null;
         private static bool designerFileLoading = false;
-        private static bool customerDone = false;
         private static HashSet<string> customerDonePrefixes = new HashSet<string>();
         private static bool spracheError = false;
         
@@ -541,14 +540,13 @@ namespace Ch.QuaroRa
 
         public static void ClearCache(bool pWithICCache)
         {
-            // Clearing also resets customerDone, so override files are read again on the next
+            // Clearing also resets the prefixes done, so override files are read again on the next
             // load.
             captionFileHash.Clear();
 
             if (pWithICCache)
                 ICServices.ClearCache();
 
-            customerDone = false;
             customerDonePrefixes.Clear();
         }
 
@@ -728,7 +726,6 @@ namespace Ch.QuaroRa
             FillCaptionHashFromFile(LoginUser.PUserInfo.PProdukt.ToString(), pCapHash, filePath, false);
 
             customerDonePrefixes.Add(pAppPrefix);
-            customerDone = true;
         }
 
 
