@@ -2162,10 +2162,6 @@ namespace Ch.Norrolix.Services
                         {
                             pInfo.PStartUseCase = IGUseCaseName.FD_VerlaufVerwalten_Update.ToString();
                         }
-                        if (key.PObjectTyp == 5200 && !StringHandler.IsFilled(pInfo.PStartAppl) && !StringHandler.IsFilled(pInfo.PStartUseCase))
-                        {
-                            pInfo.PStartUseCase = IGUseCaseName.FD_PhaseVerwalten_Update.ToString();
-                        }
                     }
                 }
 
