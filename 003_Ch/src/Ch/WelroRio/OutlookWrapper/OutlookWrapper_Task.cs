@@ -384,12 +384,12 @@ namespace Ch.WelroRio.OutlookWrapper
 				{
 					pTask.DateCompleted = DateTimeHandler.DateTimeOutlookNoDate;
 				}
-				// Percent complete is clamped to 0..100; the work values use the same bounds, so
-				// 250 is written as 100 and -5 as 0.
+				// Percent complete is clamped to 0..100; the work values are only kept from
+				// going below 0, so -5 is written as 0.
 				pTask.PercentComplete = Math.Max(0, Math.Min(100, pItem.PAufgabeErledigungsgrad));
 
-				pTask.ActualWork = Math.Max(0, Math.Min(100, pItem.PAufgabeAufwandIst));
-				pTask.TotalWork = Math.Max(0, Math.Min(100, pItem.PAufgabeAufwandTotal));
+				pTask.ActualWork = Math.Max(0, pItem.PAufgabeAufwandIst);
+				pTask.TotalWork = Math.Max(0, pItem.PAufgabeAufwandTotal);
 
 				switch (pItem.PAufgabeStatus)
 				{
