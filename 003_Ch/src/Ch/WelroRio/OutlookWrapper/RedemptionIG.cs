@@ -654,6 +654,7 @@ namespace Ch.WelroRio.OutlookWrapper
                 else
                 {
                     // Start 32/64bit Process
+                    DateTime requestWritten = File.GetLastWriteTimeUtc(PPathXml);
                     Process central = new Process();
                     using (central)
                     {
@@ -677,10 +678,11 @@ namespace Ch.WelroRio.OutlookWrapper
                             counter--;
                             System.Windows.Forms.Application.DoEvents();
                         }
+                        if (!central.HasExited) throw new Exception("Redemption-Exe failed: " + callMode.ToString());
                     }
 
                     // Check Response File
-                    if (!File.Exists(PPathXml)) throw new Exception("Redemption-Exe failed: " + callMode.ToString());
+                    if (!File.Exists(PPathXml) || File.GetLastWriteTimeUtc(PPathXml) == requestWritten) throw new Exception("Redemption-Exe failed: " + callMode.ToString());
 
                     // Only for functions without a result, such as SaveAs and Send, is the answer
                     // file deleted here; the others read it first.
@@ -1792,6 +1794,7 @@ namespace Ch.WelroRio.OutlookWrapper
                         // If neither helper answers, the recipients are not set and the unchanged
                         // mail is returned.
                         LoggerIG.Fatal(this, "Could not set MailRecipient");
+                        callMode = sm;
                         return mailItem;
                     }
                 }
