@@ -776,7 +776,6 @@ namespace Ch.WelroRio.OutlookWrapper
       rp.PRecurrenceTypeOutlook = OlRecurrenceType.olRecursYearNth;
       rp.PStartTime = pStartTime;
       rp.PEndTime = pEndTime;
-      rp.PInterval = pMonthOfYear;
       rp.PInstance = (int)pAm;
       rp.PDaysOfWeek = pDayOfWeek;
       rp.PMonthOfYear = pMonthOfYear;
@@ -856,7 +855,7 @@ namespace Ch.WelroRio.OutlookWrapper
           pPattern.RecurrenceType = rp.PRecurrenceTypeOutlook;
           pPattern.StartTime = tmpStart;
           pPattern.EndTime = tmpEnd;
-          pPattern.Interval = rp.PInterval;
+          pPattern.MonthOfYear = rp.PMonthOfYear;
           pPattern.Instance = rp.PInstance;
           pPattern.DayOfWeekMask = rp.PDaysOfWeekOutlook;
           this.FillEndPattern(pPattern);
