@@ -273,12 +273,13 @@ namespace Ch.WelroRio.ReportWrapper
 
         public void CloseForm()
         {
-            // rf is not set to null after disposal, so a later Print or Refresh still uses the
-            // disposed form.
+            // rf is set to null after disposal, so a later Print uses a hidden print form and
+            // Refresh does nothing.
             if (rf != null)
             {
                 rf.Close();
                 rf.Dispose();
+                rf = null;
             }
         }
 
