@@ -260,6 +260,9 @@ namespace Ch.WelroRio.WordMerger {
 							this.keysHash = GetXmlKeyValues(this.PContent);
 							break;
 					}
+					if (this.keysHash == null) {
+						this.keysHash = new Hashtable();
+					}
 					propHash = null; // REFRESH
 				}
 				// Keys are copied first because a Hashtable cannot be changed while it is
@@ -781,6 +784,7 @@ namespace Ch.WelroRio.WordMerger {
 			// Does nothing before the table has first been read or set.
 			if (keysHash != null) {
 				keysHash[pName] = pValue;
+				propHash = null; // REFRESH
 			}
 		}
 
