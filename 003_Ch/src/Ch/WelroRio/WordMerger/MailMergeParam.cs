@@ -191,10 +191,9 @@ namespace Ch.WelroRio.WordMerger
                     path = Path.GetFileNameWithoutExtension(this.PTemplateFileName);
                 }
                 path += "_";
-                // The pattern repeats minutes ("mm") after the seconds, and it has no fraction of
-                // a second. For example, template "Brief" at 14:05:09 gives "Brief_20240101140509"
-                // + "05" + ".doc". Two calls within the same second produce the same name.
-                string fName = Path.Combine(ConfigurationBase.PInstance.PWordMergerFolder.FullName, path + DateTime.Now.ToString("yyyyMMddHHmmssmmm") + "." + ext);
+                // The pattern ends with milliseconds ("fff") after the seconds. For example,
+                // template "Brief" at 14:05:09.123 gives "Brief_20240101140509" + "123" + ".doc".
+                string fName = Path.Combine(ConfigurationBase.PInstance.PWordMergerFolder.FullName, path + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "." + ext);
                 FileInfo f = new FileInfo(fName);
 
                 // The merger folder is created on demand so the caller can write straight to the
