@@ -826,7 +826,7 @@ namespace Ch.WelroRio.WordMerger
             // Without content, every value becomes a single space instead of the real data.
             if (!pWithContent)
             {
-                foreach (string key in keyValues.Keys)
+                foreach (string key in new ArrayList(keyValues.Keys))
                 {
                     keyValues[key] = " ";
                 }
