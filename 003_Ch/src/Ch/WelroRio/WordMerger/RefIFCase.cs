@@ -72,18 +72,29 @@ namespace Ch.WelroRio.WordMerger
                             continue;
                         }
                         String subif = "";
-                        for (int subparts = i; subparts < i + 6; subparts++)
+                        int subcount = 0;
+                        bool inQuote = false;
+                        int subparts = i;
+                        for (; subparts < wordparts.Length && subcount < 6; subparts++)
                         {
-                            subif += wordparts[subparts] + " "; //in 1 string, alle 6 part van ifstring bijeen zoeken
+                            string subword = wordparts[subparts];
+                            subif += subword + " "; //in 1 string, alle 6 part van ifstring bijeen zoeken
+                            if (subword.Trim() == "") continue;
+                            if (inQuote)
+                            {
+                                if (subword.EndsWith("\"")) { inQuote = false; subcount++; }
+                            }
+                            else if (subword.StartsWith("\"") && !(subword.EndsWith("\"") && subword.Length > 1)) inQuote = true;
+                            else subcount++;
                         }
                         // The marker goes into whichever part is currently being filled, normally
                         // CaseTrue or CaseElse. ApplySubResult only replaces it in those two.
-                        SetIFPart(istrue, SUBIFMARKER + "#" + (level + 1)); //add "subif#"level+1 aan juiste case
+                        istrue = SetIFPart(istrue, SUBIFMARKER + "#" + (level + 1)); //add "subif#"level+1 aan juiste case
                         SubIFList.Add(new RefIFCase(subif, refName, (level + 1))); //subif aanmaken
 
-                        // Together with the loop's i++, this skips the six words already consumed
+                        // Together with the loop's i++, this skips the words already consumed
                         // by the nested IF.
-                        i += 5; //sla pos na subif over
+                        i = subparts - 1; //sla pos na subif over
                     }
                     continue;
                 }
@@ -217,8 +228,16 @@ namespace Ch.WelroRio.WordMerger
             // front of SUBIF#10.
             String search = SUBIFMARKER + "#" + level;
 
-            CaseTrue = CaseTrue.Replace(search, subRes);
-            CaseElse = CaseElse.Replace(search, subRes);
+            int idx = CaseTrue.IndexOf(search, StringComparison.Ordinal);
+            if (idx >= 0)
+            {
+                CaseTrue = CaseTrue.Remove(idx, search.Length).Insert(idx, subRes);
+            }
+            else
+            {
+                idx = CaseElse.IndexOf(search, StringComparison.Ordinal);
+                if (idx >= 0) CaseElse = CaseElse.Remove(idx, search.Length).Insert(idx, subRes);
+            }
 
         }
 
