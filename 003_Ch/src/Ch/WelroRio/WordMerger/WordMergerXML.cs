@@ -159,6 +159,7 @@ namespace Ch.WelroRio.WordMerger
         public MailMergeReturn ExecuteDocument()
         {
             Ch.QuaroRa.WordWrapper.WordDocument wordDocument = null;
+            bool saveFileWritten = false;
             mergeReturn = new MailMergeReturn();
 
             try
@@ -242,6 +243,7 @@ namespace Ch.WelroRio.WordMerger
                 {
                     if (!mergeReturn.PSaved)
                     {
+                        saveFileWritten = true;
                         xloader.SaveDocumentAs(mergeParam.PSaveFileName, true);
                     }
                 }
@@ -296,7 +298,7 @@ namespace Ch.WelroRio.WordMerger
                             File.Delete(mergeReturn.PSaveFileName);
                         }
 
-                        if ((mergeReturn.PHasError) && (StringHandler.IsFilled(mergeParam.PSaveFileName)) && (File.Exists(mergeParam.PSaveFileName)))
+                        if ((mergeReturn.PHasError) && saveFileWritten && (StringHandler.IsFilled(mergeParam.PSaveFileName)) && (File.Exists(mergeParam.PSaveFileName)))
                         {
                             File.Delete(mergeParam.PSaveFileName);
                         }
