@@ -79,9 +79,8 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 			{
 				foreach (SpracheInfo sprInfo in languages.Values)
 				{
-					// This lookup uses the logged-in client and module, but new records take the
-					// client and module of the main text.
-					ALTextverz txveEntity = ALTextverzBase.GetById(this.PHandler, LoginUser.PUserInfo.PMandant, this.PALTextverz.PTextNrKey, sprInfo.PSpracheID, LoginUser.PUserInfo.PModul);
+					// This lookup uses the client and module of the main text, like the new records.
+					ALTextverz txveEntity = ALTextverzBase.GetById(this.PHandler, this.PALTextverz.PMandantKey, this.PALTextverz.PTextNrKey, sprInfo.PSpracheID, this.PALTextverz.PModulKey);
 					if (txveEntity == null)
 					{
 						txveEntity = new ALTextverz();
