@@ -90,9 +90,8 @@ namespace Ch.Norrolix.OpenEyeAL.Common
 					// Saving the hash and deleting the plain password share one transaction, so
 					// both happen or neither does.
 					pHandler.BeginTransaction();
-					if (this.SaveSecurityCode())
+					if (this.SaveSecurityCode(pHandler) && this.DeletePassword(pHandler))
 					{
-						this.DeletePassword(pHandler);
 						pHandler.Commit();
 						return true;
 					}
