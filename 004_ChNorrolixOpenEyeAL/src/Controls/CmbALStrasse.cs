@@ -228,9 +228,9 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                         ALStrasseCheck hnrCheck = new ALStrasseCheck("", (string)Value);
                         if (!StringHandler.IsFilled(hnrCheck.PHausNr))
                         {
-                            // originalCheck is set only by FillForPLZ with a valid code, so End
-                            // needs that call to have run first.
-                            if (StringHandler.IsFilled(originalCheck.PHausNr) && originalCheck.PPossibleMatchesString.Contains(Text))
+                            // originalCheck is set only by FillForPLZ with a valid code; before
+                            // that call no house number is added back.
+                            if (originalCheck != null && StringHandler.IsFilled(originalCheck.PHausNr) && originalCheck.PPossibleMatchesString.Contains(Text))
                             {
                                 Text = Text + " " + originalCheck.PHausNr;
                             }
