@@ -77,7 +77,8 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                 this.tbStrasse.TextChanged += new EventHandler(plzControl_TextChanged);
             }
 
-            this.CheckWarning();
+            if (this.plzControl != null)
+                this.CheckWarning();
         }
 
         private void plzControl_TextChanged(object sender, EventArgs e)
@@ -136,16 +137,17 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                         if (this.plzControl.DataBindings.Count > 0)
                             BindingHandler.UpdateSource(this.plzControl.Parent, false);
 
-                        // Assumes the code box is nested at least three parents deep. Each level
+                        // Checks up to three parent levels of the code box, as far as they exist. Each level
                         // that has bindings pushes its values back to the source before the street
                         // text changes.
                         if (this.plzControl.Parent.DataBindings.Count > 0)
                             BindingHandler.UpdateSource(this.plzControl.Parent, false);
 
-                        if (this.plzControl.Parent.Parent.DataBindings.Count > 0)
+                        if (this.plzControl.Parent.Parent != null && this.plzControl.Parent.Parent.DataBindings.Count > 0)
                             BindingHandler.UpdateSource(this.plzControl.Parent.Parent, false);
 
-                        if (this.plzControl.Parent.Parent.Parent.DataBindings.Count > 0)
+                        if (this.plzControl.Parent.Parent != null && this.plzControl.Parent.Parent.Parent != null
+                            && this.plzControl.Parent.Parent.Parent.DataBindings.Count > 0)
                             BindingHandler.UpdateSource(this.plzControl.Parent.Parent.Parent, false);
 
                         // The street is written and pushed to its source only after the code, so
