@@ -69,8 +69,16 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                         textVerzList.Add(txtVerz);
                     }
                 }
-                // Boxes are added on every set without removing earlier ones, so setting PTextNr
-                // twice leaves duplicate controls.
+                // Boxes from an earlier set are removed before the boxes for the current list are added.
+                for (int k = Controls.Count - 1; k >= 0; k--)
+                {
+                    if (Controls[k].Tag is ALTextverz)
+                    {
+                        Control old = Controls[k];
+                        Controls.Remove(old);
+                        old.Dispose();
+                    }
+                }
                 CreateTextBoxes();
             }
         }
@@ -82,8 +90,8 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                 foreach (Control c in Controls)
                 {
                     // Each per-language box is matched both by its Tag, the very ALTextverz it was
-                    // created for, and by its name, so a stale box from an earlier CreateTextBoxes
-                    // call for an equal key but another object is skipped.
+                    // created for, and by its name; boxes from an earlier set of PTextNr are
+                    // already removed.
                     if (c.Tag == txtVerz && c.Name == "tbTextInh" + txtVerz.PSpracheKey.ToString())
                     {
                         if (StringHandler.IsFilled(c.Text))
