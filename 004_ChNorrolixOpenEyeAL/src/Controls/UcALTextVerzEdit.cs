@@ -52,8 +52,8 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
 			foreach (SpracheInfo info in ISServices.PSprachenAll) {
 				if (! spracheNrList.Contains(info.PSpracheID)){
 					ALTextverz verz = new ALTextverz();
-					// Placeholder for a language with no text yet; -1 marks it as not stored.
-					verz.PTextNrKey = -1;
+					// Placeholder for a language with no text yet, keyed to the edited text number.
+					verz.PTextNrKey = textVerzNr;
 					verz.PSpracheKey = info.PSpracheID;
 					verz.PMandantKey = LoginUser.PUserInfo.PMandant;
 					verz.PModulKey = LoginUser.PUserInfo.PModul;
