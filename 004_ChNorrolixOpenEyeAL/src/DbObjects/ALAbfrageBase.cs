@@ -497,10 +497,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
             lRowidCheck = this.PRowid;
 
-            string lSql =  "Select rowid From ABFRAGE where ";
             DataTable lTable = new DataTable();
             DataHelper.AddNewColumn(lTable,"rowid",typeof(byte[]));
-            ALCommandExecutorBase.FillDataTableForSqlCommand(pHandler, lSql, lTable);
+            using (DBHandlerHolder lHolder = new DBHandlerHolder(pHandler, new ALDataBaseHandler()))
+            {
+                IDbCommand lCmd = DataBaseFactory.CreateTextCommand(lHolder.PHandler, "Select rowid From ABFRAGE where ABFRAGE_NR_INT=@pAbfrageNrInt");
+                DataBaseFactory.AddInputParameter(lCmd, lHolder.PHandler, "pAbfrageNrInt", SqlDbType.Int, -1, this.PAbfrageNrInt);
+                DataBaseFactory.TranslateCommand(lHolder.PHandler, lCmd);
+                ALCommandExecutorBase.FillDataTableForSqlCommand(lHolder.PHandler, lCmd, lTable);
+            }
             if(lTable.Rows.Count > 0) lRowidInDb = (byte[]) lTable.Rows[0][0];
 
             // Any byte difference in the timestamp counts as a newer version. A true result means
