@@ -151,10 +151,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             }
             foreach (ALBfsBerufe lBfsBerufTo in lToDelete)
             {
-                // Every target row whose key is absent from the source is flagged dirty and saved
-                // through the same handler. If source and target mandant are equal, nothing is
+                // Every target row whose key is absent from the source is flagged for deletion and
+                // saved through the same handler. If source and target mandant are equal, nothing is
                 // collected.
-                lBfsBerufTo.PIsDirty = true;
+                lBfsBerufTo.PIsToDelete = true;
                 lBfsBerufTo.Save(lHandler);
             }
         }
