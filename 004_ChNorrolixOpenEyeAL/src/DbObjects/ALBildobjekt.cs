@@ -86,6 +86,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
                 // One image row is shared by all listed objects, and each object gets its own link
                 // row. Objects that already have a document with this name get no new link.
+                bool bLinkAdded = false;
                 foreach (KeyValuePair<int, int> pair in pObjNummerTypListe)
                 {
                     // exist Bildobjekt already?
@@ -99,7 +100,12 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                     // Stored as 1 for external, 0 otherwise.
                     bildObjektBez.PExtern = (short)(bExtern?1:0);
                     bildObjektBO.AddSubDbObject(bildObjektBez);
+                    bLinkAdded = true;
                 }
+
+                // Nothing to link: every listed object already has a document with this name.
+                if (!bLinkAdded)
+                    return 0;
 
                 if (pHandler != null)
                     bildObjektBO.UseThisHandler(pHandler);
