@@ -428,6 +428,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			
 			// Only the column name is put into the statement text; the key values and the new
 			// value go in as parameters, so pFieldName must be a real column name of BILDOBJEKT.
+			try
+			{
 			string aCommand=string.Format("Update {0}{1} SET {2}=@{2} WHERE {3}", DataBaseFactory.GetDBO(aDataBaseHandler), CTableName, pFieldName,"BildObjektNr=@BildObjektNr AND MANDANT=@MANDANT AND MODUL=@MODUL");
 			IDbCommand aCommandObject=DataBaseFactory.CreateTextCommand(aDataBaseHandler, aCommand);
 			DataBaseFactory.AddParameter(aCommandObject, aDataBaseHandler, "BildObjektNr", PBildObjektNrKey);
@@ -435,7 +437,14 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			DataBaseFactory.AddParameter(aCommandObject, aDataBaseHandler, "MODUL", PModulKey);
 			DataBaseFactory.AddParameter(aCommandObject, aDataBaseHandler, pFieldName, pValue);
 			ALCommandExecutorBase.ExecuteSqlCommand(aDataBaseHandler, aCommandObject ) ;
-			// Nothing here rolls back the local transaction when the command throws.
+			}
+			catch
+			{
+				if(pHandler==null)
+					aDataBaseHandler.Rollback() ;
+				throw;
+			}
+			// The local transaction is rolled back when the command throws.
 			if(pHandler==null)  
 				aDataBaseHandler.Commit() ;
 			
