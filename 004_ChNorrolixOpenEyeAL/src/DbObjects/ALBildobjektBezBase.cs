@@ -574,6 +574,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 lHandler.BeginTransaction();
             }
 
+            try
+            {
             // The WHERE clause uses the same three key columns as GetWhereClause. With key 7,
             // tenant 1 and module 3, only the row BILDOBJ_BEZ_NR=7, MANDANT=1, MODUL=3 is updated.
             string sql = String.Format("Update {0}{1} SET {2}=@{2} WHERE {3}", DataBaseFactory.GetDBO(lHandler), CTableName, pFieldName, "BILDOBJ_BEZ_NR=@BILDOBJ_BEZ_NR AND MANDANT=@MANDANT AND MODUL=@MODUL");
@@ -586,8 +588,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			DataBaseFactory.AddParameter(cmd, lHandler, pFieldName, pValue, false);
 			
             ALCommandExecutorBase.ExecuteSqlCommand(lHandler, cmd);
+            }
+            catch
+            {
+                if (pHandler == null)
+                    lHandler.Rollback();
+                throw;
+            }
             // Commit runs only for the handler created in this method. If ExecuteSqlCommand
-            // throws, the commit is skipped.
+            // throws, that handler is rolled back above instead.
             if (pHandler == null)
                 lHandler.Commit();
         }
