@@ -350,8 +350,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             DataSet ds = null;
             DataRow dr = null;
 
-            // Lookup by municipality id; the postal-code lookup below runs afterwards and, if it
-            // finds exactly one row, overrides this result.
+            // Lookup by municipality id; the postal-code lookup below runs only when this one
+            // found no single row.
             if (pGemId > 0)
             {
                 ds = ALUSprocBase.ALuGemeindenInstBfs(null, pGemId, pPlz, pPlzZus);
@@ -364,7 +364,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 }
             }
             // pPlz must not be null here, or Length throws.
-            if (pPlz.Length > 0)
+            if (dr == null && pPlz.Length > 0)
             {
                 ds = ALUSprocBase.ALuGemeindenInstBfs(null, 0, pPlz, pPlzZus);
                 if (ds != null)
