@@ -838,10 +838,21 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 			DataBaseFactory.AddParameter(lCommand, lDbHandler, pFieldName, pValue, false); 
 
-			ALCommandExecutorBase.ExecuteSqlCommand(lDbHandler, lCommand);
+			try
+			{
+				ALCommandExecutorBase.ExecuteSqlCommand(lDbHandler, lCommand);
+			}
+			catch
+			{
+				if (pHandler == null)
+				{
+					lDbHandler.Rollback();
+				}
+				throw;
+			}
 
-			// If ExecuteSqlCommand throws, the local transaction is neither committed nor rolled
-			// back here.
+			// If ExecuteSqlCommand throws, a local transaction is rolled back and the exception is
+			// passed on.
 			if (pHandler == null)
 			{
 				lDbHandler.Commit();
