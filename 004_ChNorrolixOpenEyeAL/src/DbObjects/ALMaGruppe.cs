@@ -115,10 +115,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
         public bool IsDefaultForUser(UserInfo pUserInfo)
         {
-            // Any default group found for the user's id, tenant and module makes this true, even
-            // if it is not this group.
+            // True only if the default group found for the user's id, tenant and module is this
+            // group.
             ALMaGrpBez result = ALMaGrpBez.QueryGetDefaultForUser(null, pUserInfo.PBenutzerID, pUserInfo.PMandant, pUserInfo.PModul);
-            if (result != null)
+            if (result != null && result.PMaGrpNr == PMaGrpNrKey)
                 return true;
             else
                 return false;
