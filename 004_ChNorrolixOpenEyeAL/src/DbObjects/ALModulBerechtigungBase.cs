@@ -631,6 +631,9 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         lHandler.BeginTransaction();
       }
 
+      try
+      {
+
       // pFieldName is placed into both the SQL text and the parameter name, so it must be a real
       // column name of the table; only the value is passed as a parameter.
       string lUpdate = String.Format("Update {0}{1} SET {2}=@{2} WHERE {3}"
@@ -645,11 +648,20 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
       DataBaseFactory.AddParameter(lCommand, lHandler, "MB_NR", this.PMbNrKey);
       DataBaseFactory.AddParameter(lCommand, lHandler, pFieldName, pValue);
 
-      // If execution throws while a private handler is in use, Commit is never reached.
+      // If execution throws while a private handler is in use, its transaction is rolled back.
       ALCommandExecutorBase.ExecuteSqlCommand(lHandler, lCommand);      
       if (pHandler == null)
       {
         lHandler.Commit();
+      }
+      }
+      catch
+      {
+        if (pHandler == null)
+        {
+          lHandler.Rollback();
+        }
+        throw;
       }
     }
     #endregion UpdateField
