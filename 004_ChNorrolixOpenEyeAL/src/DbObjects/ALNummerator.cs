@@ -179,9 +179,13 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                     numgerator.PNextNr = start + pIncrement;
                     numgerator.Save(handler);
                     // An increment of zero reserves nothing and returns the current value without
-                    // committing or caching it.
+                    // caching it.
                     if (pIncrement == 0)
+                    {
+                        if (isTransaction)
+                            handler.Commit();
                         return numgerator.PNextNr;
+                    }
 
 
                     result = new Queue<int>(Enumerable.Range(start, pIncrement));
@@ -193,7 +197,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 catch (Exception ex)
                 {
                     exception = ex;
-                    handler.Rollback();
+                    if (isTransaction)
+                        handler.Rollback();
                     LoggerIG.ErrorEx(typeof(ALNummerator), ex);
                     LoggerIG.Error(typeof(ALNummerator), "{0}. Versuch für Table: {1}", new object[] { i + 1, pTable });
                     continue;
