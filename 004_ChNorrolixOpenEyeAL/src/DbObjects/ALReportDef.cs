@@ -23,7 +23,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		public readonly System.Data.DataColumn dcReportKunde = new System.Data.DataColumn("ReportKunde");
 		/// <summary>
 		/// These columns are instance fields, and a DataColumn can belong to only one table, so
-		/// CreateEmptyTable works once per object and throws on a second call.
+		/// CreateEmptyTable adds them to its first table only and uses new columns of the same names after that.
 		/// </summary>
 		public readonly System.Data.DataColumn dcBez_Franz   = new System.Data.DataColumn("Bez_Franz");
 		public readonly System.Data.DataColumn dcBez_Deutsch = new System.Data.DataColumn("Bez_Deutsch");
@@ -136,9 +136,9 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	    {
 	        DataSet ds = new DataSet();
 	        DataTable dt = new DataTable();
-	        dt.Columns.Add(dcReportKunde);
-	        dt.Columns.Add(dcBez_Deutsch);
-	        dt.Columns.Add(dcBez_Franz);
+	        dt.Columns.Add(dcReportKunde.Table == null ? dcReportKunde : new DataColumn(dcReportKunde.ColumnName));
+	        dt.Columns.Add(dcBez_Deutsch.Table == null ? dcBez_Deutsch : new DataColumn(dcBez_Deutsch.ColumnName));
+	        dt.Columns.Add(dcBez_Franz.Table == null ? dcBez_Franz : new DataColumn(dcBez_Franz.ColumnName));
 	        ds.Tables.Add(dt);
 	        return ds;
 	    }
