@@ -3,6 +3,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 	/// <summary>
 	/// Summary description for ALRole.
 	/// </summary>
+	[System.Serializable]
 	public class ALRole
 	{
 		#region fields
