@@ -389,9 +389,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					decimal betrag = pBetrag;
 					if (betrag > 10000) betrag = 10000;
 					builder.AppendLine(" FinanzellesVisum = 1 AND ");
-					// The parameter is named @betrag, so the caller must bind a value under that
-					// name and not under pBetrag. A pBetrag of 0 or less adds no amount condition.
-					if (pBetrag > 0) builder.AppendLine(" BisCHF <= @betrag AND VonCHF >= @betrag AND ");
+					// A pBetrag of 0 or less adds no amount condition.
+					if (pBetrag > 0) builder.AppendLine(" VonCHF <= @pBetrag AND BisCHF >= @pBetrag AND ");
 				}
 				// A pFinVis of 2 asks for the financial visa together with the unlimited flag. A
 				// pFinVis of 1 asks for the visa and optionally an amount range.
