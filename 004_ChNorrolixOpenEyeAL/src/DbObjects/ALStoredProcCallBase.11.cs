@@ -26,6 +26,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 IDbCommand lDbCommand = DataBaseFactory.CreateTextCommand(pHandler, lCommandText);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -53,6 +55,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -79,6 +83,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pMandant", SqlDbType.Int, -1, pMandant);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -104,6 +110,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -130,6 +138,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -158,6 +168,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -185,6 +197,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -216,6 +230,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -241,6 +257,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -393,6 +411,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 IDbCommand lDbCommand = DataBaseFactory.CreateTextCommand(pHandler, lCommandText);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -420,6 +440,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -446,6 +468,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 IDbCommand lDbCommand = DataBaseFactory.CreateTextCommand(pHandler, lCommandText);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
@@ -472,6 +496,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
