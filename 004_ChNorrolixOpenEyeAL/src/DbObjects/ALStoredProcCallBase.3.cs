@@ -276,11 +276,11 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 pHandler = holder.PHandler;
 
-                // The empty-short-name branch compares @pKurzbez with the number 2, so it only
-                // matches when the passed string converts to 2; any other input matches only rows
+                // The empty-short-name branch compares @pKurzbez with the string '2', so it only
+                // matches when the passed string is '2'; any other input matches only rows
                 // whose KURZBEZ equals it exactly, and a row with a null or empty KURZBEZ is then
                 // never returned.
-                string sql = ("select " + GetColumnList(pDataTable, ALStaatBase.GetTableInfo(), pSelectColumns) + " from STAAT   where (KURZBEZ=@pKurzbez or   (@pKurzbez=2 and (KURZBEZ is null or len(KURZBEZ)<=0))) and SPRACHE=@pSprache   order by STAATBEZ");
+                string sql = ("select " + GetColumnList(pDataTable, ALStaatBase.GetTableInfo(), pSelectColumns) + " from STAAT   where (KURZBEZ=@pKurzbez or   (@pKurzbez='2' and (KURZBEZ is null or len(KURZBEZ)<=0))) and SPRACHE=@pSprache   order by STAATBEZ");
 
                 IDbCommand cmd = DataBaseFactory.CreateTextCommand(pHandler, sql);
                 DataBaseFactory.AddInputParameter(cmd, pHandler, "pKurzbez", SqlDbType.VarChar, 3, pKurzbez, false);
