@@ -297,7 +297,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
  			// pCustomArt, or, only when the caller passes "2", when its CustomArt is null or
  			// empty. Rows saved without a kind are then returned as kind 2. Any other value
  			// matches exact CustomArt values only.
- 			string sqlCommand = "select " + StoredProcCallBase.GetColumnList( pDataTable, ALUserCustomBase.GetTableInfo(), pSelectColumns ) + " from UserCustom   where Mandant=@pMandant and KundeID=@pKundeID and MI_PA_NR=@pMiPaNr and (CustomArt=@pCustomArt or   (@pCustomArt=2 and (CustomArt is null or len(CustomArt)<=0)))";
+ 			string sqlCommand = "select " + StoredProcCallBase.GetColumnList( pDataTable, ALUserCustomBase.GetTableInfo(), pSelectColumns ) + " from UserCustom   where Mandant=@pMandant and KundeID=@pKundeID and MI_PA_NR=@pMiPaNr and (CustomArt=@pCustomArt or   (@pCustomArt='2' and (CustomArt is null or len(CustomArt)<=0)))";
 			using ( handlerHolder )
 			{
 				System.Data.IDbCommand pCommand = DataBaseFactory.CreateTextCommand( pHandler, sqlCommand );
@@ -324,7 +324,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
  			// This uses the same CustomArt rule as ALe0099ByKundeMitarbArt: passing "2" also
  			// returns rows whose CustomArt is null or empty. Here the user is matched by MI_USER
  			// instead of MI_PA_NR.
- 			string sqlCommand = "select " + StoredProcCallBase.GetColumnList( pDataTable, ALUserCustomBase.GetTableInfo(), pSelectColumns ) + " from UserCustom   where Mandant=@pMandant and KundeID=@pKundeID and MI_USER=@pMiUser and (CustomArt=@pCustomArt or   (@pCustomArt=2 and (CustomArt is null or len(CustomArt)<=0)))";
+ 			string sqlCommand = "select " + StoredProcCallBase.GetColumnList( pDataTable, ALUserCustomBase.GetTableInfo(), pSelectColumns ) + " from UserCustom   where Mandant=@pMandant and KundeID=@pKundeID and MI_USER=@pMiUser and (CustomArt=@pCustomArt or   (@pCustomArt='2' and (CustomArt is null or len(CustomArt)<=0)))";
 			using ( handlerHolder )
 			{
 				System.Data.IDbCommand pCommand = DataBaseFactory.CreateTextCommand( pHandler, sqlCommand );
