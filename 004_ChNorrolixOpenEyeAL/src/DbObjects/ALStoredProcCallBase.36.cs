@@ -194,6 +194,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.TranslateCommand(pHandler, __command);
 
 		        // fill data table
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, __command, pDataTable);
 
                 // The result is the DataSet that owns the filled table, not a new set, so callers
@@ -254,6 +256,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.TranslateCommand(pHandler, __command);
 
 		        // fill data table
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, __command, pDataTable);
 
                 return pDataTable.DataSet;
@@ -308,6 +312,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.TranslateCommand(pHandler, __command);
 
 		        // fill data table
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, __command, pDataTable);
 
                 return pDataTable.DataSet;
@@ -435,6 +441,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.TranslateCommand(pHandler, __command);
 
 		        // fill data table
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, __command, pDataTable);
 
                 return pDataTable.DataSet;
@@ -488,6 +496,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.TranslateCommand(pHandler, __command);
 
 		        // fill data table
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, __command, pDataTable);
 
                 return pDataTable.DataSet;
@@ -541,6 +551,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.TranslateCommand(pHandler, __command);
 
 		        // fill data table
+                if (pDataTable == null)
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, __command, pDataTable);
 
                 // The rows come back as part of the DataSet that owns the table, with the newest
