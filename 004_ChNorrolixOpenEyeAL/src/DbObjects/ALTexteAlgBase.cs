@@ -149,7 +149,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
         /// RowID is a database timestamp. It is set only from the database, through
         /// RefreshTimeStamp, and is compared in HasNewerVersion to detect concurrent changes.
         /// </summary>
-        [ColumnInfoBaseAttribute(CPRowID, typeof(byte[]), typeof(byte[]), 28, 2, false, true, false, false, true, false, null, "PColC[PROPERTYNAME]", "PColP[PROPERTYNAME]", false)]
+        [ColumnInfoBaseAttribute(CPRowID, typeof(byte[]), typeof(byte[]), 28, 0, false, true, false, false, true, false, null, "PColC[PROPERTYNAME]", "PColP[PROPERTYNAME]", false)]
         public byte[] PRowID {
             get {
                 // A null row version is read as an empty array, so a row never saved compares
