@@ -366,9 +366,9 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         // that is an entity property is not added here.
         if (colInf.PHasSharedColumn || colInf.PIsEntityProperty) continue;
 
-        // The name is always built with CViewDefaultPrefix, even when a different prefix was
-        // passed to the constructor.
-        base.AddNewColumn(pDataTable, CViewDefaultPrefix + colInf.PColumnName, colInf.PPropertyType);
+        // The name is built with the view prefix, so it matches the schema and the fill step.
+        // PViewPrefix already holds PViewPrefix2, which the view's AddNewColumn would add again.
+        DataHelper.AddNewColumn(pDataTable, this.PViewPrefix + colInf.PColumnName, colInf.PPropertyType);
       }
     }
 
