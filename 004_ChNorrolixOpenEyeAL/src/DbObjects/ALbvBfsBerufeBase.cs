@@ -357,9 +357,9 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         // that is an entity property is not added here.
         if (colInf.PHasSharedColumn || colInf.PIsEntityProperty) continue;
 
-        // The name is always built with CViewDefaultPrefix, whatever prefix the view was
-        // constructed with.
-        base.AddNewColumn(pDataTable, CViewDefaultPrefix + colInf.PColumnName, colInf.PPropertyType);
+        // The name is built with the data prefix the view was constructed with. PViewPrefix
+        // already holds PViewPrefix2, which the view's AddNewColumn would add again.
+        DataHelper.AddNewColumn(pDataTable, this.PViewPrefix + colInf.PColumnName, colInf.PPropertyType);
       }
     }
 
