@@ -332,7 +332,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         /// <summary>
         /// Only virtual columns that have no shared column and are not entity properties get a new
         /// data column. The other two kinds are left to whatever already supplies them. New columns
-        /// always use CViewDefaultPrefix, not the prefix passed to the constructor.
+        /// use PViewPrefix, the prefix passed to the constructor (PViewPrefix2 included).
         /// </summary>
         public override void AddVirtualColumns(DataTable pDataTable)
         {
@@ -348,7 +348,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 {
                     // Example: a virtual column named ObjFeldBezNrText becomes
                     // AL_BFSFLD_ObjFeldBezNrText, which matches CObjFeldBezNrText.
-                    AddNewColumn(pDataTable, CViewDefaultPrefix + ci.PColumnName, ci.PPropertyType);
+                    DataHelper.AddNewColumn(pDataTable, PViewPrefix + ci.PColumnName, ci.PPropertyType);
                 }
             }
         }
