@@ -413,10 +413,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			{
 				if (columnInfo.PHasSharedColumn || columnInfo.PIsEntityProperty)
 					continue;
-				// The column name is built from CViewDefaultPrefix, not from PViewPrefix, so with
-				// a custom prefix from the second constructor these virtual columns carry the
-				// default prefix while the schema columns carry the custom one.
-				AddNewColumn(pDataTable, CViewDefaultPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
+				// The column name is built from PViewPrefix, so with a custom prefix from the
+				// second constructor these virtual columns carry the same prefix as the schema columns.
+				// PViewPrefix already holds PViewPrefix2, which the view's AddNewColumn would add again.
+				DataHelper.AddNewColumn(pDataTable, PViewPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
 			}
 		}
 		/// <summary>Fügt die definierten virtuellen Datenspalten zu einem DataTable der Objekt-Daten hinzu.</summary>
