@@ -326,10 +326,11 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
       	        if (vci.PHasSharedColumn || vci.PIsEntityProperty)
       	            continue;
 
-      	        // The column name is built from CViewDefaultPrefix, not from the instance prefix.
-      	        AddNewColumn(
+      	        // The column name is built from the instance prefix, which already holds
+      	        // PViewPrefix2 (the view's AddNewColumn would add it again).
+      	        DataHelper.AddNewColumn(
                     pDataTable, 
-                    CViewDefaultPrefix + vci.PColumnName, 
+                    PViewPrefix + vci.PColumnName, 
                     vci.PPropertyType);
       	    }
       	}
