@@ -287,7 +287,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             //Fuer alle Spalten, die nicht im Dataset sind
             foreach (ColumnInfo ci in ALBuFaRoleBase.GetTableInfo().PColumnInfos.GetVirtualColumns())
                 if (!ci.PHasSharedColumn && !ci.PIsEntityProperty)
-                    AddNewColumn(pDataTable, CViewDefaultPrefix + ci.PColumnName, ci.PPropertyType);
+                    DataHelper.AddNewColumn(pDataTable, PViewPrefix + ci.PColumnName, ci.PPropertyType);
         }
 
 
