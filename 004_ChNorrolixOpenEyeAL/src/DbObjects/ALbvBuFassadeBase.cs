@@ -292,7 +292,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             //Fuer alle Spalten, die nicht im Dataset sind
             foreach (ColumnInfo ci in ALBuFassadeBase.GetTableInfo().PColumnInfos.GetVirtualColumns())
                 if (!ci.PHasSharedColumn && !ci.PIsEntityProperty)
-                    AddNewColumn(pDataTable, CViewDefaultPrefix + ci.PColumnName, ci.PPropertyType);
+                    DataHelper.AddNewColumn(pDataTable, PViewPrefix + ci.PColumnName, ci.PPropertyType);
         }
 
 
