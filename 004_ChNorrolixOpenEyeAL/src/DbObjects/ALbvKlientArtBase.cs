@@ -545,8 +545,9 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				if(lColumn.PHasSharedColumn || lColumn.PIsEntityProperty)
 					continue;
 
-				// The column name is built with CViewDefaultPrefix and not this.PViewPrefix.
-				base.AddNewColumn(pDataTable, CViewDefaultPrefix + lColumn.PColumnName, lColumn.PPropertyType);
+				// The column name is built with this.PViewPrefix, as for the schema and the fill. It
+				// already holds PViewPrefix2, which base.AddNewColumn would add again.
+				DataHelper.AddNewColumn(pDataTable, this.PViewPrefix + lColumn.PColumnName, lColumn.PPropertyType);
 			}
 		}
 		
