@@ -407,10 +407,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 if (columnInfo.PHasSharedColumn) continue;
                 if (columnInfo.PIsEntityProperty) continue;
 
-                // The name uses CViewDefaultPrefix, not PViewPrefix. With a custom prefix, these
-                // columns still start with "AL_MO_" while the schema columns use the custom
-                // prefix.
-                AddNewColumn(pDataTable, CViewDefaultPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
+                // The name uses PViewPrefix, so these columns carry the same prefix as the
+                // schema columns. PViewPrefix already holds PViewPrefix2, which the view's
+                // AddNewColumn would add again.
+                QuaroRa.DataHelper.AddNewColumn(pDataTable, this.PViewPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
             }
         }
         /// <summary>
