@@ -455,9 +455,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 if (columnInfo.PHasSharedColumn) continue;
                 if (columnInfo.PIsEntityProperty) continue;
 
-                // The name is built with the fixed "AL_PLZ_" prefix, not PViewPrefix, so a view
-                // with a custom prefix mixes both prefixes.
-                AddNewColumn(pDataTable, CViewDefaultPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
+                // The name is built with PViewPrefix, the same prefix the schema and
+                // FillVirtualColumns use. PViewPrefix already holds PViewPrefix2, which the
+                // view's AddNewColumn would add again.
+                QuaroRa.DataHelper.AddNewColumn(pDataTable, PViewPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
             }
         }
         /// <summary>
