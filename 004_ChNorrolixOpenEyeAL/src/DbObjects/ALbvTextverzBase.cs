@@ -289,9 +289,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 // second column for the same value.
                 if (ci.PHasSharedColumn || ci.PIsEntityProperty)
                     continue;
-                // The name is built from the default prefix and the column name, for example
-                // AL_TV_ plus SpracheText gives AL_TV_SpracheText.
-                base.AddNewColumn(pDataTable, CViewDefaultPrefix + ci.PColumnName, ci.PPropertyType);
+                // The name is built from the view's prefix and the column name, for example
+                // AL_TV_ plus SpracheText gives AL_TV_SpracheText. The prefix already holds
+                // PViewPrefix2, which base.AddNewColumn would add again.
+                DataHelper.AddNewColumn(pDataTable, base.PViewPrefix + ci.PColumnName, ci.PPropertyType);
 	        }
         }
         
