@@ -347,7 +347,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		
 		/// <summary>
 		/// Fügt dem mitgegebenen DataTable die virtuellen Spalten von ALV_WhereZusatz
-		/// mit dem Standard-Prefix der Sicht hinzu.
+		/// mit dem Prefix der Sicht hinzu.
 		/// </summary>
 		/// <param name="pDataTable">DataTable muss die Spalten von ALV_WhereZusatz enthalten</param>
 		public override void AddVirtualColumns(DataTable pDataTable)
@@ -360,9 +360,10 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				{
 					continue;
 				}
-				// The column name uses CViewDefaultPrefix rather than PViewPrefix, so a view built
-				// with a custom prefix still gets its virtual columns under AL_WZ_.
-				AddNewColumn(pDataTable, CViewDefaultPrefix + lInfo.PColumnName, lInfo.PPropertyType);
+				// The column name uses PViewPrefix, so a view built with a custom prefix gets its
+				// virtual columns under that prefix. PViewPrefix already holds PViewPrefix2, which
+				// the view's AddNewColumn would add again.
+				DataHelper.AddNewColumn(pDataTable, PViewPrefix + lInfo.PColumnName, lInfo.PPropertyType);
 			}
 		}
 		
