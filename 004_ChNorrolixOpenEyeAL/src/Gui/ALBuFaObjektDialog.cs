@@ -330,6 +330,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 			// Clears the form's bindings; the two text boxes then bind to the example ids so they
 			// show the values held on the definition.
 			base.DataBindings.Clear();
+			this.tbBspObjNr.DataBindings.Clear();
+			this.tbBspObjVersNr.DataBindings.Clear();
 			this.tbBspObjNr.DataBindings.Add("Text", this.buFaObjTyp, "PBspObjektNrID");
 			this.tbBspObjVersNr.DataBindings.Add("Text", this.buFaObjTyp, "PBspObjektVersID");
 		}
