@@ -779,8 +779,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                 alRoleSet.SetRole(1);
             }
 
-            // After a role change, the ticks are rebuilt from the links loaded at start-up.
-            // Unsaved changes are kept in buFaRoleArray, but they are not shown again by the grid.
+            // After a role change, the ticks are rebuilt from buFaRoleArray, so unsaved changes
+            // are shown again by the grid.
             if (switchBuFa)
             {
                 CheckBuFa(buFaID);
@@ -816,11 +816,11 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
         {            
             ClearSelObjTypen();
 
-            foreach (ALBuFaRole bufarole in alBuFaRoleSet.PEntities)
+            foreach (ALBuFaRole bufarole in buFaRoleArray)
             {
                 // Only links of the role selected in the combo are marked. Links of other roles
                 // stay in the set but are left unticked.
-                if (bufarole.PBuFaRole == alRoleSet.PRoleIndex)
+                if (bufarole.PBuFaRole == alRoleSet.PRoleIndex && !bufarole.PIsToDelete)
                 {
                     CheckObjTypForBuFaRole(bufarole);
                 }
@@ -874,9 +874,9 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
         {
             ClearSelBuFas();
 
-            foreach(ALBuFaRole bufarole in alBuFaRoleSet.PEntities)
+            foreach(ALBuFaRole bufarole in buFaRoleArray)
             {
-                if (bufarole.PBuFaRole == alRoleSet.PRoleIndex)
+                if (bufarole.PBuFaRole == alRoleSet.PRoleIndex && !bufarole.PIsToDelete)
                 {
                     CheckBuFaForBuFaRole(bufarole);
                 }
