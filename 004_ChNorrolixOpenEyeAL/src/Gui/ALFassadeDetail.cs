@@ -255,8 +255,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                 buFaObjektTypKey = base.PDataInterface.GetLastIGKeyInt((int)Navigation.NavDataKeys.BuFaObjektTyp).PKey;
 
                 alBuFaOTS = DbObjects.ALBuFaObjektTypBase.QueryGetByObjTypSubTyp(null, buFaObjektTypKey, 0);
-                // With no matching object type, oT stays as it was, which may be the value from an
-                // earlier load.
+                // With no matching object type, oT stays null.
+                oT = null;
                 if (alBuFaOTS.PCount > 0)
                 {
                     oT = alBuFaOTS.GetEntity(0);
@@ -294,12 +294,12 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             }
             
 
+            buFa = null;
             if (buFaKey > 0)
             {
                 buFa = DbObjects.ALBuFassadeBase.GetById(null, buFaKey);
             }
-            // buFa is not cleared when buFaKey is 0, so a facade from an earlier load can pass
-            // this check.
+            // buFa stays null when buFaKey is 0, so this check fails.
             if (buFa == null)
             {
                 Common.LoggerIG.Fatal(this, "Businessfassade not found BuFassadeID: {0} BuFassadeObjektID: {1}", buFaKey, buFaObjektTypKey);
