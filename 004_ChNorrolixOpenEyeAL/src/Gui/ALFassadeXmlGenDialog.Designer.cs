@@ -603,7 +603,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
             }
             BindTextBoxes();
-            FillVzPfadDatei();
+            if (buFaRole != null)
+                FillVzPfadDatei();
             mccBuFaRole.ValueChanged+= new EventHandler(mccBuFaRole_ValueChanged);
 
         }
