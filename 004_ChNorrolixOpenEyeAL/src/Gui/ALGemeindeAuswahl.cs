@@ -68,10 +68,10 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                 pa = PDServices.GetPartner(pPaNr);
                 if (pa != null)
                 {
-                    tbNameVorname.Text = pa.PPaNameVorname;
-                    tbStrasse.Text = pa.PPaStrasse;
-                    tbPlz.Text = pa.PPaPlz;
-                    tbOrt.Text = pa.PPaOrt;
+                    tbNameVorname.Text = paNameVorname = pa.PPaNameVorname ?? "";
+                    tbStrasse.Text = paStrasse = pa.PPaStrasse ?? "";
+                    tbPlz.Text = paPlz = pa.PPaPlz ?? "";
+                    tbOrt.Text = paOrt = pa.PPaOrt ?? "";
                     scPartnerGrid.Panel1Collapsed = false;
                 }
             }
@@ -185,7 +185,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                         }
                     }
                     // Wenn in Partner nicht vorhanden, ermittle anhand der Postleitzahl
-                    if (gem == null)
+                    if ((gem == null) && (paPlzZus != ""))
                     {
                         // Ermittle zuerst anhand PLZ mit Zusatzziffer
                         sGem = ALGemeindenBase.QueryByPlzPlzZus(null, paPlz, Convert.ToInt32(paPlzZus));
@@ -422,10 +422,11 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
                     var alp = ALPostleitzahlBase.QueryByID(null, plzNew, plzZusNew);
                     // The choice is accepted only if exactly one register entry exists for
-                    // postcode plus additional digit. Otherwise the dialog stays open, while
-                    // gemeinde, plzNew and plzZusNew keep the values just assigned.
+                    // postcode plus additional digit. Otherwise the dialog stays open and gemeinde
+                    // is reset, while plzNew and plzZusNew keep the values just assigned.
                     if (alp.PCount != 1)
                     {
+                        gemeinde = null;
                         MessageBox.Show("Postleitzahl; " + plzNew + " " + plzZusNew + " nicht auf Postleitzahlenfile vorhanden!");
                         return;
                     }
