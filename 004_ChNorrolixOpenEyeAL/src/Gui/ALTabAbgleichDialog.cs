@@ -1092,6 +1092,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
       catch (Exception ex)
       {
         LoggerIG.FatalEx(this, ex);
+        grd.DataSource = new System.Collections.ArrayList();
       }
 
     }
@@ -1390,7 +1391,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
         row = false;
         foreach (GridEXRow aRow in grd1.GetRows())
         {
-          ALTabEintrag tabEintr1 = (ALTabEintrag)grd2.GetRowObject(aRow);
+          ALTabEintrag tabEintr1 = (ALTabEintrag)grd1.GetRowObject(aRow);
 
           if (tabEintr1 == null)
             continue;
