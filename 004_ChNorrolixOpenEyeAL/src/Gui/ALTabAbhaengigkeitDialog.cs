@@ -361,10 +361,16 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
     {
       try
       {
+        if (this.tabEintrNr1 <= 0)
+        {
+          return;
+        }
         List<int> newList = new List<int>();
+        List<int> shownList = new List<int>();
         foreach (GridEXRow lRow in geTabEintraege2.GetDataRows())
         {
           int lTabEntrNr = (int)lRow.Cells[this.tabEintrSet.PColPTabEintrNrKey.Key].Value;
+          shownList.Add(lTabEntrNr);
           bool bCheck = false;
           // An unset checkbox cell counts as not ticked.
           if (lRow.Cells["_Auswahl_"].Value != null)
@@ -394,11 +400,11 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             lNeu.Save(null);
           }
         }
-        // Every stored dependency of the left entry whose target is not ticked in the right grid
-        // is deleted, including targets of a table that is not shown on the right.
+        // Every stored dependency of the left entry whose target is shown but not ticked in the
+        // right grid is deleted; targets of tables not shown on the right are kept.
         foreach (ALTabAbhaengig lAbh in this.tabAbhaengigSet)
         {
-          if (!newList.Contains(lAbh.PTabEtrAusw))
+          if (shownList.Contains(lAbh.PTabEtrAusw) && !newList.Contains(lAbh.PTabEtrAusw))
           {
             lAbh.PIsToDelete = true;
             lAbh.Save(null);
