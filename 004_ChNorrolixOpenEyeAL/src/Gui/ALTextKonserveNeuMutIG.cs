@@ -84,10 +84,11 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                     kons.PSysBenutzer = Services.LoginUser.PUserInfo.PBenutzerID;
                     kons.PTextKonserveNrKey = 0;
                     kons.PTextKonserveTyp = 0;
-                    // A failed save is only logged; the dialog still closes with OK.
+                    // A failed save is logged and the dialog stays open.
                     if (kons.Save(null) != 1)
                     {
                         LoggerIG.Error("ALTextKonverveNeuMut - tsbSpeichern_Click", "Save neu", LoggerIG.Priority.ERROR);
+                        return;
                     }
                 }
                 else
@@ -100,6 +101,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                     if (kons.Save(null) != 1)
                     {
                         LoggerIG.Error("ALTextKonverveNeuMut - tsbSpeichern_Click", "Save ändern", LoggerIG.Priority.ERROR);
+                        return;
                     }
                 }
 
