@@ -73,10 +73,17 @@ namespace Ch.WelroRio.FenneNex
             }
             catch (Exception exceptionIG)
             {
-                // Exceptions are logged only for developers; everywhere else they are swallowed.
+                // Exceptions are logged as fatal for developers and as info everywhere else. Run as its
+                // own process, the exit code marks the failure; RedemptionIG's test mode calls Main in
+                // the host's process, whose exit code stays untouched.
+                if (Assembly.GetEntryAssembly() == Assembly.GetExecutingAssembly()) Environment.ExitCode = 1;
                 if (NorrolixDevCheck.PIsNorrolixDeveloper == true)
                 {
                     LoggerIG.FatalEx(Assembly.GetExecutingAssembly().GetName().Name, true, exceptionIG);
+                }
+                else
+                {
+                    LoggerIG.Info(Assembly.GetExecutingAssembly().GetName().Name, exceptionIG.ToString(), LoggerIG.Priority.Info);
                 }
             }
             finally
