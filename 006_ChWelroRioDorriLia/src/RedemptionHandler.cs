@@ -992,16 +992,14 @@ namespace Ch.WelroRio.DorriLia
 			try
 			{
 				SafeMailItem objOutoutlook = OpenRedemption(oItem);
-				try
-				{
-					objOutoutlook.Send();
-				}
-				catch (System.Exception e)
-				{
-				}
+				objOutoutlook.Send();
 			}
 			catch (System.Exception e)
 			{
+				// A mail that is not found or not sent is logged and the error passed on, so no
+				// answer is written and the caller does not take the mail as sent.
+				LoggerIG.FatalEx(this, e);
+				throw;
 			}
 			finally
 			{
