@@ -398,9 +398,9 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
 
                 if (cmbEnde.Text.Length > 0)
                 {
-                    // The upper bound is the day after the quarter end, so an end date after the
-                    // quarter becomes qaEnde + 1 day before the range check below.
-                    qaEnde = (DateTime)DateTimeHandler.GetMinDate(qaEnde.AddDays(1), cmbEnde.Value, true);
+                    // The upper bound is the quarter end, so an end date after the quarter
+                    // becomes qaEnde before the range check below.
+                    qaEnde = (DateTime)DateTimeHandler.GetMinDate(qaEnde, cmbEnde.Value, true);
                 }
 
                 // Only an empty rate is filled from the statement: code "A" takes the asylum rate,
@@ -418,7 +418,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 }
 
 
-                if (!cbOhnePausch.Checked && cbEffektiv.Checked && StringHandler.IsFilled(cmbBeginn.BindableValue) && StringHandler.IsFilled(cmbEnde.BindableValue))
+                if (!cbOhnePausch.Checked && cbEffektiv.Checked && StringHandler.IsFilled(cmbBeginn.BindableValue) && StringHandler.IsFilled(cmbEnde.BindableValue) && cmbEnde.Value >= cmbBeginn.Value)
                 {
                     pos.PBeginn = cmbBeginn.BindableValue;
                     pos.PEnde = cmbEnde.BindableValue;
