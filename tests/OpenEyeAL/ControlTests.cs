@@ -1,0 +1,44 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.OpenEyeAL.Controls;
+using Ch.Norrolix.OpenEyeAL.DbObjects;
+using Ch.Norrolix.OpenEyeAL.Gui;
+using Ch.Norrolix.Services;
+using Enterprise.Tests.Windows;
+using Xunit;
+
+namespace Enterprise.Tests.OpenEyeAL
+{
+    /// <summary>
+    /// The module's address and text controls and its facade and municipality screens, driven
+    /// through their own events, on a database created from OpenEyeAL.sql.
+    /// </summary>
+    public class ControlTests
+    {
+        private static readonly string CDatabase = "CT" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        private static Control Find(Control pParent, string pName)
+        {
+            return pParent.Controls.Find(pName, true)[0];
+        }
+
+        // A key pressed in pBox, as its message loop raises it.
+        private static void PressKey(Control pBox, Keys pKey)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pBox, new object[] { new KeyEventArgs(pKey) });
+        }
+
+        [Fact]
+        public void EndInTheStreetComboBeforeAnyPostalCodeKeepsTheTypedStreet()
+        {
+            using (CmbALStrasse street = new CmbALStrasse())
+            {
+                street.Value = "Bahnhofstrasse";
+                PressKey(street.TextBox, Keys.End);
+                Assert.Equal("Bahnhofstrasse", street.Text);
+            }
+        }
+    }
+}
