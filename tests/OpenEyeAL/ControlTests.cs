@@ -40,5 +40,23 @@ namespace Enterprise.Tests.OpenEyeAL
                 Assert.Equal("Bahnhofstrasse", street.Text);
             }
         }
+
+        [Fact]
+        public void TextTypedAfterTheTextNumberIsSetAgainIsReturnedForItsLanguage()
+        {
+            // No languages stored: the default ones (1 German ... 3 French).
+            ALStandIn.NewHandler(CDatabase + "T");
+            ALStandIn.AsClient0(() =>
+            {
+                using (UcALTextVerz text = new UcALTextVerz())
+                {
+                    // The form shows a new record twice: the French box the user sees takes the text.
+                    text.PTextNr = 0;
+                    text.PTextNr = 0;
+                    Find(text, "tbTextInh3").Text = "Bonjour";
+                    Assert.Equal("Bonjour", Array.Find(text.GetTextVerz(), t => t.PSpracheKey == 3).PTextInh);
+                }
+            });
+        }
     }
 }
