@@ -58,5 +58,24 @@ namespace Enterprise.Tests.OpenEyeAL
                 }
             });
         }
+
+        [Fact]
+        public void TheFacadeDetailReportsNoFacadeForAnObjectTypeWithoutOne()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "F");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFassade (BuFaBez, BuFaKlasse) values ('Partner', 'Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServices')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFaObjektTyp (ObjektTypID, SubObjektTypID, ObjektTypBez) values (1001, 0, 'Person')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFaRole (BuFaRole, BuFaObjektTypID, BuFaID) values (1, 1, 1)");
+            using (ALFassadeDetail detail = new ALFassadeDetail())
+            {
+                foreach (int objektTyp in new[] { 1001, 1002 })
+                {
+                    DataInterface di = new DataInterface();
+                    di.AddKey(new IGKeyInt(ObjectTyp.CALBuFassadeObjektTyp, objektTyp));
+                    detail.PDataInterface = di;
+                    Assert.Equal(objektTyp == 1001, detail.LoadData());
+                }
+            }
+        }
     }
 }
