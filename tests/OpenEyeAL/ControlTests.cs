@@ -77,5 +77,29 @@ namespace Enterprise.Tests.OpenEyeAL
                 }
             }
         }
+
+        // Municipality 261 Zürich with postcode 8000 and additional digit 0 (none in the postcode register).
+        private static void InsertZuerich()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "G");
+            if (DataBaseFactory.GetDataTableForCmd(handler, "select GEM_NR_INT from GEMEINDEN").Rows.Count == 0)
+                DataBaseFactory.ExecuteCommand(handler, "insert into GEMEINDEN (GEM_NR_INT, GEM_ID, PLZ, ZUSATZZIFFER_POS, ORT, NAME_GEM, AKTIV, STATUS) values (261, 261, '8000', 0, 'Zürich', 'Zürich', 1, 1)");
+            ALGemeinden.SetListGemeindenNew();
+        }
+
+        [Fact]
+        public void TheMunicipalityDialogPreselectsByPostalCodeWithoutAdditionalDigit()
+        {
+            InsertZuerich();
+            WindowsTestEnvironment.WithoutMessageBoxes(() =>
+            {
+                using (ALGemeindeAuswahl dialog = new ALGemeindeAuswahl("Muster Hans", "Bahnhofstrasse 1", "8000", "", "", 0))
+                {
+                    dialog.Show();
+                    Application.DoEvents();
+                    Assert.Equal("0261", Find(dialog, "tbGemId").Text);
+                }
+            });
+        }
     }
 }
