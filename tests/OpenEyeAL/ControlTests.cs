@@ -101,5 +101,23 @@ namespace Enterprise.Tests.OpenEyeAL
                 }
             });
         }
+
+        [Fact]
+        public void AMunicipalityRejectedForItsPostalCodeIsNotReturnedWhenTheDialogIsClosed()
+        {
+            InsertZuerich();
+            WindowsTestEnvironment.WithoutMessageBoxes(() =>
+            {
+                using (ALGemeindeAuswahl dialog = new ALGemeindeAuswahl("Muster Hans", "Bahnhofstrasse 1", "8000", "00", "", 0))
+                {
+                    dialog.Show();
+                    Application.DoEvents();
+                    ((Button)Find(dialog, "btnAuswahl")).PerformClick();
+                    Assert.True(dialog.Visible);
+                    dialog.Close();
+                    Assert.Null(dialog.PGemeinde);
+                }
+            });
+        }
     }
 }
