@@ -217,7 +217,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 string lCommandText = "select " + GetColumnList(pDataTable, ALBerechtigungBase.GetTableInfo(), pSelectColumns)
                               + " from BERECHTIGUNG " +
                   " where OBJ_NAME=@pObjName and (OBJ_TYP_NR=@pObjTypNr or "
-                              + "  (@pObjTypNrCheck=2 and (OBJ_TYP_NR is null or len(OBJ_TYP_NR)<=0))) and FUNK_NR=@pFunkNr and MANDANT=@pMandant and MODUL=@pModul " +
+                              + "  (@pObjTypNrCheck='2' and (OBJ_TYP_NR is null or len(OBJ_TYP_NR)<=0))) and FUNK_NR=@pFunkNr and MANDANT=@pMandant and MODUL=@pModul " +
               ""
                               + " order by BER_NR";
 
