@@ -3,6 +3,7 @@ using System.Data;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.Business;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
+using Ch.Norrolix.Services;
 using Ch.QuaroRa;
 using Xunit;
 
@@ -110,6 +111,28 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from MA_GRUPPE"));
             Assert.Equal(8812, DataBaseFactory.GetScalar(handler, "select TEXT_NR from TEXTVERZ"));
             Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from TEXTVERZ"));
+        }
+
+        [Fact]
+        public void SavingATextOfAnotherClientKeepsItsTranslations()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            InsertText(handler, 8811, 1, "Sekretariat");
+            InsertText(handler, 8811, 3, "Secretariat");
+
+            // Edited by a user logged in to client 5: the texts stay those of client 0.
+            ALStandIn.AsClient0(() =>
+            {
+                LoginUser.PUserInfo.PMandant = 5;
+                ALTextverzBO bo = new ALTextverzBO();
+                bo.PALTextverz = ALTextverzBase.GetById(handler, 0, 8811, 1, 0);
+                bo.PALTextverz.PTextInh = "Kanzlei";
+                Assert.True(bo.Save(true));
+            });
+
+            Assert.Equal("Kanzlei", DataBaseFactory.GetResult(handler, "select TEXT_INH from TEXTVERZ where SPRACHE = 1 and TEXT_NR = 8811").GetString("TEXT_INH", null));
+            Assert.Equal("Secretariat", DataBaseFactory.GetResult(handler, "select TEXT_INH from TEXTVERZ where SPRACHE = 3 and TEXT_NR = 8811").GetString("TEXT_INH", null));
+            Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from TEXTVERZ where SPRACHE = 3"));
         }
 
         [Fact]
