@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using Ch.Norrolix.DBLayer;
+using Ch.Norrolix.OpenEyeAL.DbObjects;
+using Ch.Norrolix.Services;
+using Ch.QuaroRa;
+using Xunit;
+
+namespace Enterprise.Tests.OpenEyeAL
+{
+    /// <summary>
+    /// Module entities (professions, staff group defaults, queries, rights) read and written through
+    /// their own SQL against the SQL Server stand-in that .ci/test starts.
+    /// </summary>
+    public class DbObjectTests : IDisposable
+    {
+        private static readonly string CDatabase = "DO" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        /// <summary>
+        /// A handler on this class's database, with empty BFS_BERUFE, MA_GRP_BEZ, ABFRAGE and
+        /// BERECHTIGUNG tables.
+        /// </summary>
+        private static ALDataBaseHandler NewHandler()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
+            foreach (string table in new[] { "BFS_BERUFE", "MA_GRP_BEZ", "ABFRAGE", "BERECHTIGUNG" })
+                DataBaseFactory.ExecuteCommand(handler, "delete from " + table);
+            ClearCaches();
+            return handler;
+        }
+
+        private static void ClearCaches()
+        {
+            ALBfsBerufeBase.ClearCache();
+            ALMaGrpBezBase.ClearCache();
+            ALAbfrageBase.ClearCache();
+        }
+
+        public void Dispose()
+        {
+            ClearCaches();
+        }
+
+        [Fact]
+        public void ProfessionsGoneFromTheSourceClientAreDeletedInTheTargetClient()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            DataBaseFactory.ExecuteCommand(handler, "insert into BFS_BERUFE (BERUF_NR, BEZ_M, MANDANT) values (1, 'Schreiner', 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BFS_BERUFE (BERUF_NR, BEZ_M, MANDANT) values (1, 'Tischler', 5)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BFS_BERUFE (BERUF_NR, BEZ_M, MANDANT) values (2, 'Wagner', 5)");
+
+            ALBfsBerufe.UpdateBfsBerufe(0, 5);
+
+            Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from BFS_BERUFE where MANDANT = 5"));
+            Assert.Equal("Schreiner", DataBaseFactory.GetResult(handler, "select BEZ_M from BFS_BERUFE where MANDANT = 5 and BERUF_NR = 1").GetString("BEZ_M", null));
+        }
+    }
+}
