@@ -54,5 +54,25 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal(1, DataBaseFactory.GetScalar(handler, "select count(*) from BFS_BERUFE where MANDANT = 5"));
             Assert.Equal("Schreiner", DataBaseFactory.GetResult(handler, "select BEZ_M from BFS_BERUFE where MANDANT = 5 and BERUF_NR = 1").GetString("BEZ_M", null));
         }
+
+        [Fact]
+        public void OnlyTheUsersDefaultStaffGroupCountsAsDefault()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            ALStandIn.AsClient0(() =>
+            {
+                IDbCommand cmd = DataBaseFactory.CreateTextCommand(handler, "insert into MA_GRP_BEZ (MA_GRP_BEZ_NR, PA_NUMMER, MA_GRP_NR, MANDANT, MODUL, DEF_DO_GRP) values (1, @pPaNummer, 7, 0, 0, 1)");
+                DataBaseFactory.AddInputParameter(cmd, handler, "pPaNummer", SqlDbType.Int, -1, LoginUser.PUserInfo.PBenutzerID);
+                Assert.Equal(1, DataBaseFactory.ExecuteCommand(handler, cmd));
+
+                ALMaGruppe standard = new ALMaGruppe();
+                standard.PMaGrpNrKey = 7;
+                ALMaGruppe andere = new ALMaGruppe();
+                andere.PMaGrpNrKey = 8;
+
+                Assert.True(standard.IsDefaultForUser(LoginUser.PUserInfo));
+                Assert.False(andere.IsDefaultForUser(LoginUser.PUserInfo));
+            });
+        }
     }
 }
