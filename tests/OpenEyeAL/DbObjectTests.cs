@@ -74,5 +74,21 @@ namespace Enterprise.Tests.OpenEyeAL
                 Assert.False(andere.IsDefaultForUser(LoginUser.PUserInfo));
             });
         }
+
+        [Fact]
+        public void AQueryNoticesWhenItsRowWasChangedInTheDatabase()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            DataBaseFactory.ExecuteCommand(handler, "insert into ABFRAGE (ABFRAGE_NR_INT, ABFRAGEBEZ, MANDANT, MODUL) values (3, 'Offene Faelle', 0, 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into ABFRAGE (ABFRAGE_NR_INT, ABFRAGEBEZ, MANDANT, MODUL) values (4, 'Alle Faelle', 0, 0)");
+            ALAbfrage abfrage = new ALAbfrage();
+            abfrage.PAbfrageNrInt = 3;
+            abfrage.PRowid = (byte[])DataBaseFactory.GetDataTableForCmd(handler, "select rowid from ABFRAGE where ABFRAGE_NR_INT = 3").Rows[0][0];
+
+            Assert.False(abfrage.HasNewerVersion(handler));
+
+            DataBaseFactory.ExecuteCommand(handler, "update ABFRAGE set ABFRAGEBEZ = 'Erledigte Faelle' where ABFRAGE_NR_INT = 3");
+            Assert.True(abfrage.HasNewerVersion(handler));
+        }
     }
 }
