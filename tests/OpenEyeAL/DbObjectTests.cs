@@ -90,5 +90,16 @@ namespace Enterprise.Tests.OpenEyeAL
             DataBaseFactory.ExecuteCommand(handler, "update ABFRAGE set ABFRAGEBEZ = 'Erledigte Faelle' where ABFRAGE_NR_INT = 3");
             Assert.True(abfrage.HasNewerVersion(handler));
         }
+
+        [Fact]
+        public void RightsAreReadWithoutATargetTable()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            DataBaseFactory.ExecuteCommand(handler, "insert into BERECHTIGUNG (BER_NR, OBJ_NAME, FUNK_NR, MANDANT, MODUL) values (1, 'Dossier', 2, 0, 0)");
+
+            DataSet result = ALStoredProcCallBase.ALe0032GetAll(handler, null);
+
+            Assert.Equal("Dossier", result.Tables[0].Rows[0]["OBJ_NAME"]);
+        }
     }
 }
