@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Ch.Norrolix.DBLayer;
 using Ch.Norrolix.OpenEyeAL.DbObjects;
 using Ch.Norrolix.Services;
@@ -18,12 +19,12 @@ namespace Enterprise.Tests.OpenEyeAL
 
         /// <summary>
         /// A handler on this class's database, with empty BFS_BERUFE, MA_GRP_BEZ, ABFRAGE and
-        /// BERECHTIGUNG tables.
+        /// BERECHTIGUNG and Kompetenzen tables.
         /// </summary>
         private static ALDataBaseHandler NewHandler()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
-            foreach (string table in new[] { "BFS_BERUFE", "MA_GRP_BEZ", "ABFRAGE", "BERECHTIGUNG" })
+            foreach (string table in new[] { "BFS_BERUFE", "MA_GRP_BEZ", "ABFRAGE", "BERECHTIGUNG", "Kompetenzen" })
                 DataBaseFactory.ExecuteCommand(handler, "delete from " + table);
             ClearCaches();
             return handler;
@@ -34,6 +35,7 @@ namespace Enterprise.Tests.OpenEyeAL
             ALBfsBerufeBase.ClearCache();
             ALMaGrpBezBase.ClearCache();
             ALAbfrageBase.ClearCache();
+            ALKompetenzenBase.ClearCache();
         }
 
         public void Dispose()
@@ -100,6 +102,18 @@ namespace Enterprise.Tests.OpenEyeAL
             DataSet result = ALStoredProcCallBase.ALe0032GetAll(handler, null);
 
             Assert.Equal("Dossier", result.Tables[0].Rows[0]["OBJ_NAME"]);
+        }
+
+        [Fact]
+        public void AnAmountFindsTheCompetenceWhoseFinancialRangeHoldsIt()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            DataBaseFactory.ExecuteCommand(handler, "insert into Kompetenzen (KompetenzID, OrgaStrukturNr, PartnerNr, StellenBez, FinanzellesVisum, VonCHF, BisCHF, Mandant, Modul) values (1, 2, 3, 'Leitung', 1, 0, 1000, 0, 0)");
+            DataBaseFactory.ExecuteCommand(handler, "insert into Kompetenzen (KompetenzID, OrgaStrukturNr, PartnerNr, StellenBez, FinanzellesVisum, VonCHF, BisCHF, Mandant, Modul) values (2, 2, 4, 'Sachbearbeitung', 1, 0, 100, 0, 0)");
+
+            ALKompetenzenSet result = ALKompetenzenBase.ALuGetKompetenzenByKriterien(handler, 0, 0, 0, "", 0, 0, 1, 500, 0, 0, 0);
+
+            Assert.Equal("Leitung", Assert.Single(result.PTable.Rows.Cast<DataRow>())["StellenBez"]);
         }
     }
 }
