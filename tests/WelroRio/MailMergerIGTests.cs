@@ -97,5 +97,30 @@ namespace Enterprise.Tests.WelroRio
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void ConvertXmlToCsvWithoutContentWritesTheCsv()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "mailmerge_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string xml = Path.Combine(folder, "Daten.xml");
+            File.WriteAllText(xml, "<Daten><Name>Muster</Name><Ort>Bern</Ort></Daten>");
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            try
+            {
+                MailMergerIG.ConvertXmlToCsv(xml, false);
+
+                string csv = Ch.QuaroRa.ConfigurationBase.PInstance.PWordMergerFolder.GetFiles("MailMergeTemp*.csv")
+                    .Where(f => f.LastWriteTime >= start).OrderBy(f => f.LastWriteTime).Last().FullName;
+                string[] lines = File.ReadAllLines(csv);
+                Assert.Equal(new[] { "Name", "Ort" }, lines[0].Split(';').OrderBy(k => k).ToArray());
+                Assert.DoesNotContain("Bern", lines[1]);
+                File.Delete(csv);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
