@@ -122,5 +122,16 @@ namespace Enterprise.Tests.WelroRio
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void AddKeyAfterReadingTheKeysIsSeenByTheMerge()
+        {
+            BookmarkInput input = new BookmarkInput(new Dictionary<string, string> { { "Name", "Muster" } });
+            Assert.Equal(new[] { "Name" }, input.PProperKeyValues.Keys.Cast<string>().ToArray());
+
+            input.AddKey("Ort", "Bern");
+
+            Assert.Equal("Bern", input.PProperKeyValues["Ort"]);
+        }
     }
 }
