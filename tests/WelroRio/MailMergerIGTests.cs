@@ -133,5 +133,19 @@ namespace Enterprise.Tests.WelroRio
 
             Assert.Equal("Bern", input.PProperKeyValues["Ort"]);
         }
+
+        [Fact]
+        public void TwoDefaultSaveNamesInTheSameSecondDiffer()
+        {
+            MailMergeParam first = new MailMergeParam();
+            MailMergeParam second = new MailMergeParam();
+            first.PTemplateFileName = second.PTemplateFileName = "Brief.docx";
+            while (DateTime.Now.Millisecond > 500) System.Threading.Thread.Sleep(10);
+
+            string firstName = first.GetDefaultSaveName();
+            System.Threading.Thread.Sleep(20);
+
+            Assert.NotEqual(firstName, second.GetDefaultSaveName());
+        }
     }
 }
