@@ -58,5 +58,27 @@ namespace Enterprise.Tests.WelroRio
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void MissingTemplateLeavesAnExistingFileAtTheSavePath()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "wordxml_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string output = Path.Combine(folder, "Brief_Muster.docx");
+            File.WriteAllText(output, "frueherer Brief");
+            try
+            {
+                MailMergeParam param = new MailMergeParam(Path.Combine(folder, "Fehlt.docx"), new BookmarkInput(new Dictionary<string, string> { { "Name", "Muster" } }), output, false, false, false);
+                param.POpenXmlWord = true;
+                param.PShowErrorMsgBox = false;
+
+                Assert.True(new WordMergerXML(param).ExecuteDocument().PHasError);
+                Assert.Equal("frueherer Brief", File.ReadAllText(output));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
