@@ -80,5 +80,13 @@ namespace Enterprise.Tests.WelroRio
                 Directory.Delete(folder, true);
             }
         }
+
+        [Theory]
+        [InlineData("IF a = b IF c = c \"Sehr geehrte Frau\" \"Hallo\" \"Guten Tag\"", "Guten Tag")]
+        [InlineData("IF a = b IF c = c \"Herr\" \"Frau\" IF d = e \"Firma\" \"Familie\"", "Familie")]
+        public void NestedIfResolvesToTheBranchTheOuterConditionChooses(string pInstruction, string pExpected)
+        {
+            Assert.Equal(pExpected, new RefIFCase(pInstruction, "Name").Resolve());
+        }
     }
 }
