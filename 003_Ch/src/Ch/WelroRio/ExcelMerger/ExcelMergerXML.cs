@@ -107,6 +107,7 @@ namespace Ch.WelroRio.ExcelMerger
             // HandleError writes into mergeReturn, so it must be created before any error can be
             // reported.
             mergeReturn = new MailMergeReturn();
+            bool saveFileWritten = false;
 
             try
             {
@@ -187,6 +188,7 @@ namespace Ch.WelroRio.ExcelMerger
 
                 if (mergeParam.PSave && !mergeReturn.PSaved)
                 {
+                    saveFileWritten = true;
                     xloader.SaveDocumentAs(mergeParam.PSaveFileName);
                 }
 
@@ -207,7 +209,7 @@ namespace Ch.WelroRio.ExcelMerger
                 try
                 {
                     // If the document is not shown and an error occurred, the saved file is
-                    // deleted. Both the returned name and the requested name are checked.
+                    // deleted: the returned name, and the requested name once this run wrote it.
                     if (mergeParam.PShowDocument)
                     {
                         xloader.ShowDocument(mergeParam.PSaveFileName,true);
@@ -216,7 +218,7 @@ namespace Ch.WelroRio.ExcelMerger
                     {
                         if (mergeReturn.PHasError && StringHandler.IsFilled(mergeReturn.PSaveFileName) && File.Exists(mergeReturn.PSaveFileName))
                             File.Delete(mergeReturn.PSaveFileName);
-                        if (mergeReturn.PHasError && StringHandler.IsFilled(mergeParam.PSaveFileName) && File.Exists(mergeParam.PSaveFileName))
+                        if (mergeReturn.PHasError && saveFileWritten && StringHandler.IsFilled(mergeParam.PSaveFileName) && File.Exists(mergeParam.PSaveFileName))
                             File.Delete(mergeParam.PSaveFileName);
 
                     }
