@@ -47,5 +47,27 @@ namespace Enterprise.Tests.WelroRio
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void MissingTemplateLeavesAnExistingFileAtTheSavePath()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "excelxml_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string output = Path.Combine(folder, "Liste_Muster.xlsx");
+            File.WriteAllText(output, "fruehere Liste");
+            try
+            {
+                MailMergeParam param = new MailMergeParam(Path.Combine(folder, "Fehlt.xlsx"), new BookmarkInput(new Dictionary<string, string> { { "Name", "Muster" } }), output, false, false, false);
+                param.POpenXmlExcel = true;
+                param.PShowErrorMsgBox = false;
+
+                Assert.True(new ExcelMergerXML(param).ExecuteDocument().PHasError);
+                Assert.Equal("fruehere Liste", File.ReadAllText(output));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
