@@ -478,7 +478,16 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
             DataBaseFactory.AddParameter(lCmd, lHandler, "TextID", PTextIDKey, false);
             DataBaseFactory.AddParameter(lCmd, lHandler, "SpracheID", PSpracheIDKey, false);
             DataBaseFactory.AddParameter(lCmd, lHandler, pFieldName, pValue, false);
-            ALCommandExecutorBase.ExecuteSqlCommand(lHandler, lCmd);
+            try {
+                ALCommandExecutorBase.ExecuteSqlCommand(lHandler, lCmd);
+            }
+            catch {
+                // A handler created here is rolled back, which also closes its connection.
+                if ((pHandler == null)) {
+                    lHandler.Rollback();
+                }
+                throw;
+            }
             if ((pHandler == null)) {
                 lHandler.Commit();
             }
