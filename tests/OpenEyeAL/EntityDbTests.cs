@@ -61,6 +61,21 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void AFailedDateUpdateWithoutAHandlerLeavesNoTransactionOpen()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
+            int open = DataBaseConnectionCollection.FindTransHandlers(handler).Count;
+
+            // A date SQL Server cannot hold makes the update fail.
+            ALBildobjekt bild = new ALBildobjekt();
+            bild.PBildObjektNrKey = 1;
+            Assert.ThrowsAny<Exception>(() => bild.SetMDate(null, DateTime.MinValue));
+
+            // Later work on this thread without a handler would join a transaction left open.
+            Assert.Equal(open, DataBaseConnectionCollection.FindTransHandlers(handler).Count);
+        }
+
+        [Fact]
         public void ALServicesAnswersThroughTheModulesServiceInterfaceFoundInOpenEyeAL()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase);
