@@ -200,9 +200,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 		}
 		
 		/// <summary>
-		/// Column names always use CViewDefaultPrefix, even when a different prefix was passed to
-		/// the constructor. Virtual columns that share a column, and entity properties, are
-		/// skipped.
+		/// Column names use the view prefix, so they match the schema and the fill step. Virtual
+		/// columns that share a column, and entity properties, are skipped.
 		/// </summary>
 		public override void AddVirtualColumns(DataTable pDataTable) {
 			foreach(Entity.ColumnInfo columnInfo in ALXmlAblageBase.GetTableInfo().PColumnInfos.GetVirtualColumns()) {
@@ -210,7 +209,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 					// nentities mit shared columns nicht hinzufuegen, entityproperties nicht hinzufuegen
 					continue;
 				}
-				AddNewColumn(pDataTable, CViewDefaultPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
+				// PViewPrefix already holds PViewPrefix2, which the view's AddNewColumn would add again.
+				DataHelper.AddNewColumn(pDataTable, this.PViewPrefix + columnInfo.PColumnName, columnInfo.PPropertyType);
 			}
 		}
 
