@@ -259,5 +259,32 @@ namespace Enterprise.Tests.OpenEyeAL
             Assert.Equal("AKTIV = 1 and ORT = 3000", row.GetString("SWHERE", null));
             Assert.Equal(502, row.GetInt32("BEZ_NR"));
         }
+
+        [Fact]
+        public void SavingTheDependenciesShownForOneTableKeepsThoseIntoAnotherTable()
+        {
+            // Table 140's entry 1 depends on entry 11 of table 141 and on entry 21 of table 142.
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "A");
+            foreach (string verz in new[] { "140, 'Wenn'", "141, 'Dann'", "142, 'Sonst'" })
+                DataBaseFactory.ExecuteCommand(handler, "insert into TAB_VERZEICHNIS (TAB_VERZ_NR, TAB_VERZ_BEZ, TAB_VERZ_SPR_CD, MANDANT, MODUL, MODUL_UNABH) values (" + verz + ", 1, 0, 0, 0)");
+            foreach (string eintr in new[] { "1, 140", "11, 141", "21, 142" })
+                DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_VERZ_NR, TAB_EINTR_SPR_CD, MANDANT, MODUL, TAB_EINTR_BEZ, TAB_EINTR_CD) values (" + eintr + ", 1, 0, 0, 'E', '1')");
+            foreach (string abh in new[] { "101, 11", "102, 21" })
+                DataBaseFactory.ExecuteCommand(handler, "insert into TAB_ABHAENGIG (TAB_ABHA_NR, TAB_ETR_AUSW, TAB_VERZ_NR, TAB_ETR_WENN, MANDANT, MODUL) values (" + abh + ", 140, 1, 0, 0)");
+            ALTabVerzeichnisBase.ClearCache();
+            ALTabEintragBase.ClearCache();
+            ALTabAbhaengigBase.ClearCache();
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                // Opened for table 140, the right side shows table 141; entry 1 picked and saved unchanged.
+                ALTabAbhaengigkeitDialog dialog = new ALTabAbhaengigkeitDialog(140);
+                dialog.Show();
+                Application.DoEvents();
+                ((Janus.Windows.GridEX.GridEX)Find(dialog, "geTabEintraege1")).Row = 0;
+                ((Button)Find(dialog, "btnSave")).PerformClick();
+                dialog.Close();
+            }));
+            Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select count(*) from TAB_ABHAENGIG where TAB_ETR_WENN = 1"));
+        }
     }
 }
