@@ -286,5 +286,32 @@ namespace Enterprise.Tests.OpenEyeAL
             }));
             Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select count(*) from TAB_ABHAENGIG where TAB_ETR_WENN = 1"));
         }
+
+        [Fact]
+        public void AnUntickedObjectTypeStaysUntickedAfterSwitchingTheRoleAndBackAndOKDeletesItsLink()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "R");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFassade (BuFaBez, BuFaDesc) values ('Partner', 'Partnerfassade')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFaObjektTyp (ObjektTypID, SubObjektTypID, ObjektTypBez) values (1001, 0, 'Person')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFaRole (BuFaRole, BuFaDefault, BuFaObjektTypID, BuFaID) values (1, 0, 1, 1)");
+            ALBuFassadeBase.ClearCache();
+            ALBuFaObjektTypBase.ClearCache();
+            ALBuFaRoleBase.ClearCache();
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                ALBuFaRolleDialog rollen = Open(new ALBuFaRolleDialog(), ProcessTyp.Update, new IGKeyInt(ObjectTyp.CALBuFassade, 1), 0);
+                DataGridView grid = (DataGridView)Find(rollen, "geObj").Controls[0];
+                Assert.Equal(true, grid.Rows[0].Cells[1].Value);
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.Rows[0].Cells[1].Value = false;
+                // Role "Detail" and back to "Normal".
+                Janus.Windows.GridEX.EditControls.MultiColumnCombo rolle = (Janus.Windows.GridEX.EditControls.MultiColumnCombo)Find(rollen, "mccBuFaRole");
+                rolle.Value = 2;
+                rolle.Value = 1;
+                Assert.Equal(false, grid.Rows[0].Cells[1].Value);
+                Assert.True(rollen.BtnOkClicked());
+            }));
+            Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from BuFaRole"));
+        }
     }
 }
