@@ -261,7 +261,7 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
-        public void SavingTheDependenciesShownForOneTableKeepsThoseIntoAnotherTable()
+        public void SavingTheDependenciesKeepsThoseIntoOtherTablesAndAddsNoneWithoutALeftEntry()
         {
             // Table 140's entry 1 depends on entry 11 of table 141 and on entry 21 of table 142.
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "A");
@@ -282,9 +282,13 @@ namespace Enterprise.Tests.OpenEyeAL
                 Application.DoEvents();
                 ((Janus.Windows.GridEX.GridEX)Find(dialog, "geTabEintraege1")).Row = 0;
                 ((Button)Find(dialog, "btnSave")).PerformClick();
+                // "Keine Auswahl" on the left empties the left grid; the right one keeps its tick.
+                ((Janus.Windows.GridEX.EditControls.MultiColumnCombo)Find(dialog, "cmbALTabVerzeichnis1")).Value = 0;
+                ((Button)Find(dialog, "btnSave")).PerformClick();
                 dialog.Close();
             }));
             Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select count(*) from TAB_ABHAENGIG where TAB_ETR_WENN = 1"));
+            Assert.Equal(2, DataBaseFactory.GetScalar(handler, "select count(*) from TAB_ABHAENGIG"));
         }
 
         [Fact]
