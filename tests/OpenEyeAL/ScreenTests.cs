@@ -317,5 +317,26 @@ namespace Enterprise.Tests.OpenEyeAL
             }));
             Assert.Equal(0, DataBaseFactory.GetScalar(handler, "select count(*) from BuFaRole"));
         }
+
+        [Fact]
+        public void TheAlignmentDialogSavesModule1sChangeForAClientWithoutModule2()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "M");
+            InsertCodeTable(handler, 132, "1, 1, 'männlich', '1', 'M'");
+            // Module 2 cannot be loaded: its grid is left without entries.
+            DataBaseFactory.ExecuteCommand(handler, "delete from MODUL where MODUL = 2");
+            ALTabEintragBase.ClearCache();
+            ALModulBase.ClearCache();
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                ALTabAbgleichDialog dialog = new ALTabAbgleichDialog();
+                dialog.PTabVerzeichnisNr = 132;
+                Open(dialog, ProcessTyp.Update, null, 0);
+                Find(dialog, "tbTabEintragBez_M1").Text = "Knabe";
+                dialog.ValidateChildren();
+                Assert.True(dialog.BtnOkClicked());
+            }));
+            Assert.Equal("Knabe", DataBaseFactory.GetResult(handler, "select TAB_EINTR_BEZ from TAB_EINTRAG where MODUL = 1 and TAB_EINTR_SPR_CD = 1").GetString("TAB_EINTR_BEZ", null));
+        }
     }
 }
