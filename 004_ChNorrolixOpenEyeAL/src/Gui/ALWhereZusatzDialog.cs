@@ -46,6 +46,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             }
             wzBO.PALWhereZusatz = wz;
             CreateCombo();
+            tbWhereZusatz.DataBindings.Clear();
             tbWhereZusatz.DataBindings.Add("Text", wz, "PSwhere");
             
             return true;
@@ -61,6 +62,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             mccWhereZusatzName.DisplayMember = "PBezNrText";
             mccWhereZusatzName.ValueMember = "PBezNr";
             mccWhereZusatzName.DropDownList.Columns.Add(wzSet.PColPBezNrText);
+            mccWhereZusatzName.DataBindings.Clear();
             mccWhereZusatzName.DataBindings.Add("Value", wz, "PBezNr");
         }
 
