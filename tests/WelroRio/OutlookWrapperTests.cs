@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Ch.Norrolix.Services;
 using Ch.WelroRio.OutlookWrapper;
 using Microsoft.Office.Interop.Outlook;
@@ -58,6 +59,55 @@ namespace Enterprise.Tests.WelroRio
                 Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", null);
                 if (Directory.Exists(store)) Directory.Delete(store, true);
             }
+        }
+
+        private static void InStore(Action pAction)
+        {
+            string store = Path.Combine(Path.GetTempPath(), "outlookstore_" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", store);
+            TSServices.PSystemTyp = TSServices.SystemTyp.Robin;
+            try { pAction(); }
+            finally
+            {
+                Environment.SetEnvironmentVariable("OUTLOOK_MAILSTORE", null);
+                if (Directory.Exists(store)) Directory.Delete(store, true);
+            }
+        }
+
+        [Fact]
+        public void AYearlySeriesOnTheFirstFridayOfJuneRepeatsEveryYearInJune()
+        {
+            InStore(delegate
+            {
+                DateTime start = new DateTime(2026, 6, 5, 19, 0, 0);
+                TerminItemIG termin = new TerminItemIG(start, start.AddHours(2), "Generalversammlung", "");
+                termin.CreateYearlyRecurrence(start, start.AddHours(2), TerminItemIG.Instance.ersten, TerminItemIG.DaysOfWeek.Friday, 6, null);
+                Assert.True(Wrapper.SaveTermin(termin, false));
+
+                TerminItemIG gespeichert = Wrapper.GetAllTermine().Single();
+                TerminItemIG.RecurrencePattern rp = gespeichert.PRecurrencePattern;
+                // the Outlook application, and with it its store, stays for the tests after this one
+                Assert.True(Wrapper.DeleteTermin(gespeichert));
+                Assert.Equal(new[] { 6, 1 }, new[] { rp.PMonthOfYear, rp.PInterval });
+            });
+        }
+
+        [Fact]
+        public void ATaskKeepsWorkValuesAboveOneHundredMinutes()
+        {
+            InStore(delegate
+            {
+                ITSItem item = ITSServiceCreator.CreateITSItem();
+                item.PSubject = "Offerte schreiben";
+                item.PAufgabeAufwandIst = 250;
+                item.PAufgabeAufwandTotal = 480;
+                TaskItem task = Wrapper.CreateTaskItem();
+                // what SaveToOutlookItem writes into the task of a record
+                typeof(Wrapper).GetMethod("FillOutlook", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(TaskItem), typeof(ITSItem) }, null)
+                    .Invoke(null, new object[] { task, item });
+
+                Assert.Equal(new[] { 250, 480 }, new[] { task.ActualWork, task.TotalWork });
+            });
         }
 
         [Fact]
