@@ -42,8 +42,8 @@ namespace Enterprise.Tests.InterCom
         {
             Type program = pProgram == "FenneNex" ? typeof(Ch.WelroRio.FenneNex.Program) : typeof(Ch.WelroRio.DorriLia.Program);
             Type handler = program.Assembly.GetType(program.Namespace + ".RedemptionHandler", true);
-            Activator.CreateInstance(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { new FileInfo(pRequest) }, null);
-            handler.GetMethod("Release", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            try { Activator.CreateInstance(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { new FileInfo(pRequest) }, null); }
+            finally { handler.GetMethod("Release", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null); }
         }
 
         /// <summary>
@@ -183,6 +183,16 @@ namespace Enterprise.Tests.InterCom
             Outlook.MailItem sent = (Outlook.MailItem)app.GetNamespace("MAPI").GetItemFromID(mailID);
             Assert.True(sent.Sent);
             Assert.Equal(1, app.GetNamespace("MAPI").GetDefaultFolder(Outlook.OlDefaultFolders.olFolderSentMail).Items.Count);
+        }
+
+        [Fact]
+        public void SendMailOfAMailThatIsGoneLeavesTheRequestUnanswered()
+        {
+            string request = Request(IntercomFunc.SendMail, InterComTyp.Mail, new string('0', 48));
+            DateTime written = File.GetLastWriteTimeUtc(request);
+
+            Assert.Throws<TargetInvocationException>(() => Run("DorriLia", request));
+            Assert.Equal(written, File.GetLastWriteTimeUtc(request));
         }
 
         [Theory]

@@ -53,5 +53,25 @@ namespace Enterprise.Tests.InterCom
             Assert.Equal("Anna Muster", rig.GetMethod("GetTerminRecipients").Invoke(rdi, null));
             Assert.Equal(Environment.UserName, rig.GetMethod("GetOrganizer").Invoke(rdi, null));
         }
+
+        [Fact]
+        public void AHelperThatFailsWithoutAnsweringIsReportedAsFailure()
+        {
+            // FenneNex.exe without the assemblies it needs: it ends at once and leaves the request as it was
+            string prod = Directory.CreateDirectory(Path.Combine(folder, "prod")).FullName;
+            File.Copy(typeof(Ch.WelroRio.FenneNex.Program).Assembly.Location, Path.Combine(prod, "FenneNex.exe"));
+            DirectoryInfo oldProd = ConfigurationBase.PInstance.PProdFolder;
+            ConfigurationBase.PInstance.PProdFolder = new DirectoryInfo(prod);
+            try
+            {
+                Type rig = typeof(Ch.WelroRio.OutlookWrapper.OutlookWrapper).Assembly.GetType("Ch.WelroRio.OutlookWrapper.RedemptionIG", true);
+                rig.GetMethod("SetRedemptionCaller", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { 3 });
+                Outlook.AppointmentItem appointment = (Outlook.AppointmentItem)new Outlook.Application().CreateItem(Outlook.OlItemType.olAppointmentItem);
+                object rdi = Activator.CreateInstance(rig, BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { appointment }, null);
+
+                Assert.Throws<TargetInvocationException>(() => rig.GetMethod("GetOrganizer").Invoke(rdi, null));
+            }
+            finally { ConfigurationBase.PInstance.PProdFolder = oldProd; }
+        }
     }
 }
