@@ -46,6 +46,41 @@ namespace Enterprise.Tests.RALVIZA
             }
         }
 
+        /// <summary>An end after the quarter counts the days up to the quarter's last day: 1.1.2019 to 15.4.2019 gives 90 days.</summary>
+        [Fact]
+        public void AnEndAfterTheQuarterCountsUpToTheQuarterEnd()
+        {
+            DsQaPos ds; DsQaPos.QaRow qa;
+            DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
+
+            using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
+            {
+                frm.Show();
+                ((CalendarComboIG)Feld(frm, "cmbBeginn")).Value = new DateTime(2019, 1, 1);
+                ((CalendarComboIG)Feld(frm, "cmbEnde")).Value = new DateTime(2019, 4, 15);
+
+                Assert.Equal(new object[] { 90, 900M }, new object[] { pos.PAnzTage, pos.PBeitragProPers });
+            }
+        }
+
+        /// <summary>With Effektiv checked, an end before the begin counts no days and no amount.</summary>
+        [Fact]
+        public void AnEffectiveStayEndingBeforeItsBeginCountsNothing()
+        {
+            DsQaPos ds; DsQaPos.QaRow qa;
+            DsQaPos.QaPosRow pos = NeuePosition(out ds, out qa);
+
+            using (FrmErfassungPos frm = new FrmErfassungPos(new DsLeistungserbringer(), ds, qa, pos))
+            {
+                frm.Show();
+                ((CheckBox)Feld(frm, "cbEffektiv")).Checked = true;
+                ((CalendarComboIG)Feld(frm, "cmbBeginn")).Value = new DateTime(2019, 1, 10);
+                ((CalendarComboIG)Feld(frm, "cmbEnde")).Value = new DateTime(2019, 1, 5);
+
+                Assert.Equal(new object[] { 0, 0M }, new object[] { pos.PAnzTage, pos.PBeitragProPers });
+            }
+        }
+
         /// <summary>A code typed and Speichern clicked at once (no validation) is taken: on a new position the code,
         /// Tab and the provider typed reach the code check; after its message, 5 typed into the code box, an amount and
         /// a Beginn date typed last are saved (the lump sum counted from that date).</summary>
