@@ -65,11 +65,17 @@ namespace Ch.WelroRio.DorriLia
             }
             catch (Exception ex)
             {
-                // Exceptions end the run without being rethrown; they are logged only on a
-                // developer machine.
+                // Exceptions are logged as fatal for developers and as info everywhere else. Run as its
+                // own process, the exit code marks the failure; RedemptionIG's test mode calls Main in
+                // the host's process, whose exit code stays untouched.
+                if (Assembly.GetEntryAssembly() == Assembly.GetExecutingAssembly()) Environment.ExitCode = 1;
                 if (NorrolixDevCheck.PIsNorrolixDeveloper == true)
                 {
                     LoggerIG.FatalEx("DorriLia", true, ex);
+                }
+                else
+                {
+                    LoggerIG.Info("DorriLia", ex.ToString(), LoggerIG.Priority.Info);
                 }
             }
             finally
