@@ -1222,14 +1222,15 @@ namespace Ch.WelroRio.FenneNex
 			{
                 Interop.Redemption.SafeMailItem sMail = OpenRedemption(oMail);
 
-                try
-                {
-                    sMail.Send();
-                }
-                catch { }
+                sMail.Send();
             }
-			catch
-			{}
+            catch (Exception ex)
+            {
+                // A mail that is not found or not sent is logged and the error passed on, so no
+                // answer is written and the caller does not take the mail as sent.
+                LoggerIG.FatalEx(this, ex);
+                throw;
+            }
             finally
             {
                 // Schliessen des Termins.				
