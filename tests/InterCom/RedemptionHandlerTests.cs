@@ -185,13 +185,15 @@ namespace Enterprise.Tests.InterCom
             Assert.Equal(1, app.GetNamespace("MAPI").GetDefaultFolder(Outlook.OlDefaultFolders.olFolderSentMail).Items.Count);
         }
 
-        [Fact]
-        public void SendMailOfAMailThatIsGoneLeavesTheRequestUnanswered()
+        [Theory]
+        [InlineData("FenneNex")]
+        [InlineData("DorriLia")]
+        public void SendMailOfAMailThatIsGoneLeavesTheRequestUnanswered(string pProgram)
         {
             string request = Request(IntercomFunc.SendMail, InterComTyp.Mail, new string('0', 48));
             DateTime written = File.GetLastWriteTimeUtc(request);
 
-            Assert.Throws<TargetInvocationException>(() => Run("DorriLia", request));
+            Assert.Throws<TargetInvocationException>(() => Run(pProgram, request));
             Assert.Equal(written, File.GetLastWriteTimeUtc(request));
         }
 
