@@ -66,6 +66,10 @@ namespace Enterprise.Tests.OpenEyeAL
             DataBaseFactory.ExecuteCommand(handler, "insert into BuFassade (BuFaBez, BuFaKlasse) values ('Partner', 'Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServices')");
             DataBaseFactory.ExecuteCommand(handler, "insert into BuFaObjektTyp (ObjektTypID, SubObjektTypID, ObjektTypBez) values (1001, 0, 'Person')");
             DataBaseFactory.ExecuteCommand(handler, "insert into BuFaRole (BuFaRole, BuFaObjektTypID, BuFaID) values (1, 1, 1)");
+            // other tests' facades, object types and roles with the same ids stay in the caches
+            ALBuFassadeBase.ClearCache();
+            ALBuFaObjektTypBase.ClearCache();
+            ALBuFaRoleBase.ClearCache();
             using (ALFassadeDetail detail = new ALFassadeDetail())
             {
                 foreach (int objektTyp in new[] { 1001, 1002 })
