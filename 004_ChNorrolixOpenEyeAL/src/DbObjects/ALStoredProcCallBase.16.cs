@@ -276,10 +276,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 // The rows are loaded into pDataTable. Its columns must fit the list built at the
                 // select.
                 if (pDataTable == null)
-                {
-                    pDataTable = new DataTable();
-                    new DataSet().Tables.Add(pDataTable);
-                }
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
 
                 // The caller gets the DataSet that holds the table. A DataTable that belongs to no
@@ -458,10 +455,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 // The rows are loaded into pDataTable. As with the filtered query, the result is
                 // reached through pDataTable.DataSet.
                 if (pDataTable == null)
-                {
-                    pDataTable = new DataTable();
-                    new DataSet().Tables.Add(pDataTable);
-                }
+                    pDataTable = new DataSet().Tables.Add();
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
 
                 return pDataTable.DataSet;
