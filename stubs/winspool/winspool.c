@@ -1,5 +1,5 @@
 /* Stand-in for the Windows spooler's winspool.drv: GetDefaultPrinter and SetDefaultPrinter, as
- * DefaultPrinterAPI (002_Ch) calls them under Mono, on the CUPS queues of this machine. The default
+ * DefaultPrinterAPI (QuaroRa) calls them under Mono, on the CUPS queues of this machine. The default
  * printer is CUPS's default destination of the user (lpoptions, else the server's default), the one
  * Mono's System.Drawing.Printing prints to when no printer is named. libcups is loaded at run time.
  * Strings come as UTF-8 (Mono marshals CharSet.Ansi and Auto so), sizes count chars with the final
