@@ -103,8 +103,8 @@ namespace DMS.Modules
             LogBytes("GetObjectType_OS5_Output.xml", job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[]);
 
             byte[] xml = job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[];
-            XmlDocument th = StringToXml(OutputObjectToString(xml));
-            XmlElement o   = th.GetElementsByTagName("Object")[0] as XmlElement;
+            XmlDocument document = StringToXml(OutputObjectToString(xml));
+            XmlElement o   = document.GetElementsByTagName("Object")[0] as XmlElement;
             int index      = Int32.Parse(o.GetAttribute("id"));
             // A negative id is rejected before it is used as an ObjectID in the type query.
             if(index < 0) throw new DMSAccessLayerException("Invalid document index retrieved ': " + index);

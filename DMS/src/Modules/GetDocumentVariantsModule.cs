@@ -95,9 +95,9 @@ namespace DMS.Modules
             LogBytes("GetDocumentVariants_OS5_Output.xml", job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[]);
 
             byte[] xml     = job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[];
-            XmlDocument th = StringToXml(OutputObjectToString(xml));
+            XmlDocument document = StringToXml(OutputObjectToString(xml));
 
-            XmlElement o    = th.GetElementsByTagName("Object")[0] as XmlElement;
+            XmlElement o    = document.GetElementsByTagName("Object")[0] as XmlElement;
             XmlNodeList varsNodes = o.GetElementsByTagName(DOCUMENT_VARIANTS_TAG);
 
             DocumentVariantTree variants;

@@ -90,11 +90,11 @@ namespace DMS.Modules
             LogBytes("GetFolderID_OS5_Output.xml", job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[]);
 
             byte[] xml     = job.OutputParameters[OutputParameterIndex(job, "XML")].Value as byte[];
-            XmlDocument th = StringToXml(OutputObjectToString(xml));
+            XmlDocument document = StringToXml(OutputObjectToString(xml));
 
             // Only the first Object element is read, which the single-hit check above makes the
             // only one.
-            XmlElement o   = th.GetElementsByTagName("Object")[0] as XmlElement;
+            XmlElement o   = document.GetElementsByTagName("Object")[0] as XmlElement;
             // Int32.Parse throws FormatException if the id attribute is missing or empty.
             int folder     = Int32.Parse(o.GetAttribute("id"));
             if(folder < 0) throw new DMSAccessLayerException("Invalid index of folder '" + m_folder + "': " + folder);
