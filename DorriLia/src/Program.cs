@@ -47,8 +47,8 @@ namespace Ch.WelroRio.DorriLia
                         lDataRowWriter.AddRow(lDataRowWriter.PTable.NewRow());
                         lDataRowWriter.SetInt32(InterComFields.ItemTyp.ToString(), 3);
                         lDataRowWriter.SetString(InterComFields.Function.ToString(), IntercomFunc.GetAllFields.ToString());
-                        string lMessage = @"00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
-                        lDataRowWriter.SetString(InterComFields.OutlookEntryID.ToString(), lMessage);
+                        string lEntryID = @"00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
+                        lDataRowWriter.SetString(InterComFields.OutlookEntryID.ToString(), lEntryID);
                         lInputPath = Path.Combine(ConfigurationBase.PInstance.PUserLocalTempFolder.FullName, "RedempCom.xml");
                         lRedemComDataSet.WriteXml(lInputPath, XmlWriteMode.WriteSchema);
                     }

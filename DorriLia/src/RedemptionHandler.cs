@@ -991,8 +991,8 @@ namespace Ch.WelroRio.DorriLia
 			MailItem oItem = GetMailItem(entryID, false);
 			try
 			{
-				SafeMailItem objOutoutlook = OpenRedemption(oItem);
-				objOutoutlook.Send();
+				SafeMailItem objMailItem = OpenRedemption(oItem);
+				objMailItem.Send();
 			}
 			catch (System.Exception e)
 			{
@@ -1017,10 +1017,10 @@ namespace Ch.WelroRio.DorriLia
 			try
 			{
 				SafeAppointmentItem objAppointmentItem = OpenRedemption(oItem);
-				string recivent = this.PReader.GetString(InterComFields.TerminRecipients.ToString());
+				string recipients = this.PReader.GetString(InterComFields.TerminRecipients.ToString());
 				// One trailing ';' run is trimmed from the request value; the whole remaining
 				// string is passed to Recipients.Add as one entry.
-				objAppointmentItem.Recipients.Add(recivent.TrimEnd(';'));
+				objAppointmentItem.Recipients.Add(recipients.TrimEnd(';'));
 				// The change is saved in Outlook before the item is written to MsgPath, so the
 				// file holds the new recipient.
 				oItem.Save();
@@ -1053,8 +1053,8 @@ namespace Ch.WelroRio.DorriLia
 			try
 			{
 				SafeMailItem objMailItem = OpenRedemption(oItem);
-				string recivent = this.PReader.GetString(InterComFields.MailRecipients.ToString());
-				objMailItem.Recipients.Add(recivent.TrimEnd(';'));
+				string recipients = this.PReader.GetString(InterComFields.MailRecipients.ToString());
+				objMailItem.Recipients.Add(recipients.TrimEnd(';'));
 				oItem.Save();
 				string path = this.PReader.GetString(InterComFields.MsgPath.ToString());
 				objMailItem.SaveAs(path, Type.Missing);

@@ -49,8 +49,8 @@ namespace Ch.WelroRio.FenneNex
                         dataWriter.AddRow(dataWriter.PTable.NewRow());
                         dataWriter.SetInt32(InterComFields.ItemTyp.ToString(), 3);
                         dataWriter.SetString(InterComFields.Function.ToString(), IntercomFunc.GetAllFields.ToString());
-                        string resTicket = "00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
-                        dataWriter.SetString(InterComFields.OutlookEntryID.ToString(), resTicket);
+                        string entryID = "00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
+                        dataWriter.SetString(InterComFields.OutlookEntryID.ToString(), entryID);
                         // The sample replaces the missing path, letting the second check below
                         // pass.
                         inputXml = Path.Combine(ConfigurationBase.PInstance.PUserLocalTempFolder.FullName, "RedempCom.xml");

@@ -311,8 +311,8 @@ namespace Ch.WelroRio.FenneNex
                             item = oNameSpace.GetItemFromID(pEntryID, Missing.Value);
                         }
 
-                        TaskItem appItem = GetTaskFromObj(item, pEntryID);
-                        if (appItem != null) return appItem;
+                        TaskItem taskItem = GetTaskFromObj(item, pEntryID);
+                        if (taskItem != null) return taskItem;
                     }
                     catch
                     {
@@ -1191,11 +1191,11 @@ namespace Ch.WelroRio.FenneNex
 			
             try 
 			{
-                Interop.Redemption.SafeMailItem sApp = OpenRedemption(oMail);
+                Interop.Redemption.SafeMailItem sMail = OpenRedemption(oMail);
 				
                 try
                 {
-                    sApp.SaveAs(pPath, OlSaveAsType.olMSG);
+                    sMail.SaveAs(pPath, OlSaveAsType.olMSG);
                 }
                 catch { }
             }
@@ -1414,14 +1414,14 @@ namespace Ch.WelroRio.FenneNex
 				
                             string sUserProps = PReader.GetString(InterComFields.UserProps.ToString(), null);
 
-                            Interop.Redemption.SafeMailItem appItem = OpenRedemption(oMail);
+                            Interop.Redemption.SafeMailItem mailItem = OpenRedemption(oMail);
                             // Verweis UserPropTSItemID in der Tabelle der Property-ID und der Property-Liste
-                            int iPropID = appItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
-                            appItem[iPropID] = sUserProps;
+                            int iPropID = mailItem.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
+                            mailItem[iPropID] = sUserProps;
                             oMail.Save();
 
                             string sAs = PReader.GetString(InterComFields.MsgPath.ToString(), null);
-                            appItem.SaveAs(sAs);
+                            mailItem.SaveAs(sAs);
 
                         }
                         catch (Exception ex)
