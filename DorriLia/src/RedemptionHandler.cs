@@ -128,8 +128,7 @@ namespace Ch.WelroRio.DorriLia
 				// A missing ItemTyp gives -1. Enum.Parse turns a numeric string into the enum even
 				// when no member has that value, so an unknown type falls through every switch
 				// instead of throwing.
-				InterComTyp ret = (InterComTyp)Enum.Parse(typeof(InterComTyp), ((int)iTyp).ToString());
-				return ret;
+				return (InterComTyp)Enum.Parse(typeof(InterComTyp), iTyp.ToString());
 			}
 		}
 		string PEntryID
@@ -138,8 +137,7 @@ namespace Ch.WelroRio.DorriLia
 			{
 				// Reads drrParam directly instead of PReader, so it needs PReader to have been
 				// read first. AnalyseXML always does that before dispatching.
-				string ret = drrParam.GetString(InterComFields.OutlookEntryID.ToString());
-				return ret;
+				return drrParam.GetString(InterComFields.OutlookEntryID.ToString());
 			}
 		}
 		Application PApplication
@@ -1187,22 +1185,19 @@ namespace Ch.WelroRio.DorriLia
 			int fieldnumber = pApp.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
 			// The cast assumes the property holds a string; any other content throws, and
 			// GetFields leaves UserProps unwritten.
-			String tsinfo = (String)pApp.Fields[fieldnumber];
-			return tsinfo;
+			return (String)pApp.Fields[fieldnumber];
 		}
 
 		private string GetUserProp(SafeTaskItem pTask)
 		{
 			int fieldnumber = pTask.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
-			String tsinfo = (String)pTask.Fields[fieldnumber];
-			return tsinfo;
+			return (String)pTask.Fields[fieldnumber];
 		}
 
 		private string GetUserProp(SafeMailItem pMail)
 		{
 			int fieldnumber = pMail.GetIDsFromNames(userPropTSItemID, InterComFields.UserProps.ToString());
-			String tsinfo = (String)pMail.Fields[fieldnumber];
-			return tsinfo;
+			return (String)pMail.Fields[fieldnumber];
 		}
 		#endregion
 

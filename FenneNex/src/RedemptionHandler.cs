@@ -157,8 +157,7 @@ namespace Ch.WelroRio.FenneNex
                 // A missing type becomes -1. Enum.Parse then accepts it as an undefined numeric
                 // value, so none of the type switches matches it.
                 int iTyp = PReader.GetInt32(InterComFields.ItemTyp.ToString(), -1);
-                InterComTyp typ = (InterComTyp)Enum.Parse(typeof(InterComTyp), iTyp.ToString());
-                return typ;
+                return (InterComTyp)Enum.Parse(typeof(InterComTyp), iTyp.ToString());
             }
         }
         /// <summary>
@@ -170,8 +169,7 @@ namespace Ch.WelroRio.FenneNex
             {
                 // This reads drrParam directly, so PReader must have been accessed first.
                 // AnalyseXML does that before any action runs.
-                string sEntryID = drrParam.GetString(InterComFields.OutlookEntryID.ToString(), null);
-                return sEntryID;
+                return drrParam.GetString(InterComFields.OutlookEntryID.ToString(), null);
             }
         }
 		/// <summary>
@@ -253,8 +251,7 @@ namespace Ch.WelroRio.FenneNex
                 // one only when no EntryID was given.
                 if (pNewIfMissing)
                 {
-                    AppointmentItem oAppointment = (AppointmentItem)PApplication.CreateItem(OlItemType.olAppointmentItem);
-                    return oAppointment;
+                    return (AppointmentItem)PApplication.CreateItem(OlItemType.olAppointmentItem);
                 }
             }
             finally
@@ -322,8 +319,7 @@ namespace Ch.WelroRio.FenneNex
 
                 if (pNewIfMissing)
                 {
-                    TaskItem oAppointment = (TaskItem)PApplication.CreateItem(OlItemType.olTaskItem);
-                    return oAppointment;
+                    return (TaskItem)PApplication.CreateItem(OlItemType.olTaskItem);
                 }
             }
             finally
@@ -435,8 +431,7 @@ namespace Ch.WelroRio.FenneNex
 
                 if (pNewIfMissing)
                 {
-                    MailItem oMailItem = (MailItem)PApplication.CreateItem(OlItemType.olMailItem);
-                    return oMailItem;
+                    return (MailItem)PApplication.CreateItem(OlItemType.olMailItem);
                 }
             }
             finally
@@ -1448,20 +1443,17 @@ namespace Ch.WelroRio.FenneNex
             // written there. The cast throws on a non-string value, and the caller's catch then
             // leaves the field unset.
             int iPropID = pApp.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
-            string str = (string)pApp[iPropID];
-            return str;
+            return (string)pApp[iPropID];
         }
         private string GetUserProp(Interop.Redemption.SafeTaskItem pTask)
         {
             int iPropID = pTask.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
-            string str = (string)pTask[iPropID];
-            return str;
+            return (string)pTask[iPropID];
         }
         private string GetUserProp(Interop.Redemption.SafeMailItem pMail)
         {
             int iPropID = pMail.GetIDsFromNames(this.userPropTSItemID, InterComFields.UserProps.ToString());
-            string str = (string)pMail[iPropID];
-            return str;
+            return (string)pMail[iPropID];
         }
 
         /// <summary>
