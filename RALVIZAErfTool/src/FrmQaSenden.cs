@@ -158,7 +158,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 mailBccList.Add(bccSend);
 
                 //eMail-Betreff
-                string strkostenzStelle = "Quartalsabrechnung " + qa.PQuartal.ToString() +
+                string mailSubject = "Quartalsabrechnung " + qa.PQuartal.ToString() +
                                           ". Quartal " + qa.PJahr.ToString() + " " + qa.PMandName;
                 // The subject built above reads, for quarter 2 of 2018, "Quartalsabrechnung 2.
                 // Quartal 2018 " followed by PMandName.
@@ -199,14 +199,14 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
 
 
                 //eMail konfigurieren
-                OutlookWrapper.MailItemIG message = new OutlookWrapper.MailItemIG(mailToList, mailCCList, mailBccList, strkostenzStelle,
+                OutlookWrapper.MailItemIG message = new OutlookWrapper.MailItemIG(mailToList, mailCCList, mailBccList, mailSubject,
                                                                    mailBody, mailAttachmentList);
                 //'OutlookApplication.POutlookApplication wird aufgebaut
-                object mailITem = OutlookWrapper.OutlookWrapper.POutlookApplication;
+                object outlookApplication = OutlookWrapper.OutlookWrapper.POutlookApplication;
 
                 // If no Outlook application is available, no send is attempted and false is
                 // returned.
-                if (mailITem == null)
+                if (outlookApplication == null)
                 {
                     return false;
                 }
