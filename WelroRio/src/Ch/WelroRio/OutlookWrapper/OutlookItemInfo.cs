@@ -430,16 +430,16 @@ namespace Ch.WelroRio.OutlookWrapper
 		public void DeleteInfo()
 		{
 			//File mit der OutlookID löschen.
-			if (GetInfoFile1().Exists)
-				GetInfoFile1().Delete();
+			if (GetInfoFileById().Exists)
+				GetInfoFileById().Delete();
 
 			//File mit der OutlookEntryID löschen.
-			if (GetInfoFile2().Exists)
-				GetInfoFile2().Delete();
+			if (GetInfoFileByEntryID().Exists)
+				GetInfoFileByEntryID().Delete();
 
 			//File mit der ItemID löschen.
-			if (GetInfoFile3().Exists)
-				GetInfoFile3().Delete();
+			if (GetInfoFileByItemID().Exists)
+				GetInfoFileByItemID().Delete();
 		}
 
 		public void WriteMain()
@@ -457,32 +457,32 @@ namespace Ch.WelroRio.OutlookWrapper
 		public void WriteInfo()
 		{
 			//File mit der OutlookID schreiben, wenn entsprechender Eintrag vorhanden ist.
-			if (GetInfoFile1().Exists)
-				GetInfoFile1().Delete();
+			if (GetInfoFileById().Exists)
+				GetInfoFileById().Delete();
 
 			// An empty key would give a file named only ".xml", so each copy is written only when
 			// its key is filled.
-			if (StringHandler.IsFilled(System.IO.Path.GetFileNameWithoutExtension(GetInfoFile1().FullName)))
+			if (StringHandler.IsFilled(System.IO.Path.GetFileNameWithoutExtension(GetInfoFileById().FullName)))
 			{
-				PDataSet.WriteXml(GetInfoFile1().FullName, XmlWriteMode.WriteSchema);
+				PDataSet.WriteXml(GetInfoFileById().FullName, XmlWriteMode.WriteSchema);
 			}
 				
 			//File mit der OutlookEntryID schreiben, wenn entsprechender Eintrag vorhanden ist.
-			if (GetInfoFile2().Exists)
-				GetInfoFile2().Delete();
+			if (GetInfoFileByEntryID().Exists)
+				GetInfoFileByEntryID().Delete();
 
-			if (StringHandler.IsFilled(System.IO.Path.GetFileNameWithoutExtension(GetInfoFile2().FullName)))
+			if (StringHandler.IsFilled(System.IO.Path.GetFileNameWithoutExtension(GetInfoFileByEntryID().FullName)))
 			{
-				PDataSet.WriteXml(GetInfoFile2().FullName, XmlWriteMode.WriteSchema);
+				PDataSet.WriteXml(GetInfoFileByEntryID().FullName, XmlWriteMode.WriteSchema);
 			}
 
 			//File mit der ItemID schreiben, wenn entsprechender Eintrag vorhanden ist.
-			if (GetInfoFile3().Exists)
-				GetInfoFile3().Delete();
+			if (GetInfoFileByItemID().Exists)
+				GetInfoFileByItemID().Delete();
 
-			if (StringHandler.IsFilled(System.IO.Path.GetFileNameWithoutExtension(GetInfoFile3().FullName)))
+			if (StringHandler.IsFilled(System.IO.Path.GetFileNameWithoutExtension(GetInfoFileByItemID().FullName)))
 			{
-				PDataSet.WriteXml(GetInfoFile3().FullName, XmlWriteMode.WriteSchema);
+				PDataSet.WriteXml(GetInfoFileByItemID().FullName, XmlWriteMode.WriteSchema);
 			}
 		}
 
@@ -528,7 +528,7 @@ namespace Ch.WelroRio.OutlookWrapper
 		/// Im vorhandenen Verzeichnis wird die 
 		/// Info ID nachgesehen.
 		/// </summary>
-		private FileInfo GetInfoFile1()
+		private FileInfo GetInfoFileById()
 		{
 			return(GetInfoFile(PId));
 		}
@@ -537,7 +537,7 @@ namespace Ch.WelroRio.OutlookWrapper
 		/// Im vorhandenen Verzeichnis wird die 
 		/// Outlook EntryID nachgesehen.
 		/// </summary>
-		private FileInfo GetInfoFile2()
+		private FileInfo GetInfoFileByEntryID()
 		{
 			return(GetInfoFile(PEntryIDFromOutlook));
 		}
@@ -546,7 +546,7 @@ namespace Ch.WelroRio.OutlookWrapper
 		/// Im vorhandenen Verzeichnis wird die 
 		/// ItemID nachgesehen.
 		/// </summary>
-		private FileInfo GetInfoFile3()
+		private FileInfo GetInfoFileByItemID()
 		{
 			return(GetInfoFile(PItemID));
 		}

@@ -147,9 +147,9 @@ namespace Ch.WelroRio.OutlookWrapper
                             removeItemTimer.Enabled = true;
                             removeItemTimer.Start();
                         }
-                        catch (Exception hzc)
+                        catch (Exception ex)
                         {
-                            LoggerIG.FatalEx(typeof(OutlookWrapper), hzc);
+                            LoggerIG.FatalEx(typeof(OutlookWrapper), ex);
                         }
                     }
                     instance.CheckApplication();
