@@ -90,8 +90,7 @@ namespace Ch.WelroRio.OutlookWrapper {
                     }
                 }
                 if (pNewIfMissing) {
-                    AppointmentItem App = OutlookWrapper.CreateAppItem();
-                    return App;
+                    return OutlookWrapper.CreateAppItem();
                 }
             } finally {
                 try {

@@ -351,8 +351,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
                 if (pNewIfMissing)
                 {
-                    MailItem newMAil = CreateMailItem();
-                    return newMAil;
+                    return CreateMailItem();
                 }
             }
             finally

@@ -186,8 +186,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
 				if (pNewIfMissing == true)
 				{
-					TaskItem newTask = CreateTaskItem();
-					return newTask;
+					return CreateTaskItem();
 				}
 			}
 			finally

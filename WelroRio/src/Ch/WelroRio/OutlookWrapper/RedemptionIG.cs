@@ -1211,18 +1211,15 @@ namespace Ch.WelroRio.OutlookWrapper
         }
         private UserProperty GetUserProperty(AppointmentItem pItem, string pPropName)
         {
-            UserProperty up = pItem.UserProperties[pPropName];
-            return up;
+            return pItem.UserProperties[pPropName];
         }
         private UserProperty GetUserProperty(TaskItem pItem, string pPropName)
         {
-            UserProperty up = pItem.UserProperties[pPropName];
-            return up; 
+            return pItem.UserProperties[pPropName]; 
         }
         private UserProperty GetUserProperty(MailItem pItem, string pPropName)
         {
-            UserProperty up = pItem.UserProperties[pPropName];
-            return up; 
+            return pItem.UserProperties[pPropName]; 
         }
 
 
@@ -1510,8 +1507,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.TerminRecipients.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.TerminRecipients.ToString(), "");
             }
             else
             {
@@ -1540,8 +1536,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.MailSenderName.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.MailSenderName.ToString(), "");
             }
             else
             {
@@ -1559,8 +1554,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.MailTo.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.MailTo.ToString(), "");
             }
             else
             {
@@ -1578,8 +1572,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.MailCC.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.MailCC.ToString(), "");
             }
             else
             {
@@ -1597,8 +1590,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.MailBCC.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.MailBCC.ToString(), "");
             }
             else
             {
@@ -1616,8 +1608,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.MailReceivedOnBehalfOfName.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.MailReceivedOnBehalfOfName.ToString(), "");
             }
             else
             {
@@ -1635,8 +1626,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.MailSenderEmailAddress.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.MailSenderEmailAddress.ToString(), "");
             }
             else
             {
@@ -1654,8 +1644,7 @@ namespace Ch.WelroRio.OutlookWrapper
 
             if (PUseProc)
             {
-                string val = PReader.GetString(InterComFields.MailRecipients.ToString(), "");
-                return val;
+                return PReader.GetString(InterComFields.MailRecipients.ToString(), "");
             }
             else
             {
