@@ -1853,19 +1853,19 @@ namespace Ch.WelroRio.OutlookWrapper
                 if (appItem != null)
                 {
                     Interop.Redemption.SafeAppointmentItem rdoai = OpenRedemption(appItem);
-                    try { rdoai.SaveAs(pSavePath, (object)pSaveAsType); }
+                    try { rdoai.SaveAs(pSavePath, pSaveAsType); }
                     catch { }
                 }
                 else if (taskItem != null)
                 {
                     Interop.Redemption.SafeTaskItem rdoti = OpenRedemption(taskItem);
-                    try { rdoti.SaveAs(pSavePath, (object)pSaveAsType); }
+                    try { rdoti.SaveAs(pSavePath, pSaveAsType); }
                     catch { }
                 }
                 else if (mailItem != null)
                 {
                     Interop.Redemption.SafeMailItem rdomi = OpenRedemption(mailItem);
-                    try { rdomi.SaveAs(pSavePath, (object)pSaveAsType); }
+                    try { rdomi.SaveAs(pSavePath, pSaveAsType); }
                     catch { }
                 }
             }
