@@ -45,7 +45,7 @@ namespace Ch.WelroRio.DorriLia
                         // it can be read back with the same column types.
                         lDataRowWriter.PTable = lRedemComDataSet.Tables.Add();
                         lDataRowWriter.AddRow(lDataRowWriter.PTable.NewRow());
-                        lDataRowWriter.SetInt32(InterComFields.ItemTyp.ToString(), 3);
+                        lDataRowWriter.SetInt32(InterComFields.ItemTyp.ToString(), (int)InterComTyp.Mail);
                         lDataRowWriter.SetString(InterComFields.Function.ToString(), IntercomFunc.GetAllFields.ToString());
                         string lEntryID = @"00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
                         lDataRowWriter.SetString(InterComFields.OutlookEntryID.ToString(), lEntryID);

@@ -47,7 +47,7 @@ namespace Ch.WelroRio.FenneNex
                         DataRowWriter dataWriter = new DataRowWriter();
                         dataWriter.PTable = dataSet.Tables.Add();
                         dataWriter.AddRow(dataWriter.PTable.NewRow());
-                        dataWriter.SetInt32(InterComFields.ItemTyp.ToString(), 3);
+                        dataWriter.SetInt32(InterComFields.ItemTyp.ToString(), (int)InterComTyp.Mail);
                         dataWriter.SetString(InterComFields.Function.ToString(), IntercomFunc.GetAllFields.ToString());
                         string entryID = "00000000DF84B9808B1E304A9062D5C08E77855D07009361300CB2FB2143AE47B5ADF7E1820D0000003145660000D9535734726D66408E9CB9877B8D67370000B25B0DD60000";
                         dataWriter.SetString(InterComFields.OutlookEntryID.ToString(), entryID);

@@ -1318,7 +1318,7 @@ namespace Ch.WelroRio.FenneNex
             // including a missing type (-1), does nothing.
             switch (PReader.GetInt32(InterComFields.ItemTyp.ToString(), -1))
             {
-                case 1:
+                case (int)InterComTyp.App:
                     {
                         // create AppItem object
                         AppointmentItem oAppointment = GetAppointmentItem(PEntryID, false);
@@ -1361,7 +1361,7 @@ namespace Ch.WelroRio.FenneNex
                     }
                     break;
 
-                case 2:
+                case (int)InterComTyp.Task:
                     {
                         // create AppItem object
                         TaskItem oTask = GetTaskItem(PEntryID, false);
@@ -1398,7 +1398,7 @@ namespace Ch.WelroRio.FenneNex
                     }                        
                     break;
 
-                case 3:
+                case (int)InterComTyp.Mail:
                     {
                         // create AppItem object
                         MailItem oMail = GetMailItem(PEntryID, false);
