@@ -50,11 +50,11 @@ namespace Ch.WelroRio.OutlookWrapper
 
 					try
 					{
-						bool orlookItemExits = TSServices.GetItemForEntryID(outlookTask.EntryID) != null;
+						bool hasRecord = TSServices.GetItemForEntryID(outlookTask.EntryID) != null;
 						bool inSync = true;
 
 						if (pOptions.mitVerweis &&
-							orlookItemExits)
+							hasRecord)
 						{
 							inSync = false;
 						}
@@ -63,7 +63,7 @@ namespace Ch.WelroRio.OutlookWrapper
 						// and ohneVerweis apply only to tasks with no record, split by
 						// sensitivity: privat takes private ones, ohneVerweis the rest.
 						if (inSync &&
-							!orlookItemExits)
+							!hasRecord)
 						{
 							if (pOptions.privat &&
 								outlookTask.Sensitivity == OlSensitivity.olPrivate)
@@ -503,18 +503,18 @@ namespace Ch.WelroRio.OutlookWrapper
 
 					try
 					{
-						bool orlookItemExits = TSServices.GetItemForEntryID(outlookMail.EntryID) != null;
+						bool hasRecord = TSServices.GetItemForEntryID(outlookMail.EntryID) != null;
 						bool inSync = true;
 						// ohneVerweis returns mails without a record and mitVerweis mails that
 						// already have one; with both set every mail in the range is returned.
 						if (pOptions.ohneVerweis &&
-							!orlookItemExits)
+							!hasRecord)
 						{
 							inSync = false;
 						}
 
 						if (pOptions.mitVerweis &&
-							orlookItemExits)
+							hasRecord)
 						{
 							inSync = false;
 						}
