@@ -332,14 +332,14 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 						DataTable loDataTable = new DataTable();
 						LoDr.PTable = loDataTable;
-						foreach(string xyz in pInList)
+						foreach(string loKey in pInList)
 						{
-							if(xyz.Contains("'"))
+							if(loKey.Contains("'"))
 							{
 								// Quotes are stripped before storing, because the temp table holds
 								// raw values instead of SQL literals. Example: 'AB' is stored as
 								// AB.
-								String s=Convert.ToString(xyz.Replace("'",""));
+								String s=Convert.ToString(loKey.Replace("'",""));
 								LoDr.AddRow(loDataTable.NewRow());
 								LoDr.SetString("KeyID",s);
 							}
@@ -347,7 +347,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 							{
 								// A key without quotes must parse as an int; anything else throws
 								// a FormatException.
-								int i=Convert.ToInt32(xyz);
+								int i=Convert.ToInt32(loKey);
 								LoDr.AddRow(loDataTable.NewRow());
 								LoDr.SetInt32("KeyID",i);
 							}

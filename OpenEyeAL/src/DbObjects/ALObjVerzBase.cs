@@ -622,14 +622,14 @@ public class ALObjVerzBase : Entity, IConcurrentEntity, IEntity
 		// Compares the stored rowid timestamp with the one in the database for the same OBJ_NAME
 		// and MODUL key. Single quotes in the name are doubled so that a name such as O'Brien
 		// stays one literal.
-		string etDbCmd = "Select rowid From OBJ_VERZ" + " where "+
+		string lSqlCommand = "Select rowid From OBJ_VERZ" + " where "+
 				@"OBJ_NAME=" + @"'" + PObjNameKey.Replace("'", "''") + @"'" + @" and "+
 				@"MODUL=" + PModulKey;
 		DataTable dataTable = new DataTable();
 		// Only the first returned row is compared. When no row matches, bRowId stays empty, so any
 		// locally held rowid counts as newer.
 		DataHelper.AddNewColumn(dataTable,"rowid",typeof(byte[]));
-		ALCommandExecutorBase.FillDataTableForSqlCommand(pHandler, etDbCmd, dataTable);
+		ALCommandExecutorBase.FillDataTableForSqlCommand(pHandler, lSqlCommand, dataTable);
 		if( dataTable.Rows.Count > 0)
 		{
 			bRowId = (byte[])dataTable.Rows[ 0][0];
@@ -867,7 +867,7 @@ public class ALObjVerzBase : Entity, IConcurrentEntity, IEntity
 		}
 		else 
 		{
-		    object[] oa1 = new object[]
+		    object[] lValues = new object[]
 		    {
 		        PRowid                        
 		        ,PObjNameKey                  

@@ -864,7 +864,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
       // them runs the lazy defaults, so null columns get their fallback value first, and mandant,
       // modul and herk take the logged-in user's values when unfilled. The array itself is not
       // read again afterwards.
-      object[] lTestPostDBHandlerTxRepeat = new object[] {PNrIntKey, PFormName, PBezNr, PSfrom, PSwhere, PSorder, PMandantKey, PModulKey, PMutdatetime, PMandHerk, PMutUser, PColTitleBezNr, PSselect, PErfDatum, PErfUser, PRowid};
+      object[] lValues = new object[] {PNrIntKey, PFormName, PBezNr, PSfrom, PSwhere, PSorder, PMandantKey, PModulKey, PMutdatetime, PMandHerk, PMutUser, PColTitleBezNr, PSselect, PErfDatum, PErfUser, PRowid};
       if (this.PIsDirty)
       {
         return SaveChanges(pHandler);
