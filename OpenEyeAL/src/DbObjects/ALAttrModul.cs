@@ -72,7 +72,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			get
 			{
 				// Looks the attribute up only once per cache lifetime.
-				if(attr==null) attr=(ALAttr)ALAttr.GetById(null,this.PAttrNrKey);
+				if(attr==null) attr=ALAttr.GetById(null,this.PAttrNrKey);
 				// When no attribute matches the key, an empty record stands in so the getter never
 				// returns through a null.
 				if(attr==null) attr=new ALAttr();
@@ -86,7 +86,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			{
 				// Shares the cached attribute with PAttrColumnName, so both names come from the
 				// same record.
-				if(attr==null) attr=(ALAttr)ALAttr.GetById(null,this.PAttrNrKey);
+				if(attr==null) attr=ALAttr.GetById(null,this.PAttrNrKey);
 				if(attr==null) attr=new ALAttr();
 				return attr.PTbName;
 			}

@@ -832,7 +832,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                                         false, false, false, false, false, false, false, false, false, false, false, aTableInfo));
             // -1 marks a virtual column with no storage slot of its own.
             aColumnInfos.Add(new ColumnInfo(-1, "BerufTextNrText", ALBerufBase.CPBerufTextNrText, typeof(String), typeof(String), 
-                                        SqlDbType.VarChar, (int)0,  0, "", -1, "PColCBerufTextNrText", "PColPBerufTextNrText",
+                                        SqlDbType.VarChar, 0,  0, "", -1, "PColCBerufTextNrText", "PColPBerufTextNrText",
                                         false, false, false, false, false, false, false, false, false, false, false, false,
                                         false, false, false, false, false, true, false, false, false, false, false, aTableInfo));
             aColumnInfos.Add(new ColumnInfo((int)ALBerufBase.COLid.MUTDATETIME, "FkBerufTvMandBez_PTextInh", ALBerufBase.CPFkBerufTvMandBez_PTextInh, typeof(String), typeof(String), 

@@ -208,7 +208,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		public bool PDefDoGrpBooleanValue
 		{
 			// Only 1 counts as true; any other stored value, for example 2, reads as false.
-			get { switch(PDefDoGrp) { case 1: { return true; } case (int)0:default: { return false; } } }
+			get { switch(PDefDoGrp) { case 1: { return true; } case 0:default: { return false; } } }
 			set { if (value==true) { this.PDefDoGrp=1; } else { this.PDefDoGrp=0; } }
 		}
 

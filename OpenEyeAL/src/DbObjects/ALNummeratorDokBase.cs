@@ -507,7 +507,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
       {
         DataSet dsrc = new DataSet();
         dsrc.Tables.Add("RefreshTimeStampNummeratorDok");
-        ALDataSetHelper.FillSchemaForALe0031RefTime(((DataTable)dsrc.Tables[0]), "");
+        ALDataSetHelper.FillSchemaForALe0031RefTime(dsrc.Tables[0], "");
         dsrc = ALStoredProcCallBase.ALe0031RefTime(pHandler, dsrc.Tables[0], PPrefixKey);
         // Column order of the refresh result is fixed: rowid, creation date, creation user,
         // written to slots 0, 3 and 4.

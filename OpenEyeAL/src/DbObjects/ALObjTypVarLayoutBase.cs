@@ -220,7 +220,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				// row's data and not only the value it returns.
 				if (IsNull(0))
 				{
-    				base.SetValue(0, (int)0);
+    				base.SetValue(0, 0);
 				}
 
 				#endregion
@@ -240,7 +240,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 				if (IsNull(1))
 				{
-    				base.SetValue(1, (int)0);
+    				base.SetValue(1, 0);
 				}
 
 				#endregion
@@ -260,7 +260,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 				if (!IsFilled(2))
 				{
-    				base.SetValue(2, (int)0);
+    				base.SetValue(2, 0);
 				}
 
 				#endregion
@@ -280,7 +280,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 				if (!IsFilled(3))
 				{
-    				base.SetValue(3, (int)0);
+    				base.SetValue(3, 0);
 				}
 
 				#endregion
@@ -300,7 +300,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 				if (!IsFilled(4))
 				{
-    				base.SetValue(4, (int)0);
+    				base.SetValue(4, 0);
 				}
 
 				#endregion
@@ -341,7 +341,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 				if (!IsFilled(6))
 				{
-    				base.SetValue(6, (int)0);
+    				base.SetValue(6, 0);
 				}
 
 				#endregion

@@ -289,7 +289,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				{
 					// The invariant culture keeps the output the same on every machine, e.g.
 					// "05.03.2024 14:07:09" for the pattern "dd.MM.yyyy HH:mm:ss".
-					return (string)((System.DateTime)PMutdatetime).ToString(PMutdatetimeDateFormat, System.Globalization.DateTimeFormatInfo.InvariantInfo);
+					return ((System.DateTime)PMutdatetime).ToString(PMutdatetimeDateFormat, System.Globalization.DateTimeFormatInfo.InvariantInfo);
 				}
 			}
 		}
@@ -323,7 +323,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				Ch.Norrolix.Services.UserInfo lUserInfo = Ch.Norrolix.Services.ISServices.GetUserInfoTryMiaPartner(PMutUser);
 				if(null != lUserInfo)
 				{
-					return (string)lUserInfo.PBenutzerNameVorname;
+					return lUserInfo.PBenutzerNameVorname;
 				}
 				return "";
 			}
@@ -373,7 +373,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				}
 				else
 				{
-					return (string)((System.DateTime)PErfDatum).ToString(PErfDatumDateFormat, System.Globalization.DateTimeFormatInfo.InvariantInfo);
+					return ((System.DateTime)PErfDatum).ToString(PErfDatumDateFormat, System.Globalization.DateTimeFormatInfo.InvariantInfo);
 				}
 			}
 		}
@@ -404,7 +404,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				Ch.Norrolix.Services.UserInfo lUserInfo = Ch.Norrolix.Services.ISServices.GetUserInfoTryMiaPartner(PErfUser);
 				if(null != lUserInfo)
 				{
-					return (string)lUserInfo.PBenutzerNameVorname;
+					return lUserInfo.PBenutzerNameVorname;
 				}
 				return "";
 			}

@@ -108,7 +108,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		{
 			// Key slots that are null read as 0. The default is written back first, so later reads
 			// see a value instead of a null.
-			get { if (IsNull (0)) PXmlKeyKey = (Int32)0;  return (Int32)this[0]; }
+			get { if (IsNull (0)) PXmlKeyKey = 0;  return (Int32)this[0]; }
 			set { SetValue(0, value ); }
 		}
 		
@@ -127,7 +127,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		
 		public Int32 PXmlObjektKey
 		{
-			get { if (IsNull (3)) PXmlObjektKey = (Int32)0;  return (Int32)this[3]; }
+			get { if (IsNull (3)) PXmlObjektKey = 0;  return (Int32)this[3]; }
 			set { SetValue(3, value ); }
 		}
 		
