@@ -67,7 +67,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             info.PIsActiv = true;
             // Every language is reported as active, and only language key 1 is flagged as the
             // default language.
-            if (PSpracheKey == 1)
+            if (PSpracheKey == (int)Sprache.Deutsch)
                 info.PIsDefaultSprache = true;
             return info;
         }

@@ -43,7 +43,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                     gemeinden.PGemId = 0;
                     gemeinden.PNameGem = "*Keine Auswahl";
                     gemeinden.POrt = "*Keine Auswahl";
-                    gemeinden.PStatus = 1;
+                    gemeinden.PStatus = (int)Constants.ObjectStatus.eAktiv;
                     listGemeinden.Insert(0, gemeinden);
 
                 }

@@ -270,7 +270,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 			if (IsFilled(pBezM)) 
 				{
 				// User language code 3 searches BEZ_M_FRANZ. Every other code searches BEZ_M.
-				if (infUser.PSprache==3)
+				if (infUser.PSprache==(int)Sprache.Franzoesisch)
 					{
 					builder.AppendLine(" UPPER(BEZ_M_FRANZ) LIKE @pBezM");	
 					}

@@ -705,12 +705,12 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 if (teFranz == null)
                 {
-                    teFranz = GetById(null, PTabEintrNrKey, 3, PMandantKey, PModulKey);
+                    teFranz = GetById(null, PTabEintrNrKey, (int)Sprache.Franzoesisch, PMandantKey, PModulKey);
                     if (teFranz == null)
                     {
                         teFranz = new ALTabEintrag();
                         teFranz.PTabEintrNrKey = PTabEintrNrKey;
-                        teFranz.PTabEintrSprCdKey = 3;
+                        teFranz.PTabEintrSprCdKey = (int)Sprache.Franzoesisch;
                         SetFieldsTabEintrag(teFranz);
                     }
                 }
@@ -726,12 +726,12 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 if (teItal == null)
                 {
-                    teItal = GetById(null, PTabEintrNrKey, 2, PMandantKey, PModulKey);
+                    teItal = GetById(null, PTabEintrNrKey, (int)Sprache.Italienisch, PMandantKey, PModulKey);
                     if (teItal == null)
                     {
                         teItal = new ALTabEintrag();
                         teItal.PTabEintrNrKey = PTabEintrNrKey;
-                        teItal.PTabEintrSprCdKey = 2;
+                        teItal.PTabEintrSprCdKey = (int)Sprache.Italienisch;
                         SetFieldsTabEintrag(teItal);
                     }
                 }

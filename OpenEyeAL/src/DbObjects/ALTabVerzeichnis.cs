@@ -173,7 +173,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                     // tried and a new record is built.
                     if (PTabVerzNrKey > 0)
                     {
-                        tvFranz = ALTabVerzeichnis.GetById(null, PTabVerzNrKey, 3);
+                        tvFranz = ALTabVerzeichnis.GetById(null, PTabVerzNrKey, (int)Sprache.Franzoesisch);
                     }
 
                     // If no French row exists, an unsaved record is created that copies the shared
@@ -182,7 +182,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                     {
                         tvFranz = new ALTabVerzeichnis();
                         tvFranz.PTabVerzNrKey = PTabVerzNrKey;
-                        tvFranz.PTabVerzSprCdKey = 3;
+                        tvFranz.PTabVerzSprCdKey = (int)Sprache.Franzoesisch;
                         SetFieldDom(tvFranz);
                     }
                 }
@@ -223,14 +223,14 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 {
                     if (PTabVerzNrKey > 0)
                     {
-                        tvItal = ALTabVerzeichnis.GetById(null, PTabVerzNrKey, 2);
+                        tvItal = ALTabVerzeichnis.GetById(null, PTabVerzNrKey, (int)Sprache.Italienisch);
                     }
 
                     if (tvItal == null)
                     {
                         tvItal = new ALTabVerzeichnis();
                         tvItal.PTabVerzNrKey = PTabVerzNrKey;
-                        tvItal.PTabVerzSprCdKey = 2;
+                        tvItal.PTabVerzSprCdKey = (int)Sprache.Italienisch;
                         SetFieldDom(tvItal);
                     }
                 }

@@ -54,7 +54,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
             get {
                 // Reads the same tenant, number and module with language key 3, one lookup per
                 // access; empty string if no row exists.
-                ALTextverz vTxtVerz = GetById(null,this.PMandantKey, this.PTextNrKey, 3, this.PModulKey);
+                ALTextverz vTxtVerz = GetById(null,this.PMandantKey, this.PTextNrKey, (int)Sprache.Franzoesisch, this.PModulKey);
                 if (vTxtVerz != null) {
                     return vTxtVerz.PTextInh;
                 } else {
@@ -65,7 +65,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
         public override string PTextItal {
             get {
                 // As PTextFranz, but with language key 2.
-                ALTextverz vTxtVerz = GetById(null, this.PMandantKey, this.PTextNrKey, 2, this.PModulKey);
+                ALTextverz vTxtVerz = GetById(null, this.PMandantKey, this.PTextNrKey, (int)Sprache.Italienisch, this.PModulKey);
                 if (vTxtVerz != null) {
                     return vTxtVerz.PTextInh;
                 } else {
