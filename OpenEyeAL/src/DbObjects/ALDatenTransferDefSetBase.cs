@@ -365,8 +365,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         {
             // A null input list throws NullReferenceException; an element of another entity type
             // throws InvalidCastException, and null elements stay null.
-            System.Collections.Generic.List<ALDatenTransferDef> _Converted1 = pEntities.ConvertAll<ALDatenTransferDef>(item => { return (ALDatenTransferDef)item; });
-            return _Converted1;
+            return pEntities.ConvertAll<ALDatenTransferDef>(item => { return (ALDatenTransferDef)item; });
         }
 
         /// <summary>
@@ -380,8 +379,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         {
             // The base result is converted into a new list, so changing the returned list does not
             // change the related entities held by the base.
-            System.Collections.Generic.List<ALDatenTransferDef> _Related1 = base.GetRelatedFor(pGroupKey).ConvertAll<ALDatenTransferDef>(item => { return (ALDatenTransferDef)item; });
-            return _Related1;
+            return base.GetRelatedFor(pGroupKey).ConvertAll<ALDatenTransferDef>(item => { return (ALDatenTransferDef)item; });
         }
 
         /// <summary>
@@ -396,8 +394,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         {
             // Property names are passed on unchanged to the base lookup; with none given, the base
             // decides which key properties are used.
-            System.Collections.Generic.List<ALDatenTransferDef> _Related1 = base.GetRelatedFor(pEntity, pPropertyNames).ConvertAll<ALDatenTransferDef>(item => { return (ALDatenTransferDef)item; });
-            return _Related1;
+            return base.GetRelatedFor(pEntity, pPropertyNames).ConvertAll<ALDatenTransferDef>(item => { return (ALDatenTransferDef)item; });
         }
 
         #endregion

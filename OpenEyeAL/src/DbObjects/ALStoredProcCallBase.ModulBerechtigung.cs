@@ -267,8 +267,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             DataBaseFactory.TranslateCommand(pHandler, __cmd);
             // Returns the number of rows affected: 1 when key and rowid still match, 0 when the
             // row was changed or removed meanwhile.
-            System.Int32 __result = __cmd.ExecuteNonQuery();
-            return __result;
+            return __cmd.ExecuteNonQuery();
          }
       }
 
@@ -329,8 +328,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             DataBaseFactory.TranslateCommand(pHandler, __cmd);
             // A duplicate key makes ExecuteNonQuery throw rather than return 0, so the result is 1
             // on success.
-            System.Int32 __result = __cmd.ExecuteNonQuery();
-            return __result;
+            return __cmd.ExecuteNonQuery();
          }
       }
 
@@ -372,8 +370,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             DataBaseFactory.AddInputParameter(__cmd, pHandler, "pModul", System.Data.SqlDbType.Int, -1, pModul, false);
             DataBaseFactory.AddInputParameter(__cmd, pHandler, "pMbNr", System.Data.SqlDbType.Int, -1, pMbNr, false);
             DataBaseFactory.TranslateCommand(pHandler, __cmd);
-            System.Int32 __result = __cmd.ExecuteNonQuery();
-            return __result;
+            return __cmd.ExecuteNonQuery();
          }
       }
 
@@ -556,8 +553,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             DataBaseFactory.AddInputParameter(__cmd, pHandler, "pMutUser", System.Data.SqlDbType.Int, -1, pMutUser, true);
             DataBaseFactory.AddInputParameter(__cmd, pHandler, "pMandHerk", System.Data.SqlDbType.Int, -1, pMandHerk, true);
             DataBaseFactory.TranslateCommand(pHandler, __cmd);
-            System.Int32 __result = __cmd.ExecuteNonQuery();
-            return __result;
+            return __cmd.ExecuteNonQuery();
          }
       }
 
@@ -731,8 +727,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             DataBaseFactory.AddInputParameter(__cmd, pHandler, "pGebuehrBetr", System.Data.SqlDbType.Decimal, -1, pGebuehrBetr, true);
             DataBaseFactory.AddInputParameter(__cmd, pHandler, "pErfUser", System.Data.SqlDbType.Int, -1, pErfUser, true);
             DataBaseFactory.TranslateCommand(pHandler, __cmd);
-            System.Int32 __result = __cmd.ExecuteNonQuery();
-            return __result;
+            return __cmd.ExecuteNonQuery();
          }
       }
    }

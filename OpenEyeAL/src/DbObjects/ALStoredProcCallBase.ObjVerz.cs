@@ -231,8 +231,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				DataBaseFactory.TranslateCommand(pHandler, cmd);
 				// 0 means no row has both this XmlKey and this RowID, whether it was deleted or
 				// changed in between. 1 means the update went through.
-				int At = cmd.ExecuteNonQuery();
-				return At;
+				return cmd.ExecuteNonQuery();
 			}
 		}
 
@@ -271,8 +270,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				DataBaseFactory.AddInputParameter(cmd, pHandler, "pNorrolixDatei", SqlDbType.VarChar, 254, pNorrolixDatei, true);
 				DataBaseFactory.AddInputParameter(cmd, pHandler, "pIsRolleId", SqlDbType.Int, -1, pIsRolleId, true);
 				DataBaseFactory.TranslateCommand(pHandler, cmd);
-				int At = cmd.ExecuteNonQuery();
-				return At;
+				return cmd.ExecuteNonQuery();
 			}
 		}
 
@@ -297,8 +295,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				DataBaseFactory.AddInputParameter(cmd, pHandler, "pObjName", SqlDbType.VarChar, 100, pObjName);
 				DataBaseFactory.AddInputParameter(cmd, pHandler, "pModul", SqlDbType.Int, -1, pModul);
 				DataBaseFactory.TranslateCommand(pHandler, cmd);
-				int At = cmd.ExecuteNonQuery();
-				return At;
+				return cmd.ExecuteNonQuery();
 			}
 		}
 

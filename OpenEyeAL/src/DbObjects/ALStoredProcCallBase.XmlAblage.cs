@@ -57,8 +57,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		DataBaseFactory.AddInputParameter(command,pHandler,"pKliArtInt",SqlDbType.Int,-1,pKliArtInt,false);DataBaseFactory.AddInputParameter(command,pHandler,"pModul",SqlDbType.Int,-1,pModul,false);DataBaseFactory.AddInputParameter(command,pHandler,"pMandant",SqlDbType.Int,-1,pMandant,false);DataBaseFactory.AddInputParameter(command,pHandler,"pRowid",SqlDbType.Timestamp,-1,pRowid,false);
         
 				DataBaseFactory.TranslateCommand(pHandler,command);
-				int iFCT = command.ExecuteNonQuery();
-				return iFCT;
+				return command.ExecuteNonQuery();
 			}
 						
 		}
@@ -293,8 +292,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		DataBaseFactory.AddInputParameter(command,pHandler,"pKliArtInt",SqlDbType.Int,-1,pKliArtInt,false);DataBaseFactory.AddInputParameter(command,pHandler,"pKliArtBez",SqlDbType.Int,-1,pKliArtBez,true);DataBaseFactory.AddInputParameter(command,pHandler,"pModul",SqlDbType.Int,-1,pModul,false);DataBaseFactory.AddInputParameter(command,pHandler,"pMandant",SqlDbType.Int,-1,pMandant,false);DataBaseFactory.AddInputParameter(command,pHandler,"pPrio",SqlDbType.SmallInt,-1,pPrio,true);DataBaseFactory.AddInputParameter(command,pHandler,"pKliArtExt",SqlDbType.Int,-1,pKliArtExt,true);DataBaseFactory.AddInputParameter(command,pHandler,"pMutUser",SqlDbType.Int,-1,pMutUser,true);DataBaseFactory.AddInputParameter(command,pHandler,"pMandHerk",SqlDbType.Int,-1,pMandHerk,true);DataBaseFactory.AddInputParameter(command,pHandler,"pVwKtoNrAufw",SqlDbType.Int,-1,pVwKtoNrAufw,true);DataBaseFactory.AddInputParameter(command,pHandler,"pVwKtoNrErtr",SqlDbType.Int,-1,pVwKtoNrErtr,true);DataBaseFactory.AddInputParameter(command,pHandler,"pDossierKli",SqlDbType.Decimal,-1,pDossierKli,true);DataBaseFactory.AddInputParameter(command,pHandler,"pDossierBeh",SqlDbType.Decimal,-1,pDossierBeh,true);DataBaseFactory.AddInputParameter(command,pHandler,"pLastAusglJn",SqlDbType.Int,-1,pLastAusglJn,true);DataBaseFactory.AddInputParameter(command,pHandler,"pRueckJn",SqlDbType.Int,-1,pRueckJn,true);DataBaseFactory.AddInputParameter(command,pHandler,"pKstErsatzJn",SqlDbType.Int,-1,pKstErsatzJn,true);DataBaseFactory.AddInputParameter(command,pHandler,"pZtArtFord",SqlDbType.Int,-1,pZtArtFord,true);DataBaseFactory.AddInputParameter(command,pHandler,"pZtArtVerp",SqlDbType.Int,-1,pZtArtVerp,true);DataBaseFactory.AddInputParameter(command,pHandler,"pZtArtFordKk",SqlDbType.Int,-1,pZtArtFordKk,true);DataBaseFactory.AddInputParameter(command,pHandler,"pZtArtVerpKk",SqlDbType.Int,-1,pZtArtVerpKk,true);DataBaseFactory.AddInputParameter(command,pHandler,"pBetrPeriodiz",SqlDbType.Int,-1,pBetrPeriodiz,true);DataBaseFactory.AddInputParameter(command,pHandler,"pKstNr",SqlDbType.VarChar,30,pKstNr,true);DataBaseFactory.AddInputParameter(command,pHandler,"pRowid",SqlDbType.Timestamp,-1,pRowid,false);DataBaseFactory.AddInputParameter(command,pHandler,"pMitZimmerBelegung",SqlDbType.Int,-1,pMitZimmerBelegung,true);DataBaseFactory.AddInputParameter(command,pHandler,"pSperrenAnzTag",SqlDbType.Int,-1,pSperrenAnzTag,true);DataBaseFactory.AddInputParameter(command,pHandler,"pOhneDefaultBetraege",SqlDbType.Int,-1,pOhneDefaultBetraege,true);DataBaseFactory.AddInputParameter(command,pHandler,"pBfsLeistungsart",SqlDbType.Int,-1,pBfsLeistungsart,false);DataBaseFactory.AddInputParameter(command,pHandler,"pKeinBFS",SqlDbType.Int,-1,pKeinBFS,false);
         
 				DataBaseFactory.TranslateCommand(pHandler,command);
-				int iFCT = command.ExecuteNonQuery();
-				return iFCT;
+				return command.ExecuteNonQuery();
 			}
 						
 		}
@@ -435,8 +433,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		DataBaseFactory.AddInputParameter(command,pHandler,"pXmlKey",SqlDbType.Int,-1,pXmlKey,false);DataBaseFactory.AddInputParameter(command,pHandler,"pRowid",SqlDbType.Timestamp,-1,pRowid,false);
         
 				DataBaseFactory.TranslateCommand(pHandler,command);
-				int iFCT = command.ExecuteNonQuery();
-				return iFCT;
+				return command.ExecuteNonQuery();
 			}
 						
 		}
@@ -650,8 +647,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 		DataBaseFactory.AddInputParameter(command,pHandler,"pXmlKey",SqlDbType.Int,-1,pXmlKey,false);DataBaseFactory.AddInputParameter(command,pHandler,"pXmlProject",SqlDbType.VarChar,50,pXmlProject,true);DataBaseFactory.AddInputParameter(command,pHandler,"pXmlType",SqlDbType.VarChar,20,pXmlType,true);DataBaseFactory.AddInputParameter(command,pHandler,"pXmlObjektKey",SqlDbType.Int,-1,pXmlObjektKey,true);DataBaseFactory.AddInputParameter(command,pHandler,"pXmlTitel",SqlDbType.VarChar,50,pXmlTitel,true);DataBaseFactory.AddInputParameter(command,pHandler,"pXmlArt",SqlDbType.VarChar,50,pXmlArt,true);DataBaseFactory.AddInputParameter(command,pHandler,"pXmlString",SqlDbType.Text,-1,pXmlString,true);DataBaseFactory.AddInputParameter(command,pHandler,"pMUser",SqlDbType.Int,-1,pMUser,true);DataBaseFactory.AddInputParameter(command,pHandler,"pRowid",SqlDbType.Timestamp,-1,pRowid,false);
         
 				DataBaseFactory.TranslateCommand(pHandler,command);
-				int iFCT = command.ExecuteNonQuery();
-				return iFCT;
+				return command.ExecuteNonQuery();
 			}
 						
 		}

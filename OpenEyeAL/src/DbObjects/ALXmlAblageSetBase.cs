@@ -91,8 +91,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 		public static System.Collections.Generic.List<ALXmlAblage> ConvertList(System.Collections.Generic.List<Entity> pEntities) {
 			// Every item must be an ALXmlAblage or a subclass, or the cast throws
 			// InvalidCastException while ConvertAll runs. Null items pass through as null.
-			System.Collections.Generic.List<ALXmlAblage> lList2 = pEntities.ConvertAll(item => (ALXmlAblage)item);
-			return lList2;
+			return pEntities.ConvertAll(item => (ALXmlAblage)item);
 		}
 
 		/// <summary>
@@ -101,8 +100,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 		public new virtual System.Collections.Generic.List<ALXmlAblage> GetRelatedFor(string pGroupKey) {
 			// The base lookup is hidden by "new", so a call made through an EntitySet reference
 			// runs the untyped base method and not this override.
-			System.Collections.Generic.List<ALXmlAblage> lList2 = base.GetRelatedFor(pGroupKey).ConvertAll(item => (ALXmlAblage)item);
-			return lList2;
+			return base.GetRelatedFor(pGroupKey).ConvertAll(item => (ALXmlAblage)item);
 		}
 
 		/// <summary>
@@ -111,8 +109,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects {
 		public new virtual System.Collections.Generic.List<ALXmlAblage> GetRelatedFor(Entity pEntity, params string[] pPropertyNames) {
 			// Every related item must be an ALXmlAblage, or the cast throws. Use this overload
 			// when the relation is given by an entity and its property names, not by a group key.
-			System.Collections.Generic.List<ALXmlAblage> lList2 = base.GetRelatedFor(pEntity, pPropertyNames).ConvertAll(item => (ALXmlAblage)item);
-			return lList2;
+			return base.GetRelatedFor(pEntity, pPropertyNames).ConvertAll(item => (ALXmlAblage)item);
 		}
 		#endregion Other Methods
 	}// End of ALXmlAblageSetBase class
