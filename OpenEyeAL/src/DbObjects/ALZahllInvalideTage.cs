@@ -29,7 +29,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 return false;
 
 
-            //!#1045 Datum in vergangenheit oder Samstag oder Sonntag sind invalid.
+            // Datum in vergangenheit oder Samstag oder Sonntag sind invalid.
             if (pDatum < DateTime.Today || 
                  pDatum.DayOfWeek == DayOfWeek.Saturday || 
                  pDatum.DayOfWeek == DayOfWeek.Sunday)
