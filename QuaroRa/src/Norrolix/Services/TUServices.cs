@@ -61,55 +61,55 @@ namespace Ch.Norrolix.Services
         /// </summary>
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_ZahlAdr_TU pWP_ZahlAdr_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_ZahlAdr_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_ZahlAdr_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_SADDTAZusatz_TU pWP_SADDTAZusatz_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_SADDTAZusatz_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_SADDTAZusatz_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Dauerauftrag_TU pWP_Dauerauftrag_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Dauerauftrag_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_Dauerauftrag_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_PartnerObjAusw_TU pWP_PartnerObjAusw_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_PartnerObjAusw_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_PartnerObjAusw_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Partner_TU pWP_Partner_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Partner_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_Partner_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Platzierung_TU pWP_Platzierung_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Platzierung_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_Platzierung_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Konto_TU pWP_Konto_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Konto_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_Konto_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_Rechnung_TU pWP_Rechnung_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_Rechnung_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_Rechnung_TU); }
             return null;
         }
 
         public static Form OpenTutorisWindow(string pWindowName, gfnWP_VWKontoBuch_TU pWP_VWKontoBuch_TU)
         {
-            if (PConnected) { return (Form)PService.OpenTutorisWindow(pWindowName, pWP_VWKontoBuch_TU); }
+            if (PConnected) { return PService.OpenTutorisWindow(pWindowName, pWP_VWKontoBuch_TU); }
             return null;
         }
 
@@ -203,49 +203,49 @@ namespace Ch.Norrolix.Services
         public static Form FrmQaPosPartner(int pPartnerNr, int pJahr, int pQuartal, bool pNurAnzeigen, bool pShowZemis)
         {
             if (PConnected)
-                return (Form)PService.FrmQaPosPartner(pPartnerNr, pJahr, pQuartal, pNurAnzeigen, pShowZemis);
+                return PService.FrmQaPosPartner(pPartnerNr, pJahr, pQuartal, pNurAnzeigen, pShowZemis);
             return null;
         }
 
         public static Form FrmDossierSegment()
         {
             if (PConnected)
-                return (Form)PService.FrmDossierSegment();
+                return PService.FrmDossierSegment();
             return null;
         }
 
         public static Form FrmFamZulage()
         {
             if (PConnected)
-                return (Form)PService.FrmFamZulage();
+                return PService.FrmFamZulage();
             return null;
         }
 
         public static Form DlgPartnerSuche()
         {
             if (PConnected)
-                return (Form)PService.DlgPartnerSuche();
+                return PService.DlgPartnerSuche();
             return null;
         }
 
         public static Form FrmDokumentSerienBrief(int pDokTypNr, int pDossierTyp, int pDossierNr, int pObjTypObj = 0, int pObjNummerObj = 0, int pObjZustNrObj = 0)
         {
             if (PConnected)
-                return (Form)PService.FrmDokumentSerienBrief(pDokTypNr, pDossierTyp, pDossierNr, pObjTypObj, pObjNummerObj, pObjZustNrObj);
+                return PService.FrmDokumentSerienBrief(pDokTypNr, pDossierTyp, pDossierNr, pObjTypObj, pObjNummerObj, pObjZustNrObj);
             return null;
         }
 
         public static Form FrmDokumentSerienBriefObjekte(int pObjTypObj, int pDokTypNr, List<IPDObjektTabelle> pObjektTabelleList)
         {
             if (PConnected)
-                return (Form)PService.FrmDokumentSerienBriefObjekte(pObjTypObj, pDokTypNr, pObjektTabelleList);
+                return PService.FrmDokumentSerienBriefObjekte(pObjTypObj, pDokTypNr, pObjektTabelleList);
             return null;
         }
 
         public static Form DlgVermoegensbericht(int pPaNummer, Boolean P_bDirekt, int P_nSeite, DateTime P_dVON, DateTime P_dBIS, Boolean P_bStartRep)
         {
             if (PConnected)
-                return (Form)PService.DlgVermoegensbericht(pPaNummer, P_bDirekt, P_nSeite, P_dVON, P_dBIS, P_bStartRep);
+                return PService.DlgVermoegensbericht(pPaNummer, P_bDirekt, P_nSeite, P_dVON, P_dBIS, P_bStartRep);
             return null;
         }
 
@@ -259,42 +259,42 @@ namespace Ch.Norrolix.Services
         public static Form FrmAuftrag(object pAuftrag, bool pNurAnzeigen, object pDossier)
         {
             if (PConnected)
-                return (Form)PService.FrmAuftrag(pAuftrag, pNurAnzeigen, pDossier);
+                return PService.FrmAuftrag(pAuftrag, pNurAnzeigen, pDossier);
             return null;
         }
 
         public static Form FrmInkassoVerlauf(int pInkVerlaufId)
         {
             if (PConnected)
-                return (Form)PService.FrmInkassoVerlauf(pInkVerlaufId);
+                return PService.FrmInkassoVerlauf(pInkVerlaufId);
             return null;
         }
 
         public static Form FrmInkassoVerlaufDruck(int pInkVerlaufId)
         {
             if (PConnected)
-                return (Form)PService.FrmInkassoVerlaufDruck(pInkVerlaufId);
+                return PService.FrmInkassoVerlaufDruck(pInkVerlaufId);
             return null;
         }
 
         public static Form FrmAuszBlattBearb(int pObjZustNr)
         {
             if (PConnected)
-                return (Form)PService.FrmAuszBlattBearb(pObjZustNr);
+                return PService.FrmAuszBlattBearb(pObjZustNr);
             return null;
         }
 
         public static Form FrmSammelrechnungen(int pObjZustNr)
         {
             if (PConnected)
-                return (Form)PService.FrmSammelrechnungen(pObjZustNr);
+                return PService.FrmSammelrechnungen(pObjZustNr);
             return null;
         }
 
         public static Form FrmZahlungsplan(int pKtoNrInt)
         {
             if (PConnected)
-                return (Form)PService.FrmZahlungsplan(pKtoNrInt);
+                return PService.FrmZahlungsplan(pKtoNrInt);
             return null;
         }
         public static bool ObjektBezNachfuehren(int pPaNummer, string pNameA, string pVornameA, string pNameN, string pVornameN)
@@ -332,7 +332,7 @@ namespace Ch.Norrolix.Services
         public static Form FrmAuftragUeb()
         {
             if (PConnected)
-                return (Form)PService.FrmAuftragUeb();
+                return PService.FrmAuftragUeb();
             return null;
         }
         public static void DlgAGQaEinkuenfte(Object pPa, Object pEink)
@@ -345,19 +345,19 @@ namespace Ch.Norrolix.Services
         public static Form FrmDossierHBedarf()
         {
             if (PConnected)
-                return (Form)PService.FrmDossierHBedarf();
+                return PService.FrmDossierHBedarf();
             return null;
         }
         public static Form FrmRueckFordRech(int pDossierTyp, int pDossierNummer, int pPartnerNr)
         {
             if (PConnected)
-                return (Form)PService.FrmRueckFordRech(pDossierTyp, pDossierNummer, pPartnerNr);
+                return PService.FrmRueckFordRech(pDossierTyp, pDossierNummer, pPartnerNr);
             return null;
         }
         public static Form FrmRueckFordRech(int pObjZustNr, FormOpenModus pFormOpenModus)
         {
             if (PConnected)
-                return (Form)PService.FrmRueckFordRech(pObjZustNr, pFormOpenModus);
+                return PService.FrmRueckFordRech(pObjZustNr, pFormOpenModus);
             return null;
         }
         /// <summary>
