@@ -878,8 +878,7 @@ namespace Ch.Norrolix.Services
 
 		public DataInterface Clone()
 		{
-			DataInterface clone = (DataInterface)this.CloneInternal();
-			return clone;
+			return (DataInterface)this.CloneInternal();
 		}
 
 

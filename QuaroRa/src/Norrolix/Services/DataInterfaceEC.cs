@@ -34,8 +34,7 @@ namespace Ch.Norrolix.Services
 		protected override DataInterfaceBase CloneInternal()
 		{
 			// This class holds no state, so a new instance is a complete copy.
-			DataInterfaceEC n	= new DataInterfaceEC();
-			return n;
+			return new DataInterfaceEC();
 		}
 		# endregion
 

@@ -28,14 +28,12 @@ namespace Ch.Norrolix.Services
 		/// </summary>
 		protected override DataInterfaceBase CloneInternal()
 		{
-			DataInterfaceIE di = new DataInterfaceIE();
-			return di;
+			return new DataInterfaceIE();
 		}
 
 		public DataInterfaceIE Clone()
 		{
-			DataInterfaceIE clone = (DataInterfaceIE)this.CloneInternal();
-			return clone;
+			return (DataInterfaceIE)this.CloneInternal();
 		}
 
 		#endregion MergeAndClone

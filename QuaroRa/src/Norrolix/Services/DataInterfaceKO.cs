@@ -69,8 +69,7 @@ namespace Ch.Norrolix.Services
 
 		public DataInterfaceKO Clone()
 		{
-			DataInterfaceKO clone = (DataInterfaceKO)this.CloneInternal();
-			return clone;
+			return (DataInterfaceKO)this.CloneInternal();
 		}
 
 		#endregion MergeAndClone

@@ -83,8 +83,7 @@ namespace Ch.Norrolix.Services {
 		public MenuInfo Clone() {
 			// Shallow copy: all fields are values or strings, so the copy is independent for the
 			// fields shown.
-			MenuInfo tClone = (MenuInfo)this.MemberwiseClone();
-			return tClone;
+			return (MenuInfo)this.MemberwiseClone();
 		}
 		#endregion
 	}

@@ -417,8 +417,7 @@ namespace Ch.Norrolix.Services
         {
             if (PConnected)
             {
-                IPDBfsFrkataloge[] lBfsFelder = PDServices.PService.GetBfsFrkatalogeByTabVerzNr(pTabVerzNr, pUserInfo);
-                return lBfsFelder;
+                return PDServices.PService.GetBfsFrkatalogeByTabVerzNr(pTabVerzNr, pUserInfo);
             }
             return new IPDBfsFrkataloge[0];
         }

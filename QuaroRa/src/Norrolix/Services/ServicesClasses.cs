@@ -425,8 +425,7 @@ namespace Ch.Norrolix.Services {
             get {
                 // Takes the part of the use-case name before the underscore, so the prefix groups
                 // related use cases by name.
-                String s = StringHandler.TruncAfter(PUseCaseName.ToString(), "_", false, false, true);
-                return s;
+                return StringHandler.TruncAfter(PUseCaseName.ToString(), "_", false, false, true);
             }
         }
 

@@ -2106,8 +2106,7 @@ namespace Ch.Norrolix.Services
         {
             if (PConnected)
             {
-                ITSObjectRecent[] objs = PService.GetRecentObjects(pObjectTyp, pUserInfo);
-                return objs;
+                return PService.GetRecentObjects(pObjectTyp, pUserInfo);
             }
             return new ITSObjectRecent[] { };
         }
