@@ -189,7 +189,7 @@ namespace Ch.Norrolix.Services
 				{
 					// Object type 1000 takes its text from the partner's name. Every other type
 					// takes it from the object table.
-					if(PObjectTyp == 1000)
+					if(PObjectTyp == ObjectTyp.CPDPartner)
 					{
 						IPDPartner partner	= PDServices.GetPartnerInfo(this, false);
 						if(partner != null)

@@ -2142,22 +2142,22 @@ namespace Ch.Norrolix.Services
                     // 1, 5200 and 5201 each map to their own update use case.
                     if (pInfo.PStartDefault)
                     {
-                        if (key.PObjectTyp == 1000 && !StringHandler.IsFilled(pInfo.PStartUseCase))
+                        if (key.PObjectTyp == ObjectTyp.CPDPartner && !StringHandler.IsFilled(pInfo.PStartUseCase))
                         {
                             pInfo.PStartUseCase = IGUseCaseName.PD_PartnerVerwalten_Update.ToString();
                         }
-                        if (key.PObjectTyp == 1 && !StringHandler.IsFilled(pInfo.PStartUseCase))
+                        if (key.PObjectTyp == ObjectTyp.CPDDossier && !StringHandler.IsFilled(pInfo.PStartUseCase))
                         {
                             pInfo.PStartUseCase = IGUseCaseName.PD_DossierVerwalten_Update.ToString();
                         }
-                        if (key.PObjectTyp == 1 && !StringHandler.IsFilled(pInfo.PStartAppl))
+                        if (key.PObjectTyp == ObjectTyp.CPDDossier && !StringHandler.IsFilled(pInfo.PStartAppl))
                         {
                         }
-                        if (key.PObjectTyp == 5200 && !StringHandler.IsFilled(pInfo.PStartUseCase))
+                        if (key.PObjectTyp == ObjectTyp.CFDVerlauf && !StringHandler.IsFilled(pInfo.PStartUseCase))
                         {
                             pInfo.PStartUseCase = IGUseCaseName.FD_VerlaufVerwalten_Update.ToString();
                         }
-                        if (key.PObjectTyp == 5201 && !StringHandler.IsFilled(pInfo.PStartUseCase))
+                        if (key.PObjectTyp == ObjectTyp.CFDPhase && !StringHandler.IsFilled(pInfo.PStartUseCase))
                         {
                             pInfo.PStartUseCase = IGUseCaseName.FD_VerlaufVerwalten_Update.ToString();
                         }
@@ -2166,19 +2166,19 @@ namespace Ch.Norrolix.Services
 
                 // Types 5203, 5202 and 5201 with default start open their own dialog and return
                 // true before any use case or application is started.
-                if (key != null && key.PObjectTyp == 5203 && pInfo.PStartDefault)
+                if (key != null && key.PObjectTyp == ObjectTyp.CFDNotiz && pInfo.PStartDefault)
                 {
                     IGKeyString keyNotiz = (IGKeyString)key;
                     FDServices.ShowNotiz(pInfo.PDataInterface);
                     return true;
                 }
-                if (key != null && key.PObjectTyp == 5202 && pInfo.PStartDefault)
+                if (key != null && key.PObjectTyp == ObjectTyp.CFDEreignis && pInfo.PStartDefault)
                 {
                     IGKeyInt keyEreignis = (IGKeyInt)key;
                     FDServices.ShowEreignis(pInfo.PDataInterface);
                     return true;
                 }
-                if (key != null && key.PObjectTyp == 5201 && pInfo.PStartDefault)
+                if (key != null && key.PObjectTyp == ObjectTyp.CFDPhase && pInfo.PStartDefault)
                 {
                     IGKeyInt keyPhase = (IGKeyInt)key;
                     FDServices.ShowPhase(pInfo.PDataInterface);
