@@ -52,9 +52,8 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		protected internal override void ToXml(XmlDocument pDoc, XmlElement pNode)
 		{
-			XmlElement n			= pNode;
 			// Only an empty f1 element is written, since there is nothing else to store.
-			AppendElement(pDoc, n, "f1", "");
+			AppendElement(pDoc, pNode, "f1", "");
 		}
 		/// <summary>
 		/// Builds a DataInterfaceIE rather than this class, and fills it through that type's

@@ -66,9 +66,8 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		protected internal override void ToXml(XmlDocument pDoc, XmlElement pNode)
 		{
-			XmlElement n			= pNode;
 			// Only an empty f1 element is written. The mode does not travel through XML.
-			AppendElement(pDoc, n, "f1", "");
+			AppendElement(pDoc, pNode, "f1", "");
 		}
 		/// <summary>
 		/// Builds a new holder and fills it from the child elements of the given node.
@@ -163,9 +162,8 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		protected internal override void ToXml(XmlDocument pDoc, XmlElement pNode)
 		{
-			XmlElement n			= pNode;
 			// Only an empty f1 element is written. The master reference is not part of the XML.
-			AppendElement(pDoc, n, "f1", "");
+			AppendElement(pDoc, pNode, "f1", "");
 		}
 		protected static DataInterfaceTS GetFrom(XmlElement pNode)
 		{

@@ -214,10 +214,9 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		protected internal override void ToXml(XmlDocument pDoc, XmlElement pNode)
 		{
-			XmlElement n			= pNode;
 			// Only an empty f1 element is written. The search parameter and the selected item are
 			// not part of the XML.
-			AppendElement(pDoc, n, "f1", "");
+			AppendElement(pDoc, pNode, "f1", "");
 		}
 		protected static DataInterfaceIE GetFrom(XmlElement pNode)
 		{

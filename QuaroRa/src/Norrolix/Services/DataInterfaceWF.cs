@@ -69,11 +69,10 @@ namespace Ch.Norrolix.Services
 		// -----------------------------------------------------------
 		protected internal override void ToXml(XmlDocument pDoc, XmlElement pNode)
 		{
-			XmlElement n			= pNode;
 			// bool.ToString gives "True" or "False", and Convert.ToBoolean reads either back
 			// regardless of case. Only the journal flag is stored here, so the design-mode flag
 			// comes back as false after a round trip.
-			AppendElement(pDoc, n, "f1", PShowOnlyThisJournal.ToString());
+			AppendElement(pDoc, pNode, "f1", PShowOnlyThisJournal.ToString());
 		}
 		protected static DataInterfaceWF GetFrom(XmlElement pNode)
 		{
