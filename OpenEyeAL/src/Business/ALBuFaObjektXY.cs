@@ -88,8 +88,8 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
                 IGKeyBase pK = null;
 				//Schau, ob Partner- oder Liegenshaft-Key vorhanden ist. 
 				//Wenn ja, trage die Werte direkt ein.
-				if (dataInterface.PKeys.ContainsKey(4030)) {
-					pK = this.dataInterface.PKeys.GetLastKey(4030);
+				if (dataInterface.PKeys.ContainsKey(ObjectTyp.CObjectTyp)) {
+					pK = this.dataInterface.PKeys.GetLastKey(ObjectTyp.CObjectTyp);
 					if (dataInterface.PKeys.ContainsKey((int)pK.PKeyValue )) {
 						pK = this.dataInterface.PKeys.GetLastKey((int)pK.PKeyValue);
 						VerarbeitenKey(pK);
@@ -121,11 +121,11 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
 		{
 			// 1002 means partner, 1506 means an object-type id, and 1500 means a facade id. Any
 			// other number is taken as an object type, with the key value used as the version.
-			if (pKey.PObjectTyp == 1002)
+			if (pKey.PObjectTyp == ObjectTyp.CPDPaTyp)
 				IsPartnerKey(pKey);
-			else if (pKey.PObjectTyp == 1506)
+			else if (pKey.PObjectTyp == ObjectTyp.CALBuFassadeObjektTyp)
 				SetBuFaObjTyp((int)pKey.PKeyValue);
-			else if (pKey.PObjectTyp == 1500)
+			else if (pKey.PObjectTyp == ObjectTyp.CALBuFassade)
 			{//Zunächst über eine BuFaId verbinden.
 
 				int buFaID = (int)pKey.PKeyValue;
@@ -149,7 +149,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
 		private void WhenIsPDKeyVersion(PDKeyVersion pKey) 
 		{
 			if (pKey.PHasCObjectTyp) { 
-				if (pKey.PObjectTyp == 1)
+				if (pKey.PObjectTyp == ObjectTyp.CPDDossier)
 					IsDossierKey(pKey);
 				else {
 					IsObjektKey(pKey);
@@ -161,15 +161,15 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
 		{
 			// The partner is set only when a 1000 key also exists; its value is used as both the
 			// version and the id.
-			if (dataInterface.ContainsKey(1000)) {
-				IGKeyInt referenceKey = dataInterface.GetLastIGKeyInt(1000);
-				SetBuFaObjTyp(ObjektArten.Partner, 1000, (int)pPa.PKeyValue, (int)referenceKey.PKeyValue, (int)referenceKey.PKeyValue);
+			if (dataInterface.ContainsKey(ObjectTyp.CPDPartner)) {
+				IGKeyInt referenceKey = dataInterface.GetLastIGKeyInt(ObjectTyp.CPDPartner);
+				SetBuFaObjTyp(ObjektArten.Partner, ObjectTyp.CPDPartner, (int)pPa.PKeyValue, (int)referenceKey.PKeyValue, (int)referenceKey.PKeyValue);
 			}
 		}
 
         private void IsDossierKey(PDKeyVersion pDos)
         {
-            this.SetBuFaObjTyp(ObjektArten.Dossier, 1, pDos.PObjTypNr, pDos.PObjZustNr, pDos.PObjNummer);
+            this.SetBuFaObjTyp(ObjektArten.Dossier, ObjectTyp.CPDDossier, pDos.PObjTypNr, pDos.PObjZustNr, pDos.PObjNummer);
         }
 
         private void IsObjektKey(PDKeyVersion pObj)
@@ -208,9 +208,9 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
 		{
 			// Besides returning the kind, this also sets the object type and the kind fields.
 			this.alBuFaObjektTyp = pOT;
-			if (pOT.PObjektTypID == 1000) 
+			if (pOT.PObjektTypID == ObjectTyp.CPDPartner) 
 				this.objektArt = ObjektArten.Partner;
-			else if (pOT.PObjektTypID == 1)
+			else if (pOT.PObjektTypID == ObjectTyp.CPDDossier)
 				this.objektArt = ObjektArten.Dossier;
 			else
 				this.objektArt = ObjektArten.PDObjekt;
@@ -221,16 +221,16 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
 		private bool GetKeysAusInterface(ObjektArten pObjArt, int objTyp) 
 		{
 			if (pObjArt == ObjektArten.Partner) {
-				if (this.dataInterface.ContainsKey(1000)) {
-					IGKeyInt pa = this.dataInterface.GetLastIGKeyInt(1000);
+				if (this.dataInterface.ContainsKey(ObjectTyp.CPDPartner)) {
+					IGKeyInt pa = this.dataInterface.GetLastIGKeyInt(ObjectTyp.CPDPartner);
 					this.objektID = (int)pa.PKeyValue;
 					return true;
 				}
 				return false;
 			}
 			if (pObjArt == ObjektArten.Dossier){
-				if (this.dataInterface.ContainsKey(1)) {
-					PDKeyVersion dos = (PDKeyVersion)this.dataInterface.GetLastPDKeyVersion(1);
+				if (this.dataInterface.ContainsKey(ObjectTyp.CPDDossier)) {
+					PDKeyVersion dos = (PDKeyVersion)this.dataInterface.GetLastPDKeyVersion(ObjectTyp.CPDDossier);
 					this.objektID = dos.PObjNummer;
 					this.objVersionID = dos.PObjZustNr;
 					return true;

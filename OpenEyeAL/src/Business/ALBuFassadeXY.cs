@@ -302,7 +302,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 			{
 				// Type 1000 is keyed by type and version only. All other types use a versioned
 				// key, and a subtype of 0 falls back to the type itself.
-				if (pObjektTypID == 1000)
+				if (pObjektTypID == ObjectTyp.CPDPartner)
 				{
 					bf.AddFillKey(new IGKeyInt(pObjektTypID, pObjektVersID));
 				}

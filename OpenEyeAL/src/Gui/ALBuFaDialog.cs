@@ -338,9 +338,9 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 				else 
 				{
 	 				//Get 
-					if (this.PDataInterface.ContainsKey(1500)) 
+					if (this.PDataInterface.ContainsKey(ObjectTyp.CALBuFassade)) 
 					{ 
-						buFaID = this.PDataInterface.GetLastIGKeyInt(1500).PKey; 
+						buFaID = this.PDataInterface.GetLastIGKeyInt(ObjectTyp.CALBuFassade).PKey; 
 						// The id comes from the last key of object type 1500 in the data
 						// interface; the same number selects the status bar icon below.
 						buFa = ALBuFassadeBase.GetById(null, buFaID, new string[0]);
@@ -440,7 +440,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
    		}
 		private void FillStatusBar() 
 		{
-			Icon icon = ISServices.GetIconForObjectTyp(1500);
+			Icon icon = ISServices.GetIconForObjectTyp(ObjectTyp.CALBuFassade);
 			if (buFa != null) 
 			{
 				this.statusBarIG.SetStatusBar(icon, ResourceManagerIG.GetString("AL_BuFassade"), buFa.PCUser, buFa.PCDateFormattedStringDate, buFa.PMUser, buFa.PMDateFormattedStringDate);

@@ -286,9 +286,9 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 			base.SetFormInfo(true, true, true);
 			// Without a key for this object type on the data interface, nothing is loaded and the
 			// fields stay empty.
-			if (base.PDataInterface.ContainsKey(1506))
+			if (base.PDataInterface.ContainsKey(ObjectTyp.CALBuFassadeObjektTyp))
 			{
-				this.buFaObjTypID = base.PDataInterface.GetLastIGKeyInt(1506).PKey;
+				this.buFaObjTypID = base.PDataInterface.GetLastIGKeyInt(ObjectTyp.CALBuFassadeObjektTyp).PKey;
 				// The definition may not be found; every later step that uses it is inside the
 				// null check.
 				this.buFaObjTyp = ALBuFaObjektTypBase.GetById(null, this.buFaObjTypID, new string[0]);
@@ -297,7 +297,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 					this.typ = this.buFaObjTyp.PObjektTypID;
 					// For object type 1 or 1000 the list is looked up by the sub-object type, so
 					// typ holds the sub type from here on.
-					if (this.typ == 1 || this.typ == 1000)
+					if (this.typ == ObjectTyp.CPDDossier || this.typ == ObjectTyp.CPDPartner)
 					{
 						this.typ = this.buFaObjTyp.PSubObjektTypID;
 					}
@@ -310,7 +310,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 					this.SetDataBindings();
 					// Type 1000 lists partners; every other type lists object versions. Both fill
 					// the same combo, so only one list is ever bound per load.
-					if (this.buFaObjTyp.PObjektTypID == 1000)
+					if (this.buFaObjTyp.PObjektTypID == ObjectTyp.CPDPartner)
 					{
 						this.FillPartners();
 					}
@@ -339,7 +339,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 		{
 			if (this.buFaObjTyp != null)
 			{
-				this.statusBarIG.SetStatusBar(ISServices.GetIconForObjectTyp(1506), "Objekt-Definition ändern", this.buFaObjTyp.PCUser, this.buFaObjTyp.PCDateFormattedStringDate, this.buFaObjTyp.PMUser, this.buFaObjTyp.PMDateFormattedStringDate);
+				this.statusBarIG.SetStatusBar(ISServices.GetIconForObjectTyp(ObjectTyp.CALBuFassadeObjektTyp), "Objekt-Definition ändern", this.buFaObjTyp.PCUser, this.buFaObjTyp.PCDateFormattedStringDate, this.buFaObjTyp.PMUser, this.buFaObjTyp.PMDateFormattedStringDate);
 			}
 		}
 		/// <summary>

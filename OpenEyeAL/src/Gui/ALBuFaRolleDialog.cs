@@ -507,7 +507,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
             geObj.GroupByBoxVisible = false;
 
-            GridExColumnIconIG cIcon = new GridExColumnIconIG(ISServices.GetImageForObjectTyp(1500), ISServices.GetImageForObjectTyp(1500));
+            GridExColumnIconIG cIcon = new GridExColumnIconIG(ISServices.GetImageForObjectTyp(ObjectTyp.CALBuFassade), ISServices.GetImageForObjectTyp(ObjectTyp.CALBuFassade));
 
             geObj.AddColumns(cIcon, alBuFaSet.PColPSelected, alBuFaSet.PColPBuFaIDKey, alBuFaSet.PColPBuFaBez,
                             alBuFaSet.PColPBuFaKlasse, alBuFaSet.PColPBuFaDesc, alBuFaSet.PColPHinweis);
@@ -538,7 +538,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
             geObj.GroupByBoxVisible = false;
 
-            GridExColumnIconIG cIcon = new GridExColumnIconIG(ISServices.GetImageForObjectTyp(4030), ISServices.GetImageForObjectTyp(4030));
+            GridExColumnIconIG cIcon = new GridExColumnIconIG(ISServices.GetImageForObjectTyp(ObjectTyp.CObjectTyp), ISServices.GetImageForObjectTyp(ObjectTyp.CObjectTyp));
 
             geObj.AddColumns(cIcon, alBuFaObjTypSet.PColPSelected, alBuFaObjTypSet.PColPBuFaObjektTypIDKey, alBuFaObjTypSet.PColPObjektTypBez, alBuFaObjTypSet.PColPObjektTypID,
                             alBuFaObjTypSet.PColPSubObjektTypID, alBuFaObjTypSet.PColPBspObjektNrID, alBuFaObjTypSet.PColPBspObjektVersID,

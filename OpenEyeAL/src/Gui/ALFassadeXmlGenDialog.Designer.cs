@@ -394,16 +394,16 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
             this.buFaID = 0;
             this.buFaObjTypID = 0;
 
-            if (this.PDataInterface.ContainsKey(1500))
+            if (this.PDataInterface.ContainsKey(ObjectTyp.CALBuFassade))
             {
                 beispielKeys = true;
-                this.buFaID = this.PDataInterface.GetLastIGKeyInt(1500).PKey;
+                this.buFaID = this.PDataInterface.GetLastIGKeyInt(ObjectTyp.CALBuFassade).PKey;
             }
             else if (this.buFaObjTypID == 0)
             {
-                if (this.PDataInterface.ContainsKey(1506))
+                if (this.PDataInterface.ContainsKey(ObjectTyp.CALBuFassadeObjektTyp))
                 {
-                    this.buFaObjTypID = this.PDataInterface.GetLastIGKeyInt(1506).PKey;
+                    this.buFaObjTypID = this.PDataInterface.GetLastIGKeyInt(ObjectTyp.CALBuFassadeObjektTyp).PKey;
                     beispielKeys = true;
                 }
                 else
