@@ -465,7 +465,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 		/// </summary>
 		private void CheckReportBuFa()
 		{
-			if (role == 3)
+			if (role == (int)ALRoleSet.CRole.Report)
 			{
 				AddLabelCol();
 				FillLabelSprache();
