@@ -90,7 +90,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
             }
             // Saving always reactivates the entry and marks it as the German record.
             this.PALTabEintrag.PTabEintrStatus = "1"; //Aufheben der deaktivierung
-            this.PALTabEintrag.PTabEintrSprCdKey = 1;
+            this.PALTabEintrag.PTabEintrSprCdKey = (int)Sprache.Deutsch;
 			this.PALTabEintrag.Save(this.PHandler);
 			ALTabEintrag eintrFr = this.PALTabEintrag.PTabEintrFranz;
 			if (eintrFr != null)
@@ -117,7 +117,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
                 {
                     // If the entry already exists in the target module it is refreshed. Otherwise
                     // it is cloned from this entry. Either way it gets the target module key.
-                    ALTabEintrag newEntity = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, 1, this.PALTabEintrag.PMandantKey, modul.PModulKey);
+                    ALTabEintrag newEntity = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, (int)Sprache.Deutsch, this.PALTabEintrag.PMandantKey, modul.PModulKey);
                     if (newEntity == null)
                     {
                         newEntity = this.PALTabEintrag.CloneEntity(false);
@@ -134,7 +134,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
                     {
                         // The French copy in the target module gets its designation from
                         // PTabEintrBezFranz of the French sibling.
-                        ALTabEintrag eintragFrNep = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, 3, this.PALTabEintrag.PMandantKey, modul.PModulKey);
+                        ALTabEintrag eintragFrNep = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, (int)Sprache.Franzoesisch, this.PALTabEintrag.PMandantKey, modul.PModulKey);
                         if (eintragFrNep == null)
                         {
                             eintragFrNep = eintrFr.CloneEntity(false);
@@ -149,7 +149,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
                     }
                     if (eintrIt != null)
                     {
-                        ALTabEintrag eintragItNep = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, 2, this.PALTabEintrag.PMandantKey, modul.PModulKey);
+                        ALTabEintrag eintragItNep = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, (int)Sprache.Italienisch, this.PALTabEintrag.PMandantKey, modul.PModulKey);
                         // When eintragItNep exists, the Italian copy gets its designation from
                         // PTabEintrBezItal.
                         if (eintragItNep == null && eintrIt != null)
@@ -272,7 +272,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 				ALModul[] modules = this.GetMissingModuls(tabVerz, this.PHandler);
 				foreach (ALModul modul in modules)
 				{
-					ALTabEintrag entryDe = ALTabEintragBase.GetById(null, tabEintrag.PTabEintrNrKey, 1, this.PALTabEintrag.PMandantKey, modul.PModulKey);
+					ALTabEintrag entryDe = ALTabEintragBase.GetById(null, tabEintrag.PTabEintrNrKey, (int)Sprache.Deutsch, this.PALTabEintrag.PMandantKey, modul.PModulKey);
 					if (entryDe != null)
 					{
 						entryDe.PIsToDelete = true;
@@ -281,7 +281,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 
 					if (eintrFr != null)
 					{
-						ALTabEintrag entryFr = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, 3, this.PALTabEintrag.PMandantKey, modul.PModulKey);
+						ALTabEintrag entryFr = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, (int)Sprache.Franzoesisch, this.PALTabEintrag.PMandantKey, modul.PModulKey);
 						if (entryFr != null)
 						{
 							entryFr.PIsToDelete = true;
@@ -290,7 +290,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 					}
 					if (eintrIt != null)
 					{
-						ALTabEintrag entryIt = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, 2, this.PALTabEintrag.PMandantKey, modul.PModulKey);
+						ALTabEintrag entryIt = ALTabEintragBase.GetById(null, this.PALTabEintrag.PTabEintrNrKey, (int)Sprache.Italienisch, this.PALTabEintrag.PMandantKey, modul.PModulKey);
 						if (entryIt != null)
 						{
 							entryIt.PIsToDelete = true;

@@ -28,7 +28,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 		protected override void DoUpdate()
 		{
 			// The main record is always stored as the German version (language key 1).
-			this.PALTabVerzeichnis.PTabVerzSprCdKey = 1;
+			this.PALTabVerzeichnis.PTabVerzSprCdKey = (int)Sprache.Deutsch;
 			this.PALTabVerzeichnis.Save(this.PHandler);
 
 			ALTabVerzeichnis daTabVerzFr = this.PALTabVerzeichnis.PTabVerzFranz;
@@ -53,7 +53,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 				ALModul[] moduls = this.GetMissingModuls(this.PALTabVerzeichnis, this.PHandler);
 				foreach (ALModul modul in moduls)
 				{
-					ALTabVerzeichnis ntvr = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, 1, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
+					ALTabVerzeichnis ntvr = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, (int)Sprache.Deutsch, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
 					if (ntvr == null)
 					{
 						ntvr = this.PALTabVerzeichnis.CloneEntity(false);
@@ -68,7 +68,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 
 					if (daTabVerzFr != null)
 					{
-						ALTabVerzeichnis ntvrFr = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, 3, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
+						ALTabVerzeichnis ntvrFr = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, (int)Sprache.Franzoesisch, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
 						if (ntvrFr == null)
 						{
 							ntvrFr = daTabVerzFr.CloneEntity(false);
@@ -86,7 +86,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 
 					if (daTabVerzIt != null)
 					{
-						ALTabVerzeichnis ntvrIt = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, 2, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
+						ALTabVerzeichnis ntvrIt = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, (int)Sprache.Italienisch, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
 						if (ntvrIt == null && daTabVerzIt != null)
 						{
 							ntvrIt = daTabVerzIt.CloneEntity(false);
@@ -146,7 +146,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 				ALModul[] modules = this.GetMissingModuls(tabVerz, this.PHandler);
 				foreach (ALModul modul in modules)
 				{
-					ALTabVerzeichnis de = ALTabVerzeichnisBase.GetById(null, tabVerz.PTabVerzNrKey, 1, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
+					ALTabVerzeichnis de = ALTabVerzeichnisBase.GetById(null, tabVerz.PTabVerzNrKey, (int)Sprache.Deutsch, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
 					if (de != null)
 					{
 						de.PIsToDelete = true;
@@ -154,7 +154,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 					}
 					if (tabVerzFr != null)
 					{
-						ALTabVerzeichnis frTabVerz = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, 3, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
+						ALTabVerzeichnis frTabVerz = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, (int)Sprache.Franzoesisch, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
 						if (frTabVerz != null)
 						{
 							frTabVerz.PIsToDelete = true;
@@ -163,7 +163,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 					}
 					if (tabVerzIt != null)
 					{
-						ALTabVerzeichnis itTabVerz = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, 2, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
+						ALTabVerzeichnis itTabVerz = ALTabVerzeichnisBase.GetById(null, this.PALTabVerzeichnis.PTabVerzNrKey, (int)Sprache.Italienisch, this.PALTabVerzeichnis.PMandantKey, modul.PModulKey);
 						if (itTabVerz != null)
 						{
 							itTabVerz.PIsToDelete = true;

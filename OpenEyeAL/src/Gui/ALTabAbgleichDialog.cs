@@ -886,7 +886,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
       foreach (ALTabEintrag eintr in (System.Collections.ArrayList)grdModul1.DataSource)
       {
-        if (!eintr.PIsDirty || eintr.PTabEintrSprCdKey != 1)
+        if (!eintr.PIsDirty || eintr.PTabEintrSprCdKey != (int)Sprache.Deutsch)
           continue;
         ALTabEintragBO eBO = new ALTabEintragBO();
         eBO.PALTabEintrag = eintr;
@@ -896,7 +896,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
       foreach (ALTabEintrag eintr in (System.Collections.ArrayList)grdModul2.DataSource)
       {
-        if (!eintr.PIsDirty || eintr.PTabEintrSprCdKey != 1)
+        if (!eintr.PIsDirty || eintr.PTabEintrSprCdKey != (int)Sprache.Deutsch)
           continue;
         ALTabEintragBO eBO = new ALTabEintragBO();
         eBO.PALTabEintrag = eintr;
@@ -906,7 +906,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
       foreach (ALTabEintrag tabEintr in deleteList)
       {
-        if (!tabEintr.PIsDirty || tabEintr.PTabEintrSprCdKey != 1)
+        if (!tabEintr.PIsDirty || tabEintr.PTabEintrSprCdKey != (int)Sprache.Deutsch)
           continue;
         ALTabEintragBO eBO = new ALTabEintragBO();
         eBO.PALTabEintrag = tabEintr;

@@ -125,11 +125,11 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 
                 if (rbFehlItalText.Checked)
                 {
-                    spracheKey = 2;
+                    spracheKey = (int)Sprache.Italienisch;
                 }
                 else if (rbFehlFranzTexte.Checked)
                 {
-                    spracheKey = 3;
+                    spracheKey = (int)Sprache.Franzoesisch;
                 }
 
                 listTextVerz = ALTextverzBase.ALuGetTextVerzBySpracheFehlt(null, spracheKey, mandant, modul).PEntityList;
@@ -180,15 +180,15 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                 {
                     // The selected row already is the record for its own language; only the other
                     // two are fetched.
-                    if (txtVerz.PSpracheKey == 1)
+                    if (txtVerz.PSpracheKey == (int)Sprache.Deutsch)
                     {
                         txtVerzD = txtVerz;
                     }
-                    else if (txtVerz.PSpracheKey == 2)
+                    else if (txtVerz.PSpracheKey == (int)Sprache.Italienisch)
                     {
                         txtVerzI = txtVerz;
                     }
-                    else if (txtVerz.PSpracheKey == 3)
+                    else if (txtVerz.PSpracheKey == (int)Sprache.Franzoesisch)
                     {
                         txtVerzF = txtVerz;
                     }
@@ -259,7 +259,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                     {
                         // Each duplicate is looked up by its own PTextNrKey, so every member of
                         // the group gets its own record per language.
-                        ALTextverz myVerzD = ALTextverzBase.GetById(null, this.PUserInfo.PMandant, w.PTextNrKey, 1, this.PUserInfo.PModul); //deutsch
+                        ALTextverz myVerzD = ALTextverzBase.GetById(null, this.PUserInfo.PMandant, w.PTextNrKey, (int)Sprache.Deutsch, this.PUserInfo.PModul); //deutsch
 
                         if (myVerzD == null)
                         {
@@ -267,7 +267,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                             // the duplicate's key and language key.
                             myVerzD = new ALTextverz();
                             myVerzD.PTextNrKey = w.PTextNrKey;
-                            myVerzD.PSpracheKey = 1;
+                            myVerzD.PSpracheKey = (int)Sprache.Deutsch;
                         }
                         myVerzD.PTextInh = tbDeutsch.Text;
 
@@ -284,13 +284,13 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                 {
                     foreach (ALTextverz w in textVerz)
                     {
-                        ALTextverz myVerzF = ALTextverzBase.GetById(null, this.PUserInfo.PMandant, w.PTextNrKey, 3, this.PUserInfo.PModul); //französisch
+                        ALTextverz myVerzF = ALTextverzBase.GetById(null, this.PUserInfo.PMandant, w.PTextNrKey, (int)Sprache.Franzoesisch, this.PUserInfo.PModul); //französisch
 
                         if (myVerzF == null)
                         {
                             myVerzF = new ALTextverz();
                             myVerzF.PTextNrKey = w.PTextNrKey;
-                            myVerzF.PSpracheKey = 3;
+                            myVerzF.PSpracheKey = (int)Sprache.Franzoesisch;
                         }
                         myVerzF.PTextInh = tbFranz.Text;
 
@@ -305,13 +305,13 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                 {
                     foreach (ALTextverz w in textVerz)
                     {
-                        ALTextverz myVerzI = ALTextverzBase.GetById(null, this.PUserInfo.PMandant, w.PTextNrKey, 2, this.PUserInfo.PModul); //italienisch
+                        ALTextverz myVerzI = ALTextverzBase.GetById(null, this.PUserInfo.PMandant, w.PTextNrKey, (int)Sprache.Italienisch, this.PUserInfo.PModul); //italienisch
 
                         if (myVerzI == null)
                         {
                             myVerzI = new ALTextverz();
                             myVerzI.PTextNrKey = w.PTextNrKey;
-                            myVerzI.PSpracheKey = 2;
+                            myVerzI.PSpracheKey = (int)Sprache.Italienisch;
                         }
                         myVerzI.PTextInh = tbItal.Text;
 
