@@ -395,8 +395,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 					try
 					{
 						DataRow dr = t.Rows[0];
-						string labelStd = dr[pColName].ToString();
-						return labelStd;
+						return dr[pColName].ToString();
 					}
 					catch
 					{

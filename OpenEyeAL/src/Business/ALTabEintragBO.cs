@@ -198,13 +198,13 @@ namespace Ch.Norrolix.OpenEyeAL.Business
                     {
                         // Triggers are switched off while the numbers are rewritten, so trigger
                         // logic does not run on this bulk update.
-                        int cntAffectedRowsDisable = ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " DISABLE TRIGGER ALL");
+                        ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " DISABLE TRIGGER ALL");
                     }
                     // ... then update all data
                     foreach (DomaenenRepairEntity de in repair.GetForTabVerz(this.tabEintrChange.pTabVerz))
                     {
                         string cmd = "Update " + de.PTable + " SET " + de.PField + "=" + this.tabEintrChange.PNewTabEintrNr + " WHERE Mandant=" + LoginUser.PUserInfo.PMandant + " AND " + de.PField + "=" + this.tabEintrChange.POldTabEintrNr;
-                        int cntAffectedRows = ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, cmd);
+                        ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, cmd);
                     }
                 }
                 catch (Exception ex)
@@ -221,7 +221,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
                         // This runs even after a failure, and only for tables collected above. If
                         // the failure happened partway through disabling, some of these tables may
                         // not have been disabled.
-                        int cntAffectedRowsEnable = ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " ENABLE TRIGGER ALL");
+                        ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " ENABLE TRIGGER ALL");
                     }
                 }
                 if (exFinal != null)
@@ -318,7 +318,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 				{
 					foreach (string table in tables)
 					{
-						int cntAffectedRowsDisable = ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " DISABLE TRIGGER ALL");
+						ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " DISABLE TRIGGER ALL");
 					}
 					// ... then update all data
 					foreach (DomaenenRepairEntity de in repair.GetForTabVerz(this.PALTabEintrag.PTabVerzNr))
@@ -326,7 +326,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 						// References to the deleted entry are set to -1 for the logged-in client
 						// only. Records of other clients are left unchanged.
 						string cmd = "Update " + de.PTable + " SET " + de.PField + "=-1 WHERE Mandant=" + LoginUser.PUserInfo.PMandant + " AND " + de.PField + "=" + this.PALTabEintrag.PTabEintrNrKey;
-						int cntAffectedRows = ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, cmd);
+						ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, cmd);
 					}
 				}
 				catch (Exception ex)
@@ -338,7 +338,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 					// ... finally: enable all triggers again
 					foreach (string table in tables)
 					{
-						int cntAffectedRowsEnable = ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " ENABLE TRIGGER ALL");
+						ALCommandExecutorBase.ExecuteSqlCommand(this.PHandler, "ALTER TABLE " + table + " ENABLE TRIGGER ALL");
 					}
 				}
 				if (exFinal != null)

@@ -87,11 +87,9 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
         public static string GetChildObjText(string pMainControlName,
                                              string pControlName)
         {
-            string retVal;
             try
             {
-                retVal = ALChildObjBez.GetChildObjBezText(pMainControlName, pControlName, LoginUser.PUserInfo.PSprache);
-                return retVal;
+                return ALChildObjBez.GetChildObjBezText(pMainControlName, pControlName, LoginUser.PUserInfo.PSprache);
             }
             catch (Exception ex)
             {

@@ -77,8 +77,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
     public static int ModalDialog(Control pOwner, int pTabVerzNr, int pTabEintrNr)
     {
       ALTabAbhaengigkeitDialog lDialog = new ALTabAbhaengigkeitDialog(pTabVerzNr, pTabEintrNr);
-      int ret = lDialog.ShowDialog(pOwner) == System.Windows.Forms.DialogResult.OK ? 1 : 0;
-      return ret;
+      return lDialog.ShowDialog(pOwner) == System.Windows.Forms.DialogResult.OK ? 1 : 0;
     }
     #endregion public members
 
