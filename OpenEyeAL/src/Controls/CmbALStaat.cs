@@ -132,18 +132,18 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
         }
         private void KeineAuswahl(int pKey)
         {
-            ALStaat knini = new ALStaat();
-            knini.PStaatcdKey = pKey;
-            knini.PStaatbez = ResourceManagerIG.GetString("AL_KeineAuswahl"); 
-            this.listStaat.Insert(0, knini);
+            ALStaat leerEintrag = new ALStaat();
+            leerEintrag.PStaatcdKey = pKey;
+            leerEintrag.PStaatbez = ResourceManagerIG.GetString("AL_KeineAuswahl"); 
+            this.listStaat.Insert(0, leerEintrag);
         }
 
         private void KeinWert()
         {
-            ALStaat knini = new ALStaat();
-            knini.PStaatcdKey = 0;
-            knini.PStaatbez = ResourceManagerIG.GetString("AL_KeinWert"); 
-            this.listStaat.Insert(this.listStaat.Count, knini);
+            ALStaat leerEintrag = new ALStaat();
+            leerEintrag.PStaatcdKey = 0;
+            leerEintrag.PStaatbez = ResourceManagerIG.GetString("AL_KeinWert"); 
+            this.listStaat.Insert(this.listStaat.Count, leerEintrag);
         }
 
         private void CmbALStaat_DropDown(object sender, EventArgs e)
