@@ -39,13 +39,13 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 				if (!sprache)
 					AssertTrue(!sprache, new ErrorMessage(PALFachBereich, "PBezeichnungNr", ResourceManagerIG.GetString("IC_EingabeZwingend")));
 			}
-			bool gip = false;
-			foreach (ALFachBereichMitarbeiterBez objGip in GetSubObjects(typeof(ALFachBereichMitarbeiterBez)))
+			bool hatMitarbeiterBez = false;
+			foreach (ALFachBereichMitarbeiterBez mitarbeiterBez in GetSubObjects(typeof(ALFachBereichMitarbeiterBez)))
 			{
-				gip = true;
+				hatMitarbeiterBez = true;
 			}
-			if (!gip)
-				AssertTrue(!gip, new ErrorMessage(PALFachBereich, "GibtEsNicht", ResourceManagerIG.GetString("IC_EingabeZwingend")));
+			if (!hatMitarbeiterBez)
+				AssertTrue(!hatMitarbeiterBez, new ErrorMessage(PALFachBereich, "GibtEsNicht", ResourceManagerIG.GetString("IC_EingabeZwingend")));
         }
 
 		protected override void DoDeleteValidation()
@@ -93,17 +93,17 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 			// set when the children are linked.
 			PALFachBereich.Save(PHandler);
 
-			int gipNr = -1;
-			foreach (ALFachBereichMitarbeiterBez objGip in GetSubObjects(typeof(ALFachBereichMitarbeiterBez)))
+			int mitarbeiterBezNr = -1;
+			foreach (ALFachBereichMitarbeiterBez mitarbeiterBez in GetSubObjects(typeof(ALFachBereichMitarbeiterBez)))
 			{
-				if (objGip.PIsNew) 
+				if (mitarbeiterBez.PIsNew) 
 				{
-					gipNr = ALNummerator.GetNextNr(new ALColName.ALFachBereichMitarbeiterBez()._TableName);
-					objGip.PFachBereichMitarbeiterBezNrKey = gipNr;
-					objGip.disableNumerator = true;
+					mitarbeiterBezNr = ALNummerator.GetNextNr(new ALColName.ALFachBereichMitarbeiterBez()._TableName);
+					mitarbeiterBez.PFachBereichMitarbeiterBezNrKey = mitarbeiterBezNr;
+					mitarbeiterBez.disableNumerator = true;
 				}
-				objGip.PFachBereichNr = PALFachBereich.PFachBereichNrKey;
-				objGip.Save(PHandler);
+				mitarbeiterBez.PFachBereichNr = PALFachBereich.PFachBereichNrKey;
+				mitarbeiterBez.Save(PHandler);
 			}
 		}
 
@@ -115,10 +115,10 @@ namespace Ch.Norrolix.OpenEyeAL.Business
 				txt.PIsToDelete = true;
 				txt.Save(PHandler);
 			}
-			foreach (ALFachBereichMitarbeiterBez objGip in GetSubObjects(typeof(ALFachBereichMitarbeiterBez)))
+			foreach (ALFachBereichMitarbeiterBez mitarbeiterBez in GetSubObjects(typeof(ALFachBereichMitarbeiterBez)))
 			{
-				objGip.PIsToDelete = true;
-				objGip.Save(PHandler);
+				mitarbeiterBez.PIsToDelete = true;
+				mitarbeiterBez.Save(PHandler);
 			}
 			
 			PALFachBereich.Save(PHandler); 
