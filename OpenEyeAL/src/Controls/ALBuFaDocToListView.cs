@@ -43,17 +43,17 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                         // SetLableTable already listed the matching one.
                         if (BF.Name != "LabelTable" && BF.Name != "LableTable")
                         {
-                            ListViewItem dEntry11 = new ListViewItem(BF.Name);
-                            dEntry11.BackColor = SystemColors.Info;
-                            dEntry11.Font = new Font("Tahoma", 8, FontStyle.Bold);
-                            this.Items.Add(dEntry11);
+                            ListViewItem tableItem = new ListViewItem(BF.Name);
+                            tableItem.BackColor = SystemColors.Info;
+                            tableItem.Font = new Font("Tahoma", 8, FontStyle.Bold);
+                            this.Items.Add(tableItem);
                             
                             foreach (XmlNode Inhalte in BF.ChildNodes)
                             {
-                                ListViewItem dEntry1 = new ListViewItem(Inhalte.Name);
-                                dEntry1.SubItems.Add(getBezeichnung(Inhalte.Name));                                
-                                dEntry1.SubItems.Add(Inhalte.InnerText);
-                                Items.Add(dEntry1);
+                                ListViewItem fieldItem = new ListViewItem(Inhalte.Name);
+                                fieldItem.SubItems.Add(getBezeichnung(Inhalte.Name));                                
+                                fieldItem.SubItems.Add(Inhalte.InnerText);
+                                Items.Add(fieldItem);
                             }
                         }
                     }
@@ -71,9 +71,9 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                 {
                     if (dr.Name == "LabelTable" || dr.Name == "LableTable")
                     {                        
-                        ListViewItem dEntry11 = new ListViewItem(dr.Name);
-                        dEntry11.BackColor = SystemColors.Info;
-                        dEntry11.Font = new Font("Tahoma", 8, FontStyle.Bold);
+                        ListViewItem tableItem = new ListViewItem(dr.Name);
+                        tableItem.BackColor = SystemColors.Info;
+                        tableItem.Font = new Font("Tahoma", 8, FontStyle.Bold);
 
                         foreach (XmlNode Lable in dr.ChildNodes)
                         {
@@ -87,7 +87,7 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                             {
                                 i = Convert.ToInt32(Lable.InnerText);
                                 res = dr;
-                                Items.Add(dEntry11);
+                                Items.Add(tableItem);
 
                             }
                             else
@@ -96,9 +96,9 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                                 // those after it become rows.
                                 if (i > 0)
                                 {
-                                    ListViewItem dEntry1 = new ListViewItem(Lable.Name);
-                                    dEntry1.SubItems.Add(Lable.InnerText);
-                                    Items.Add(dEntry1);
+                                    ListViewItem fieldItem = new ListViewItem(Lable.Name);
+                                    fieldItem.SubItems.Add(Lable.InnerText);
+                                    Items.Add(fieldItem);
                                 }
                             }
                         }    
