@@ -230,7 +230,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
 			}
 			if (pObjArt == ObjektArten.Dossier){
 				if (this.dataInterface.ContainsKey(ObjectTyp.CPDDossier)) {
-					PDKeyVersion dos = (PDKeyVersion)this.dataInterface.GetLastPDKeyVersion(ObjectTyp.CPDDossier);
+					PDKeyVersion dos = this.dataInterface.GetLastPDKeyVersion(ObjectTyp.CPDDossier);
 					this.objektID = dos.PObjNummer;
 					this.objVersionID = dos.PObjZustNr;
 					return true;
@@ -239,7 +239,7 @@ namespace Ch.Norrolix.OpenEyeAL.Business {
 			}
 			if (pObjArt == ObjektArten.PDObjekt) {
 				if (this.dataInterface.ContainsKey(objTyp)) {
-					PDKeyVersion obj = (PDKeyVersion)this.dataInterface.GetLastPDKeyVersion(objTyp);
+					PDKeyVersion obj = this.dataInterface.GetLastPDKeyVersion(objTyp);
 					this.objektID = obj.PObjNummer;
 					this.objVersionID = obj.PObjZustNr;
 					return true;

@@ -66,7 +66,7 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
             // A number of 0 or less loads no function, so only the two blank entries are shown.
             if (pFunkNr > 0)
             {
-                ALFunktion funk = ALFunktionBase.GetById((DataBaseHandler)null, pFunkNr, new string[0]);
+                ALFunktion funk = ALFunktionBase.GetById(null, pFunkNr, new string[0]);
                 if (funk != null)
                 {
                     list.Add(funk);

@@ -59,7 +59,7 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
             // With several matches for one code the first one is selected.
             if (this.postleitzahlSet.PCount > 0)
             {
-                ALPostleitzahl ort = (ALPostleitzahl)(this.postleitzahlSet.GetEntity(0));
+                ALPostleitzahl ort = this.postleitzahlSet.GetEntity(0);
                 this.Value = ort.PPostleitzahlKey1;
             }
             else
