@@ -134,19 +134,19 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
                 // wenn nicht aus der liste, ueberpruefung ob direkt eingetragen wurde
                 if (selected == null)
                 { 
-                    ArrayList aktenDeckelList = new ArrayList();
+                    ArrayList strassenList = new ArrayList();
                     ALStrasseCheck check = new ALStrasseCheck("", (string)Value);
-                    foreach (ALStrassenverzeichnis aktenDeckel in allList)
+                    foreach (ALStrassenverzeichnis strasse in allList)
                     {
-                        if (check.PStrOhneHnr.Equals(aktenDeckel.PStrassenname1) || check.PStrOhneHnr.Equals(aktenDeckel.PStrassenname2))
+                        if (check.PStrOhneHnr.Equals(strasse.PStrassenname1) || check.PStrOhneHnr.Equals(strasse.PStrassenname2))
                         {
-                            aktenDeckelList.Add(aktenDeckel);
+                            strassenList.Add(strasse);
                         }
                     }
 
-                    if (aktenDeckelList.Count == 1)
+                    if (strassenList.Count == 1)
                     {
-                        selected = (ALStrassenverzeichnis)aktenDeckelList[0];
+                        selected = (ALStrassenverzeichnis)strassenList[0];
                     }
                 }
 
