@@ -80,12 +80,12 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
 			// Only a positive number is looked up; otherwise the list is bound empty.
 			if (pWhereZusatzNrInt > 0)
 			{
-				ALWhereZusatz boTabVerzeichnis = 
+				ALWhereZusatz whereZusatz = 
 					ALWhereZusatzBase.GetById(null, pWhereZusatzNrInt);
 
-				if (boTabVerzeichnis != null)
+				if (whereZusatz != null)
 				{
-					list.Add(boTabVerzeichnis);
+					list.Add(whereZusatz);
 				}
 				else
 				{
