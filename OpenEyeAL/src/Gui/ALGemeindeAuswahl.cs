@@ -193,7 +193,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                         // and leave found false.
                         foreach (ALGemeinden g in sGem)
                         {
-                            if (g.PStatus == 1)
+                            if (g.PStatus == (int)Constants.ObjectStatus.eAktiv)
                             {
                                 gem = g;
                                 found = true;
@@ -210,7 +210,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                         sGem = ALGemeindenBase.QueryPlz(null, paPlz);
                         foreach (ALGemeinden g in sGem)
                         {
-                            if (g.PStatus == 1)
+                            if (g.PStatus == (int)Constants.ObjectStatus.eAktiv)
                             {
                                 found = true;
                                 gem = g;
@@ -511,7 +511,7 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
                     var a = (ALGemeinden) e.Row.DataRow;
                     // Inactive municipalities (PStatus 0) are drawn gray but can still be
                     // selected.
-                    if (a.PStatus == 0)
+                    if (a.PStatus == (int)Constants.ObjectStatus.eInaktiv)
                     {
                         e.Row.RowStyle = fsGray;
                     }
