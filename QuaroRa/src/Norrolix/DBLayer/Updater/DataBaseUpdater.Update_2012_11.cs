@@ -21,8 +21,8 @@ namespace Ch.Norrolix.DBLayer.Updater
 		private void Update_2012_11()
 		{
 			// The PEP tables belong to the database behind PECDataBaseHandler; every step after
-			// this except the one at 174 uses PALDataBaseHandler. The key text here differs from
-			// the one at 174 only in its date, so the two are checked independently.
+			// this except the PEP step of 26.11.2012 uses PALDataBaseHandler. The key text here differs
+			// from that step's only in its date, so the two are checked independently.
 			if (CheckUpdateToDo(base.PECDataBaseHandler, "Neue Felder/Tabelle PEP 16.06.2012", "Neue Felder/Tabelle für das Modul Personaleinsatzplanung", false, false))
 			{
 				try
