@@ -230,7 +230,7 @@ namespace Ch.Norrolix.DBLayer
             {
                 foreach (DataRow dr in dt.Rows)
                 {
-                    Entity e = (Entity)entities[dr];
+                    Entity e = entities[dr];
                     foreach (Entity.ColumnInfo ci in virtucalValues)
                     {
                         DataHelper.SetDataRowValue(dr, ci.PPropertyName, ci.PGetPropertyInfo.GetValue(e, null), false);
@@ -1282,7 +1282,7 @@ namespace Ch.Norrolix.DBLayer
             }
             else if (PTable.Rows.Count > pIndex)
             {
-                return ((DataRow)PTable.Rows[pIndex]);
+                return PTable.Rows[pIndex];
             }
             else
             {

@@ -816,13 +816,13 @@ namespace Ch.Norrolix.DBLayer
             Entity ent = null;
             if (entities.ContainsKey(pKey.ToLower()))
             {
-                ent = (Entity)entities[pKey.ToLower()];
+                ent = entities[pKey.ToLower()];
                 if (ent != null)
                 {
                     ent.LastCacheAccess = DateTime.Now;
                     // Outside EntityCache callers get a clone, so edits to the returned entity do
                     // not reach the cached one. EntityCache hands out the shared instance.
-                    if (cacheType != IGCacheTyp.EntityCache) ent = (Entity)ent.Clone();
+                    if (cacheType != IGCacheTyp.EntityCache) ent = ent.Clone();
                 }
                 cachedCount++;
             }
@@ -1092,7 +1092,7 @@ namespace Ch.Norrolix.DBLayer
                                     {
                                         if (this.IsReturnOne(pReturnOne) == true)
                                         {
-                                            Entity tmpEntity = (Entity)entities[key.ToLower()];
+                                            Entity tmpEntity = entities[key.ToLower()];
                                             // Only ReturnOne lookups check each member against the
                                             // database; plain EntityCache lists trust what is
                                             // stored.
@@ -1102,7 +1102,7 @@ namespace Ch.Norrolix.DBLayer
                                                 return null;
                                             }
                                         }
-                                        entiesForSelction.Add((Entity)entities[key.ToLower()]);
+                                        entiesForSelction.Add(entities[key.ToLower()]);
                                     }
                                     else
                                     {
@@ -1220,7 +1220,7 @@ namespace Ch.Norrolix.DBLayer
                     LoggerIG.EndPerformance(entityType, "FillDataSet PCount: {0}", new object[] { set.PCount });
                 }
             }
-            return (EntitySet)set;
+            return set;
         }
         /// <summary>
         /// Verwirft alle cachenden Daten
@@ -1373,7 +1373,7 @@ namespace Ch.Norrolix.DBLayer
 			if (cacheType != IGCacheTyp.SmartCache && cacheType != IGCacheTyp.TimeCache) { return; }
 			if (entities.ContainsKey(pKey.ToLower())) //Perfomance  //bei allen get´s
 			{
-				Entity entity=(Entity)entities[pKey.ToLower()];
+				Entity entity=entities[pKey.ToLower()];
 				if (entity!=null)
 				{
 					// TimeCache never asks the database. An entity older than three seconds since

@@ -1836,7 +1836,7 @@ namespace Ch.Norrolix.DBLayer.Updater
                     foreach (CommonLib.DataRowReader item in resSprac)
                     {
                         Services.SpracheInfo sprac = new Services.SpracheInfo();
-                        sprac.PSpracheID = item.GetInt16("SPRACHE",(short) - 1);
+                        sprac.PSpracheID = item.GetInt16("SPRACHE",-1);
                         retList.Add(sprac);
                     }
                 }
