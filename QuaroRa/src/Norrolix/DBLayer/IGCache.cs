@@ -760,9 +760,9 @@ namespace Ch.Norrolix.DBLayer
             try
             {
                 if (PCacheOff == true) { return pEntity; }
-                // Entities with a non-zero PProtectReason are never cached; the caller gets the
+                // Entities with a PProtectReason other than None are never cached; the caller gets the
                 // same instance back.
-                if (pEntity != null && (int)pEntity.PProtectReason != 0) { return pEntity; }
+                if (pEntity != null && pEntity.PProtectReason != Entity.ProtectReason.None) { return pEntity; }
 
                 lock (entities)
                 {
