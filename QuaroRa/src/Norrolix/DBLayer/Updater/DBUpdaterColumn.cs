@@ -1331,7 +1331,7 @@ namespace Ch.Norrolix.DBLayer.Updater
             string lSql = "";
             if (PHandler.PIsMSSql)
             {
-                lSql = lSql = string.Format("ALTER TABLE {0}{1} ALTER COLUMN {2}",
+                lSql = string.Format("ALTER TABLE {0}{1} ALTER COLUMN {2}",
                                             GetDBO(),
                                             PTableName,
                                             GetColumnDefinition());
@@ -1367,7 +1367,7 @@ namespace Ch.Norrolix.DBLayer.Updater
             if (PHandler.PIsMSSql)
             {
                 DropDepends();
-                lSql = lSql = string.Format("ALTER TABLE {0}{1} ALTER COLUMN {2}",
+                lSql = string.Format("ALTER TABLE {0}{1} ALTER COLUMN {2}",
                                             GetDBO(),
                                             PTableName,
                                             GetColumnDefinition());
