@@ -86,19 +86,16 @@ namespace Ch.Norrolix.DBLayer
         {
             // The hard cast throws InvalidCastException on any element that is not a
             // BindableEntity; a null element stays null.
-            List<BindableEntity> newList = pEntities.ConvertAll<BindableEntity>(delegate(Entity item) { return (BindableEntity)item; });
-            return newList;
+            return pEntities.ConvertAll<BindableEntity>(delegate(Entity item) { return (BindableEntity)item; });
         }
 
         public new virtual List<BindableEntity> GetRelatedFor(string pGroupKey)
         {
-            List<BindableEntity> newList = base.GetRelatedFor(pGroupKey).ConvertAll<BindableEntity>(delegate(Entity item) { return (BindableEntity)item; });
-            return newList;
+            return base.GetRelatedFor(pGroupKey).ConvertAll<BindableEntity>(delegate(Entity item) { return (BindableEntity)item; });
         }
         public new virtual List<BindableEntity> GetRelatedFor(Entity pEntity, params string[] pPropertyNames)
         {
-            List<BindableEntity> newList = base.GetRelatedFor(pEntity, pPropertyNames).ConvertAll<BindableEntity>(delegate(Entity item) { return (BindableEntity)item; });
-            return newList;
+            return base.GetRelatedFor(pEntity, pPropertyNames).ConvertAll<BindableEntity>(delegate(Entity item) { return (BindableEntity)item; });
         }
     }
 }

@@ -786,8 +786,7 @@ namespace Ch.Norrolix.DBLayer
             }
             else
             {
-                ArrayList myColNameInfo = new ArrayList(pColumnNameList);
-                return myColNameInfo;
+                return new ArrayList(pColumnNameList);
             }
         }
 

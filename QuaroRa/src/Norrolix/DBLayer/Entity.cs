@@ -2622,8 +2622,7 @@ namespace Ch.Norrolix.DBLayer
         protected ArrayList GetColumnNameList(string[] pColumnNameList)
         {
             if (pColumnNameList == null) return null;
-            ArrayList arrayl = new ArrayList(pColumnNameList);
-            return arrayl;
+            return new ArrayList(pColumnNameList);
         }
 
         public bool IsWishedColumn(string pColumnName, string[] pColumnNameList)
@@ -2759,8 +2758,7 @@ namespace Ch.Norrolix.DBLayer
         public static EntitySet Deserialize(Stream stream)
         {
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            EntitySet result = Deserialize(stream, formatter);
-            return result;
+            return Deserialize(stream, formatter);
 
         }
 
@@ -2774,8 +2772,7 @@ namespace Ch.Norrolix.DBLayer
 
         public static EntitySet Deserialize(Stream stream, System.Runtime.Serialization.IFormatter formatter)
         {
-            EntitySet des = (EntitySet)formatter.Deserialize(stream);
-            return des;
+            return (EntitySet)formatter.Deserialize(stream);
         }
 
         #endregion

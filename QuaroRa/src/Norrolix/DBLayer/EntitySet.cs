@@ -113,8 +113,7 @@ namespace Ch.Norrolix.DBLayer
         {
             get
             {
-                Entity.TableInfo result = PTemplate.PTableInfo;
-                return result;
+                return PTemplate.PTableInfo;
             }
         }
 
@@ -1878,8 +1877,7 @@ namespace Ch.Norrolix.DBLayer
         public static string GetInString(List<Entity> pEntities, string pPropertyName, string pEnvelope)
         {
             List<string> lst = GetInList(pEntities, pPropertyName, pEnvelope);
-            string back = StringHandler.ArrayListToString(new ArrayList(lst), ",");
-            return back;
+            return StringHandler.ArrayListToString(new ArrayList(lst), ",");
         }
 
         /// <summary>
@@ -1929,8 +1927,7 @@ namespace Ch.Norrolix.DBLayer
                 key.Append(ci.GetPropertyValue(pEntity));
                 key.Append("_");
             }
-            String t = key.ToString().TrimEnd(new char[] { '_' });
-            return t;
+            return key.ToString().TrimEnd(new char[] { '_' });
         }
 
         /// <summary>

@@ -550,8 +550,7 @@ namespace Ch.Norrolix.DBLayer
                         DataSet mySet = datasets[pKey.ToLower()];
                         if (mySet != null && mySet.Tables.Count > 0)
                         {
-                            int res = mySet.Tables[0].Rows.Count;
-                            return res;
+                            return mySet.Tables[0].Rows.Count;
                         }
                     }
                     break;

@@ -325,8 +325,7 @@ namespace Ch.Norrolix.DBLayer
 			// No null check: an unregistered entity type throws NullReferenceException here, while
 			// the set methods below return null or do nothing.
 			IGCache cache = GetCache(pEntityType);
-			Entity entity = cache.GetEntity(pKey, true);
-			return entity;
+			return cache.GetEntity(pKey, true);
 		}
 
     public DataSet GetSetFromCache(Type pEntityType, string pKeys)

@@ -224,8 +224,7 @@ namespace Ch.Norrolix.DBLayer
 			// é to e, so both sides of a comparison can be normalised the same way. Only
 			// lower-case letters are mapped.
 			string sql = "replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace(replace({0},'ä','ae'),'ö','oe'),'ü', 'ue'),'à','a'),'â','a'),'æ','a'),'ç','c'),'è','e'),'é','e'),'ê','e'),'ë','e'),'î','i'),'ï','i'),'ô','o'),'œ', 'o'),'ù','u'),'û','u'),'ÿ','y')";
-			string result = string.Format(sql, pColumnName);
-			return result;
+			return string.Format(sql, pColumnName);
 		}
 
 		protected static string CreateAndOr(string pFieldName, List<string> pValueList, string pOperator, string pAndOr)

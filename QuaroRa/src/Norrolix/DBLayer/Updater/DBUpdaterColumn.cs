@@ -88,8 +88,7 @@ namespace Ch.Norrolix.DBLayer.Updater
         /// </summary>
         internal DBUpdaterColumn Clone()
         {
-            DBUpdaterColumn lColumn = new DBUpdaterColumn(PName, PSqlType, PLength, PScale, PAllowNull);
-            return lColumn;
+            return new DBUpdaterColumn(PName, PSqlType, PLength, PScale, PAllowNull);
         }
 
         /// <summary>

@@ -45,21 +45,18 @@ namespace Ch.Norrolix.DBLayer.Updater
 		public static FileInfo SqlSchemaFile( string pProjectPrefix)
 		{
 			string aFolder = ConfigurationBase.PInstance.PUpdaterFolder.FullName;
-			FileInfo aRes = new FileInfo(Path.Combine(aFolder, pProjectPrefix + "_DBSchema.xml"));
-			return aRes;
+			return new FileInfo(Path.Combine(aFolder, pProjectPrefix + "_DBSchema.xml"));
 		}
 		public static FileInfo OracleSchemaFile( string pProjectPrefix)
 		{
 			string aFolder = ConfigurationBase.PInstance.PUpdaterFolder.FullName;
 			aFolder = Path.Combine(aFolder, "Oracle");
-			FileInfo aRes = new FileInfo(Path.Combine(aFolder, pProjectPrefix + "_OracleCode.xml"));
-			return aRes;
+			return new FileInfo(Path.Combine(aFolder, pProjectPrefix + "_OracleCode.xml"));
 		}
 		public static FileInfo UpdaterInfoFile()
 		{
 			string aFolder = ConfigurationBase.PInstance.PUpdaterFolder.FullName;
-			FileInfo aRes = new FileInfo(Path.Combine(aFolder, "UpdaterInfo.xml"));
-			return aRes;
+			return new FileInfo(Path.Combine(aFolder, "UpdaterInfo.xml"));
 		}
 		public static DataTable UpdaterInfoTable()
 		{

@@ -42,8 +42,7 @@ namespace Ch.Norrolix.DBLayer.Updater
             {
                 get
                 {
-                    GridEXColumn col = GridEXColumnHelper.GetGridExColumn("PDate", "ImportDate", false);
-                    return col;
+                    return GridEXColumnHelper.GetGridExColumn("PDate", "ImportDate", false);
                 }
             }
             public GridEXColumn PColImporterName

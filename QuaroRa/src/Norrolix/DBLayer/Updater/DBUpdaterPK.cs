@@ -106,8 +106,7 @@ namespace Ch.Norrolix.DBLayer.Updater
         sb.AppendFormat( "{0}, ", col.PColName);
       }
       // For example the columns A and B give "A, B".
-      string r = sb.ToString().Trim().TrimEnd(',').Trim();
-      return r;
+      return sb.ToString().Trim().TrimEnd(',').Trim();
     }
 
     internal override DBUpdaterStatus Drop()

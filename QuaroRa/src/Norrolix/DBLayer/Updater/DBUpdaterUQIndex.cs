@@ -108,8 +108,7 @@ namespace Ch.Norrolix.DBLayer.Updater {
 			}
 			// Produces a plain comma list, e.g. " A, B," becomes "A, B", usable both in GROUP BY
 			// and in the log message.
-			string Key = SB.ToString().Trim().Trim(',').Trim();
-			return Key;
+			return SB.ToString().Trim().Trim(',').Trim();
 		}
 
 
