@@ -101,7 +101,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 					{
 						// The display text differs from the object number here. The later objects
 						// use the number as their text.
-						this.InsertObjVerz("Scanning Modul", _ObjNrScan, 1000, 0, 0, 1, 0, "", 1, 0, 7726, "", _AktModul.PModulID);
+						this.InsertObjVerz("Scanning Modul", _ObjNrScan, 1000, 0, 0, 1, 0, "", 1, 0, (int)DBUpdaterEnum.TutorisFensterGruppe.Extras, "", _AktModul.PModulID);
 					}
 					// Permissions are granted for each client and module pair. For example, 3
 					// clients and 4 modules give 12 calls for this object. With no clients or no
@@ -118,7 +118,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 					{
 						// These arguments match the scanning object above except for 1001 in place
 						// of 1000.
-						this.InsertObjVerz(_ObjNrScan, _ObjNrScan, 1001, 0, 0, 1, 0, "", 1, 0, 7726, "", _AktModul.PModulID);
+						this.InsertObjVerz(_ObjNrScan, _ObjNrScan, 1001, 0, 0, 1, 0, "", 1, 0, (int)DBUpdaterEnum.TutorisFensterGruppe.Extras, "", _AktModul.PModulID);
 					}
 					foreach (MandantInfo _AktMand in base.PMandantenAll)
 					{
@@ -149,7 +149,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 					foreach (ModulInfo _AktModul in base.PModuleAll)
 					{
 						// The arguments match the first scanning object, including 1000.
-						this.InsertObjVerz(_ObjNr, _ObjNr, 1000, 0, 0, 1, 0, "", 1, 0, 7726, "", _AktModul.PModulID);
+						this.InsertObjVerz(_ObjNr, _ObjNr, 1000, 0, 0, 1, 0, "", 1, 0, (int)DBUpdaterEnum.TutorisFensterGruppe.Extras, "", _AktModul.PModulID);
 					}
 					foreach (MandantInfo _AktMand in base.PMandantenAll)
 					{

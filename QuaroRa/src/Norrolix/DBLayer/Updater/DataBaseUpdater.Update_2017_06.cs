@@ -249,7 +249,7 @@ namespace Ch.Norrolix.DBLayer.Updater
                     // modules InsertBerechtigungAlleFunktionen runs 12 times.
                     foreach (ModulInfo m in PModuleAll)
                     {
-                        InsertObjVerz("frmZHQA2018Import", IALBerAction.frmZHQA2018Import.ToString(), 0, 0, 0, 0, 0, "", 1, 0, 7725, "", m.PModulID);
+                        InsertObjVerz("frmZHQA2018Import", IALBerAction.frmZHQA2018Import.ToString(), 0, 0, 0, 0, 0, "", 1, 0, (int)DBUpdaterEnum.TutorisFensterGruppe.Asyl_Flüchtling, "", m.PModulID);
                     }
                     foreach (MandantInfo Mandant in PMandantenAll)
                     {
