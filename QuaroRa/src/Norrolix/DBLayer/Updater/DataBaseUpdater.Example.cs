@@ -127,13 +127,13 @@ namespace Ch.Norrolix.DBLayer.Updater
 					try
 					{
 						PALDataBaseHandler.BeginTransaction();
-						DBUpdaterTable PartnerTabl = FindTable(PALDataBaseHandler, "STAAT");
+						DBUpdaterTable StaatTabl = FindTable(PALDataBaseHandler, "STAAT");
 						// The rename runs only while STAATBEZ_Neu is missing, so a repeated run
 						// does not try to rename again.
-						if (!PartnerTabl.FindColumn("STAATBEZ_Neu").Exists())
+						if (!StaatTabl.FindColumn("STAATBEZ_Neu").Exists())
 						{
-							PartnerTabl.RenamedColumn("STAATBEZ_Neu", "STAATBEZ", true);
-							PartnerTabl.CheckSchema(true);
+							StaatTabl.RenamedColumn("STAATBEZ_Neu", "STAATBEZ", true);
+							StaatTabl.CheckSchema(true);
 						}
 						PALDataBaseHandler.Commit();
 					}
