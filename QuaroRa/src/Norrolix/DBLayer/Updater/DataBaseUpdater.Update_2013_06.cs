@@ -204,12 +204,12 @@ namespace Ch.Norrolix.DBLayer.Updater
 
 
                     Ch.QuaroRa.PDColName.PDAsProjekt xObjects7 = new Ch.QuaroRa.PDColName.PDAsProjekt();
-                    DBUpdaterTable AsProjektEinsatzTable = FindTable(this.PALDataBaseHandler, xObjects7._TableName);
-                    AsProjektEinsatzTable.CheckSchema();
+                    DBUpdaterTable AsProjektTable = FindTable(this.PALDataBaseHandler, xObjects7._TableName);
+                    AsProjektTable.CheckSchema();
 
                     Ch.QuaroRa.PDColName.PDAsProjektEinsatz xObjects8 = new Ch.QuaroRa.PDColName.PDAsProjektEinsatz();
-                    DBUpdaterTable AsProjektEinsatzTable8 = FindTable(this.PALDataBaseHandler, xObjects8._TableName);
-                    AsProjektEinsatzTable8.CheckSchema();
+                    DBUpdaterTable AsProjektEinsatzTable = FindTable(this.PALDataBaseHandler, xObjects8._TableName);
+                    AsProjektEinsatzTable.CheckSchema();
 
                     Ch.QuaroRa.PDColName.PDAsbhBudget xObjects9 = new Ch.QuaroRa.PDColName.PDAsbhBudget();
                     DBUpdaterTable AsbhBudgetTable = FindTable(this.PALDataBaseHandler, xObjects9._TableName);
