@@ -394,10 +394,9 @@ namespace Ch.Norrolix.DBLayer
             }
             set
             {
-                bool twie = true;
                 if (value == false) cacheState = IGCacheState.On;
                 else
-                    if (value == twie) cacheState = IGCacheState.Off;
+                    if (value == true) cacheState = IGCacheState.Off;
 
                 // Type None keeps the cache off whatever value is assigned.
                 if (cacheType == IGCacheTyp.None) { cacheState = IGCacheState.Off; }
