@@ -427,8 +427,7 @@ namespace Ch.QuaroRa
         {
             // Cleared before loading, so type names that failed earlier are searched again.
             notExistingTypes.Clear();
-            Assembly assemb = LoadAssemblyFromInternal(GetAssemblyPath(pAssemblyNameFromConfig));
-            return assemb;
+            return LoadAssemblyFromInternal(GetAssemblyPath(pAssemblyNameFromConfig));
         }
 
         /// <summary> Load Assembly somit by path - internal used</summary>
@@ -456,8 +455,7 @@ namespace Ch.QuaroRa
         public Assembly LoadAssembly(FileInfo pFile)
         {
             notExistingTypes.Clear();
-            Assembly assemb = LoadAssemblyFromInternal(pFile.FullName);
-            return assemb;
+            return LoadAssemblyFromInternal(pFile.FullName);
         }
 
         /// <summary>

@@ -324,8 +324,7 @@ namespace Ch.QuaroRa
         {
             get
             {
-                bool isSingleDB = IsTrueValue(GetFromConfig(AppKeys.UseSingleDB));
-                return isSingleDB;
+                return IsTrueValue(GetFromConfig(AppKeys.UseSingleDB));
             }
         }
 
@@ -621,8 +620,7 @@ namespace Ch.QuaroRa
             string singleDB = GetFromConfig(AppKeys.SingleDBConnection);
             string ext = GetFromConfig(AppKeys.ConnectionExtension);
             string cAppKey = singleDB + ext;
-            string cString = GetFromConfig(cAppKey, false, "");
-            return cString;
+            return GetFromConfig(cAppKey, false, "");
         }
 
         public string PDataBaseType
@@ -1912,16 +1910,14 @@ namespace Ch.QuaroRa
         {
             get
             {
-                string serverUrl = GetFromConfig(AppKeys.SSRSServerUrl);
-                return serverUrl;
+                return GetFromConfig(AppKeys.SSRSServerUrl);
             }
         }
         public string PSSRSReportFolder
         {
             get
             {
-                string ReportFolder = GetFromConfig(AppKeys.SSRSReportFolder);
-                return ReportFolder;
+                return GetFromConfig(AppKeys.SSRSReportFolder);
             }
         }
 

@@ -108,8 +108,7 @@ namespace Ch.QuaroRa
 		{
 			try
 			{
-				string lString = GetDeCryptPwdInternal(pPwd);
-				return lString;
+				return GetDeCryptPwdInternal(pPwd);
 			} catch (Exception ex)
 			{
 				LoggerIG.FatalEx(typeof(CryptPwd), ex);

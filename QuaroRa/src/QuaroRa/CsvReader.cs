@@ -448,8 +448,7 @@ namespace Ch.QuaroRa
             {
                 drw.SetString(itm.Key.Trim(), itm.Value);
             }
-            DataRowReader drReader = new DataRowReader(drw.PRow);
-            return drReader;
+            return new DataRowReader(drw.PRow);
         }
 
         private void LoadFile(FileInfo pFile)
@@ -689,8 +688,7 @@ namespace Ch.QuaroRa
             {
                 drw.SetString(itm.Key.Trim(), itm.Value);
             }
-            DataRowReader drReader = new DataRowReader(drw.PRow);
-            return drReader;
+            return new DataRowReader(drw.PRow);
         }
 		#endregion
     }

@@ -130,8 +130,7 @@ namespace Ch.QuaroRa
 			// Sorting on the first parent column only orders the result. The filter is rebuilt
 			// from the child's values, so a relation with several parent rows for one key yields
 			// more than one row here.
-			DataRow[] ParentRows= pRelation.ParentTable.Select(filterstring,sortstring, pDataViewState);
-			return ParentRows;
+			return pRelation.ParentTable.Select(filterstring,sortstring, pDataViewState);
 		}
 		
 		/// <summary>

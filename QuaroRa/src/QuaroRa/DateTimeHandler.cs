@@ -887,8 +887,7 @@ namespace Ch.QuaroRa
             {
                 // Milliseconds are set to 0, so a time such as 23:59:59.500 on the same day falls
                 // after this end-of-day value.
-                DateTime dt = new DateTime(pDatum.Year, pDatum.Month, pDatum.Day, 23, 59, 59, 0);
-                return dt;
+                return new DateTime(pDatum.Year, pDatum.Month, pDatum.Day, 23, 59, 59, 0);
             }
             return pDatum;
         }
@@ -916,8 +915,7 @@ namespace Ch.QuaroRa
         {
             if (StringHandler.IsFilled((object)pDatum))
             {
-                DateTime dt = new DateTime(pDatum.Year, pDatum.Month, pDatum.Day, 23, 59, 59, 0);
-                return dt;
+                return new DateTime(pDatum.Year, pDatum.Month, pDatum.Day, 23, 59, 59, 0);
             }
             return pDatum;
         }
@@ -1737,8 +1735,7 @@ namespace Ch.QuaroRa
                 return 0;
             }
             TimeSpan ts = new TimeSpan(0, pMinuten, 0);
-            double h = Math.Round(ts.TotalHours, pKommastellen, MidpointRounding.AwayFromZero);
-            return h;
+            return Math.Round(ts.TotalHours, pKommastellen, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

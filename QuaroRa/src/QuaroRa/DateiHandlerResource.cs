@@ -299,8 +299,7 @@ namespace Ch.QuaroRa {
             string imagePath = this.GetList(this.GetSingleFilesDir(FileHandler.SingleFileExt.png))[pPageNum - 1];
             // Image.FromFile keeps the file open until the image is disposed, which can block
             // deleting the page folder.
-            Image img = Image.FromFile(imagePath);
-            return img;
+            return Image.FromFile(imagePath);
         }
         /// <summary>
         /// Get Image for specific page

@@ -99,8 +99,7 @@ namespace Ch.QuaroRa
     public static string GetReferenzZeileInBlocks(string pReferenzNr)
     {
       // The reference is split into groups of five separated by spaces.
-      string zeile = StringHandler.GetSeparatedBlocks(pReferenzNr, " ", 5);
-      return zeile;
+      return StringHandler.GetSeparatedBlocks(pReferenzNr, " ", 5);
     }
 
 

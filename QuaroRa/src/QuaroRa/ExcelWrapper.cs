@@ -1055,8 +1055,7 @@ namespace Ch.QuaroRa
                 SetRange(1, pColumnIndex, 1, pColumnIndex); //Das ist doch egal.
                 // Column 28 gives "AB". As a side effect the active range becomes cell (1,
                 // pColumnIndex).
-                var column = xlWorksheet.Cell(1, pColumnIndex).Address.ColumnLetter;
-                return column;
+                return xlWorksheet.Cell(1, pColumnIndex).Address.ColumnLetter;
             }
             catch { }
             return "";
@@ -2477,8 +2476,7 @@ namespace Ch.QuaroRa
         private double GetPoints(double pCentimeter)
         {
             // For example, 2 cm gives 0.78 inch, which is returned because the margins are set in inches.
-            double inch = pCentimeter * 0.39;
-            return inch;
+            return pCentimeter * 0.39;
         }
 
         /// <summary>

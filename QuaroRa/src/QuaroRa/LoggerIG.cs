@@ -2401,8 +2401,7 @@ namespace Ch.QuaroRa
         {
             if (ssIncludeClasses != null && pClassFullName != null)
             {
-                bool erg = ssIncludeClasses.Search(pClassFullName);
-                return erg;
+                return ssIncludeClasses.Search(pClassFullName);
             }
             return true;
         }
@@ -2410,8 +2409,7 @@ namespace Ch.QuaroRa
         {
             if (ssIncludeMessages != null && pMessage != null)
             {
-                bool erg = ssIncludeMessages.Search(pMessage);
-                return erg;
+                return ssIncludeMessages.Search(pMessage);
             }
             return true;
         }
@@ -2419,8 +2417,7 @@ namespace Ch.QuaroRa
         {
             if (ssExcludeClasses != null && pClassFullName != null)
             {
-                bool erg = ssExcludeClasses.Search(pClassFullName);
-                return erg;
+                return ssExcludeClasses.Search(pClassFullName);
             }
             return false;
         }
@@ -2428,8 +2425,7 @@ namespace Ch.QuaroRa
         {
             if (ssExcludeMessages != null && pMessage != null)
             {
-                bool erg = ssExcludeMessages.Search(pMessage);
-                return erg;
+                return ssExcludeMessages.Search(pMessage);
             }
             return false;
         }

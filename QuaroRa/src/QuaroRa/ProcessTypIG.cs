@@ -154,8 +154,7 @@ namespace Ch.QuaroRa
 		public ProcessTypIG Clone()
 		{
 			// A shallow copy is enough: every field is a value type or a string.
-			ProcessTypIG result = (ProcessTypIG)MemberwiseClone();
-			return result;
+			return (ProcessTypIG)MemberwiseClone();
 		}
 	}
 }

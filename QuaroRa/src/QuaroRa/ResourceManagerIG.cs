@@ -192,8 +192,7 @@ namespace Ch.QuaroRa
 
         public static string GetStringWithMnemonic(string pCaptionKey, char pMnemonicChar, bool pIgnoreCase, StringStyle pStyle, string pReturnDefault)
         {
-            string strRet = StringHandler.SetMnemonic(GetString(pCaptionKey, pStyle, pReturnDefault), pMnemonicChar, pIgnoreCase);
-            return strRet;
+            return StringHandler.SetMnemonic(GetString(pCaptionKey, pStyle, pReturnDefault), pMnemonicChar, pIgnoreCase);
         }
 
 
@@ -209,8 +208,7 @@ namespace Ch.QuaroRa
 
         public static string GetStringWithMnemonic(string pCaptionKey, int pPos, StringStyle pStyle, string pReturnDefault)
         {
-            string strRet = StringHandler.SetMnemonic(GetString(pCaptionKey, pStyle, pReturnDefault), pPos);
-            return strRet;
+            return StringHandler.SetMnemonic(GetString(pCaptionKey, pStyle, pReturnDefault), pPos);
         }
 
 
@@ -285,8 +283,7 @@ namespace Ch.QuaroRa
                     {
                         try
                         {
-                            string sz = ICServices.GetCaption(prefix, pCaptionKey.Substring(pos + 1), PSprache);
-                            return sz;
+                            return ICServices.GetCaption(prefix, pCaptionKey.Substring(pos + 1), PSprache);
                         }
                         catch (Exception ex)
                         {

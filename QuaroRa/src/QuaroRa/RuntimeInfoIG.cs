@@ -924,8 +924,7 @@ namespace Ch.QuaroRa
 
 					if (o != null)
 					{
-						IDbTransaction iDbTrans = (IDbTransaction)o;
-						return iDbTrans;
+						return (IDbTransaction)o;
 					}
 				}
 			}

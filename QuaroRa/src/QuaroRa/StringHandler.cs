@@ -2130,8 +2130,7 @@ namespace Ch.QuaroRa
         option = StringSplitOptions.RemoveEmptyEntries;
       }
 
-      string[] tmp = pString.Split(seps, option);
-      return tmp;
+      return pString.Split(seps, option);
     }
 
     public static string[] Split(string pString, string pSeparator)

@@ -1055,8 +1055,7 @@ namespace Ch.QuaroRa {
 			if( sbOr.Length <= 0 ) {
 				sbOr.Append( allFalse );
 			}
-			string filterStatement			= string.Format( finalFilter, sbNotLike.ToString(), sbAnd.ToString(), sbOr.ToString() );
-			return filterStatement;
+			return string.Format( finalFilter, sbNotLike.ToString(), sbAnd.ToString(), sbOr.ToString() );
 		}
 	} // StringSearcher
 #pragma warning restore 1591

@@ -871,13 +871,11 @@ namespace Ch.QuaroRa
         /*-------------------------------------------------------------------*/
         public WordWrapper.HeadFoot GetHeader()
         {
-            WordWrapper.HeadFoot head = new WordWrapper.HeadFoot(this, WordWrapper.HeadFoot.Typ.Header);
-            return head;
+            return new WordWrapper.HeadFoot(this, WordWrapper.HeadFoot.Typ.Header);
         }
         public WordWrapper.HeadFoot GetFooter()
         {
-            WordWrapper.HeadFoot foot = new WordWrapper.HeadFoot(this, WordWrapper.HeadFoot.Typ.Footer);
-            return foot;
+            return new WordWrapper.HeadFoot(this, WordWrapper.HeadFoot.Typ.Footer);
         }
 
         public void InsertFile(string pFileName)
@@ -951,8 +949,7 @@ namespace Ch.QuaroRa
         public WordWrapper.WordTable CreateTable(int pRows, int pCols)
         {
             List<List<string>> pData = new List<List<string>>();
-            WordWrapper.WordTable table = new WordWrapper.WordTable(this, pRows, pCols);
-            return table;
+            return new WordWrapper.WordTable(this, pRows, pCols);
         }
         
         /*

@@ -483,8 +483,7 @@ namespace Ch.QuaroRa
         public static PageSize GetPageSize(WordprocessingDocument docx)
         {
             SectionProperties sectionProps = GetMainSectionProperties(docx);
-            PageSize pageSize = sectionProps.Descendants<PageSize>().FirstOrDefault();
-            return pageSize;
+            return sectionProps.Descendants<PageSize>().FirstOrDefault();
         }
 
         /// <summary>
