@@ -1960,7 +1960,7 @@ namespace Ch.QuaroRa
         /// <param name="pCentimeter">Linker Rand in Zentimeter</param>
         public void LeftMargin(double pCentimeter)
         {
-            xlWorksheet.PageSetup.Margins.Left = GetPoints(pCentimeter);
+            xlWorksheet.PageSetup.Margins.Left = GetInches(pCentimeter);
         }
 
         /// <summary>
@@ -1979,7 +1979,7 @@ namespace Ch.QuaroRa
         /// <param name="pCentimeter">Rechter Rand in Zentimeter</param>
         public void RightMargin(double pCentimeter)
         {
-            xlWorksheet.PageSetup.Margins.Right = GetPoints(pCentimeter);
+            xlWorksheet.PageSetup.Margins.Right = GetInches(pCentimeter);
         }
 
         /// <summary>
@@ -1998,7 +1998,7 @@ namespace Ch.QuaroRa
         /// <param name="pCentimeter">Oberer Rand in Zentimeter</param>
         public void TopMargin(double pCentimeter)
         {
-            xlWorksheet.PageSetup.Margins.Top = GetPoints(pCentimeter);
+            xlWorksheet.PageSetup.Margins.Top = GetInches(pCentimeter);
         }
 
         /// <summary>
@@ -2017,7 +2017,7 @@ namespace Ch.QuaroRa
         /// <param name="pCentimeter">Unterer Rand in Zentimeter</param>
         public void BottomMargin(double pCentimeter)
         {
-            xlWorksheet.PageSetup.Margins.Bottom = GetPoints(pCentimeter);
+            xlWorksheet.PageSetup.Margins.Bottom = GetInches(pCentimeter);
         }
 
         /// <summary>
@@ -2036,7 +2036,7 @@ namespace Ch.QuaroRa
         /// <param name="pCentimeter">Kopfzeilen Rand in Zentimeter</param>
         public void HeaderMargin(double pCentimeter)
         {
-            xlWorksheet.PageSetup.Margins.Header = GetPoints(pCentimeter);
+            xlWorksheet.PageSetup.Margins.Header = GetInches(pCentimeter);
         }
 
         /// <summary>
@@ -2055,7 +2055,7 @@ namespace Ch.QuaroRa
         /// <param name="pCentimeter">Fußzeilen Rand in Zentimeter</param>
         public void FooterMargin(double pCentimeter)
         {
-            xlWorksheet.PageSetup.Margins.Footer = GetPoints(pCentimeter);
+            xlWorksheet.PageSetup.Margins.Footer = GetInches(pCentimeter);
         }
 
         public void TitelRow(int pFromRow, int pToRow)
@@ -2473,7 +2473,7 @@ namespace Ch.QuaroRa
         /// </summary>
         /// <param name="pCentimeter"></param>
         /// <returns></returns>
-        private double GetPoints(double pCentimeter)
+        private double GetInches(double pCentimeter)
         {
             // For example, 2 cm gives 0.78 inch, which is returned because the margins are set in inches.
             return pCentimeter * 0.39;
