@@ -182,7 +182,7 @@ namespace Ch.QuaroRa
                 // The Oracle fetch size is 2000 rows' worth of bytes, capped at 20,000,000. For
                 // RowSize 500 that gives 1,000,000. For RowSize 20,000 the 40,000,000 is capped to
                 // 20,000,000.
-                reader.FetchSize = Math.Min(20000000L, (long)(0x7d0L * reader.RowSize));
+                reader.FetchSize = Math.Min(20000000L, 0x7d0L * reader.RowSize);
             }
         }
 

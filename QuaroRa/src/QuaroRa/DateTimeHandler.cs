@@ -599,7 +599,7 @@ namespace Ch.QuaroRa
         /// <returns>true = gültig, false = ungültig</returns>
         public static bool IsFilled(string pDateString)
         {
-            if (!StringHandler.IsFilled((object)pDateString))
+            if (!StringHandler.IsFilled(pDateString))
             {
                 return false;
             }
@@ -660,11 +660,11 @@ namespace Ch.QuaroRa
         public static DateTime Parse(string pDate, string pFormat)
         {
             DateTime dtResult = DateTime.MinValue;
-            if (!StringHandler.IsFilled((object)pDate))
+            if (!StringHandler.IsFilled(pDate))
             {
                 return dtResult;
             }
-            if (StringHandler.IsFilled((object)pFormat))
+            if (StringHandler.IsFilled(pFormat))
             {
                 try
                 {
@@ -854,7 +854,7 @@ namespace Ch.QuaroRa
         {
             // The date is only truncated when StringHandler treats it as filled, so an empty
             // marker date is returned unchanged.
-            if (StringHandler.IsFilled((object)pDatum))
+            if (StringHandler.IsFilled(pDatum))
             {
                 return pDatum.Date;
             }
@@ -883,7 +883,7 @@ namespace Ch.QuaroRa
         /// <returns>An diesem Tag um 23:59:59 Uhr.</returns>
         public static DateTime GetMaxTime(DateTime pDatum)
         {
-            if (StringHandler.IsFilled((object)pDatum))
+            if (StringHandler.IsFilled(pDatum))
             {
                 // Milliseconds are set to 0, so a time such as 23:59:59.500 on the same day falls
                 // after this end-of-day value.
@@ -913,7 +913,7 @@ namespace Ch.QuaroRa
         /// <returns>An diesem Tag um 23:59:59 Uhr.</returns>
         public static DateTime GetMaxTimeDB(DateTime pDatum)
         {
-            if (StringHandler.IsFilled((object)pDatum))
+            if (StringHandler.IsFilled(pDatum))
             {
                 return new DateTime(pDatum.Year, pDatum.Month, pDatum.Day, 23, 59, 59, 0);
             }
@@ -1450,7 +1450,7 @@ namespace Ch.QuaroRa
         {
             // DateTime arguments are boxed for the filled check, so dates that StringHandler
             // treats as empty always compare false.
-            if (!StringHandler.IsFilled((object)pDateIs) || !StringHandler.IsFilled((object)pThanDate))
+            if (!StringHandler.IsFilled(pDateIs) || !StringHandler.IsFilled(pThanDate))
             {
                 return false;
             }

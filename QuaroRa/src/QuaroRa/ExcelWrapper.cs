@@ -3600,7 +3600,7 @@ namespace Ch.QuaroRa
             // Without a workbook part there is nowhere to store styles, so the call does nothing.
             if (doc == null || doc.WorkbookPart == null) { return; }
 
-            WorkbookPart workbookPart = (WorkbookPart)doc.WorkbookPart;
+            WorkbookPart workbookPart = doc.WorkbookPart;
             if (workbookPart.WorkbookStylesPart == null)
             {
                 workbookPart.AddNewPart<WorkbookStylesPart>();
@@ -3728,7 +3728,7 @@ namespace Ch.QuaroRa
             UInt32Value returnValue = 0;
             
             UInt32Value fontValue = 0;
-            WorkbookPart workbookPart = (WorkbookPart)doc.WorkbookPart;
+            WorkbookPart workbookPart = doc.WorkbookPart;
             if ((workbookPart.WorkbookStylesPart == null) || (workbookPart.WorkbookStylesPart.Stylesheet == null))
             {
                 CreateStylesheet(doc);

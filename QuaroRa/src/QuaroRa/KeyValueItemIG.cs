@@ -244,7 +244,7 @@ public class KeyValueItemIG : System.IComparable
     /// </summary>
     public string PValueMemberString{
         get{
-            return (string)Convert.ToString(this.returnValue); 
+            return Convert.ToString(this.returnValue); 
         }
         set{
             this.returnValue = value; 

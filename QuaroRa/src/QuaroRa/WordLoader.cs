@@ -162,7 +162,7 @@ namespace Ch.QuaroRa
             {
                 // Signed attribute, so the value is cast to int and divided as float. 750 reads
                 // back as 50.
-                get { return (int) _pageMargins.Top.Value / 15f; }
+                get { return _pageMargins.Top.Value / 15f; }
                 set
                 {
                     _pageMargins.Top = (int) (value * 15);
@@ -172,7 +172,7 @@ namespace Ch.QuaroRa
 
             public float PBottomMargin
             {
-                get { return (int) _pageMargins.Bottom.Value / 15f; }
+                get { return _pageMargins.Bottom.Value / 15f; }
                 set
                 {
                     _pageMargins.Bottom = (int) (value * 15);

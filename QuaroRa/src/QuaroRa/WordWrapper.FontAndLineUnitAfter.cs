@@ -81,12 +81,12 @@ namespace Ch.QuaroRa
                 if (_Paragraph.ParagraphProperties.ParagraphMarkRunProperties == null)
                     return;
 
-                RunFonts _RunFonts = ((OpenXmlElement)_Paragraph.ParagraphProperties.ParagraphMarkRunProperties).Descendants<RunFonts>().FirstOrDefault();
+                RunFonts _RunFonts = _Paragraph.ParagraphProperties.ParagraphMarkRunProperties.Descendants<RunFonts>().FirstOrDefault();
 
                 if (_RunFonts != null)
                     ((OpenXmlElement)_Paragraph.ParagraphProperties.ParagraphMarkRunProperties).RemoveChild(_RunFonts);
 
-                ((OpenXmlElement)_Paragraph.ParagraphProperties.ParagraphMarkRunProperties).Append(
+                _Paragraph.ParagraphProperties.ParagraphMarkRunProperties.Append(
                                     new OpenXmlElement[]
                                        {
                                            new RunFonts
@@ -163,12 +163,12 @@ namespace Ch.QuaroRa
                 if (_Paragraph.ParagraphProperties.ParagraphMarkRunProperties == null)
                     return;
 
-                FontSize _FontSize = ((OpenXmlElement)_Paragraph.ParagraphProperties.ParagraphMarkRunProperties).Descendants<FontSize>().FirstOrDefault();
+                FontSize _FontSize = _Paragraph.ParagraphProperties.ParagraphMarkRunProperties.Descendants<FontSize>().FirstOrDefault();
 
                 if (_FontSize != null)
                     ((OpenXmlElement)_Paragraph.ParagraphProperties.ParagraphMarkRunProperties).RemoveChild(_FontSize);
 
-                ((OpenXmlElement)_Paragraph.ParagraphProperties.ParagraphMarkRunProperties).Append(
+                _Paragraph.ParagraphProperties.ParagraphMarkRunProperties.Append(
                                     new OpenXmlElement[]
                                        {
                                            new FontSize
@@ -185,12 +185,12 @@ namespace Ch.QuaroRa
                 if (_Run.RunProperties == null)
                     return;
 
-                FontSize _FontSize = ((OpenXmlElement)_Run.RunProperties).Descendants<FontSize>().FirstOrDefault();
+                FontSize _FontSize = _Run.RunProperties.Descendants<FontSize>().FirstOrDefault();
 
                 if (_FontSize != null)
                     ((OpenXmlElement)_Run.RunProperties).RemoveChild(_FontSize);
 
-                ((OpenXmlElement)_Run.RunProperties).Append(
+                _Run.RunProperties.Append(
                                     new OpenXmlElement[]
                                        {
                                            new FontSize
@@ -219,7 +219,7 @@ namespace Ch.QuaroRa
 
             if (_StyleDefinitionsPart != null && _StyleDefinitionsPart.Styles != null)
             {
-                IEnumerable<Style> _Style = ((OpenXmlElement)_StyleDefinitionsPart.Styles).Descendants<Style>();
+                IEnumerable<Style> _Style = _StyleDefinitionsPart.Styles.Descendants<Style>();
 
                 foreach (Style _item in _Style)
                 {
@@ -232,7 +232,7 @@ namespace Ch.QuaroRa
                     }
                 }
 
-                DocDefaults _DocDefaults = ((OpenXmlElement)_StyleDefinitionsPart.Styles).Descendants<DocDefaults>().FirstOrDefault();
+                DocDefaults _DocDefaults = _StyleDefinitionsPart.Styles.Descendants<DocDefaults>().FirstOrDefault();
 
                 if (_DocDefaults != null)
                 {
@@ -240,7 +240,7 @@ namespace Ch.QuaroRa
                     ChangeStyleFontName(_DocDefaults, pFontName);
                 }
 
-                ((OpenXmlPartRootElement)_StyleDefinitionsPart.Styles).Save();
+                _StyleDefinitionsPart.Styles.Save();
             }
 
             // Only the main body is walked. Header and footer parts are never touched, which
@@ -251,19 +251,19 @@ namespace Ch.QuaroRa
 
             // Descendants also reaches paragraphs nested in tables and other containers, not just
             // the top-level ones.
-            foreach (Paragraph _Paragraph in ((OpenXmlElement)_MainDocument.Body).Descendants<Paragraph>())
+            foreach (Paragraph _Paragraph in _MainDocument.Body.Descendants<Paragraph>())
             {
                 ChangeStyleFontName(_Paragraph, pFontName);
             }
 
             // Runs are handled in their own pass because the paragraph pass only changes the
             // paragraph mark.
-            foreach (Run _Run in ((OpenXmlElement)_MainDocument.Body).Descendants<Run>())
+            foreach (Run _Run in _MainDocument.Body.Descendants<Run>())
             {
                 ChangeStyleFontName(_Run, pFontName);
             }
 
-            ((OpenXmlPartRootElement)_MainDocument).Save();
+            _MainDocument.Save();
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace Ch.QuaroRa
 
             if (_StyleDefinitionsPart != null && _StyleDefinitionsPart.Styles != null)
             {
-                IEnumerable<Style> _Style = ((OpenXmlElement)_StyleDefinitionsPart.Styles).Descendants<Style>();
+                IEnumerable<Style> _Style = _StyleDefinitionsPart.Styles.Descendants<Style>();
 
                 foreach (Style _item in _Style)
                 {
@@ -291,7 +291,7 @@ namespace Ch.QuaroRa
                     }
                 }
 
-                DocDefaults _DocDefaults = ((OpenXmlElement)_StyleDefinitionsPart.Styles).Descendants<DocDefaults>().FirstOrDefault();
+                DocDefaults _DocDefaults = _StyleDefinitionsPart.Styles.Descendants<DocDefaults>().FirstOrDefault();
 
                 if (_DocDefaults != null)
                 {
@@ -300,7 +300,7 @@ namespace Ch.QuaroRa
                     ChangeStyleFontSize(_DocDefaults, pFontSize);
                 }
 
-                ((OpenXmlPartRootElement)_StyleDefinitionsPart.Styles).Save();
+                _StyleDefinitionsPart.Styles.Save();
             }
 
             Document _MainDocument = docx.MainDocumentPart.Document;
@@ -309,17 +309,17 @@ namespace Ch.QuaroRa
 
             // Body paragraphs and runs only get a new size where they already carry their own
             // properties; the rest inherit from Normal or the defaults.
-            foreach (Paragraph _Paragraph in ((OpenXmlElement)_MainDocument.Body).Descendants<Paragraph>())
+            foreach (Paragraph _Paragraph in _MainDocument.Body.Descendants<Paragraph>())
             {
                 ChangeStyleFontSize(_Paragraph, pFontSize);
             }
 
-            foreach (Run _Run in ((OpenXmlElement)_MainDocument.Body).Descendants<Run>())
+            foreach (Run _Run in _MainDocument.Body.Descendants<Run>())
             {
                 ChangeStyleFontSize(_Run, pFontSize);
             }
 
-            ((OpenXmlPartRootElement)_MainDocument).Save();
+            _MainDocument.Save();
         }
 
         /// <summary>
@@ -333,7 +333,7 @@ namespace Ch.QuaroRa
 
             if (_StyleDefinitionsPart != null && _StyleDefinitionsPart.Styles != null)
             {
-                IEnumerable<Style> _Style = ((OpenXmlElement)_StyleDefinitionsPart.Styles).Descendants<Style>();
+                IEnumerable<Style> _Style = _StyleDefinitionsPart.Styles.Descendants<Style>();
 
                 foreach (Style _item in _Style)
                 {
@@ -354,7 +354,7 @@ namespace Ch.QuaroRa
                     }
                 }
 
-                DocDefaults _DocDefaults = ((OpenXmlElement)_StyleDefinitionsPart.Styles).Descendants<DocDefaults>().FirstOrDefault();
+                DocDefaults _DocDefaults = _StyleDefinitionsPart.Styles.Descendants<DocDefaults>().FirstOrDefault();
 
                 if (_DocDefaults != null)
                 {
@@ -362,7 +362,7 @@ namespace Ch.QuaroRa
                     {
                         // An existing spacing element is updated in place so its other attributes
                         // survive, and one is added only when none is present.
-                        SpacingBetweenLines _SpacingBetweenLines = ((OpenXmlElement)_DocDefaults.ParagraphPropertiesDefault).Descendants<SpacingBetweenLines>().FirstOrDefault();
+                        SpacingBetweenLines _SpacingBetweenLines = _DocDefaults.ParagraphPropertiesDefault.Descendants<SpacingBetweenLines>().FirstOrDefault();
 
                         if (_SpacingBetweenLines != null)
                         {
@@ -381,7 +381,7 @@ namespace Ch.QuaroRa
                     }
                 }
 
-                ((OpenXmlPartRootElement)_StyleDefinitionsPart.Styles).Save();
+                _StyleDefinitionsPart.Styles.Save();
             }
 
             Document _MainDocument = docx.MainDocumentPart.Document;
@@ -391,7 +391,7 @@ namespace Ch.QuaroRa
             // Unlike the font methods, every body paragraph gets explicit properties and spacing
             // created. Each paragraph then carries its own value and no longer follows a later
             // change to the styles.
-            foreach (Paragraph _Paragraph in ((OpenXmlElement)_MainDocument.Body).Descendants<Paragraph>())
+            foreach (Paragraph _Paragraph in _MainDocument.Body.Descendants<Paragraph>())
             {
                 if (_Paragraph.ParagraphProperties == null)
                     _Paragraph.ParagraphProperties = new ParagraphProperties();
@@ -402,7 +402,7 @@ namespace Ch.QuaroRa
                 _Paragraph.ParagraphProperties.SpacingBetweenLines.AfterLines = pValue;
             }
 
-            ((OpenXmlPartRootElement)_MainDocument).Save();
+            _MainDocument.Save();
         }
 
         #endregion " Public Methods "

@@ -565,7 +565,7 @@ namespace Ch.QuaroRa
                 SetCellAlignment(tab, 1, 3, "r");
 
                 headerPart.Header.Append(tab);
-                ((OpenXmlPartRootElement)headerPart.Header).Save();
+                headerPart.Header.Save();
 
             }
 
@@ -586,7 +586,7 @@ namespace Ch.QuaroRa
                 SetCellAlignment(tab, 1, 3, "r");
 
                 footerPart.Footer.Append(tab);
-                ((OpenXmlPartRootElement)footerPart.Footer).Save();
+                footerPart.Footer.Save();
             }
 
             /// <summary>
