@@ -3,8 +3,8 @@ namespace Ch.QuaroRa
     public partial class PDColName
     {
         /// <summary>
-        /// Column names of BER_IND_BELVORL. The class name spells it Belvorl, while the file is
-        /// named BeVorl; the table string alone decides what is queried.
+        /// Column names of BER_IND_BELVORL. The class name spells it Belvorl; the table string alone
+        /// decides what is queried.
         /// </summary>
         public class PDBerIndBelvorl : IGColNameBase
         {
