@@ -326,9 +326,9 @@ namespace Ch.QuaroRa
 		private ArrayList GetValueList(List<string> pValues)
 		{
 			ArrayList ausgabe = new ArrayList();
-			foreach(string critter in pValues) 
+			foreach(string value in pValues) 
 			{
-				string val = critter;
+				string val = value;
                 // Null values are written as empty fields.
                 if (val == null)
                 {
