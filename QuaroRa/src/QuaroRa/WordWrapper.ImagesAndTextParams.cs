@@ -236,12 +236,12 @@ namespace Ch.QuaroRa
       /// </summary>
       public static bool IsFileImage(string fileName)
       {
-        List<string> imgExtets = new List<string>()
+        List<string> imageExtensions = new List<string>()
         {"bmp", "jpg", "jpeg", "gif", "emf", "ico", "pcx", "png", "tif", "tiff", "wmf"};
         // A name without an extension yields an empty string, which is not in the list, so the
         // result is false. fileName must not be null.
         string ext = Path.GetExtension(fileName.ToLower()).Trim(new char[] { '.' });
-        return imgExtets.Contains(ext);
+        return imageExtensions.Contains(ext);
       }
 
 

@@ -520,7 +520,7 @@ namespace Ch.QuaroRa
                 Create(pRows, pColumns);
             }
 
-            private void AddToBoby()
+            private void AddToBody()
             {
                 if (doc == null) return;
                 Body b = doc.MainDocumentPart.Document.Body;

@@ -876,7 +876,7 @@ namespace Ch.QuaroRa
                 // Without a document the table is built but not placed in a body.
                 if (doc != null)
                 {
-                    AddToBoby();
+                    AddToBody();
                 }
 
             }
