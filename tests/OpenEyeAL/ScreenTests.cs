@@ -110,7 +110,7 @@ namespace Enterprise.Tests.OpenEyeAL
             {
                 watcher.Tick += delegate { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) if (f.Modal && boxes.Add(f)) f.Close(); };
                 watcher.Start();
-                WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+                ALStandIn.AsClient0(() =>
                 {
                     // Module 2's entry copied onto module 1's ("<<<") and saved: closing asks nothing.
                     ALTabAbgleichDialog dialog = new ALTabAbgleichDialog();
@@ -129,7 +129,7 @@ namespace Enterprise.Tests.OpenEyeAL
                     dialog.Close();
                     Assert.True(dialog.IsDisposed);
                     Assert.Single(boxes);
-                }));
+                });
             }
             Assert.Equal("Mann", DataBaseFactory.GetResult(handler, "select TAB_EINTR_BEZ from TAB_EINTRAG where MODUL = 1").GetString("TAB_EINTR_BEZ", null));
         }
@@ -226,6 +226,7 @@ namespace Enterprise.Tests.OpenEyeAL
                 grid.Row = 1;
                 // Return as the message loop hands it to the focused rows.
                 Control rows = grid.Controls[0];
+                rows.Focus();
                 Message key = Message.Create(rows.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Return, IntPtr.Zero);
                 Assert.True(rows.PreProcessMessage(ref key));
                 Assert.True(((Janus.Windows.UI.Tab.UITabPage)Find(dialog, "tpNeuMut")).Selected);
