@@ -1037,14 +1037,12 @@ namespace Ch.Norrolix.Windows.Common
 
         public static bool IsEven(int pNr)
         {
-            bool vBool = ((pNr % 2) == 0);
-            return vBool;
+            return ((pNr % 2) == 0);
         }
 
         public static bool IsEven(long pNr)
         {
-            bool vBool = (pNr % 2 == 0);
-            return vBool;
+            return (pNr % 2 == 0);
         }
         #endregion
 
@@ -1093,8 +1091,7 @@ namespace Ch.Norrolix.Windows.Common
             int y = Math.Min(p1.Y, p2.Y);
             int w = MakePositiv(p1.X - p2.X);
             int h = MakePositiv(p1.Y - p2.Y);
-            Rectangle vResult = new Rectangle(x, y, w, h);
-            return vResult;
+            return new Rectangle(x, y, w, h);
         }
 
         #endregion

@@ -766,8 +766,7 @@ namespace Ch.Norrolix.Windows.Common
 
             DataGridViewRow drv = pView.SelectedRows[0];
             DataRowView drowv = (DataRowView)drv.DataBoundItem;
-            DataRow dr = drowv.Row;
-            return dr;
+            return drowv.Row;
         }
 
         private void tbConnFilter_TextChanged(object sender, EventArgs e)

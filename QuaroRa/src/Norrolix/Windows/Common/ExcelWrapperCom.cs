@@ -1371,8 +1371,7 @@ namespace Ch.Norrolix.Windows.Common
                 SetRange(pRowIndex, pColumnIndex, pRowIndex, pColumnIndex);
 
                 // Relative column, absolute row: (5, 3) gives "C$5".
-                string address = excelRange.get_Address(true, false, Excel.XlReferenceStyle.xlA1, oMissing, oMissing);
-                return address;
+                return excelRange.get_Address(true, false, Excel.XlReferenceStyle.xlA1, oMissing, oMissing);
             }
             catch
             {
@@ -2426,8 +2425,7 @@ namespace Ch.Norrolix.Windows.Common
 		{
 			// Converted by the running Excel instance, so a live loader is needed. 1 cm is about
 			// 28.35 points, so 2.5 cm gives about 70.87.
-			double points = PExcelApp.CentimetersToPoints(pCentimeter);
-			return points;
+			return PExcelApp.CentimetersToPoints(pCentimeter);
 		}
 		#endregion
 

@@ -66,8 +66,7 @@ namespace Ch.Norrolix.Windows.Common
 		/// </summary>
 		protected override System.Windows.Forms.Design.PropertyTab CreatePropertyTab(System.Type tabType)
 		{
-			myTab pTab = new myTab(this.propList);
-			return pTab;
+			return new myTab(this.propList);
 		} 
 
 

@@ -391,8 +391,7 @@ namespace Ch.Norrolix.Windows.Common
             string LType = pControl.GetType().Name.SetFiller(this.maxType, tvControls.Font, ' ');
             string LText = CommonHelper.GetTextOrTitle(pControl).SetFiller(this.maxValue, tvControls.Font, ' ');
 
-            string retValue = string.Format("Name: {0} Typ: {1} Text: {2}", LName, LType, LText);
-            return retValue; 
+            return string.Format("Name: {0} Typ: {1} Text: {2}", LName, LType, LText);
         }
 
         /// <summary>
@@ -410,8 +409,7 @@ namespace Ch.Norrolix.Windows.Common
 
             string LText = text.Replace("&", "");
 
-            string result = string.Format("{0} {1} {2} {3} {4} {5}", name, type, text, fullname, visible, LText);
-            return result; 
+            return string.Format("{0} {1} {2} {3} {4} {5}", name, type, text, fullname, visible, LText);
         }
 
         private string GetToolTip(TreeNode pNode)

@@ -63,14 +63,12 @@ namespace Ch.Norrolix.Windows.Common {
 		}
 		public string PReferenzMeldungen {
 			get {
-				string ret = "";
-				return ret;
+				return "";
 			}
 		}
 		public string PIfFieldMeldungen {
 			get {
-				string ret = "";
-				return ret;
+				return "";
 			}
 		}
 		#endregion

@@ -709,8 +709,7 @@ namespace Ch.Norrolix.Windows.Common {
         if (pField == Ch.QuaroRa.IGWordEnums.Field.None) {
           return WdFieldType.wdFieldEmpty;
         }
-        WdFieldType ft = (WdFieldType)Enum.Parse(typeof(WdFieldType), pField.ToString(), true);
-        return ft;
+        return (WdFieldType)Enum.Parse(typeof(WdFieldType), pField.ToString(), true);
       } catch {
         return WdFieldType.wdFieldEmpty;
       }

@@ -4756,8 +4756,7 @@ namespace Ch.Norrolix.Windows.Forms
                 }
             }
             string filenameBase = ControlHelperIG.GetControlPathForFile(this);
-            string filename = Path.Combine(configDir.FullName, filenameBase + ".gxl");
-            return filename;
+            return Path.Combine(configDir.FullName, filenameBase + ".gxl");
         }
 
         private void MoveAndDeleteOldLayout(string pNewDir, string pOldDir)
@@ -5812,8 +5811,7 @@ namespace Ch.Norrolix.Windows.Forms
         {
             System.Text.Encoding uTF8Encoding = System.Text.Encoding.UTF8;
             byte[] inStreamByteArray = uTF8Encoding.GetBytes(pString.ToCharArray());
-            MemoryStream inStream = new MemoryStream(inStreamByteArray);
-            return inStream;
+            return new MemoryStream(inStreamByteArray);
         }
         private string FilterUnwishedTags(string pLayoutXml, bool pForSave)
         {
@@ -5849,8 +5847,7 @@ namespace Ch.Norrolix.Windows.Forms
             RemoveTag("AlternatingColors", doc);
             RemoveTag("CompareTarget", doc);
 
-            string layout = doc.OuterXml;
-            return layout;
+            return doc.OuterXml;
         }
 
         /// <summary>

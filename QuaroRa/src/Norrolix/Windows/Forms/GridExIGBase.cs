@@ -229,8 +229,7 @@ namespace Ch.Norrolix.Windows.Forms {
         public GridEXRow GetSelectedRow() {
             if (DataSource != null) {
                 foreach (GridEXSelectedItem item in SelectedItems) {
-                    GridEXRow row = item.GetRow();
-                    return row;
+                    return item.GetRow();
                 }
             }
             return null;
@@ -441,8 +440,7 @@ namespace Ch.Norrolix.Windows.Forms {
 
                 DataRowView[] searchDRV = dataView.FindRows(pCompareValues);
                 if (searchDRV.Length > 0) {
-                    GridEXRow row = base.GetRow(searchDRV[0].Row);
-                    return row;
+                    return base.GetRow(searchDRV[0].Row);
                 }
             }
             else {
@@ -489,8 +487,7 @@ namespace Ch.Norrolix.Windows.Forms {
                 }
 
                 if (searchData != null) {
-                    GridEXRow rv = base.GetRow(searchData);
-                    return rv;
+                    return base.GetRow(searchData);
                 }
             }
 
@@ -664,8 +661,7 @@ namespace Ch.Norrolix.Windows.Forms {
 
 
         internal bool CheckFormatConditionValue(GridEXFormatCondition pCond) {
-            bool rc = CheckFormatConditionDate(pCond);
-            return rc;
+            return CheckFormatConditionDate(pCond);
         }
 
 

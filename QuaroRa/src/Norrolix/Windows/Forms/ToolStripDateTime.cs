@@ -141,8 +141,7 @@ namespace Ch.Norrolix.Windows.Forms
             {
                 // Time of day only; the date is dropped. 3 Mar 14:30:05.250 gives 14:30:05.250
                 // with zero days.
-                TimeSpan vTimeSpan = new TimeSpan(0, dtp.Value.Hour, dtp.Value.Minute, dtp.Value.Second, dtp.Value.Millisecond);
-                return vTimeSpan;
+                return new TimeSpan(0, dtp.Value.Hour, dtp.Value.Minute, dtp.Value.Second, dtp.Value.Millisecond);
             }
             set
             {

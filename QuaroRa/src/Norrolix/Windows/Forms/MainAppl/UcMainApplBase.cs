@@ -179,8 +179,7 @@ namespace Ch.Norrolix.Windows.Forms.MainAppl
             string title = ResourceManagerIG.GetString("IC_AskSaveShort");
             // Returns Yes, No or Cancel, and callers must handle all three. Pending messages are
             // cleared first so they do not stay next to the dialog.
-            DialogResult result = MessageBox.Show(this, text, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-            return result;
+            return MessageBox.Show(this, text, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }
         #endregion
 
