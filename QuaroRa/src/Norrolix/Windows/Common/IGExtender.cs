@@ -838,14 +838,14 @@ namespace Ch.Norrolix.Windows.Common
             // flags also match non-public and static members.
             System.Reflection.PropertyInfo pi = o.GetType().GetProperty("Image", bflags);
             // if not found look for icon
-            if (pi == (System.Reflection.PropertyInfo)null)
+            if (pi == null)
                 pi = o.GetType().GetProperty("Icon", bflags);
             // if not found look for image key
-            if (pi == (System.Reflection.PropertyInfo)null)
+            if (pi == null)
                 pi = o.GetType().GetProperty("ImageKey", bflags);
 
             // if nothing found return false
-            if (pi == (System.Reflection.PropertyInfo)null)
+            if (pi == null)
                 return false;
 
             if (o is System.Windows.Forms.ToolStrip)
@@ -1403,13 +1403,13 @@ namespace Ch.Norrolix.Windows.Common
                 // ImageExtender, static members are not searched here.
                 pi = o.GetType().GetProperty("Text", bflags);
                 // if not found look for title
-                if (pi == (System.Reflection.PropertyInfo)null)
+                if (pi == null)
                     pi = o.GetType().GetProperty("Title", bflags);
                 // if not found look for header text
-                if (pi == (System.Reflection.PropertyInfo)null)
+                if (pi == null)
                     pi = o.GetType().GetProperty("HeaderText", bflags);
 
-                if (pi != (System.Reflection.PropertyInfo)null)
+                if (pi != null)
                 {
                     return true;
                 }

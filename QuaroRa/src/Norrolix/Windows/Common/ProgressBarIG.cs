@@ -574,8 +574,8 @@ namespace Ch.Norrolix.Windows.Common
             if (PProgressBar.Maximum > 0)
             {
                 // Rechne einen Auto-Step
-                int steps = (int)((PProgressBar.Maximum) / pPercentOfMaximum);
-                if (pMaxSteps > 0) steps = (int)Math.Min(pMaxSteps, steps);
+                int steps = ((PProgressBar.Maximum) / pPercentOfMaximum);
+                if (pMaxSteps > 0) steps = Math.Min(pMaxSteps, steps);
                 // A step below pMinSteps turns auto-stepping off by setting calculatePercent to 0.
                 // Example: Maximum 300 with 10 gives 30, which is below 50, so the step becomes 1.
                 if (steps < pMinSteps)

@@ -18,7 +18,7 @@ namespace Ch.Norrolix.Windows.Common
 			get{return this.SelectedObject;}
 			// A null value is ignored, so this cannot clear the selection. The toolbar is switched
 			// on whenever an object is set.
-			set{if(value!=null){this.SelectedObject = (object)value;
+			set{if(value!=null){this.SelectedObject = value;
 				this.ToolbarVisible = true;
 				}
 			}
@@ -28,7 +28,7 @@ namespace Ch.Norrolix.Windows.Common
 		{
 			get{return this.SelectedObjects;}
 			// Null is ignored here too, leaving the current selection in place.
-			set{if(value!=null){this.SelectedObjects = (object[])value;
+			set{if(value!=null){this.SelectedObjects = value;
 				this.ToolbarVisible = true;
 				}
 			}
@@ -45,20 +45,20 @@ namespace Ch.Norrolix.Windows.Common
 		/// </summary>
 		public void RemoveProperty(string pName)
 		{
-			if(propList.Contains((object)pName))
-				propList.Remove((object)pName);
+			if(propList.Contains(pName))
+				propList.Remove(pName);
 		}
 
 		public void AddProperty(string pName)
 		{
-			propList.Add((object)pName);
+			propList.Add(pName);
 		}
 		/// <summary>
 		/// AddRange throws on a null array.
 		/// </summary>
 		public void AddProperty(string[] pPropNames)
 		{
-			propList.AddRange((ICollection)pPropNames);
+			propList.AddRange(pPropNames);
 		}
 		/// <summary>
 		/// Every tab built through this override gets propList, whatever tab type the grid asks

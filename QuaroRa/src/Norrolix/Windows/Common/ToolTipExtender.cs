@@ -172,7 +172,7 @@ namespace Ch.Norrolix.Windows.Common {
 		/// <summary>..</summary>
 		private bool ShouldSerializeRestoreToolTipTextCaptionIG(Component c) {
 			// A filled caption returns false here and an empty one returns true.
-			if(StringHandler.IsFilled((object)this[c].ToolTipTextCaptionIG)) {
+			if(StringHandler.IsFilled(this[c].ToolTipTextCaptionIG)) {
 				return false;
 			} else
 				return true;

@@ -260,12 +260,12 @@ namespace Ch.Norrolix.Windows.Common
         if (StringHandler.IsFilled(pDataSource))
         {
           Hashtable tmpArray = new Hashtable();
-          tmpArray.Add("nFunktionsInhaber", (int)pFunktionsInhaber);
-          tmpArray.Add("nSprachCdMitarbeiter", (int)pSprache);
-          tmpArray.Add("nMandantNr", (int)pMandant);
-          tmpArray.Add("nModul", (int)pModul);
-          tmpArray.Add("Datenbank", (string)pDataSource);
-          tempInputData = (string)StringHandler.HashtableToString(tmpArray, ',');
+          tmpArray.Add("nFunktionsInhaber", pFunktionsInhaber);
+          tmpArray.Add("nSprachCdMitarbeiter", pSprache);
+          tmpArray.Add("nMandantNr", pMandant);
+          tmpArray.Add("nModul", pModul);
+          tmpArray.Add("Datenbank", pDataSource);
+          tempInputData = StringHandler.HashtableToString(tmpArray, ',');
         }
 
         WindowsAPI.EnumWindowsProc ewp = new WindowsAPI.EnumWindowsProc(EvalWindow); //EvalWindow() instance
@@ -339,7 +339,7 @@ namespace Ch.Norrolix.Windows.Common
       dataList.Add(pPostMessage);
       if (StringHandler.IsFilled(pData)) dataList.Add(pData);
 
-      string sendData = (string)StringHandler.ArrayListToString(dataList, ',');
+      string sendData = StringHandler.ArrayListToString(dataList, ',');
       return CopyDataToTarget(pWndTutoris, sendData, pWndHandleSender);
     }
 
@@ -1073,11 +1073,11 @@ namespace Ch.Norrolix.Windows.Common
           // Warns above 80 % of the limit, e.g. with the default 8000, 6401 objects give 0.800125
           // and return true, while 6400 gives exactly 0.8 and returns false. A count of 0, which
           // GetGuiResources also returns on failure, never triggers.
-          if (gdiObjects > 0 && ((double)gdiObjects / maxGdiObjects) > 0.8)
+          if (gdiObjects > 0 && (gdiObjects / maxGdiObjects) > 0.8)
           {
             funktionsInhaberSchliessen = true;
           }
-          if (userObjects > 0 && ((double)userObjects / maxUserObjects) > 0.8)
+          if (userObjects > 0 && (userObjects / maxUserObjects) > 0.8)
           {
             funktionsInhaberSchliessen = true;
           }

@@ -208,7 +208,7 @@ namespace Ch.Norrolix.Windows.Forms
                     {
                         // Null or empty cell values are written as empty fields, keeping every
                         // record the same width.
-                        if (row.Cells[col.Index].Value != null && StringHandler.IsFilled((object)row.Cells[col.Index].Value.ToString()))
+                        if (row.Cells[col.Index].Value != null && StringHandler.IsFilled(row.Cells[col.Index].Value.ToString()))
                         {
                             csvWriter.AddValue(row.Cells[col.Index].Value.ToString());
                         }

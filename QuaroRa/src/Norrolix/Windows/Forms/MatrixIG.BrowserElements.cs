@@ -165,7 +165,7 @@ namespace Ch.Norrolix.Windows.Forms
 				{
 					MatrixIGItem toItem = GetItem(activeElement);
 					// Dropping an item on itself is ignored.
-					if (toItem == null || (MatrixIGItem)toItem == PDropItem.from)
+					if (toItem == null || toItem == PDropItem.from)
 					{
 						e.ReturnValue = true;
 						return;

@@ -250,7 +250,7 @@ namespace Ch.Norrolix.Windows.Common.Report
                     foreach (ToolStripItem item in ((ToolStrip)ctrl).Items)
                     {
                         if (!this.tsiList.Contains(item))
-                            this.tsiList.Add((ToolStripItem)item);
+                            this.tsiList.Add(item);
                     }
                 }
                 if (ctrl is MenuStrip)
@@ -262,7 +262,7 @@ namespace Ch.Norrolix.Windows.Common.Report
                     foreach (ToolStripItem item in ((MenuStrip)ctrl).Items)
                     {
                         if (!this.tsiList.Contains(item))
-                            this.tsiList.Add((ToolStripItem)item);
+                            this.tsiList.Add(item);
                     }
                 }
             }
