@@ -518,9 +518,9 @@ namespace Ch.Norrolix.Windows.Common
             Ver_Upd_Log taVerUpdLog = new Ver_Upd_Log();
             // Each row stores its own connection string, so a deletion goes to the database the
             // entry came from. A failure is logged and does not stop the other deletions.
-            List<DataRowReader> drrLightinfo = DataSetHelper.GetResults(dtUpdates, dcUpdateDelete.ColumnName + "=true");
+            List<DataRowReader> rowsToDelete = DataSetHelper.GetResults(dtUpdates, dcUpdateDelete.ColumnName + "=true");
 
-            foreach (DataRowReader drr in drrLightinfo)
+            foreach (DataRowReader drr in rowsToDelete)
             {
                 try
                 {
@@ -541,7 +541,7 @@ namespace Ch.Norrolix.Windows.Common
             }
             // The done handler is cleared only when at least one row was marked, so that the
             // updater reads the log again.
-            if (drrLightinfo.Count > 0)
+            if (rowsToDelete.Count > 0)
                 DBUpdaterBase.ClearDoneHandler();
             dtUpdates.AcceptChanges();
         }

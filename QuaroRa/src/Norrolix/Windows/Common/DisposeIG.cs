@@ -521,11 +521,11 @@ namespace Ch.Norrolix.Windows.Common
         BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
 
         FieldInfo fi = typeof(AxHost).GetField("oleSite", bf);
-        object aax = fi.GetValue(pHost);
+        object oleSite = fi.GetValue(pHost);
 
-        if (aax != null)
+        if (oleSite != null)
         {
-          GC.SuppressFinalize(aax);
+          GC.SuppressFinalize(oleSite);
         }
       }
       catch

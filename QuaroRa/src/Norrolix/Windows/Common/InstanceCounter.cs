@@ -162,7 +162,7 @@ namespace Ch.Norrolix.Windows.Common
 			try
 			{
 				int i = 0;
-				Dictionary<Type, CountItem> rctc = new Dictionary<Type, CountItem>();
+				Dictionary<Type, CountItem> baseTypeCounts = new Dictionary<Type, CountItem>();
 				foreach (KeyValuePair<Type, CountItem> kp in ctcopy)
 				{
 					try
@@ -172,11 +172,11 @@ namespace Ch.Norrolix.Windows.Common
 						i += value.PCount;
 						lo.Add(new CountItem(key, value.PCount));
 						Type type = GetBaseType(key);
-						if (!rctc.ContainsKey(type))
+						if (!baseTypeCounts.ContainsKey(type))
 						{
-							rctc[type] = new CountItem(type, 0);
+							baseTypeCounts[type] = new CountItem(type, 0);
 						}
-						CountItem counter = rctc[type];
+						CountItem counter = baseTypeCounts[type];
 						counter.AddCount(value.PCount);
 					}
 					catch
@@ -188,7 +188,7 @@ namespace Ch.Norrolix.Windows.Common
 				//
 				List<CountItem> counteritemList = new List<CountItem>();
 				i = 0;
-				foreach (KeyValuePair<Type, CountItem> kp in rctc)
+				foreach (KeyValuePair<Type, CountItem> kp in baseTypeCounts)
 				{
 					try
 					{

@@ -42,7 +42,7 @@ namespace Ch.Norrolix.Windows.Common
                 bounds = Screen.PrimaryScreen.Bounds;
                 p = new Point(0, 0);
             }
-            Bitmap b4 = null;
+            Bitmap screenshot = null;
             using (g)
             {
                 try
@@ -50,23 +50,23 @@ namespace Ch.Norrolix.Windows.Common
                     // Width and height are clamped to at least 1 because Bitmap throws on a zero
                     // size, e.g. for a collapsed control.
                     if (parentForm == c)
-                        b4 = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height), g);
+                        screenshot = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height), g);
                     else
-                        b4 = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height), g);
+                        screenshot = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height), g);
                 }
                 catch
                 {
-                    b4 = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height), g);
+                    screenshot = new Bitmap(Math.Max(1, bounds.Width), Math.Max(1, bounds.Height), g);
                 }
-                Graphics imageGraphics = Graphics.FromImage(b4);
+                Graphics imageGraphics = Graphics.FromImage(screenshot);
                 using (imageGraphics)
                 {
                     imageGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    imageGraphics.CopyFromScreen(p,  new Point(0, 0), b4.Size, CopyPixelOperation.SourceCopy);
+                    imageGraphics.CopyFromScreen(p,  new Point(0, 0), screenshot.Size, CopyPixelOperation.SourceCopy);
                 }
             }
             // The caller owns the returned bitmap and must dispose it.
-            return b4;
+            return screenshot;
         }
 
         public static DirectoryInfo PrintScreen(Control pControl, FileHandler.SingleFileExt pExt, string pZusatz = "", DirectoryInfo pSaveFolder = null)

@@ -2090,12 +2090,12 @@ namespace Ch.Norrolix.Windows.Forms
 				{
 					try
 					{
-						SystemLogin sustlg = new SystemLogin(false, false);
-						sustlg.Text = "Special-Functions-Login";
-						sustlg.PShowHelpButton = false;
-						using (sustlg)
+						SystemLogin systemLogin = new SystemLogin(false, false);
+						systemLogin.Text = "Special-Functions-Login";
+						systemLogin.PShowHelpButton = false;
+						using (systemLogin)
 						{
-							sustlg.ShowDialog();
+							systemLogin.ShowDialog();
 							if (LoginUser.sysFunctionsAsAdmin)
 							{
 								return true;

@@ -105,10 +105,10 @@ namespace Ch.Norrolix.Windows.Forms
                 string styleBorderWidth = "0";
                 // At -1 the caption alignment of each item is used as set; from 0 upward every
                 // item gets the next alignment in a cycle of nine.
-                int captionfist = -1; // -1-> normal, >=0 -> alle
+                int captionAlignCycle = -1; // -1-> normal, >=0 -> alle
                 // At -1 the text/image relation of each item is used as set; from 0 upward every
                 // item gets the next relation in a cycle of four.
-                int imagefist = -1; // -1-> normal, >=0 -> alle
+                int imageRelationCycle = -1; // -1-> normal, >=0 -> alle
                 string styleWordWrap = "break-word"; // break-word normal
                 styleWordWrap = "";
                 string styleOverwflow = "hidden";   //hidden, visible, scroll, auto
@@ -632,9 +632,9 @@ namespace Ch.Norrolix.Windows.Forms
                             // With the cycle on, the relation is overwritten on the item itself
                             // and advances once per item with an image, wrapping after 3 back to
                             // 0.
-                            if (imagefist >= 0)
+                            if (imageRelationCycle >= 0)
                             {
-                                switch (imagefist)
+                                switch (imageRelationCycle)
                                 {
                                     case 0:
                                         item.PTextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
@@ -649,10 +649,10 @@ namespace Ch.Norrolix.Windows.Forms
                                         item.PTextImageRelation = System.Windows.Forms.TextImageRelation.TextBeforeImage;
                                         break;
                                 }
-                                if (imagefist >= 0)
-                                    imagefist++;
-                                if (imagefist > 3)
-                                    imagefist = 0;
+                                if (imageRelationCycle >= 0)
+                                    imageRelationCycle++;
+                                if (imageRelationCycle > 3)
+                                    imageRelationCycle = 0;
                             }
                             switch (item.PImageAlign)
                             {
@@ -760,9 +760,9 @@ namespace Ch.Norrolix.Windows.Forms
 
                         // With the cycle on, the caption alignment is overwritten on the item and
                         // advances per item through nine values, wrapping after 8 back to 0.
-                        if (captionfist >= 0)
+                        if (captionAlignCycle >= 0)
                         {
-                            switch (captionfist)
+                            switch (captionAlignCycle)
                             {
                                 case 0:
                                     item.PCaptionAlign = ContentAlignment.BottomCenter;
@@ -792,10 +792,10 @@ namespace Ch.Norrolix.Windows.Forms
                                     item.PCaptionAlign = ContentAlignment.TopRight;
                                     break;
                             }
-                            if (captionfist >= 0)
-                                captionfist++;
-                            if (captionfist > 8)
-                                captionfist = 0;
+                            if (captionAlignCycle >= 0)
+                                captionAlignCycle++;
+                            if (captionAlignCycle > 8)
+                                captionAlignCycle = 0;
                         }
                         // Horizontal alignment goes to the caption div, vertical alignment to its
                         // enclosing cell.

@@ -72,20 +72,20 @@ namespace Ch.Norrolix.Windows.Forms
                 // The pen is as wide as the splitter, so the drawn line takes the splitter's
                 // thickness. Drawing errors are swallowed.
                 Pen pen = new Pen(this.splitterBorderColor, this.SplitterWidth);
-                Point affe, pavian;
+                Point lineStart, lineEnd;
                 int korrektur = 0;
 
                 if (Orientation == Orientation.Vertical)
                 {
-                    affe = new Point(SplitterDistance - korrektur, 0);
-                    pavian = new Point(SplitterDistance - korrektur, this.Height);
+                    lineStart = new Point(SplitterDistance - korrektur, 0);
+                    lineEnd = new Point(SplitterDistance - korrektur, this.Height);
                 }
                 else
                 {
-                    affe = new Point(0, SplitterDistance - korrektur);
-                    pavian = new Point(this.Width, SplitterDistance - korrektur);
+                    lineStart = new Point(0, SplitterDistance - korrektur);
+                    lineEnd = new Point(this.Width, SplitterDistance - korrektur);
                 }
-                e.Graphics.DrawLine(pen, affe, pavian);
+                e.Graphics.DrawLine(pen, lineStart, lineEnd);
 
             }
             catch { }
