@@ -71,7 +71,6 @@ namespace Ch.Norrolix.Windows.Common.Report
                 ReportDialog rdLoadedReport = new ReportDialog();
                 if (this.OpenOrRefreshReport(pReporttyp, rdLoadedReport, pDataInterface))
                 {
-                    //bug 3265 last try Refresh Report
                     if (rdLoadedReport.IsMdiChild && pOwner != null)
                     {
                         // An MDI child cannot be shown with an owner, so it is detached before
