@@ -406,7 +406,7 @@ namespace Ch.Norrolix.Windows.Forms
             IntPtr handle = this.TextBox.Handle;
             // Sends the cue banner message to the inner text box handle so the hint appears while
             // the box is empty.
-            WindowsAPI.SendMessage(this.TextBox.Handle, 0x1703, 1, pWatermarkText);   //CB_SETCUEBANNER = 0x1703
+            WindowsAPI.SendMessage(this.TextBox.Handle, WindowsAPI.CB_SETCUEBANNER, 1, pWatermarkText);
         }
 
         #endregion
