@@ -818,9 +818,9 @@ namespace Ch.Norrolix.Windows.Forms
 
 		public new DialogResult ShowDialog(IWin32Window owner)
 		{
-			bool m = MdiParent != null;
+			bool wasMdiChild = MdiParent != null;
 			MdiParent = null;
-			if (m)
+			if (wasMdiChild)
 			{
 				WindowState = FormWindowState.Normal;
 			}
@@ -1873,7 +1873,7 @@ namespace Ch.Norrolix.Windows.Forms
 
 		public bool CheckUpgrade()
 		{
-			bool v = this.Visible;
+			bool wasVisible = this.Visible;
 			try
 			{
 				// The form is hidden during the upgrade check and its visibility restored
@@ -1883,13 +1883,13 @@ namespace Ch.Norrolix.Windows.Forms
 			}
 			finally
 			{
-				this.Visible = v;
+				this.Visible = wasVisible;
 			}
 		}
 
 		public bool CheckUpgrade(bool pWithLock, bool pWithLogin)
 		{
-			bool v = this.Visible;
+			bool wasVisible = this.Visible;
 			try
 			{
 				this.Visible = false;
@@ -1897,7 +1897,7 @@ namespace Ch.Norrolix.Windows.Forms
 			}
 			finally
 			{
-				this.Visible = v;
+				this.Visible = wasVisible;
 			}
 		}
 

@@ -2870,13 +2870,13 @@ namespace Ch.Norrolix.Windows.Forms
         /// </summary>
         private void AddApplContextMenu(ToolStripItem[] pApplMenuItems, bool pForUseCaseRefresh)
         {
-            System.Collections.ArrayList al = new System.Collections.ArrayList();
-            System.Collections.ArrayList al1 = new System.Collections.ArrayList();
+            System.Collections.ArrayList oldApplMenus = new System.Collections.ArrayList();
+            System.Collections.ArrayList oldApplDefaultMenus = new System.Collections.ArrayList();
             if (pForUseCaseRefresh)
             {
                 #region keep oldvalues
-                al.AddRange(applMenus);
-                al1.AddRange(applDefaultMenus);
+                oldApplMenus.AddRange(applMenus);
+                oldApplDefaultMenus.AddRange(applDefaultMenus);
                 #endregion
             }
             ClearApplContextMenu(pForUseCaseRefresh);
@@ -2887,8 +2887,8 @@ namespace Ch.Norrolix.Windows.Forms
             if (pForUseCaseRefresh)
             {
                 #region restore oldvalues
-                applMenus.AddRange(al);
-                applDefaultMenus.AddRange(al1);
+                applMenus.AddRange(oldApplMenus);
+                applDefaultMenus.AddRange(oldApplDefaultMenus);
                 #endregion
             }
         }
