@@ -786,8 +786,9 @@ namespace Ch.WelroRio.OutlookWrapper
       {
          string MailServer = "smtp-mail.outlook.com";
          MailServer = "smtp.corp.example";
-         string from = "sender@mail.example";
-         string pw = "xxxxxxx";
+         // Sender account and password come from the settings (App.config), not from the source.
+         string from = ConfigurationBase.GetFromConfig("SmtpSender", true);
+         string pw = ConfigurationBase.GetFromConfig("SmtpPassword", true);
 
          int port = 587;
          try
