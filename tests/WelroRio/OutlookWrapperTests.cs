@@ -111,6 +111,24 @@ namespace Enterprise.Tests.WelroRio
         }
 
         [Fact]
+        public void TasksAreFoundByTheirStartRangeOrByTheirDueRange()
+        {
+            InStore(delegate
+            {
+                DateTime day = new DateTime(2026, 3, 2, 8, 0, 0);
+                // starts in the first range; due in the second range; starts in the second range but is due later
+                Assert.True(Wrapper.SaveAufgabe(new AufgabeItemIG(day.AddDays(30), day, "Start im Bereich", "", (string)null), false));
+                Assert.True(Wrapper.SaveAufgabe(new AufgabeItemIG(day.AddDays(10), day.AddDays(-20), "Faellig im Bereich", "", (string)null), false));
+                Assert.True(Wrapper.SaveAufgabe(new AufgabeItemIG(day.AddDays(30), day.AddDays(10), "Start im Faelligkeitsbereich", "", (string)null), false));
+
+                string[] found = Wrapper.GetAllTasks(day.AddDays(-1), day.AddDays(1), day.AddDays(9), day.AddDays(11)).Select(t => t.Subject).ToArray();
+                foreach (AufgabeItemIG aufgabe in Wrapper.GetAllAufgaben())
+                    Assert.True(Wrapper.DeleteAufgabe(aufgabe));
+                Assert.Equal(new[] { "Start im Bereich", "Faellig im Bereich" }, found);
+            });
+        }
+
+        [Fact]
         public void CreatePDFWritesTheMailWithItsHeaderAsPdf()
         {
             string store = Path.Combine(Path.GetTempPath(), "outlookstore_" + Guid.NewGuid().ToString("N"));

@@ -975,9 +975,8 @@ namespace Ch.WelroRio.OutlookWrapper
                         entryIdTs.Add(tsk.EntryID);
                     }
                 }
-                // The second range goes through GetTaskFilterStartDate as well, the same filter
-                // builder used for the first range.
-                items = PInstance.PTaskItems.Restrict(GetTaskFilterStartDate(pDueVon, pDueBis));
+                // The second range filters on the due date.
+                items = PInstance.PTaskItems.Restrict(GetTaskFilterDueDate(pDueVon, pDueBis));
                 foreach (object infoitem in items)
                 {
                     TaskItem tsk = GetTaskFromObj(infoitem, null);

@@ -958,7 +958,7 @@ namespace Ch.WelroRio.OutlookWrapper
             {
                 pToDueDate = new DateTime(2500, 1, 1);
             }
-            string lFilter = string.Format("[Due] >= '{0}' AND [Due] <= '{1}'", pFromDueDate.ToString("g"),
+            string lFilter = string.Format("[DueDate] >= '{0}' AND [DueDate] <= '{1}'", pFromDueDate.ToString("g"),
                                            pToDueDate.ToString("g"));
             return lFilter;
         }
