@@ -121,7 +121,8 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
                 {
                     mandant = dsMandant.Mandant.NewMandantRow();
                     mandant.PKanton = "ZH";
-                    hasMandant = true;
+                    // The new row is not in the table yet; only a successful save sets hasMandant.
+                    hasMandant = false;
                 }
                 else
                 {

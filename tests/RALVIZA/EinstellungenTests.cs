@@ -38,6 +38,22 @@ namespace Enterprise.Tests.RALVIZA
             }
         }
 
+        /// <summary>On a fresh start the settings are closed with Abbrechen: no client was saved, so none is in use.</summary>
+        [Fact]
+        public void ClosingTheSettingsWithoutSavingOnAFreshStartLeavesNoClient()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "ralviza" + Guid.NewGuid().ToString("N"), DsMandant.FILENAME);
+            WindowsTestEnvironment.WithoutMessageBoxes(delegate
+            {
+                DsMandant ds = new DsMandant { PFileName = file };
+                ds.FillData();
+                FrmEinstellungen frm = new FrmEinstellungen(ds);
+                frm.Show();
+                Feld<ToolStripButton>(frm, "tsbExit").PerformClick();
+                Assert.Equal(new object[] { true, false, 0 }, new object[] { frm.IsDisposed, frm.PHasMandant, ds.Mandant.Count });
+            });
+        }
+
         /// <summary>Zusatz 2 and then a lump sum typed and Speichern clicked at once (no Tab, so nothing validated it) land in the file.</summary>
         [Fact]
         public void AValueTypedAndSavedAtOnceLandsInTheFile()
