@@ -241,6 +241,19 @@ namespace Enterprise.Tests.DBLayer
             });
         }
 
+        [Fact]
+        public void InsertParamBindsATextThatContainsEmptyParentheses()
+        {
+            WithUpdatedTable(handler =>
+            {
+                DBUpdaterTable table = DBUpdaterBase.FindTable(handler, CTable);
+                table.SetParam("ID", 9);
+                table.SetParam("NAME", "Rueckruf () offen");
+                table.InsertParam();
+                Assert.Equal("Rueckruf () offen", DataBaseFactory.GetResult(handler, "select NAME from " + CTable + " where ID=9").GetString("NAME", null));
+            });
+        }
+
         /// <summary>An updater with no steps of its own, to reach the counter in NUMMERATOR.</summary>
         private class NumberUpdater : DBUpdaterBase
         {

@@ -1656,9 +1656,9 @@ namespace Ch.Norrolix.DBLayer.Updater
 					{
 						try
 						{
-							// A value containing "()" is taken as a function call, such as
-							// getdate(), and goes into the SQL text instead of being bound.
-							if (StringHandler.IsFilled(this.PValue) && this.PValue.ToString().Contains("()")) { return false; }
+							// A value that is just a function call without arguments, such as
+							// getdate(), goes into the SQL text instead of being bound.
+							if (StringHandler.IsFilled(this.PValue) && System.Text.RegularExpressions.Regex.IsMatch(this.PValue.ToString(), @"^\w+\(\)$")) { return false; }
 						}
 						catch
 						{ }
