@@ -119,6 +119,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 					PALDataBaseHandler.Commit();
 				}
 				catch (Exception ex) { PALDataBaseHandler.Rollback(); throw ex; }
+			}
 
 
 				//Rename column
@@ -246,7 +247,6 @@ namespace Ch.Norrolix.DBLayer.Updater
 						}
 					}
 				}
-			}
 		}
 
 	}
