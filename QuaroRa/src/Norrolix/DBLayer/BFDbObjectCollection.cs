@@ -77,7 +77,10 @@ namespace Ch.Norrolix.DBLayer
             if (!HasGuid(pDataRow))
             {
                 guid = Guid.NewGuid();
+				// The Guid is no data of the row: an unchanged row (not being edited) stays unchanged.
+				bool wasUnchanged = pDataRow.RowState == DataRowState.Unchanged && !pDataRow.HasVersion(DataRowVersion.Proposed);
 				pDataRow[CBFGuidID] = guid;
+				if (wasUnchanged) { pDataRow.AcceptChanges(); }
 			}
 			guid = GetGuid(pDataRow);
 
