@@ -576,10 +576,8 @@ namespace Ch.Norrolix.DBLayer.Updater
                 finally
                 {
                 }
+            }
 
-                // This step is nested inside the Falldokumentation permissions block. It is
-                // checked only when that block's CheckUpdateToDo returned true, and only after
-                // that block committed.
                 if (CheckUpdateToDo(this.PALDataBaseHandler,
                     "Tabellen KesbBeschluss neue View 25.06.2013",
                     "Tabellen KesbBeschluss neue View"))
@@ -604,7 +602,6 @@ namespace Ch.Norrolix.DBLayer.Updater
                     {
                     }
                 }
-            }
 
 
         }
