@@ -71,6 +71,28 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void SaveDocumentAsKeepsTheEditsOfTheOpenWorkbookAndMovesTheLoaderToTheNewFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            string saved = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            try
+            {
+                ExcelLoader loader = new ExcelLoader(path);
+                loader.PActivSheet.Cell(1, 1).Value = "Betrag";
+                Assert.True(loader.SaveDocumentAs(saved));
+                Assert.Equal(saved, loader.PFullName);
+                loader.CloseDocument();
+                Assert.False(File.Exists(path));
+                Assert.Equal("Betrag", new ExcelWrapper(new FileInfo(saved)).GetCell(1, 1));
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(saved);
+            }
+        }
+
+        [Fact]
         public void ALoaderRefusesANameThatIsNotXlsx()
         {
             Assert.ThrowsAny<System.Exception>(() => new ExcelLoader().AssertXlsxName("Tabelle.xls"));

@@ -286,9 +286,10 @@ namespace Ch.QuaroRa
                 {
                     fi.Directory.Create();                                              //ORdner anlegen.
                 }
-                // This copies the file on disk, not the workbook in memory, so changes not yet
-                // saved to WSFILEPAth are not in the copy.
+                // The copy of the file on disk is then overwritten by the workbook in memory, which
+                // from then on is saved to savename.
                 File.Copy(WSFILEPAth, savename, true);                                  //Dokument überschreibend kopieren.
+                if (WS != null) WS.SaveAs(savename);
                 try
                 {
                     // If the delete fails, the copy is already made and the old file stays. The
@@ -298,6 +299,7 @@ namespace Ch.QuaroRa
                 catch
                 {
                 }
+                WSFILEPAth = savename;
             }
             catch (System.Exception ex)
             {
