@@ -8,14 +8,13 @@ using System.Xml.Serialization;
 namespace Ch.QuaroRa {
     /// <summary>
     /// Loads one XSD and uses it both to validate XML files and to read maxLength limits for
-    /// serialized types; validation messages pile up across calls.
+    /// serialized types; validation messages hold those of the last CheckSchemaXML call.
     /// </summary>
     public class XsdHelper {
         private XmlSchemaSet PSchemas { get; set; }
 
         /// <summary>
-        /// Never cleared, so messages from earlier CheckSchemaXML calls stay in the list and count
-        /// toward later results.
+        /// Replaced by a new list at each CheckSchemaXML call, so it holds only that call's messages.
         /// </summary>
         public List<XMLErrorLine> PValidationMessages { get; private set; } = new List<XMLErrorLine>();
 
@@ -137,6 +136,7 @@ namespace Ch.QuaroRa {
         /// </summary>
         public bool CheckSchemaXML(string xmlPath) {
             try {
+                PValidationMessages = new List<XMLErrorLine>();
                 var settings = new XmlReaderSettings();
                 settings.Schemas.Add(PSchemas);
                 settings.ValidationType = ValidationType.Schema;
