@@ -60,5 +60,26 @@ namespace Enterprise.Tests.QuaroRa
                 File.Delete(back);
             }
         }
+
+        [Fact]
+        public void CryptingAnAlreadyCryptedFileLeavesNoDecryptedCopyInTheOutput()
+        {
+            string plain = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".txt");
+            string crypted = plain + ".crypt";
+            string again = plain + ".again";
+            File.WriteAllText(plain, "Vertrauliche Notiz");
+            try
+            {
+                Assert.True(CryptorIG.DeCryptFile(new CryptorIG.CryptorIGParam(CryptorIG.CryptorIGParam.Action.Crypt, plain, "Schlüssel", crypted, CryptorIG.CryptorIGParam.CryptTyp.TDES)));
+                Assert.False(CryptorIG.DeCryptFile(new CryptorIG.CryptorIGParam(CryptorIG.CryptorIGParam.Action.Crypt, crypted, "Schlüssel", again, CryptorIG.CryptorIGParam.CryptTyp.TDES)));
+                Assert.False(File.Exists(again));
+            }
+            finally
+            {
+                File.Delete(plain);
+                File.Delete(crypted);
+                File.Delete(again);
+            }
+        }
     }
 }

@@ -86,7 +86,7 @@ namespace Ch.QuaroRa
 				lToFile = new FileInfo(pParams.POutputFile);
 				lUseTemp = false;
 
-				if(lInFile.FullName.ToLower().Equals(lToFile.FullName.ToLower()))
+				if(pParams.POnlyCheck || lInFile.FullName.ToLower().Equals(lToFile.FullName.ToLower()))
 				{
 					lToFile = lTmpFile;
 					lUseTemp = true;
