@@ -358,7 +358,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 						loSBCopy.WriteToServer(loDataTable);
 						// The stored procedure receives this subselect in place of a literal key
 						// list.
-						loInString="Select KeyID from #GetIn";
+						loInString=ALStoredProcCallBase.CGetInTempTable;
 						// From here on the handler that was actually opened (possibly a newly
 						// created one) is used for the query.
 						pHandler = loHandler;

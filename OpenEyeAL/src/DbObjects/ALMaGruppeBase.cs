@@ -655,7 +655,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 
 						lSqlBulkCopy.WriteToServer(lDataTable);
 
-						inString = "Select KeyID from #GetIn";
+						inString = ALStoredProcCallBase.CGetInTempTable;
 
 						// From here on the caller's handler is swapped for the local one. If a new
 						// handler was created because none was passed in, the select runs on it

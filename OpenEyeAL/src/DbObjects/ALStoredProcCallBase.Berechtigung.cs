@@ -459,13 +459,15 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             {
                 pHandler = lHolder.PHandler;
 
-                string lCommandText = "select " + GetColumnList(pDataTable, ALMaGruppeBase.GetTableInfo(), pSelectColumns)
+                IDbCommand lDbCommand = DataBaseFactory.CreateTextCommand(pHandler, "");
+                lDbCommand.CommandText = "select " + GetColumnList(pDataTable, ALMaGruppeBase.GetTableInfo(), pSelectColumns)
                               + " from MA_GRUPPE " +
-                  " where " + pColumnName + " in (" + pInString + ") and MANDANT = " + pMandant + " and MODUL = " + pModul + " " +
+                  " where " + pColumnName + " in (" + AddInParameters(lDbCommand, pHandler, pInString) + ") and MANDANT=@pMandant and MODUL=@pModul " +
               ""
                               + " order by MA_GRP_NR, MANDANT, MODUL";
 
-                IDbCommand lDbCommand = DataBaseFactory.CreateTextCommand(pHandler, lCommandText);
+                DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pMandant", SqlDbType.Int, -1, pMandant);
+                DataBaseFactory.AddInputParameter(lDbCommand, pHandler, "pModul", SqlDbType.Int, -1, pModul);
                 DataBaseFactory.TranslateCommand(pHandler, lDbCommand);
 
                 if (pDataTable == null)
@@ -473,6 +475,34 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
                 DataBaseFactory.FillDataTable(pHandler, lDbCommand, pDataTable);
                 return pDataTable.DataSet;
             }
+        }
+
+        /// <summary>
+        /// The subselect on the temp table #GetIn that ALMaGruppeBase.GetIn and ALMaGrpBezBase.GetIn
+        /// pass instead of a value list for 1000 keys or more.
+        /// </summary>
+        internal const string CGetInTempTable = "Select KeyID from #GetIn";
+
+        /// <summary>
+        /// The 'in' part for a value list (separated by ,): each value is bound as its own parameter
+        /// @pIn0, @pIn1, ..., a value in quotes as a string (e.g. 'AB' as AB), any other as an int.
+        /// CGetInTempTable is returned as it is.
+        /// </summary>
+        private static string AddInParameters(IDbCommand pCommand, DataBaseHandler pHandler, string pInString)
+        {
+            if (pInString == CGetInTempTable)
+                return pInString;
+            string[] lValues = pInString.Split(',');
+            for (int i = 0; i < lValues.Length; i++)
+            {
+                string lValue = lValues[i].Trim();
+                if (lValue.StartsWith("'"))
+                    DataBaseFactory.AddInputParameter(pCommand, pHandler, "pIn" + i, SqlDbType.VarChar, -1, lValue.Substring(1, lValue.Length - 2).Replace("''", "'"));
+                else
+                    DataBaseFactory.AddInputParameter(pCommand, pHandler, "pIn" + i, SqlDbType.Int, -1, Convert.ToInt32(lValue));
+                lValues[i] = "@pIn" + i;
+            }
+            return String.Join(",", lValues);
         }
 
         /// <summary>  as a n'th. yet un-implemented  '.</summary>

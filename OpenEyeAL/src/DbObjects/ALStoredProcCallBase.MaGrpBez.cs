@@ -374,7 +374,7 @@ values (@pMaGrpBezNr, @pPaNummer, @pMaGrpNr, @pMandant, @pModul, getDate(), @pMu
         /// Stored procedure in the database: ALE0034_GET_IN.
         ///
         /// @param pColumnName  String Fragment of SQL String not containing parameter place holders.
-        /// @param pInString  String Fragment of SQL String not containing parameter place holders.
+        /// @param pInString  values separated by , (each bound as a parameter), or ALStoredProcCallBase.CGetInTempTable.
         ///</summary>
         ///
         ///<param name="pDataTable">
@@ -385,15 +385,17 @@ values (@pMaGrpBezNr, @pPaNummer, @pMaGrpNr, @pMandant, @pModul, getDate(), @pMu
             DBHandlerHolder lHolder = new DBHandlerHolder(pHandler, new ALDataBaseHandler());
             pHandler = lHolder.PHandler;
 
-            String sCommand = @"select " + StoredProcCallBase.GetColumnList(pDataTable, ALMaGrpBezBase.GetTableInfo(), pSelectColumns) + @" from MA_GRP_BEZ 
- where " + pColumnName + @" in (" + pInString + @") 
- and MANDANT = " + pMandant + @" 
- and MODUL = " + pModul + @" 
- order by MA_GRP_BEZ_NR, MANDANT, MODUL"
-;
             using (lHolder)
             {
-                IDbCommand command = DataBaseFactory.CreateTextCommand(pHandler, sCommand);
+                IDbCommand command = DataBaseFactory.CreateTextCommand(pHandler, "");
+                command.CommandText = @"select " + StoredProcCallBase.GetColumnList(pDataTable, ALMaGrpBezBase.GetTableInfo(), pSelectColumns) + @" from MA_GRP_BEZ 
+ where " + pColumnName + @" in (" + AddInParameters(command, pHandler, pInString) + @") 
+ and MANDANT = @pMandant 
+ and MODUL = @pModul 
+ order by MA_GRP_BEZ_NR, MANDANT, MODUL"
+;
+                DataBaseFactory.AddInputParameter(command, pHandler, "pMandant", SqlDbType.Int, -1, pMandant, false);
+                DataBaseFactory.AddInputParameter(command, pHandler, "pModul", SqlDbType.Int, -1, pModul, false);
                 DataBaseFactory.TranslateCommand(pHandler, command);
                 DataBaseFactory.FillDataTable(pHandler, command, pDataTable);
                 return pDataTable.DataSet;
