@@ -115,5 +115,15 @@ namespace Enterprise.Tests.OpenEyeAL
 
             Assert.Equal("Leitung", Assert.Single(result.PTable.Rows.Cast<DataRow>())["StellenBez"]);
         }
+
+        [Fact]
+        public void ADocumentNumberThatCannotBeDrawnIsAnErrorNotANumber()
+        {
+            NewHandler();
+            ALNummeratorDokBase.ClearCache();
+
+            // NUMMERATOR_DOK holds no counter for the prefix 'p'.
+            Assert.ThrowsAny<Exception>(() => ALNummeratorDok.NextNr("p"));
+        }
     }
 }

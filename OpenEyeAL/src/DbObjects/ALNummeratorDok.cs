@@ -42,7 +42,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
         
 			/// <summary>
 			/// Raises the counter for the prefix by one in its own transaction and returns the new
-			/// value, e.g. stored 41 becomes 42. Up to ten attempts are made.
+			/// value, e.g. stored 41 becomes 42. Up to ten attempts are made; when all fail, the last
+			/// attempt's exception is thrown.
 			/// </summary>
 			public static int NextNr(string pPrefix) { // z.B. 'p' (p-wie ProdDbBestellNr)
 				int nextNr = -1;
@@ -61,6 +62,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 						// the stored value with a new handler.
 						dbH.Rollback();
 						LoggerIG.FatalEx(new ALNummeratorDok(), e);
+						if (trial == 9) throw;
 						continue;
 					}
 					// Reached only after a successful commit.
