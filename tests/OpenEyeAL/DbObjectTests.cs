@@ -117,6 +117,22 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void TheInstituteCodeOfTheAlMbCatalogueIsTheAlInstitute()
+        {
+            ALDataBaseHandler handler = NewHandler();
+            DataBaseFactory.ExecuteCommand(handler, "delete from TAB_EINTRAG where TAB_VERZ_NR = 50");
+            // Catalogues (directory 50): code 1 social assistance, code 2 AL/MB.
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_CD, TAB_EINTR_BEZ) values (5001, 1, 50, 0, 0, '1', 'SH')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into TAB_EINTRAG (TAB_EINTR_NR, TAB_EINTR_SPR_CD, TAB_VERZ_NR, MANDANT, MODUL, TAB_EINTR_CD, TAB_EINTR_BEZ) values (5002, 1, 50, 0, 0, '2', 'AL/MB')");
+            ALTabEintragBase.ClearCache();
+            ALGemeinden gemeinde = new ALGemeinden();
+            gemeinde.PInstitutSh = "1234";
+            gemeinde.PInstitutAl = "5678";
+
+            ALStandIn.AsClient0(() => Assert.Equal("005678", gemeinde.PBfsInstitutCode(ALTabEintrag.PBfsKatalogALMB)));
+        }
+
+        [Fact]
         public void ADocumentNumberThatCannotBeDrawnIsAnErrorNotANumber()
         {
             NewHandler();

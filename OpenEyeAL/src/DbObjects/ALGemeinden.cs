@@ -438,9 +438,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
             }
             else if (pFragekatalog == ALTabEintrag.PBfsKatalogALMB)
             {
-                // The ALMB catalogue reads the SH code here, while GetBfsGemIdInstitut uses the AL
-                // column for it.
-                return PInstitutSh.PadLeft(6, '0');
+                // The ALMB catalogue reads the AL code, as in GetBfsGemIdInstitut.
+                return PInstitutAl.PadLeft(6, '0');
             }
             else if (pFragekatalog == ALTabEintrag.PBfsKatalogKB)
             {
