@@ -24,9 +24,8 @@ namespace Ch.Norrolix.OpenEyeAL.Common
         public const Int32 CWohnstatus1 = 33;
         public const Int32 CWohnstatus2 = 34;
         /// <summary>
-        /// The identifier here is the same number as the one on the line above. Any lookup by value
-        /// cannot tell the two names apart, so a switch over these constants cannot list both as
-        /// separate cases.
+        /// 34 is also the id of CWohnstatus2, so a lookup with this constant reads the second housing
+        /// status table, not the employment situation; that table's own id is not known here.
         /// </summary>
         public const Int32 CErwerbssituation = 34;
         public const Int32 CBeschaeftigungsgrad = 35;
