@@ -68,6 +68,22 @@ namespace Enterprise.Tests.Windows
             }
         }
 
+        /// <summary>SelectColHeader of an item selects the header of its column, not of its row.</summary>
+        [Fact]
+        public void SelectColHeaderSelectsTheColumnHeaderOfTheItem()
+        {
+            using (Form form = new Form())
+            {
+                MatrixIGItem row;
+                MatrixIG matrix = Laden(form, true, out row);
+                MatrixIGItem item = matrix.GetFor(row, true)[2];
+
+                Assert.True(matrix.SelectColHeader(item));
+                Assert.True(item.PColParent.PSelected);
+                Assert.False(row.PSelected);
+            }
+        }
+
         /// <summary>Shows a MatrixIG with one row of items on the 15th of January to June 2020, oldest or newest first.</summary>
         private static MatrixIG Laden(Form form, bool pAeltesteZuerst, out MatrixIGItem row)
         {

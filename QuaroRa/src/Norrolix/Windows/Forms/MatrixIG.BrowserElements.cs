@@ -1160,8 +1160,7 @@ namespace Ch.Norrolix.Windows.Forms
 			{
 				if (item == pItem)
 				{
-					// This uses PRowParent, the same as SelectRowHeader, not a column parent.
-					return SetSelected(item.PRowParent);
+					return SetSelected(item.PColParent);
 				}
 			}
 			return false;
