@@ -68,6 +68,25 @@ namespace Enterprise.Tests.Windows
             }
         }
 
+        /// <summary>Oldest date first, the slider narrowed to 15.02.-20.04. by typed dates, no text filter: showing only the
+        /// row keeps the items the slider hid hidden.</summary>
+        [Fact]
+        public void ARowFilterAfterTheSliderKeepsTheItemsTheSliderHid()
+        {
+            using (Form form = new Form())
+            {
+                MatrixIGItem row;
+                MatrixIG matrix = Laden(form, true, out row);
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbVon").TextBox, "15.02.2020");
+                EditBoxTests.Tippen(Feld<CalendarComboIG>(matrix, "ccmbBis").TextBox, "20.04.2020");
+
+                Assert.True(matrix.SelectRowHeader(matrix.GetFor(row, true)[0]));
+                Feld<ToolStripMenuItem>(matrix, "tsiFilterRow").Checked = true;
+                typeof(MatrixIG).GetMethod("tsiFilterRow_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(matrix, new object[] { null, EventArgs.Empty });
+                Assert.Equal("15.02.-20.04.: 15.02. 15.03. 15.04.", Stand(matrix, row));
+            }
+        }
+
         /// <summary>SelectColHeader of an item selects the header of its column, not of its row.</summary>
         [Fact]
         public void SelectColHeaderSelectsTheColumnHeaderOfTheItem()

@@ -386,7 +386,6 @@ namespace Ch.Norrolix.Windows.Forms
                 if ((tsiFilterCol.Checked == false) && (tsiFilterRow.Checked == false))
                     return;
 
-                bool filterOn = PFilterOn;
                 InitProgressbar(items.Count);
                 #region Col/Row Filter (+ FixVisible)
                 foreach (MatrixIGItem item in items)
@@ -396,8 +395,8 @@ namespace Ch.Norrolix.Windows.Forms
 
                     item.PFixedEnabled = false;
                     // PFixedEnabled is cleared before this check, so items hidden by the text
-                    // filter lose it too.
-                    if (filterOn == true && item.PVisible == false) continue;
+                    // filter or the slider lose it too.
+                    if (item.PVisible == false) continue;
 
                     // The filter headers themselves are skipped so they keep the visibility the
                     // earlier passes gave them.
@@ -1096,7 +1095,7 @@ namespace Ch.Norrolix.Windows.Forms
                 filterCol = null;
                 ShowItems();
             }
-            else FilterLine(true);
+            else ShowItems();
         }
 
         private void tsiFilterCol_Click(object sender, EventArgs e)
@@ -1107,7 +1106,7 @@ namespace Ch.Norrolix.Windows.Forms
                 filterRow = null;
                 ShowItems();
             }
-            else FilterLine(true);
+            else ShowItems();
         }
 
         private void tsmSearch_KeyUp(object sender, KeyEventArgs e)
