@@ -272,13 +272,8 @@ namespace Ch.Norrolix.Windows.Forms
                 // of PSetValueOnLoadControl.
                 if (iControlValues.PAutoSearchBooleanValue)
                 {
-                    // CallExcecuteButton raises DefaultValueAutoSearchAppliedEvent itself before
-                    // this block raises it.
+                    // CallExcecuteButton raises DefaultValueAutoSearchAppliedEvent itself.
                     CallExcecuteButton(null);
-                    if (DefaultValueAutoSearchAppliedEvent != null)
-                    {
-                        DefaultValueAutoSearchAppliedEvent();
-                    }
                 }
             }
         }
