@@ -1077,6 +1077,20 @@ namespace Ch.Norrolix.Windows.Common
                 from = missing;
             }
 
+            // Excel's PrintOut has no page list, only from and to, so a page string "3" or
+            // "2-5" is passed as that range.
+            if (pages != missing)
+            {
+                string[] range = ((string)pages).Split('-');
+                int first;
+                int last;
+                if (range.Length <= 2 && int.TryParse(range[0].Trim(), out first) && int.TryParse(range[range.Length - 1].Trim(), out last))
+                {
+                    from = first.ToString();
+                    to = last.ToString();
+                }
+            }
+
             object outputToFile = missing;
             object printToFileObj = false;
             if (StringHandler.IsFilled(this.printOpt.PPrinterSettings.PrintFileName))
