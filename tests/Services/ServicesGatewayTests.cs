@@ -46,6 +46,17 @@ namespace Enterprise.Tests.Services
         }
 
         [Fact]
+        public void InsuranceContractAndItsSubApplicationAreTwoApplications()
+        {
+            ApplInfo sub = ISServices.GetApplicationInfo(IGApplName.PD_VersVertragSubAppl);
+
+            Assert.NotEqual(IGApplName.PD_VersVertrag, sub.PApplName);
+            Assert.Equal("PD_VersVertragSubAppl", sub.PApplName.ToString());
+            Assert.Equal("PD_VersVertrag", IGApplName.PD_VersVertrag.ToString());
+            Assert.NotNull(sub.PMenuInfo);
+        }
+
+        [Fact]
         public void GatewayWithoutItsModuleKeepsALayoutOfANewLoginInTheUsersFolder()
         {
             string login = LoginUser.PUserInfo.PLogin;

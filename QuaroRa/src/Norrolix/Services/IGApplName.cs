@@ -7,7 +7,7 @@ namespace Ch.Norrolix.Services
     {
         /// <summary>
         /// Values are grouped by prefix in blocks of hundreds, for example KO 400 to 406 and PD 500
-        /// to 526. Keep the existing numbers, since callers may compare or store them.
+        /// to 527. Keep the existing numbers, since callers may compare or store them.
         /// </summary>
         None = 0,
         IH_Help = 100,
@@ -45,7 +45,7 @@ namespace Ch.Norrolix.Services
         PD_Vermoegen = 520,
         PD_VermoegenSubAppl = 521,
         PD_VersVertrag = 522,
-        PD_VersVertragSubAppl = 522,
+        PD_VersVertragSubAppl = 527,
         PD_ZielEvaluationSubAppl = 523,
         PD_ZielvereinbarungEvaluation = 524,
         PD_Dokumente = 525,

@@ -1128,7 +1128,7 @@ namespace Ch.Norrolix.Services
             applInfos.Add(new ApplInfo(IGApplName.KO_KostenkontrolleSubAppl, new MenuInfo(IconTyp.Chart4, ResourceManagerIG.GetString("KO_Kostenkontrolle"), "", "")));
             applInfos.Add(new ApplInfo(IGApplName.KO_Rueckerstatt, new MenuInfo(IconTyp.Money3, ResourceManagerIG.GetString("KO_Rueckerstatt_Rueckerstattung"), "", "")));
             applInfos.Add(new ApplInfo(IGApplName.PD_VersVertrag, new MenuInfo(IconTyp.BueroKlammerPapier2, ResourceManagerIG.GetString("PD_VersVertrag"), "", "")));
-            applInfos.Add(new ApplInfo(IGApplName.PD_VersVertrag, new MenuInfo(IconTyp.BueroKlammerPapier2, ResourceManagerIG.GetString("PD_VersVertrag"), "", "")));
+            applInfos.Add(new ApplInfo(IGApplName.PD_VersVertragSubAppl, new MenuInfo(IconTyp.BueroKlammerPapier2, ResourceManagerIG.GetString("PD_VersVertrag"), "", "")));
             applInfos.Add(new ApplInfo(IGApplName.PD_MietVertrag, new MenuInfo(IconTyp.DokumentMitHaus, ResourceManagerIG.GetString("PD_Mietvertrag"), "", "")));
             applInfos.Add(new ApplInfo(IGApplName.PD_MietVertragSubAppl, new MenuInfo(IconTyp.DokumentMitHaus, ResourceManagerIG.GetString("PD_Mietvertrag"), "", "")));
             applInfos.Add(new ApplInfo(IGApplName.PD_ArbeitsVertrag, new MenuInfo(IconTyp.Zertifikat, ResourceManagerIG.GetString("PD_Arbeitsvertrag"), "", "")));
