@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Xml;
 using Ch.Norrolix.Services;
 using Xunit;
 
@@ -43,6 +44,26 @@ namespace Enterprise.Tests.Services
             Assert.NotSame(di.PDataInterfaceFD, clone.PDataInterfaceFD);
             Assert.Equal("Meier", clone.PDataInterfaceFD.PSucheParam);
             Assert.Equal(7, clone.PDataInterfaceFD.PSelectedMatrixItem);
+        }
+
+        private class FDReader : DataInterfaceFD
+        {
+            public static DataInterfaceBase Read(XmlElement pNode) { return GetFrom(pNode); }
+        }
+
+        private class ECReader : DataInterfaceEC
+        {
+            public static DataInterfaceBase Read(XmlElement pNode) { return GetFrom(pNode); }
+        }
+
+        [Fact]
+        public void GetFromOfTheFDAndECContextsBuildsTheirOwnType()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<di><f1></f1></di>");
+
+            Assert.IsType<DataInterfaceFD>(FDReader.Read(doc.DocumentElement));
+            Assert.IsType<DataInterfaceEC>(ECReader.Read(doc.DocumentElement));
         }
     }
 }

@@ -55,13 +55,9 @@ namespace Ch.Norrolix.Services
 			// Only an empty f1 element is written, since there is nothing else to store.
 			AppendElement(pDoc, pNode, "f1", "");
 		}
-		/// <summary>
-		/// Builds a DataInterfaceIE rather than this class, and fills it through that type's
-		/// LoadFrom.
-		/// </summary>
-		protected static DataInterfaceIE GetFrom(XmlElement pNode)
+		protected static DataInterfaceEC GetFrom(XmlElement pNode)
 		{
-			DataInterfaceIE	dI		= new DataInterfaceIE();
+			DataInterfaceEC	dI		= new DataInterfaceEC();
 			dI.LoadFrom(pNode);
 			return dI;
 		}

@@ -218,9 +218,9 @@ namespace Ch.Norrolix.Services
 			// not part of the XML.
 			AppendElement(pDoc, pNode, "f1", "");
 		}
-		protected static DataInterfaceIE GetFrom(XmlElement pNode)
+		protected static DataInterfaceFD GetFrom(XmlElement pNode)
 		{
-			DataInterfaceIE	dI		= new DataInterfaceIE();
+			DataInterfaceFD	dI		= new DataInterfaceFD();
 			dI.LoadFrom(pNode);
 			return dI;
 		}
