@@ -17,7 +17,7 @@ namespace Ch.Norrolix.Services
         }
 
         public IGKeyStringLong(int pObjectTyp, string pString, long pLong, bool pIsSuspendedKey)
-            : base(pObjectTyp)
+            : base(pObjectTyp, pIsSuspendedKey)
         {
             // The getters read by position, so the string must stay at index 0 and the long at
             // index 1.

@@ -16,7 +16,7 @@ namespace Ch.Norrolix.Services
         }
 
         public PDKey(int pObjectTyp, int pObjTypNrKey, int pObjZustNrKey, bool pIsSuspendedKey)
-            : base(pObjectTyp)
+            : base(pObjectTyp, pIsSuspendedKey)
         {
             // PObjTypNr reads index 0 and PObjZustNr reads index 1, so this order must hold.
             PKeysList.Add(pObjTypNrKey);
