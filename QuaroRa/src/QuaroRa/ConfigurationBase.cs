@@ -252,7 +252,7 @@ namespace Ch.QuaroRa
         }
 
         /// <summary>
-        /// The first key is read, and a second spelling is tried when it is empty.
+        /// The first key is read, and each further spelling is tried in turn while it is empty.
         /// </summary>
         public string PApplRoleName
         {
@@ -263,11 +263,11 @@ namespace Ch.QuaroRa
                 {
                     roleName = GetFromConfig(ConfigurationBase.AppKeys.AP_Rolle_Name, false);
                 }
-                else if (!StringHandler.IsFilled(roleName))
+                if (!StringHandler.IsFilled(roleName))
                 {
                     roleName = GetFromConfig(ConfigurationBase.AppKeys.APRoleName, false);
                 }
-                else if (!StringHandler.IsFilled(roleName))
+                if (!StringHandler.IsFilled(roleName))
                 {
                     roleName = GetFromConfig(ConfigurationBase.AppKeys.APRolleName, false);
                 }

@@ -1,0 +1,39 @@
+using System.IO;
+using Ch.Norrolix.Windows.Common;
+using Ch.QuaroRa;
+using Xunit;
+
+namespace Enterprise.Tests.QuaroRa
+{
+    public class ConfigurationBaseTests
+    {
+        [Theory]
+        [InlineData(ConfigurationBase.AppKeys.APRoleName, ConfigurationBase.AppKeys.APRolePwd)]
+        [InlineData(ConfigurationBase.AppKeys.APRolleName, ConfigurationBase.AppKeys.APRollePwd)]
+        public void TheApplicationRoleIsReadUnderEachKeySpelling(ConfigurationBase.AppKeys nameKey, ConfigurationBase.AppKeys pwdKey)
+        {
+            ConfigurationBase.AppKeys[] keys = { ConfigurationBase.AppKeys.AP_Role_Name, ConfigurationBase.AppKeys.AP_Rolle_Name, ConfigurationBase.AppKeys.APRoleName, ConfigurationBase.AppKeys.APRolleName,
+                ConfigurationBase.AppKeys.AP_Role_Pwd, ConfigurationBase.AppKeys.AP_Rolle_Pwd, ConfigurationBase.AppKeys.APRolePwd, ConfigurationBase.AppKeys.APRollePwd };
+            string[] saved = new string[keys.Length];
+            ConfigurationBase.ResetMissing();
+            for (int i = 0; i < keys.Length; i++)
+            {
+                saved[i] = ConfigurationBase.GetFromConfig(keys[i], false, "");
+                ConfigurationBase.SetToConfig(keys[i], "");
+            }
+            try
+            {
+                ConfigurationBase.SetToConfig(nameKey, "Sachbearbeiter");
+                ConfigurationBase.SetToConfig(pwdKey, "Geheim7");
+                Assert.Equal("Sachbearbeiter", ConfigurationBase.PInstance.PApplRoleName);
+            }
+            finally
+            {
+                for (int i = 0; i < keys.Length; i++)
+                {
+                    ConfigurationBase.SetToConfig(keys[i], saved[i]);
+                }
+            }
+        }
+    }
+}
