@@ -26,6 +26,7 @@ namespace Enterprise.Tests.QuaroRa
                 ConfigurationBase.SetToConfig(nameKey, "Sachbearbeiter");
                 ConfigurationBase.SetToConfig(pwdKey, "Geheim7");
                 Assert.Equal("Sachbearbeiter", ConfigurationBase.PInstance.PApplRoleName);
+                Assert.Equal("Geheim7", ConfigurationBase.PInstance.PApplRolePwd);
             }
             finally
             {

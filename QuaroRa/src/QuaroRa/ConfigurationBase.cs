@@ -284,11 +284,11 @@ namespace Ch.QuaroRa
                 {
                     rolePwd = GetFromConfig(ConfigurationBase.AppKeys.AP_Rolle_Pwd, false);
                 }
-                else if (!StringHandler.IsFilled(rolePwd))
+                if (!StringHandler.IsFilled(rolePwd))
                 {
                     rolePwd = GetFromConfig(ConfigurationBase.AppKeys.APRolePwd, false);
                 }
-                else if (!StringHandler.IsFilled(rolePwd))
+                if (!StringHandler.IsFilled(rolePwd))
                 {
                     rolePwd = GetFromConfig(ConfigurationBase.AppKeys.APRollePwd, false);
                 }
