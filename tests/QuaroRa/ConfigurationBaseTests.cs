@@ -36,5 +36,25 @@ namespace Enterprise.Tests.QuaroRa
                 }
             }
         }
+
+        [Fact]
+        public void TheDataFoldersLieInTheirOwnFolderBelowTheWorkData()
+        {
+            DirectoryInfo work = ConfigurationBase.PInstance.PWorkDataFolder;
+            bool existed = Directory.Exists(Path.Combine(work.FullName, "ReportDataSet"));
+            DirectoryInfo data = ConfigurationBase.PInstance.PDataReportDataSet;
+            try
+            {
+                Assert.Equal(Path.Combine(work.FullName, "ReportDataSet"), data.FullName.TrimEnd(Path.DirectorySeparatorChar));
+                Assert.True(Directory.Exists(data.FullName));
+            }
+            finally
+            {
+                if (!existed && Directory.Exists(Path.Combine(work.FullName, "ReportDataSet")))
+                {
+                    Directory.Delete(Path.Combine(work.FullName, "ReportDataSet"));
+                }
+            }
+        }
     }
 }

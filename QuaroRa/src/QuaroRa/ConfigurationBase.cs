@@ -1705,7 +1705,7 @@ namespace Ch.QuaroRa
         /// </summary>
         private DirectoryInfo GetDataFolder(string pName)
         {
-            string folderStr = Path.Combine(PWorkDataFolder.FullName, pName);
+            string folderStr = Path.Combine(PWorkDataFolder.FullName, pName + Path.DirectorySeparatorChar);
             folderStr = Path.GetDirectoryName(folderStr);
             DirectoryInfo di = new DirectoryInfo(folderStr + Path.DirectorySeparatorChar );
             if (!di.Exists)
