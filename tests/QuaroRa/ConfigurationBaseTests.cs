@@ -56,5 +56,21 @@ namespace Enterprise.Tests.QuaroRa
                 }
             }
         }
+
+        [Fact]
+        public void InDesignModeWithoutTheFixedIconFolderTheIconFolderFallsBack()
+        {
+            ConfigurationBase.PInstance.PIconFolder = null;
+            DesignModeCheck.PDesignMode = true;
+            try
+            {
+                Assert.NotNull(ConfigurationBase.PInstance.PIconFolder);
+            }
+            finally
+            {
+                DesignModeCheck.PDesignMode = false;
+                ConfigurationBase.PInstance.PIconFolder = null;
+            }
+        }
     }
 }

@@ -1453,6 +1453,7 @@ namespace Ch.QuaroRa
                     if (iconFolder == null)
                     {
                         LoggerIG.Error(this, "Iconfolder: 'null' not found", LoggerIG.Priority.ERROR);
+                        iconFolder = new DirectoryInfo(cStr);
                     }
 
                     if (!iconFolder.Exists && NorrolixDevCheck.PIsInNorrolixNetwork)
