@@ -23,6 +23,13 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void APasswordWithAnEqualsSignAndASemicolonRoundTrips()
+        {
+            Assert.Equal("Ge=heim;7", "Ge=heim;7".GetEnCryptPwd().GetDeCryptPwd());
+            Assert.Equal("Ge=heim;7", CryptPwd.GetPwdForConfig("Ge=heim;7").GetDeCryptPwd());
+        }
+
+        [Fact]
         public void StringRoundTripsThroughCryptorIGWithUmlautsInTextAndKey()
         {
             Assert.Equal("Grüße aus Zürich", CryptorIG.DecryptDES(CryptorIG.CryptDES("Grüße aus Zürich", "Schlüsse"), "Schlüsse"));

@@ -159,11 +159,11 @@ namespace Ch.QuaroRa
 				if(!StringHandler.IsFilled(lString)) {return "";}
 
 				lString = lString.Replace("\n","").Replace("\r","").Replace("\t","");
-				string[] lArrayString = lString.Split('=');
-				if(lArrayString.Length > 1)
+				string[] lArrayString = lString.Split(new char[] {'='}, 2);
+				if(lArrayString.Length > 1 && lArrayString[0] == "Password" && lArrayString[1].EndsWith(";"))
 				{
 					lString = lArrayString[1];
-					lString = lString.Replace(";","");
+					lString = lString.Substring(0, lString.Length - 1);
 				}
 			} catch (Exception ex)
 			{
