@@ -542,7 +542,8 @@ namespace Ch.QuaroRa
         }
         /// <summary>
         /// With pIgnoreIfExists the existing key is found case-insensitively and left unchanged.
-        /// Otherwise the value is set through the AppSettings collection.
+        /// Otherwise the value is set in memory: through the AppSettings collection where it can be
+        /// set, else in a store that GetFromConfig reads first.
         /// </summary>
         public static void SetToConfig(string pAppKeyOrAttrName, string pValue, bool pIgnoreIfExists)
         {
@@ -561,10 +562,11 @@ namespace Ch.QuaroRa
             {
                 ConfigurationManager.AppSettings.Set(pAppKeyOrAttrName, pValue);
             }
-            catch (NotSupportedException)
+            catch (Exception ex) when (ex is NotSupportedException || ex is ConfigurationErrorsException)
             {
-                // Mono hands out a new, read-only copy of the app settings on every access, where
-                // .NET Framework lets them be set in memory; the value is kept here instead.
+                // Mono hands out a new, read-only copy of the app settings on every access, and
+                // .NET Framework's are read-only at run time as well ("The configuration is read
+                // only"); the value is kept here instead.
                 setValues.Set(pAppKeyOrAttrName, pValue);
             }
         }
