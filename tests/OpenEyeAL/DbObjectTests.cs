@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Ch.Norrolix.DBLayer;
@@ -75,6 +76,21 @@ namespace Enterprise.Tests.OpenEyeAL
                 Assert.True(standard.IsDefaultForUser(LoginUser.PUserInfo));
                 Assert.False(andere.IsDefaultForUser(LoginUser.PUserInfo));
             });
+        }
+
+        [Fact]
+        public void AThousandStaffGroupKeysOnOracleStayInTheCallersList()
+        {
+            // No Oracle server runs here: the first batch's query fails after its keys were taken.
+            DataBaseHandler oracle = new DataBaseHandler(new ConnectionStringHandler("Data Source=127.0.0.1;User ID=test;Password=test", ConnectionStringHandler.DataBaseType.Oracle));
+            foreach (Action<List<string>> getIn in new Action<List<string>>[] {
+                pKeys => ALMaGruppeBase.GetIn(oracle, "MA_GRP_NR", pKeys, false),
+                pKeys => ALMaGrpBezBase.GetIn(oracle, "MA_GRP_NR", pKeys, false) })
+            {
+                List<string> keys = Enumerable.Range(1, 1000).Select(i => i.ToString()).ToList();
+                Record.Exception(() => ALStandIn.AsClient0(() => getIn(keys)));
+                Assert.Equal(1000, keys.Count);
+            }
         }
 
         [Fact]

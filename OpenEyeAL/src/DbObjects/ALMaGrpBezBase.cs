@@ -286,7 +286,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				aSet = new ALMaGrpBezSet();
 				aSet.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableMaGrpBez(aSet.PTable, "");
-				var loKeyList = pInList;
+				var loKeyList = new List<string>(pInList);
 				// From 1000 keys upward, the keys are no longer put into one IN string. On SQL
 				// Server they go into a temp table; on other databases they are queried in
 				// batches.
@@ -367,8 +367,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					}
 					else
 					{
-						// This path consumes the caller's list: loKeyList is pInList itself, so
-						// the list passed in is empty afterwards.
+						// This path consumes loKeyList, a copy of pInList, so the list passed in
+						// keeps its keys.
 						ArrayList loDBCache = new ArrayList();
 						while (loKeyList.Count>0)
 						{

@@ -567,7 +567,7 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 				set = new ALMaGruppeSet();
 				set.Tables.Add(CTableName);
 				ALDataSetHelper.FillSchemaForTableMaGruppe(set.PTable, "");
-				List<string> myInList = pInList;
+				List<string> myInList = new List<string>(pInList);
 
 				// From 1000 values on, the keys are sent another way instead of being inlined. On
 				// SQL Server they go into a temp table; otherwise they are sent in batches of a
@@ -667,8 +667,8 @@ namespace Ch.Norrolix.OpenEyeAL.DbObjects
 					else
 					{
 						ArrayList keys = new ArrayList();
-						// This loop empties the caller's list, since myInList is the same object
-						// as pInList. After the call the list passed in is always empty.
+						// This loop empties myInList, a copy of pInList, so the list passed in
+						// keeps its keys.
 						while (myInList.Count > 0)
 						{
 							if (!keys.Contains(myInList[0]))
