@@ -65,6 +65,28 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void AFacadeLoadedIntoAnOpenDialogShowsAndSavesItsClass()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "K");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFassade (BuFaBez, BuFaDesc, BuFaKlasse) values ('Partner', 'Partnerfassade', 'Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServices')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into BuFassade (BuFaBez, BuFaDesc, BuFaKlasse) values ('Kunde', 'Kundenfassade', 'Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServicesServer')");
+            ALBuFassadeBase.ClearCache();
+            WindowsTestEnvironment.WithoutMessageBoxes(() => ALStandIn.AsClient0(() =>
+            {
+                // Opened on facade 1, then loaded again on facade 2.
+                ALBuFaDialog dialog = Open(new ALBuFaDialog(), ProcessTyp.Update, new IGKeyInt(ObjectTyp.CALBuFassade, 1), 0);
+                dialog.PDataInterface.AddKey(new IGKeyInt(ObjectTyp.CALBuFassade, 2));
+                Assert.True(dialog.LoadData());
+                Janus.Windows.GridEX.EditControls.MultiColumnCombo klasse = (Janus.Windows.GridEX.EditControls.MultiColumnCombo)Find(dialog, "mccbFassadeKlasse");
+                Assert.Equal("Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServicesServer", klasse.Value);
+                klasse.Value = "Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServicesLocal";
+                dialog.ValidateChildren();
+                Assert.True(dialog.BtnOkClicked());
+            }));
+            Assert.Equal("Ch.Norrolix.OpenEyeAL.Business.ALBuFassadeReportingServicesLocal", DataBaseFactory.GetResult(handler, "select BuFaKlasse from BuFassade where BuFaID = 2").GetString("BuFaKlasse", null));
+        }
+
+        [Fact]
         public void CancelOnAChangedFacadeAsksOnceAndSavesNothingOnAnUnchangedOneNothing()
         {
             ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "C");

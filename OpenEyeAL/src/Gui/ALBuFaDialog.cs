@@ -389,7 +389,8 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 		private void FillFassadeKlassen() 
 		{
 			// The list is built only once per dialog; on a second LoadData the existing data
-			// source and its column setup are kept and no columns are added twice.
+			// source and its column setup are kept and no columns are added twice. The binding
+			// is added each time, to the facade just loaded.
 			if (mccbFassadeKlasse.DataSource == null)
 			{
     				ArrayList list = new ArrayList();
@@ -420,9 +421,9 @@ namespace Ch.Norrolix.OpenEyeAL.Gui
 	    			mccbFassadeKlasse.DropDownList.Columns.Add(bo.GetColObject01("AL_Businessfassade"));
 	    			mccbFassadeKlasse.DropDownList.Columns.Add(bo.GetColObject02("AL_Businessfassade"));
 	    
-	                //Bindings
-	              	mccbFassadeKlasse.DataBindings.Add("Value", buFa, "PBuFaKlasse");
 			}
+			//Bindings (on every LoadData, as AddDataBindings has cleared the one before)
+			mccbFassadeKlasse.DataBindings.Add("Value", buFa, "PBuFaKlasse");
 		}
 		private void CustomizeCaptions() 
 		{
