@@ -42,6 +42,26 @@ namespace Enterprise.Tests.OpenEyeAL
         }
 
         [Fact]
+        public void AStreetTypedAfterOneWasPickedFromTheListIsTheSelectedStreet()
+        {
+            ALDataBaseHandler handler = ALStandIn.NewHandler(CDatabase + "S");
+            DataBaseFactory.ExecuteCommand(handler, "insert into Strassenverzeichnis (StrassenID, PLZ, Strassenname1) values (1, '8000', 'Bahnhofstrasse')");
+            DataBaseFactory.ExecuteCommand(handler, "insert into Strassenverzeichnis (StrassenID, PLZ, Strassenname1) values (2, '8000', 'Seestrasse')");
+            ALStrassenverzeichnisBase.ClearCache();
+            ALStandIn.AsClient0(() =>
+            {
+                using (CmbALStrasse street = new CmbALStrasse())
+                {
+                    street.FillForPLZ("8000");
+                    street.SelectedIndex = 0;
+                    Assert.Equal("Bahnhofstrasse", street.SelectedStreet.PStrassenname1);
+                    street.Value = "Seestrasse 5";
+                    Assert.Equal("Seestrasse", street.SelectedStreet.PStrassenname1);
+                }
+            });
+        }
+
+        [Fact]
         public void TextTypedAfterTheTextNumberIsSetAgainIsReturnedForItsLanguage()
         {
             // No languages stored: the default ones (1 German ... 3 French).

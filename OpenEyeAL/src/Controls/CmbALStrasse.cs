@@ -309,6 +309,10 @@ namespace Ch.Norrolix.OpenEyeAL.Controls
             {
                 selected = (ALStrassenverzeichnis)SelectedItem;
             }
+            else
+            {
+                selected = null;
+            }
 
             ValidatingStreet();
         }
