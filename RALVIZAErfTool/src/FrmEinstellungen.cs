@@ -331,9 +331,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
             try
             {
                 diFolderBrowser.SelectedPath = @"C:\";
-                diFolderBrowser.ShowDialog();
-
-                if (Directory.Exists(diFolderBrowser.SelectedPath))
+                if (diFolderBrowser.ShowDialog() == DialogResult.OK && Directory.Exists(diFolderBrowser.SelectedPath))
                 {
                     // The row is set directly so the path is there for the checks even if the text
                     // box is never validated.

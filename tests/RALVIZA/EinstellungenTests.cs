@@ -80,6 +80,47 @@ namespace Enterprise.Tests.RALVIZA
             Assert.Equal(new object[] { "Heimleitung", 33M }, new object[] { read.Mandant.FindByPName("Adorf").PZusatz2, read.Mandant.FindByPName("Adorf").PPauschaleAsyl });
         }
 
+        /// <summary>
+        /// The folder button opens the folder dialog at the drive root, which is closed with Abbrechen: the folders typed
+        /// before stay and are saved. The root exists as on Windows (here a folder of that name in the working folder).
+        /// </summary>
+        [Theory]
+        [InlineData("btnOrdnerSave")]
+        public void AFolderDialogClosedWithCancelKeepsTheFolders(string pButton)
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ralviza" + Guid.NewGuid().ToString("N"))).FullName;
+            string file = Path.Combine(folder, DsMandant.FILENAME);
+            string arbeitsordner = Environment.CurrentDirectory;
+            int dialoge = 0;
+            Environment.CurrentDirectory = folder;
+            Directory.CreateDirectory(@"C:\");
+            try
+            {
+                WindowsTestEnvironment.WithoutMessageBoxes(delegate
+                {
+                    Einstellungen(file, f => Eingeben(f, "Adorf", "Astrasse 1", "10", folder));
+                    using (Timer abbrechen = new Timer { Interval = 200 })
+                    {
+                        abbrechen.Tick += delegate
+                        {
+                            foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                                if (f.Modal && !(f is FrmEinstellungen) && f.GetType().Name.IndexOf("MessageBox", StringComparison.OrdinalIgnoreCase) < 0) { dialoge++; f.Close(); }
+                        };
+                        abbrechen.Start();
+                        Einstellungen(file, f => Feld<Button>(f, pButton).PerformClick());
+                    }
+                });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = arbeitsordner;
+            }
+
+            DsMandant read = new DsMandant { PFileName = file };
+            read.FillData();
+            Assert.Equal(new object[] { 1, folder, folder }, new object[] { dialoge, read.Mandant.FindByPName("Adorf").POrdnerSave, read.Mandant.FindByPName("Adorf").POrdnerExport });
+        }
+
         /// <summary>Two clients: the first on a fresh start (Kanton ZH by default), the second with Neu, then the second chosen and edited.</summary>
         [Fact]
         public void TwoClientsAreCreatedSwitchedEditedAndSavedAsTyped()
