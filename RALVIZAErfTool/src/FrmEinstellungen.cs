@@ -350,9 +350,7 @@ namespace Ch.Norrolix.Tutoris.RALVIZAErfToolZH2018
             try
             {
                 diFolderBrowser.SelectedPath = @"C:\";
-                diFolderBrowser.ShowDialog();
-
-                if (Directory.Exists(diFolderBrowser.SelectedPath))
+                if (diFolderBrowser.ShowDialog() == DialogResult.OK && Directory.Exists(diFolderBrowser.SelectedPath))
                 {
                     mandant.POrdnerExport = diFolderBrowser.SelectedPath;
                     tbOrdnerExport.Text = diFolderBrowser.SelectedPath;

@@ -86,6 +86,7 @@ namespace Enterprise.Tests.RALVIZA
         /// </summary>
         [Theory]
         [InlineData("btnOrdnerSave")]
+        [InlineData("btnOrdnerExport")]
         public void AFolderDialogClosedWithCancelKeepsTheFolders(string pButton)
         {
             string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ralviza" + Guid.NewGuid().ToString("N"))).FullName;
