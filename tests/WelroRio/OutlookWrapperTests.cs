@@ -128,6 +128,16 @@ namespace Enterprise.Tests.WelroRio
             });
         }
 
+        /// <summary>Without an explorer (none could be got from Outlook) reading the selection is logged like its other failures, not thrown.</summary>
+        [Fact]
+        public void TheSelectionWithoutAnExplorerIsNotThrown()
+        {
+            InStore(delegate
+            {
+                Assert.Null(Record.Exception(() => Wrapper.PInstance.GetOutlookSelection(null)));
+            });
+        }
+
         [Fact]
         public void CreatePDFWritesTheMailWithItsHeaderAsPdf()
         {

@@ -218,12 +218,11 @@ namespace Ch.WelroRio.OutlookWrapper
 
         public void GetOutlookSelection(Explorer pExplorer)
         {
-            // Reads the selection before the try block, so a null explorer throws here rather than
-            // being logged. The item cast below throws, and is only logged, when the first
-            // selected item is not a mail or the selection is empty.
-            Selection oSel = pExplorer.Selection;
+            // A null explorer throws on reading the selection, and the item cast below when the
+            // first selected item is not a mail or the selection is empty; each is only logged.
             try
             {
+                Selection oSel = pExplorer.Selection;
                 if (oSel.Count > 0)
                 {
 
