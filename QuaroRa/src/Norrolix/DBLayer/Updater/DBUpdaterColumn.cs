@@ -1165,8 +1165,7 @@ namespace Ch.Norrolix.DBLayer.Updater
 
         /// <summary>
         /// Does nothing when the new name already exists. MSSQL renames by recreating the column
-        /// and copying data. Oracle uses RENAME COLUMN, which runs only when an old name is set;
-        /// the pOldName argument is stored only on the MSSQL path.
+        /// and copying data. Oracle uses RENAME COLUMN, which runs only when an old name is given.
         /// </summary>
         internal DBUpdaterStatus Rename(string pOldName)
         {
@@ -1176,9 +1175,9 @@ namespace Ch.Norrolix.DBLayer.Updater
                 return new DBUpdaterStatus();
             }
             string lSql = "";
+            nameOld = pOldName;
             if (PHandler.PIsMSSql)
             {
-                nameOld = pOldName;
                 ReCreate();
             }
             if (PHandler.PIsOracle && (StringHandler.IsFilled(PNameOld)))
