@@ -38,6 +38,36 @@ namespace Enterprise.Tests.Windows
             Assert.Contains("Thun", content);
         }
 
+        /// <summary>An export without kept groups puts back the grouping the grid has at that export, also after an
+        /// earlier export under another grouping.</summary>
+        [Fact]
+        public void ASecondExportKeepsTheGroupingChangedAfterTheFirst()
+        {
+            DataTable table = new DataTable("Person");
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Ort", typeof(string));
+            table.Rows.Add("Anna", "Bern");
+            string[] groups;
+            using (GridExIG grid = new GridExIG())
+            {
+                grid.AddColumns(new GridEXColumn[] {
+                    GridEXColumnHelper.GetGridExColumn("Name", "Name", false),
+                    GridEXColumnHelper.GetGridExColumn("Ort", "Ort", false) });
+                grid.DataSource = table;
+                grid.RootTable.Groups.Add("Ort");
+                File.Delete(grid.ExcelExport(false, false));
+                grid.RootTable.Groups.Clear();
+                grid.RootTable.Groups.Add("Name");
+                File.Delete(grid.ExcelExport(false, false));
+                groups = new string[grid.RootTable.Groups.Count];
+                for (int i = 0; i < groups.Length; i++)
+                {
+                    groups[i] = grid.RootTable.Groups[i].Column.Key;
+                }
+            }
+            Assert.Equal(new[] { "Name" }, groups);
+        }
+
         /// <summary>A date and a number typed into empty cells of formatted columns (the date under a calendar column
         /// over an object field, as the 004 entity's Bis) reach the row.</summary>
         [Fact]

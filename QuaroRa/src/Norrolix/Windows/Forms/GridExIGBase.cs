@@ -500,7 +500,7 @@ namespace Ch.Norrolix.Windows.Forms {
 
         /// <summary>
         /// Stores the groups only once, when none are stored yet; repeated calls keep the first
-        /// snapshot until GroupsRemove(true) or Clear resets it.
+        /// snapshot until GroupsRestore, GroupsRemove(true) or Clear resets it.
         /// </summary>
         public void GroupsRemind() {
             if (!oldGroupsSaved) {
@@ -520,8 +520,8 @@ namespace Ch.Norrolix.Windows.Forms {
 
 
         /// <summary>
-        /// The stored snapshot stays after restoring; a group is skipped if its column no longer
-        /// exists.
+        /// The stored snapshot is used up by restoring, so the next GroupsRemind takes the groups of
+        /// that time; a group is skipped if its column no longer exists.
         /// </summary>
         public void GroupsRestore() {
             GroupsRemind();
@@ -536,6 +536,8 @@ namespace Ch.Norrolix.Windows.Forms {
             catch (Exception ex) {
                 LoggerIG.FatalEx(this, ex);
             }
+            oldGroupsSaved = false;
+            oldGroups.Clear();
         }
 
         public void GroupHeadersRemind() {
