@@ -2013,11 +2013,12 @@ namespace Ch.Norrolix.Windows.Forms
                             {
                                 s2 = s2 + "\r\n";
                             }
-                            if (showCalled)
+                            if (showCalled || !fastWrite)
                             {
                                 // Reassigning Text replaces the box content as plain text, so
-                                // colours and fonts set on earlier lines are lost. The insert only
-                                // happens after Show.
+                                // colours and fonts set on earlier lines are lost. The insert also
+                                // happens before Show, except in a fast-write run, whose buffer only
+                                // takes appended lines.
                                 rtbReport.Text = rtbReport.Text.Insert(0, s2);
                             }
                             // With pAppend false, SetFontColor only fills in a missing font on the
