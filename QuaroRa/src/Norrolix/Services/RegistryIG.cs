@@ -291,21 +291,29 @@ namespace Ch.Norrolix.Services
       return GetValue(key, pName);
     }
 
+    /// <summary>
+    /// The local machine key is only opened for reading, as a user without admin rights may not
+    /// write there; a missing key gives null.
+    /// </summary>
     public static object GetValue(HiveKey pHive, string pPath, string pName)
     {
       string path = pPath;
-      RegistryKey key = RegistryIG.Open(pHive, path);
+      RegistryKey key = pHive == HiveKey.Local_Maschine ? Microsoft.Win32.Registry.LocalMachine.OpenSubKey(path) : RegistryIG.Open(pHive, path);
 
       return GetValue(key, pName);
     }
 
+    /// <summary>
+    /// Like GetValue, the local machine key is only opened for reading; a missing key gives no
+    /// subkeys.
+    /// </summary>
     public static List<string> GetSubKeys(HiveKey pHive, string pSubKey)
     {
       List<string> arrSub = new List<string>();
 
-      RegistryKey key = RegistryIG.Open(pHive, pSubKey);
+      RegistryKey key = pHive == HiveKey.Local_Maschine ? Microsoft.Win32.Registry.LocalMachine.OpenSubKey(pSubKey) : RegistryIG.Open(pHive, pSubKey);
 
-      string[] subs = key.GetSubKeyNames();
+      string[] subs = key == null ? new string[0] : key.GetSubKeyNames();
       foreach (string sub in subs)
         arrSub.Add(sub);
 
@@ -388,9 +396,13 @@ namespace Ch.Norrolix.Services
       return ret;
     }
 
+    /// <summary>
+    /// The local machine key is only opened for reading, as a user without admin rights may not
+    /// write there; a missing key gives null.
+    /// </summary>
     public static object GetValue(Microsoft.Win32.RegistryHive pHive, string pPath, string pName)
     {
-      RegistryKey key = RegistryIG.Open(pHive, pPath);
+      RegistryKey key = pHive == RegistryHive.LocalMachine ? Microsoft.Win32.Registry.LocalMachine.OpenSubKey(pPath) : RegistryIG.Open(pHive, pPath);
 
       object value = RegistryIG.GetValue(key, pName);
 
@@ -399,7 +411,8 @@ namespace Ch.Norrolix.Services
 
     /// <summary>
     /// Always closes pKey, whether or not the read succeeds. Callers must pass a key they no longer
-    /// need and must not use it afterwards. A failed read is logged and returns null.
+    /// need and must not use it afterwards. A failed read is logged and returns null; a missing
+    /// key (null) returns null.
     /// </summary>
     public static object GetValue(Microsoft.Win32.RegistryKey pKey, string pName)
     {
@@ -407,7 +420,7 @@ namespace Ch.Norrolix.Services
 
       try
       {
-        aValue = pKey.GetValue(pName);
+        aValue = pKey == null ? null : pKey.GetValue(pName);
       }
       catch (System.Exception err)
       {
