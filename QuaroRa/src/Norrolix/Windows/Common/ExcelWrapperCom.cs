@@ -2928,10 +2928,10 @@ namespace Ch.Norrolix.Windows.Common
                             {
                                 continue;
                             }
-                            // Every field, including the last, is followed by ';', and values are
-                            // written without quoting. Columns Name and Qty with one row "A", 3
-                            // give "Name;Qty;" and "A;3;".
-                            sb.Append(c.ColumnName);
+                            // Every field, including the last, is followed by ';'. Columns Name
+                            // and Qty with one row "A", 3 give "Name;Qty;" and "A;3;". Only a
+                            // value holding ';' or a line break is quoted (see ToCSVField).
+                            sb.Append(ToCSVField(c.ColumnName));
                             sb.Append(";");
                         }
                         //Schreiben in das File
@@ -2951,7 +2951,7 @@ namespace Ch.Norrolix.Windows.Common
                             }
                             // DBNull becomes "", and numbers and dates follow the current
                             // culture's formatting.
-                            sb.Append(r[c.ColumnName].ToString());
+                            sb.Append(ToCSVField(r[c.ColumnName].ToString()));
                             sb.Append(";");
                         }
                         //Schreiben in das File
@@ -2969,6 +2969,20 @@ namespace Ch.Norrolix.Windows.Common
                 // Opens the file in the program registered for it.
                 FileHandler.OpenInProgram(resultPath);
             }
+        }
+
+        /// <summary>
+        /// Puts a value that holds the separator ';' or a line break in quotes, its own quotes
+        /// doubled, so that it stays one field: a;b becomes "a;b". Every other value, also one
+        /// with quotes alone, is written as it is.
+        /// </summary>
+        private static string ToCSVField(string pValue)
+        {
+            if (pValue.IndexOfAny(new char[] { ';', '\r', '\n' }) < 0)
+            {
+                return pValue;
+            }
+            return "\"" + pValue.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>
