@@ -93,6 +93,28 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void SaveDocumentAsIntoAnotherFolderKeepingTheFileNameWritesTheNewFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string path = Path.Combine(Path.GetTempPath(), "Mappe" + Path.GetRandomFileName() + ".xlsx");
+            string saved = Path.Combine(folder, Path.GetFileName(path));
+            try
+            {
+                ExcelLoader loader = new ExcelLoader(path);
+                loader.PActivSheet.Cell(1, 1).Value = "Betrag";
+                Assert.True(loader.SaveDocumentAs(saved));
+                Assert.Equal(saved, loader.PFullName);
+                loader.CloseDocument();
+                Assert.Equal("Betrag", new ExcelWrapper(new FileInfo(saved)).GetCell(1, 1));
+            }
+            finally
+            {
+                File.Delete(path);
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void ALoaderRefusesANameThatIsNotXlsx()
         {
             Assert.ThrowsAny<System.Exception>(() => new ExcelLoader().AssertXlsxName("Tabelle.xls"));

@@ -276,9 +276,9 @@ namespace Ch.QuaroRa
             try
             {
                 string savename = pSaveFileName;
-                if(Path.GetFileName(pSaveFileName) == Path.GetFileName(WSFILEPAth) && pSaveFileName != WSFILEPAth)
+                if(Path.GetFileName(pSaveFileName) == Path.GetFileName(WSFILEPAth) && Path.GetFileName(pSaveFileName) == pSaveFileName)
                 {
-                    savename = WSFILEPAth;                                              //Wenn Verzeichnis geändert wird, steht im Editor nur der Dateiname  
+                    savename = WSFILEPAth;                                              //Steht im Editor nur der Dateiname, gilt das Verzeichnis der aktuellen Datei  
                 }
                 AssertXlsxName(savename);
                 FileInfo fi = new FileInfo(savename);
