@@ -29,6 +29,14 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void DecompressToStringGivesPlainDigitsBackAndStillDecompresses()
+        {
+            Assert.Equal("42", StringHandler.DecompressToString("42"));
+            Assert.Equal("123", StringHandler.DecompressToString("123"));
+            Assert.Equal("Hallo Welt", StringHandler.DecompressToString(StringHandler.CompressToString("Hallo Welt")));
+        }
+
+        [Fact]
         public void AgeCountsOnlyReachedBirthdays()
         {
             Assert.Equal(9, DateTimeHandler.GetAlter(new DateTime(2010, 6, 14), new DateTime(2000, 6, 15)));

@@ -1148,7 +1148,22 @@ namespace Ch.QuaroRa
         return pString;
       }
 
-      return StringHandler.GetString(StringHandler.DecompressToBytes(pString));
+      try
+      {
+        byte[] bytes = StringHandler.ToByteArray(pString);
+        byte[] result = StringHandler.DecompressToBytes(bytes);
+        // DecompressToBytes hands back its input when it cannot decompress, and a cut-off stream
+        // decompresses to nothing: then the digits were plain text, such as "123".
+        if (result != bytes && result.Length > 0)
+        {
+          return StringHandler.GetString(result);
+        }
+      }
+      catch
+      {
+        // Digits that are no three-digit blocks up to 255, such as "42", are plain text too.
+      }
+      return pString;
     }
 
     /// <summary>
