@@ -84,6 +84,27 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void OnlyARealA4PageCountsAsA4()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".docx");
+            try
+            {
+                Assert.True(WordWrapper.CreateDocument(path));
+                using (WordprocessingDocument docx = WordprocessingDocument.Open(path, true))
+                {
+                    WordWrapper.SetPageSize(docx, new PageSize { Width = 11906, Height = 16838 });
+                    Assert.True(WordWrapper.IsPaperSizeA4(docx));
+                    WordWrapper.SetPageSize(docx, new PageSize { Width = 12240, Height = 15840 });
+                    Assert.False(WordWrapper.IsPaperSizeA4(docx));
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void DocumentOpenedReadOnlyIsClosed()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".docx");

@@ -18,10 +18,10 @@ namespace Ch.QuaroRa
         {
             get
             {
-                // Sizes are in twentieths of a point (1440 per inch), so 12240 x 15840 is 8.5 x 11
-                // inches. A new element is built on every read because an Open XML element can
+                // Sizes are in twentieths of a point (1440 per inch), so 11906 x 16838 is 210 x 297
+                // mm (A4). A new element is built on every read because an Open XML element can
                 // have only one parent. Reusing one instance in a second section would throw.
-                return new PageSize { Width = 12240, Height = 15840, Orient = PageOrientationValues.Portrait };
+                return new PageSize { Width = 11906, Height = 16838, Orient = PageOrientationValues.Portrait };
             }
         }
 
@@ -34,9 +34,9 @@ namespace Ch.QuaroRa
             get
             {
                 // This uses the same twentieths of a point as the portrait size, with width and
-                // height swapped: 15840 x 12240 is 11 x 8.5 inches. It is also a fresh instance on
+                // height swapped: 16838 x 11906 is 297 x 210 mm. It is also a fresh instance on
                 // every read, so it can be appended safely.
-                return new PageSize { Width = 15840, Height = 12240, Orient = PageOrientationValues.Landscape };
+                return new PageSize { Width = 16838, Height = 11906, Orient = PageOrientationValues.Landscape };
             }
         }
 
@@ -496,7 +496,7 @@ namespace Ch.QuaroRa
             PageSize pageSize = GetPageSize(docx);
             PageSize portrait = PageSizePortrait;
             // Only width and height are compared, so orientation is ignored, and a landscape page
-            // (15840 x 12240) returns false. A missing size or a missing dimension also returns
+            // (16838 x 11906) returns false. A missing size or a missing dimension also returns
             // false.
             if (pageSize != null && pageSize.Width != null && pageSize.Height != null
                 && pageSize.Width.Value == portrait.Width.Value && pageSize.Height.Value == portrait.Height.Value)
@@ -519,11 +519,11 @@ namespace Ch.QuaroRa
                 // These are the same values as PageSizePortrait and PageSizeLandscape, built
                 // inline. Changing one place without the other would make IsPaperSizeA4 disagree
                 // with this method.
-                pageSize = new PageSize { Width = 12240, Height = 15840, Orient = PageOrientationValues.Portrait };
+                pageSize = new PageSize { Width = 11906, Height = 16838, Orient = PageOrientationValues.Portrait };
             }
             else
             {
-                pageSize = new PageSize { Width = 15840, Height = 12240, Orient = PageOrientationValues.Landscape };
+                pageSize = new PageSize { Width = 16838, Height = 11906, Orient = PageOrientationValues.Landscape };
             }
 
             SetPageSize(docx, pageSize);
