@@ -52,6 +52,12 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void CompareDateCountsAnEmptyValueAsNewestWhenNullIsNewer()
+        {
+            Assert.Equal(new DateTime(2020, 5, 1), DateTimeHandler.CompareDate(null, new DateTime(2020, 5, 1), true, true));
+        }
+
+        [Fact]
         public void YearRecurrenceStartingOnTheThirtyFirstUsesTheStartMonthAndDay()
         {
             Assert.Equal(new[] { new DateTime(2024, 4, 15), new DateTime(2025, 4, 15) },

@@ -1293,12 +1293,13 @@ namespace Ch.QuaroRa
         /// <returns>Datum welches älter ist (jünger)</returns>
         public static DateTime CompareDate(object pDateTime1, object pDateTime2, bool pReturnOlder, bool pNullIsNewer)
         {
-            // By default missing values become the SQL Server maximum, so they count as newest.
-            // With pNullIsNewer they become the SQL Server minimum instead. Either way, both
-            // inputs are clamped into the SQL Server range before comparing.
+            // With pNullIsNewer missing values become the SQL Server maximum, so they count as
+            // newest. Without it they give way to a present date: the minimum when the newer date
+            // is asked for. Either way, both inputs are clamped into the SQL Server range before
+            // comparing.
             DateTime d1 = DateTimeHandler.GetValidMaxDate(pDateTime1);
             DateTime d2 = DateTimeHandler.GetValidMaxDate(pDateTime2);
-            if (pNullIsNewer)
+            if (!pNullIsNewer && !pReturnOlder)
             {
                 d1 = DateTimeHandler.GetValidMinDate(pDateTime1);
                 d2 = DateTimeHandler.GetValidMinDate(pDateTime2);
