@@ -37,6 +37,13 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void IsCompressedHoldsOnlyForCompressedText()
+        {
+            Assert.False(StringHandler.IsCompressed("42"));
+            Assert.True(StringHandler.IsCompressed(StringHandler.CompressToString("Hallo Welt")));
+        }
+
+        [Fact]
         public void AgeCountsOnlyReachedBirthdays()
         {
             Assert.Equal(9, DateTimeHandler.GetAlter(new DateTime(2010, 6, 14), new DateTime(2000, 6, 15)));

@@ -1178,8 +1178,8 @@ namespace Ch.QuaroRa
         return false;
       }
 
-      // Compression is detected by form only: any non-empty byte array becomes a digit string, so
-      // this returns true for every non-empty input.
+      // Any non-empty byte array becomes a digit string; it counts as compressed only when it
+      // decompresses.
       if (IsCompressed(StringHandler.ToByteString(pByteArray)))
       {
         return true;
@@ -1200,9 +1200,9 @@ namespace Ch.QuaroRa
         return false;
       }
 
-      // Any filled string made only of digits, with an optional leading minus, is taken as
-      // compressed. An ordinary number passes this check too.
-      if (!IsNumeric(pString))
+      // A filled string made only of digits is taken as compressed when it decompresses. An
+      // ordinary number, such as "42", comes back from DecompressToString unchanged.
+      if (!IsNumeric(pString) || DecompressToString(pString) == pString)
       {
         return false;
       }
