@@ -29,6 +29,25 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void ToCSVQuotesAValueThatHoldsTheSeparator()
+        {
+            System.Data.DataTable table = new System.Data.DataTable("Adresse");
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Ort", typeof(string));
+            table.Rows.Add("Muster; Partner AG", "Bern");
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".csv");
+            try
+            {
+                ExcelWrapper.ToCSV(table, false, new FileInfo(path), null, false);
+                Assert.Equal("\"Muster; Partner AG\";Bern;" + System.Environment.NewLine, File.ReadAllText(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void RangeFillsPutEachValueIntoItsOwnCell()
         {
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");

@@ -3175,10 +3175,10 @@ namespace Ch.QuaroRa
                     {
                         foreach (DataColumn column in pTable.Columns)
                         {
-                            headerRow.Append(column.ColumnName);
+                            headerRow.Append(Ch.Norrolix.Windows.Common.ExcelWrapperCom.ToCSVField(column.ColumnName));
                             // Every field is followed by a separator, including the last one.
-                            // Columns Name and Menge give the header line "Name;Menge;", and
-                            // values are written without quotes.
+                            // Columns Name and Menge give the header line "Name;Menge;"; only a
+                            // value holding ';' or a line break is quoted.
                             headerRow.Append(";");
                         }
                         theWriter.WriteLine(headerRow.ToString());
@@ -3189,7 +3189,7 @@ namespace Ch.QuaroRa
                         headerRow = new StringBuilder();
                         foreach (DataColumn column in pTable.Columns)
                         {
-                            headerRow.Append(row[column.ColumnName].ToString());
+                            headerRow.Append(Ch.Norrolix.Windows.Common.ExcelWrapperCom.ToCSVField(row[column.ColumnName].ToString()));
                             headerRow.Append(";");
                         }
                         theWriter.WriteLine(headerRow.ToString());

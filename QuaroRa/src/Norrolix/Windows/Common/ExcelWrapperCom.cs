@@ -2976,7 +2976,7 @@ namespace Ch.Norrolix.Windows.Common
         /// doubled, so that it stays one field: a;b becomes "a;b". Every other value, also one
         /// with quotes alone, is written as it is.
         /// </summary>
-        private static string ToCSVField(string pValue)
+        internal static string ToCSVField(string pValue)
         {
             if (pValue.IndexOfAny(new char[] { ';', '\r', '\n' }) < 0)
             {
