@@ -72,5 +72,27 @@ namespace Enterprise.Tests.QuaroRa
                 ConfigurationBase.PInstance.PIconFolder = null;
             }
         }
+
+        [Fact]
+        public void AConfigurationThatCanNeitherBeMovedNorCopiedStaysWhereItWas()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string oldFile = Path.Combine(root, "alt", "Layout.gxl");
+            string newFile = Path.Combine(root, "neu", "Layout.gxl");
+            Directory.CreateDirectory(Path.GetDirectoryName(oldFile));
+            // A folder stands under the target's name, and Mono copies into it, so it holds the file already.
+            Directory.CreateDirectory(newFile);
+            File.WriteAllText(Path.Combine(newFile, "Layout.gxl"), "");
+            File.WriteAllText(oldFile, "<Layout/>");
+            try
+            {
+                ConfigurationBase.MoveConfig(oldFile, newFile);
+                Assert.Equal("<Layout/>", File.ReadAllText(oldFile));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
     }
 }

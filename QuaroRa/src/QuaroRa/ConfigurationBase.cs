@@ -2276,9 +2276,9 @@ namespace Ch.QuaroRa
 
         /// <summary>
         /// Moves oldFile to newFile only when the target is missing or older; the older target is
-        /// deleted first. If the move fails it copies instead. The old file is then deleted in
-        /// every case, even when the target was newer, and empty parent folders are removed. All
-        /// errors are swallowed.
+        /// deleted first. If the move fails it copies instead; if the copy fails too, the old file
+        /// stays. Otherwise the old file is then deleted, even when the target was newer, and
+        /// empty parent folders are removed. All errors are swallowed.
         /// </summary>
         public static void MoveConfig(string oldFile, string newFile)
         {
@@ -2315,6 +2315,7 @@ namespace Ch.QuaroRa
                             }
                             catch
                             {
+                                return;
                             }
                         }
                     }
