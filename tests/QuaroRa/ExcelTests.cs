@@ -112,6 +112,24 @@ namespace Enterprise.Tests.QuaroRa
         }
 
         [Fact]
+        public void ASaveThatFailsOnCloseIsLogged()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "Mappe" + Path.GetRandomFileName() + ".xlsx");
+            try
+            {
+                ExcelLoader loader = new ExcelLoader(path);
+                File.Delete(path);
+                Directory.CreateDirectory(path);
+                loader.CloseDocument();
+                Assert.Contains(path, LoggerIG.PLogContent);
+            }
+            finally
+            {
+                Directory.Delete(path);
+            }
+        }
+
+        [Fact]
         public void SaveDocumentAsIntoAnotherFolderKeepingTheFileNameWritesTheNewFile()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());

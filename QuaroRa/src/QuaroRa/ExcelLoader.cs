@@ -141,10 +141,13 @@ namespace Ch.QuaroRa
             {
                 try
                 {
-                    // A failed save is ignored; the workbook is still disposed and released.
+                    // A failed save is logged; the workbook is still disposed and released.
                     WS.Save();
                 }
-                catch { }
+                catch (System.Exception ex)
+                {
+                    LoggerIG.FatalEx(this, ex);
+                }
                 if (WS != null)
                 {
                     WS.Dispose();
