@@ -161,8 +161,7 @@ namespace Ch.QuaroRa
                 lName = lName.Replace("CN=", "");
                
                 UserInfo item = new UserInfo();
-                // PLogin gets the CN name with "CN=" removed, not the sAMAccountName.
-                item.PLogin = lName;
+                item.PLogin = lLogonName;
                 userInfos.Add(item);
             }
             return userInfos;
